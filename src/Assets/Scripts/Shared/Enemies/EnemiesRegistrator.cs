@@ -1,0 +1,28 @@
+using UnityEngine;
+
+namespace Assets.Scripts.Shared.Enemies
+{
+    public class EnemiesRegistrator : Registrator
+    {
+        public override void Registrate()
+        {
+            Register(PrefabsRepository.Enemy1Prefab, false, 7, 10);
+            Register(PrefabsRepository.Enemy2Prefab, true, 32, 40);
+            Register(PrefabsRepository.Enemy3Prefab, false, 14, 10);
+            Register(PrefabsRepository.BossPrefab, true, 3000, 600);
+        }
+
+        private static void Register(GameObject go, bool keepActiveAfterDeath, int pointsForKilling, int maxHealth)
+        {
+            var hitReceiver = go.GetComponent<EnemyHitReceiver>();
+            if (hitReceiver == null)
+            {
+                hitReceiver = go.AddComponent<EnemyHitReceiver>();
+            }
+
+            hitReceiver.KeepActiveAfterDeath = keepActiveAfterDeath;
+            hitReceiver.PointsForKilling = pointsForKilling;
+            hitReceiver.MaxHealth = maxHealth;
+        }
+    }
+}

@@ -1,0 +1,32 @@
+/// <summary>
+/// Sets up the shared explosion prefab asset, so every instance created from it afterwards starts
+/// with these values.
+/// </summary>
+public class ExplosionEffectRegistration : T42 {
+    public ExplosionEffectRegistration() {
+    }
+    public override void Registrate() {
+        UnityEngine.GameObject prefab = PrefabResources.ExplosionPrefab;
+        ExplosionAnimation animation = prefab.GetComponent<ExplosionAnimation>();
+        // The component is added only when it is missing, so running registration twice still
+        // leaves a single ExplosionAnimation.
+        if (animation == null) {
+            animation = prefab.AddComponent<ExplosionAnimation>();
+        }
+        animation.ScaleStep = 0.1f;
+        // The counter must exceed this value, so each sprite stays for FramesPerSprite + 2
+        // updates, which is 3 here.
+        animation.FramesPerSprite = 1;
+        // Ten frames fill the slots Frame0 to Frame9, which OnStart packs into the sprite array.
+        animation.Frame0 = T100.M208(40);
+        animation.Frame1 = T100.M208(42);
+        animation.Frame2 = T100.M208(44);
+        animation.Frame3 = T100.M208(46);
+        animation.Frame4 = T100.M208(48);
+        animation.Frame5 = T100.M208(50);
+        animation.Frame6 = T100.M208(52);
+        animation.Frame7 = T100.M208(54);
+        animation.Frame8 = T100.M208(56);
+        animation.Frame9 = T100.M208(58);
+    }
+}

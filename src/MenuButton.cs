@@ -1,0 +1,23 @@
+using System.Security.Cryptography;
+using UnityEngine;
+
+/// <summary>
+/// Attaches the start-level action to the menu's play button.
+/// </summary>
+public class MenuButton : ExceptionController
+{
+    public MenuButton() : base()
+    {
+    }
+
+    public override void Registrate()
+    {
+        var resourceObj = MenuSections.MenuButton;
+        var com = resourceObj.GetComponent<MenuButtonAttr>();
+
+        if (com == null)
+        {
+            com = resourceObj.AddComponent<MenuButtonAttr>();
+        }
+    }
+}

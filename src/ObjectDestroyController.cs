@@ -1,0 +1,22 @@
+using UnityEngine;
+
+/// <summary>
+/// Attaches fade-in and fade-out behaviour to the ObjectDestroy object.
+/// </summary>
+public class ObjectDestroyController : ExceptionController
+{
+    public ObjectDestroyController() : base()
+    {
+    }
+
+    public override void Registrate()
+    {
+        var obj = MenuSections.ObjectDestroy;
+        var com = obj.GetComponent<ObjectDestroyControllerAttr>();
+
+        if (com == null)
+        {
+            com = obj.AddComponent<ObjectDestroyControllerAttr>();
+        }
+    }
+}

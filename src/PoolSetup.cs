@@ -1,0 +1,10 @@
+public class PoolSetup : T151 {
+    public PoolSetup() {
+    }
+    protected override void InitEvents() {
+    }
+    protected override void OnStart() {
+        // A pool of 100 gives a merge batch of 25. Find returns null when no object has that name.
+        T75.M149(UnityEngine.GameObject.Find(T146.P248), new ObjectPool(PrefabResources.PooledPrefab, 100, true, string.Empty));
+    }
+}

@@ -1,0 +1,22 @@
+using UnityEngine;
+
+/// <summary>
+/// Attaches the player controller to the runner object if it has none yet.
+/// </summary>
+public class Runner : ExceptionController
+{
+    public Runner() : base()
+    {
+    }
+
+    public override void Registrate()
+    {
+        var resourceObj = MenuSections.Runner;
+        var com = resourceObj.GetComponent<RunnerAttr>();
+
+        if (com == null)
+        {
+            com = resourceObj.AddComponent<RunnerAttr>();
+        }
+    }
+}

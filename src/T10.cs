@@ -1,0 +1,102 @@
+using UnityEngine;
+
+/// <summary>
+/// End-of-game score panel. It starts hidden and parked above the screen, then slides down once M3
+/// and M4 have been called.
+/// </summary>
+public class T10 : T151
+{
+	private TextMesh bestScoreText;
+	private TextMesh scoreText;
+	private TextMesh waveText;
+	private TextMesh killsText;
+	private TextMesh accuracyText;
+	private bool isSliding;
+
+	/// <summary>
+	/// SlideIn is hooked to T78's update event, so the slide advances only while T78 raises that
+	/// event and isSliding is set.
+	/// </summary>
+	protected override void InitEvents()
+	{
+		T78 component = this.GetComponent<T78>();
+		if(component == null)
+			component = this.gameObject.AddComponent<T78>();
+		
+		component.OnUpdateExecuted += this.SlideIn;
+	}
+	
+	protected override void OnStart()
+	{
+		Transform transform = this.transform.FindChild(T146.P313);
+		scoreText = transform.transform.FindChild(T146.P314).gameObject.GetComponent<TextMesh>(); 
+		bestScoreText = transform.transform.FindChild(T146.P318).gameObject.GetComponent<TextMesh>();
+		waveText = transform.transform.FindChild(T146.P315).gameObject.GetComponent<TextMesh>();
+		killsText = transform.transform.FindChild(T146.P316).gameObject.GetComponent<TextMesh>();
+		accuracyText = transform.transform.FindChild(T146.P317).gameObject.GetComponent<TextMesh>();
+
+		GameObject go = Instantiate(T99.P138, new Vector3(0, 0), T99.P137.transform.rotation) as GameObject;
+		go.transform.parent = this.transform;
+		go.transform.position = new Vector3(3.05f, -1.4f + this.transform.position.y, -6);
+		
+		GameObject go2 = Instantiate(T99.P154, new Vector3(0, 0), Quaternion.identity) as GameObject;
+		go2.transform.parent = this.transform;
+		go2.transform.localPosition = new Vector3(-0.4723825f, -0.86f, -1);
+		
+		GameObject go3 = Instantiate(T99.P155, new Vector3(0, 0), Quaternion.identity) as GameObject;
+		go3.transform.parent = this.transform;
+		go3.transform.localPosition = new Vector3(0.47f, -0.86f, -1);
+		
+		GameObject go4 = Instantiate(T99.P137, new Vector3(0, 0), T99.P137.transform.rotation) as GameObject;
+		go4.transform.parent = this.transform;
+		go4.transform.position = new Vector3(-3.567f, -1.4f + this.transform.position.y, -6);
+
+		// The panel is parked at y = 10 and deactivated until M3 shows it. The children above were
+		// placed against the starting y and move with the panel because they are parented to it.
+		this.transform.position = new Vector3(this.transform.position.x, 10, this.transform.position.z);
+		this.gameObject.SetActive(false);
+	}
+
+	void SlideIn()
+	{
+		if(isSliding)
+		{
+			// The panel moves 0.25 per update, so from y = 10 it stops after 35 steps, at 10 - 35
+			// * 0.25 = 1.25.
+			if(this.transform.position.y > 1.4f)
+				this.transform.position = new Vector3(this.transform.position.x, this.transform.position.y - 0.25f, this.transform.position.z);			
+			else
+			{
+				isSliding = false;
+				T157.P392.M299();
+			}
+		}
+	}
+	
+	public void M3(int bestScore, int score, int wave, int kills, float accuracy)
+	{
+		this.gameObject.SetActive(true);
+
+		scoreText.text = score.ToString();
+		waveText.text = string.Format(T146.P312, wave);
+		killsText.text = string.Format(T146.P320, kills);
+		accuracyText.text = string.Format(T146.P321, accuracy) + "%";
+
+		// The new-best text shows only when the score strictly beats the best. A tie shows the old
+		// best.
+		if(bestScore < score)
+			bestScoreText.text = T146.P322;
+		else
+			bestScoreText.text = string.Format(T146.P323, bestScore);
+	}
+	
+	/// <summary>
+	/// Call M3 first, because it activates the object; M4 only starts the slide and shows the
+	/// renderer.
+	/// </summary>
+	public void M4()
+	{
+		isSliding = true;
+		this.GetComponent<Renderer>().enabled = true;
+	}
+}

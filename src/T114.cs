@@ -1,0 +1,10 @@
+/// <summary>
+/// Start button handler; a click hands over to T82.P90.M163.
+/// </summary>
+public class T114 : T49
+{
+    public override void ButtonOnClick()
+    {
+        T82.P90.M163();
+    }
+}

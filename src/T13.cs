@@ -1,0 +1,72 @@
+using UnityEngine;
+
+/// <summary>
+/// Pickup that blinks for the second half of its lifetime F18, then disables itself; touching it
+/// grants a random effect.
+/// </summary>
+public class T13 : T151 {
+    float elapsed;
+    float blinkStart;
+    float startTime;
+    public float F18;
+    T90 disableHandler;
+    public T13() {
+    }
+
+    protected override void InitEvents() {
+        var scrpt = GetComponent<T78>();
+        if (scrpt == null) {
+            scrpt = gameObject.AddComponent<T78>();
+        }
+        scrpt.OnDisableExecuted += HandleDisable;
+        scrpt.OnEnableExecuted += HandleEnable;
+        scrpt.OnTriggerEnter2DExecuted += HandleTriggerEnter;
+        scrpt.OnUpdateExecuted += HandleUpdate;
+    }
+
+    void HandleEnable() {
+        elapsed = 0;
+        startTime = Time.time;
+    }
+
+    void HandleDisable() {
+        if (disableHandler != null) {
+            disableHandler.M198();
+        }
+        elapsed = 0;
+    }
+
+    void HandleTriggerEnter(Collider2D col) {
+        // Ignored while the player is in state F611.
+        if (col.tag == T146.P308 && T106.P181.P191.F559 != T102.T104.F611) {
+            T157.P392.M287();
+            // Renderer is turned back on before deactivating so a pooled reuse does not start
+            // hidden mid-blink.
+            GetComponent<Renderer>().enabled = true;
+            gameObject.SetActive(false);
+            // Random.Range with ints excludes the top value, so this picks values 2, 3 or 4.
+            T106.P181.P191.M216((T102.T103)Random.Range(2, 5), true, 0);
+        }
+    }
+
+    void HandleUpdate() {
+        elapsed = Time.time - startTime;
+        if (elapsed > blinkStart) {
+            // Hidden for 0.2 s of every 0.5 s cycle.
+            if (Time.fixedTime % 0.5 < 0.2) {
+                GetComponent<Renderer>().enabled = false;
+            }
+            else {
+                GetComponent<Renderer>().enabled = true;
+            }
+        }
+        if (elapsed > F18) {
+            gameObject.SetActive(false);
+        }
+    }
+
+    protected override void OnStart() {
+        blinkStart = F18 * 0.5f;
+        disableHandler = T106.P181.P188;
+    }
+}

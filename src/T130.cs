@@ -1,0 +1,83 @@
+using UnityEngine;
+
+/// <summary>
+/// Pickup that blinks after half of F712 and gives one of three effects at random; every exit path
+/// calls M268 so the spawner can put out another.
+/// </summary>
+public class T130 : T151 {
+    float elapsed;
+    float blinkStart;
+    float startTime;
+    T94 burstSpawner;
+    T93 firstSpawner;
+    T93 secondSpawner;
+    public float F712;
+
+    public T130() {
+    }
+
+    protected override void InitEvents() {
+        var scrpt = GetComponent<T78>();
+        if (scrpt == null) {
+            scrpt = gameObject.AddComponent<T78>();
+        }
+        scrpt.OnEnableExecuted += HandleEnable;
+        scrpt.OnTriggerEnter2DExecuted += HandleTriggerEnter;
+        scrpt.OnUpdateExecuted += HandleUpdate;
+    }
+
+    void HandleEnable() {
+        elapsed = 0;
+        startTime = Time.time;
+    }
+
+    void HandleTriggerEnter(Collider2D col) {
+        T102 player = T106.P181.P191;
+        if (col.tag == T146.P308 && player.F559 != T102.T104.F611) {
+            // Int range 1 to 3 inclusive, one branch each.
+            int rand = Random.Range(1, 4);
+            if (rand == 1) {
+                T157.P392.M294();
+                for (int i = 0; i < 8; i++) {
+                    // Eight shots 45 degrees apart make a full ring around the pickup.
+                    burstSpawner.M206(transform.position, Quaternion.Euler(0, 0, transform.rotation.eulerAngles.z + (45 * i)), T94.T95.F482);
+                }
+            }
+            else if (rand == 2) {
+                T157.P392.M302();
+                firstSpawner.M203(T106.P181.P184.transform.position, Quaternion.identity);
+            }
+            else if (rand == 3) {
+                T157.P392.M302();
+                player.M220(secondSpawner.M203(T106.P181.P184.transform.position, Quaternion.identity));
+            }
+            T106.P181.P196.M268();
+            GetComponent<Renderer>().enabled = true;
+            gameObject.SetActive(false);
+        }
+    }
+
+    void HandleUpdate() {
+        elapsed = Time.time - startTime;
+        if (elapsed > blinkStart) {
+            if (Time.fixedTime % 0.5 < 0.2) {
+                GetComponent<Renderer>().enabled = false;
+            }
+            else {
+                GetComponent<Renderer>().enabled = true;
+            }
+        }
+        // Expiring also frees the spawner slot, like a pickup does.
+        if (elapsed > F712) {
+            T106.P181.P196.M268();
+            gameObject.SetActive(false);
+        }
+    }
+
+    protected override void OnStart() {
+        blinkStart = F712 * 0.5f;
+        burstSpawner = T106.P181.P182.P214;
+        firstSpawner = T106.P181.P182.P217;
+        secondSpawner = T106.P181.P182.P218;
+    }
+}

@@ -1,0 +1,90 @@
+using UnityEngine;
+
+/// <summary>
+/// Helper beside the player that bobs vertically and fires along the player's facing twice a second
+/// for F725 seconds.
+/// </summary>
+public class T134 : T151 {
+    T94 bulletSpawner;
+    T93 trailSpawner;
+    GameObject playerObject;
+    float lastShotTime;
+    float startTime;
+    public float F725;
+    int frameCounter;
+    int moveStep;
+    float offsetX;
+    float offsetY;
+    int frameInterval;
+
+    public T134() {
+    }
+
+    protected override void InitEvents() {
+        var scrpt = GetComponent<T78>();
+        if (scrpt == null) {
+            scrpt = gameObject.AddComponent<T78>();
+        }
+        scrpt.OnEnableExecuted += HandleEnable;
+        scrpt.OnUpdateExecuted += HandleUpdate;
+    }
+
+    protected override void OnStart() {
+        bulletSpawner = T106.P181.P182.P215;
+        trailSpawner = T106.P181.P182.P211;
+        playerObject = T106.P181.P184;
+        frameInterval = 3;
+    }
+
+    void HandleEnable() {
+        frameCounter = 0;
+        moveStep = 0;
+        offsetX = -0.5f;
+        offsetY = 1;
+        startTime = Time.time;
+    }
+
+    void HandleUpdate() {
+        T102 player = T106.P181.P191;
+        if ((Time.time - startTime) < F725 && player.F559 != T102.T104.F611) {
+            // A trail every fourth frame: counter runs 0 to 3 and spawns on the frame after it
+            // reaches 3.
+            if (frameCounter < frameInterval) {
+                frameCounter++;
+            }
+            else {
+                trailSpawner.M203(transform.position, transform.rotation);
+                frameCounter = 0;
+            }
+            // lastShotTime starts at 0, so the first shot fires on the first frame.
+            if (Time.time - lastShotTime >= 0.5f) {
+                bulletSpawner.M206(transform.position, playerObject.transform.rotation, T94.T95.F482);
+                lastShotTime = Time.time;
+            }
+            Vector3 playerPos = T106.P181.P184.transform.position;
+            // Offset y swings between about 0.5 and 1 in 0.03 steps, one step per frame.
+            switch (moveStep) {
+            case 0:
+                if (offsetY < 0.5f) {
+                    moveStep++;
+                }
+                else {
+                    offsetY -= 0.03f;
+                }
+                break;
+            case 1:
+                if (offsetY > 1) {
+                    moveStep = 0;
+                }
+                else {
+                    offsetY += 0.03f;
+                }
+                break;
+            }
+            transform.position = new Vector3(playerPos.x + offsetX, playerPos.y + offsetY, playerPos.z);
+        }
+        else {
+            gameObject.SetActive(false);
+        }
+    }
+}

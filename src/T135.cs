@@ -1,0 +1,28 @@
+using UnityEngine;
+
+/// <summary>
+/// Keeps at most one power-up out; M268 must be called once per spawned pickup or no new one
+/// appears.
+/// </summary>
+public class T135 {
+    const int maxActive = 1;
+    T93 spawner;
+    int activeCount;
+    T50 cameraHandler;
+    public T135(T50 cameraScript, T93 powerUpHandler) {
+        cameraHandler = cameraScript;
+        spawner = powerUpHandler;
+    }
+
+    public void Update() {
+        if (activeCount < maxActive) {
+            activeCount++;
+            // Counted before spawning so it is not spawned twice.
+            spawner.M203(cameraHandler.M73(), Quaternion.identity);
+        }
+    }
+
+    public void M268() {
+        activeCount--;
+    }
+}

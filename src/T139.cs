@@ -1,0 +1,52 @@
+using UnityEngine;
+
+/// <summary>
+/// Projectile that leaves scattered trails and spawns an explosion whenever it is disabled, except
+/// the first time.
+/// </summary>
+public class T139 : T151 {
+    int disableCount;
+    T93 trailSpawner;
+    T93 explosionSpawner;
+    int frameCounter;
+    public T139() {
+    }
+
+    protected override void InitEvents() {
+        var scrpt = GetComponent<T78>();
+        if (scrpt == null) {
+            scrpt = gameObject.AddComponent<T78>();
+        }
+        scrpt.OnEnableExecuted += HandleEnable;
+        scrpt.OnUpdateExecuted += HandleUpdate;
+    }
+
+    protected override void OnStart() {
+        trailSpawner = T106.P181.P182.P199;
+        explosionSpawner = T106.P181.P182.P205;
+    }
+
+    void HandleEnable() {
+        frameCounter = 0;
+    }
+
+    void OnDisable() {
+        // The first disable is skipped, so no explosion plays on that one.
+        if (disableCount > 0) {
+            T157.P392.M294();
+            explosionSpawner.M203(transform.position, Quaternion.identity);
+        }
+        disableCount++;
+    }
+
+    void HandleUpdate() {
+        if (frameCounter < 3) {
+            frameCounter++;
+        }
+        else {
+            frameCounter = 0;
+            // Trail points are jittered up to 0.2 in x and y.
+            trailSpawner.M203(new Vector3(transform.position.x + Random.Range(-0.2f, 0.2f), transform.position.y + Random.Range(-0.2f, 0.2f)), transform.rotation);
+        }
+    }
+}

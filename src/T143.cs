@@ -1,0 +1,54 @@
+using UnityEngine;
+
+/// <summary>
+/// Text label for the score, placed in the upper left of the screen.
+/// </summary>
+public class T143 : T151 {
+    UnityEngine.TextMesh textMesh;
+    public T143() {
+    }
+
+    /// <summary>
+    /// Current X position
+    /// </summary>
+    public float P238 {
+        get;
+        private set;
+    }
+
+    /// <summary>
+    /// Current Y position
+    /// </summary>
+    public float P239 {
+        get;
+        private set;
+    }
+
+    protected override void InitEvents() {
+        var scrpt = GetComponent<T78>();
+        if (scrpt == null) {
+            scrpt = gameObject.AddComponent<T78>();
+        }
+    }
+
+    public void M273(int score) {
+        textMesh.text = score.ToString();
+    }
+
+    public void M274() {
+        // Placed 1/25 of the width from the left and 1/10 of the height from the top, 5 units in
+        // front of the camera; needs a camera tagged MainCamera.
+        transform.position = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width / 25, Screen.height - Screen.height / 10, 5));
+        // Stores the resulting world position so others can read it.
+        P238 = transform.position.x;
+        P239 = transform.position.y;
+    }
+
+    public void M275() {
+        textMesh.text = string.Empty;
+    }
+
+    protected override void OnStart() {
+        textMesh = GetComponent<TextMesh>();
+    }
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class T15 : T49 {
+	/// <summary>
+	/// The cached text at T146 index 2 is used as the scene name that gets loaded.
+	/// </summary>
+	public override void ButtonOnClick() {
+		Application.LoadLevel(T146.TopWorldMostJumps);
+	}
+}

@@ -1,0 +1,40 @@
+using UnityEngine;
+
+
+public class T31 : T151
+{
+	private T102 player;
+	
+	
+	protected override void OnStart ()
+	{
+		// This throws if no object carries that tag when the script starts.
+		player = GameObject.FindWithTag(T146.P308).GetComponent<T102>();
+	}
+	
+	protected override void InitEvents()
+	{
+		var events = GetComponent<T78>();
+		if (events == null)
+		{
+			events = gameObject.AddComponent<T78>();
+		}
+		
+		events.OnTriggerEnter2DExecuted += OnTriggerEnter2DFunction;
+	}
+	
+	void OnTriggerEnter2DFunction(Collider2D col)
+	{
+		
+		// The ball is only deactivated and never destroyed, so its pool can reuse it.
+		if (col.tag == T146.P347)
+		{
+			var ball = col.GetComponent<T137>();
+			ball.gameObject.SetActive(false);
+			
+			player.M213();
+		}
+		
+	}
+	
+}

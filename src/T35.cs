@@ -1,0 +1,146 @@
+using UnityEngine;
+
+
+public class T35 : T151
+{
+	private T143 target;
+	private bool isMovingToPosition;
+	private Vector3 targetPosition;
+	private bool isCollected;
+	private float elapsedTime;
+	private float blinkStartTime;
+	private float enableTime;
+
+	private int enableCount;
+	
+	// Public variables that show up in editor
+	public float F78;
+	
+	protected override void InitEvents()
+	{
+		var events = GetComponent<T78>();
+		
+		if (events == null)
+		{
+			events = gameObject.AddComponent<T78>();
+		}
+		
+		events.OnEnableExecuted += OnEnableFunction;
+		events.OnTriggerEnter2DExecuted += OnTriggerEnter2DFunction;
+		events.OnUpdateExecuted += OnUpdateFunction;
+		
+	}
+	
+	protected override void OnStart()
+	{
+		// For example, F78 = 10 gives blinkStartTime = 5.
+		blinkStartTime = F78 * 0.5F;
+		target = T106.P181.P194;
+	}
+	
+	void OnEnableFunction()
+	{
+		elapsedTime = 0;
+		isCollected = false;
+		isMovingToPosition = false;
+		enableTime = Time.time;
+		// OnEnable resets the state on every reuse from a pool, so each activation gets a fresh
+		// timer.
+		enableCount++;
+	}
+	
+	void OnDisable()
+	{
+		elapsedTime = 0;
+	}
+	
+	void OnTriggerEnter2DFunction(Collider2D col)
+	{
+		// The trigger is ignored while the pickup flies to a spot set by M30.
+		if (isMovingToPosition)
+		{
+			return;
+		}
+		
+		if (col.tag == T146.P308 && !isCollected)
+		{
+			isCollected = true;
+			// The renderer is forced back on in case the pickup was caught in the off phase of a
+			// blink.
+			GetComponent<Renderer>().enabled = true;
+			T106.P181.P191.P176.M252(1);
+			
+			T157.P392.M297();
+		}
+		else if (col.tag == T146.P269)
+		{
+			T106.P181.P191.P176.M257(34);
+			
+			target.M273(T106.P181.P191.P176.P228);
+			
+			this.gameObject.SetActive(false);
+		}
+	}
+	
+	void OnUpdateFunction()
+	{
+		
+		if (isMovingToPosition)
+		{
+			var direction = targetPosition - transform.position;
+			direction.Normalize();
+			transform.position += direction * 8f * Time.deltaTime;
+			
+			// The 0.5 tolerance stops the pickup from overshooting at 8 units per second.
+			if (T75.M152(transform.position, targetPosition, 0.5F))
+			{
+				isMovingToPosition = false;
+			}
+			
+		}
+		else if (isCollected)
+		{
+			var direction = target.transform.position - transform.position;
+			direction.Normalize();
+			transform.position += direction * 8f * Time.deltaTime;
+		}
+		else
+		{
+			// The timer is measured from the last enable, not from Start, so pooled reuse restarts
+			// it.
+			elapsedTime = Time.time - enableTime;
+			
+			if (elapsedTime > blinkStartTime)
+			{
+				// With a 0.5 s cycle, the pickup is hidden for the first 0.2 s of each cycle and
+				// shown for 0.3 s.
+				if (Time.fixedTime % .5 < .2)
+				{
+					GetComponent<Renderer>().enabled = false;
+				}
+				else
+				{
+					GetComponent<Renderer>().enabled = true;
+				}
+			}
+			
+			if (elapsedTime > F78)
+			{
+				this.gameObject.SetActive(false);
+			}
+		}
+
+	}
+	
+	/// <summary>
+	/// Calling this places the pickup and suspends blinking, collecting and expiry until it
+	/// arrives.
+	/// </summary>
+	public void M30(Vector3 fromPos, Vector3 toPos)
+	{
+		transform.position = fromPos;
+		isMovingToPosition = true;
+		targetPosition = toPos;
+	}
+	
+}

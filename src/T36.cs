@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class T36 : T42
+{
+	public override void Registrate()
+	{
+		
+		var gm = T99.P132;
+		var first = gm.GetComponent<T37>() ?? gm.AddComponent<T37>();
+		
+		gm = T99.P155;
+		var second = gm.GetComponent<T37>() ?? gm.AddComponent<T37>();
+	}
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+
+public class T39 : T42
+{
+	
+	public override void Registrate()
+	{
+		var currentGO = T99.P108;
+		var logic = currentGO.GetComponent<T41>();		
+		
+		if (logic == null) {
+			logic = currentGO.AddComponent<T41>();	
+		}
+	}
+}

@@ -1,0 +1,50 @@
+using UnityEngine;
+
+
+public class T41 : T151
+{
+	private float height;
+	private float width;
+	
+	protected override void InitEvents()
+	{
+		var events = GetComponent<T78>();
+		
+		if (events == null)
+		{
+			events = gameObject.AddComponent<T78>();
+		}
+		
+		events.OnEnableExecuted += OnEnableFunction;
+	}
+	
+	protected override void OnStart()
+	{
+		CreateBouncePoint();
+	}
+	
+	private void OnEnableFunction()
+	{
+		CreateBouncePoint();
+	}
+	
+	private void CreateBouncePoint()
+	{
+		var absorber = T40.P18;
+		height = GetComponent<Renderer>().bounds.size.y;
+		width = GetComponent<Renderer>().bounds.size.x;
+		
+		// Each enable adds another "Bp" child; wandering enemies look for this name to snap and
+		// turn.
+		var rect = new GameObject("Bp"); 
+		rect.AddComponent<BoxCollider2D>();
+		var boxCollider = rect.GetComponent<BoxCollider2D>();
+		// The tiny trigger makes a mover snap only when it passes close to the centre.
+		boxCollider.size = new Vector2(.1F, .1F);
+		rect.name = "Bp";
+		boxCollider.isTrigger = true;
+		rect.transform.position = transform.position;
+		rect.transform.parent = transform;
+	}
+	
+}

@@ -1,0 +1,254 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+public class T60 : T151
+{
+    private T102 player;
+    private T57 carrier;
+    private T50 bounds;
+    private Vector3 direction;
+    private Quaternion rotation;
+    private int pauseTicks;
+    private bool chasing;
+    public float F198;
+    private float speed;
+    private float chaseSpeed;
+    private T108 attack;
+    public int F202;
+    public int F203;
+    private int rotationTicks;
+    private float rotationOffset;
+
+    private bool rotateLeft;
+
+    private bool dashing;
+    /// <summary>
+    /// Handlers are attached to a T78 relay, added if absent, so this class gets Unity callbacks
+    /// through its events.
+    /// </summary>
+    protected override void InitEvents()
+    {
+        T78 script = GetComponent<T78>();
+        if (script == null)
+        {
+            script = gameObject.AddComponent<T78>();
+        }
+        script.OnDisableExecuted += HandleDisable;
+        script.OnEnableExecuted += HandleEnable;
+        script.OnTriggerEnter2DExecuted += HandleTriggerEnter;
+        script.OnUpdateExecuted += HandleUpdate;
+    }
+    protected override void OnStart()
+    {
+        player = T106.P181.P191;
+        bounds = T106.P181.P192;
+        carrier = GetComponent<T57>();
+        carrier.OnDamageTaken += HandleDamageTaken;
+        // Attack is built in OnStart, so ResetAttack skips its work until then.
+        attack = new T108(F202, F203, transform, carrier, 20, 3);
+    }
+    public void M103(float speedToAdd)
+    {
+        speed += speedToAdd;
+        chaseSpeed += speedToAdd;
+    }
+
+    private void HandleDamageTaken(int damageTaken)
+    {
+        // Each hit adds a 10-frame stun on top of any remaining pause.
+        pauseTicks += 10;
+    }
+
+    private void HandleDisable()
+    {
+        // Leaving the player's chaser list first keeps F554's count accurate while disabled.
+        M115();
+        ResetAttack();
+    }
+
+    private void HandleEnable()
+    {
+        RandomizeDirection();
+        RandomizeSpeed();
+        ResetAttack();
+    }
+
+    private void ResetAttack()
+    {
+        if (attack != null)
+        {
+            carrier.P37 = false;
+            carrier.P38 = false;
+            attack.M233();
+        }
+    }
+
+    private void RandomizeSpeed()
+    {
+        speed = F198 * Random.Range(0.8f, 1.5f);
+        // Chase and dash speed is always 1.5 times the roaming speed; with F198 = 0.5 roaming lies
+        // in 0.4–0.75.
+        chaseSpeed = speed * 1.5f;
+    }
+
+    private void RandomizeDirection()
+    {
+        // Integer range excludes 259, so headings lie in 0–258 degrees.
+        int degrees = Random.Range(0, 259);
+        float angle = degrees * Mathf.Deg2Rad;
+        // Unit vector rotated degrees anticlockwise from up, matching the rotation set below.
+        direction = new Vector3(Mathf.Sin(angle) * -1, Mathf.Cos(angle), 0);
+        rotation = Quaternion.AngleAxis(degrees, Vector3.forward);
+        transform.rotation = rotation;
+    }
+
+    private void HandleTriggerEnter(Collider2D col)
+    {
+        // Walls turn the enemy only when not dashing; a dash instead ends at the wall in Move.
+        if (col.tag == T146.P290 && !dashing)
+        {
+            RandomizeDirection();
+        }
+    }
+
+    public void M111(int steps)
+    {
+        pauseTicks = steps;
+    }
+
+    /// <summary>
+    /// Order sets priority: an active attack, then attacking, dashing, chasing, and finally
+    /// roaming.
+    /// </summary>
+    private void HandleUpdate()
+    {
+        if (pauseTicks > 0)
+        {
+            pauseTicks--;
+            return;
+        }
+
+        attack.M232();
+
+        if (attack.P219)
+        {
+            attack.M234();
+        }
+        else if (carrier.P37 && player.F559 == 0)
+        {
+            if (attack.M235())
+            {
+                attack.M231(player);
+            }
+        }
+        else if (dashing)
+        {
+            // F554 caps chasers at 5; extras keep dashing or roaming instead.
+            if (carrier.P38 && player.F559 == 0 && player.F554.Count < 5)
+            {
+                StartChasing();
+            }
+            else
+            {
+                Move();
+            }
+        } else if (carrier.P38 && player.F559 == 0)
+        {
+            if (chasing)
+            {
+                direction = player.transform.position - transform.position;
+                direction.Normalize();
+                Vector3 newPos = transform.position + direction * chaseSpeed * Time.deltaTime;
+                // Chase moves are clamped to bounds without the wall flag, so a chase never ends
+                // at a wall.
+                newPos = T75.M151(newPos, bounds);
+                transform.position = newPos;
+                transform.rotation = Quaternion.LookRotation(Vector3.forward, direction);
+            }
+            else
+            {
+                if (player.F554.Count < 5)
+                {
+                    StartChasing();
+                }
+                else
+                {
+                    Move();
+                }
+            }
+        }
+        else
+        {
+            if (chasing)
+            {
+                M115();
+            }
+            Move();
+        }
+
+        //extra roatation
+        if (rotationTicks > 10 && !chasing)
+        {
+            if (rotationOffset > 6)
+            {
+                rotateLeft = !rotateLeft;
+                rotationOffset = 0;
+            }
+            else
+            {
+                rotationOffset += 3;
+            }
+            rotation = Quaternion.LookRotation(Vector3.forward, direction);
+            if (rotateLeft)
+            {
+                transform.rotation = Quaternion.AngleAxis(rotation.eulerAngles.magnitude + rotationOffset, Vector3.forward);
+            }
+            else
+            {
+                transform.rotation = Quaternion.AngleAxis(rotation.eulerAngles.magnitude + 3 + rotationOffset * -1, Vector3.forward);
+            }
+            rotationTicks = 0;
+        }
+        else
+        {
+            rotationTicks++;
+        }
+        //end extra roatation
+    }
+
+    public void M113()
+    {
+        dashing = true;
+    }
+
+    private void StartChasing()
+    {
+        dashing = false;
+        chasing = true;
+        // Registers as a chaser; M115 must remove it again or the count stays inflated.
+        player.F554.Add(this);
+    }
+
+    public void M115()
+    {
+        if (player != null)
+        {
+            player.F554.Remove(this);
+        }
+        chasing = false;
+    }
+
+    private void Move()
+    {
+        Vector3 newPos = transform.position;
+        newPos += direction * (!dashing ? speed : chaseSpeed) * Time.deltaTime;
+        bool hitWall = false;
+        // Hitting a wall ends a dash, dropping back to roaming speed.
+        newPos = T75.M150(newPos, bounds, out hitWall);
+        if (hitWall && dashing)
+        {
+            dashing = false;
+        }
+        transform.position = newPos;
+    }
+}

@@ -1,0 +1,113 @@
+using UnityEngine;
+using System;
+
+/// <summary>
+/// Roamer that drifts in a random heading, turning at walls and wobbling, with no player
+/// interaction.
+/// </summary>
+public class T62 : T151
+{
+    public float F209;
+
+    private T50 bounds;
+
+    private Vector3 direction;
+    private Quaternion rotation;
+
+    private int rotationTicks;
+    private float rotationOffset;
+
+    private bool rotateLeft;
+
+
+    protected override void InitEvents()
+    {
+        T78 script = GetComponent<T78>();
+        if (script == null)
+        {
+            script = gameObject.AddComponent<T78>();
+        }
+        script.OnEnableExecuted += HandleEnable;
+        script.OnTriggerEnter2DExecuted += HandleTriggerEnter;
+        script.OnUpdateExecuted += HandleUpdate;
+    }
+
+    protected override void OnStart()
+    {
+        // Bounds are read once at start; later changes to T25's bounds are not seen.
+        bounds = T25.F46.P10;
+    }
+
+    private void HandleEnable()
+    {
+        RandomizeDirection();
+        RandomizeSpeed();
+    }
+
+    private void RandomizeSpeed()
+    {
+        // Multiplies the stored speed in place, so each re-enable compounds the change: after two
+        // enables 0.5 can lie anywhere in 0.32–0.72.
+        F209 *= UnityEngine.Random.Range(0.8f, 1.2f);
+    }
+
+    private void RandomizeDirection()
+    {
+        int degrees = UnityEngine.Random.Range(0, 259);
+        float angle = degrees * Mathf.Deg2Rad;
+        direction = new Vector3(Mathf.Sin(angle) * -1, Mathf.Cos(angle), 0);
+        rotation = Quaternion.AngleAxis(degrees, Vector3.forward);
+        transform.rotation = rotation;
+    }
+
+    private void HandleTriggerEnter(Collider2D col)
+    {
+        // Only colliders with the wall tag turn it.
+        if (col.tag == T146.P290)
+        {
+            RandomizeDirection();
+        }
+    }
+
+    private void HandleUpdate()
+    {
+        Move();
+    }
+
+    private void Move()
+    {
+        Vector3 newPos = transform.position;
+        newPos += direction * F209 * Time.deltaTime;
+        // Clamped move with no wall flag; reversal at walls relies on the trigger above.
+        newPos = T75.M151(newPos, bounds);
+        transform.position = newPos;
+
+        //extra roatation
+        if (rotationTicks > 10)
+        {
+            if (rotationOffset > 6)
+            {
+                rotateLeft = !rotateLeft;
+                rotationOffset = 0;
+            }
+            else
+            {
+                rotationOffset += 3;
+            }
+            if (rotateLeft)
+            {
+                transform.rotation = Quaternion.AngleAxis(rotation.eulerAngles.magnitude + rotationOffset, Vector3.forward);
+            }
+            else
+            {
+                transform.rotation = Quaternion.AngleAxis(rotation.eulerAngles.magnitude + 3 + rotationOffset * -1, Vector3.forward);
+            }
+            rotationTicks = 0;
+        }
+        else
+        {
+            rotationTicks++;
+        }
+        //end extra roatation
+    }
+}

@@ -1,0 +1,79 @@
+using UnityEngine;
+
+public class T75 {
+	/// <summary>
+	/// Lays tiles from handler over the screen, starting at the screen's world-space origin and
+	/// moving the object found by T146.P248 there.
+	/// </summary>
+	public static void M149(GameObject parent, T93 handler) {
+		// Screen point (0, 0) is the bottom-left corner in Unity screen coordinates.
+		Vector3 backgroundUL = Camera.main.ScreenToWorldPoint(new Vector3(0, 0));
+		Vector3 backgroundDR = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width, Screen.height));
+		GameObject.Find(T146.P248).transform.position = backgroundUL;
+
+		GameObject gr;
+		// This first tile only supplies the size. The loop then places another at the same x and y
+		// with z 10.
+		gr = handler.M203(backgroundUL, Quaternion.identity);
+
+		float height = gr.GetComponent<Renderer>().bounds.size.y;
+		float width = gr.GetComponent<Renderer>().bounds.size.x;
+
+		// The bounds scale the corner's coordinate, not the span. With backgroundDR.y at 5 and a
+		// tile height of 2, rows sit at 0, 2 … 10. A zero tile size never ends the loop.
+		for(float i = 0.0f; i < backgroundDR.y * 2.4; i += height) {
+			for(float j = 0.0f; j < backgroundDR.x * 2.5; j += width) {
+				handler.M203(new Vector3(backgroundUL.x + j, backgroundUL.y + i, 10), Quaternion.identity);
+			}
+		}
+	}
+
+	/// <summary>
+	/// Wraps a position that passes one side of the camera box to the opposite side. With P24 at -5
+	/// and P25 at 5, x of -5.3 becomes 5.2, and the tolerance keeps it from wrapping back on the
+	/// next check.
+	/// </summary>
+	public static Vector3 M150(Vector3 newPos, T50 cameraScript, out bool movedOutsideCam) {
+		movedOutsideCam = false;
+
+		float newX = newPos.x;
+		float newY = newPos.y;
+		const float FLOAT_TOLERANCE = 0.2f;
+
+		if(newPos.x < cameraScript.P24 - FLOAT_TOLERANCE) {
+			newX = cameraScript.P25 + FLOAT_TOLERANCE;
+			movedOutsideCam = true;
+		} else if(newPos.x > cameraScript.P25 + FLOAT_TOLERANCE) {
+			newX = cameraScript.P24 - FLOAT_TOLERANCE;
+			movedOutsideCam = true;
+		}
+
+		if(newPos.y < cameraScript.P26 - FLOAT_TOLERANCE) {
+			newY = cameraScript.P27 + FLOAT_TOLERANCE;
+			movedOutsideCam = true;
+		} else if(newPos.y > cameraScript.P27 + FLOAT_TOLERANCE) {
+			newY = cameraScript.P26 - FLOAT_TOLERANCE;
+			movedOutsideCam = true;
+		}
+
+		if(newX != newPos.x || newY != newPos.y) {
+			// The rebuilt vector sets z to 0, so only wrapped positions lose their z.
+			newPos = new Vector3(newX, newY);
+		}
+
+		return newPos;
+	}
+
+	public static Vector3 M151(Vector3 newPos, T50 cameraScript) {
+		bool show = false;
+		return M150(newPos, cameraScript, out show);
+	}
+
+	/// <summary>
+	/// True only when pos lies strictly inside the square of half-width area around pos2. Edge
+	/// points, and any area of zero or less, give false.
+	/// </summary>
+	public static bool M152(Vector2 pos, Vector2 pos2, float area) {
+		return pos.x < pos2.x + area && pos.x > pos2.x - area && pos.y < pos2.y + area && pos.y > pos2.y - area;
+	}
+}

@@ -1,0 +1,28 @@
+using UnityEngine;
+
+/// <summary>
+/// Sets up the zombie prefab loaded from Resources, so every instance created from it gets these
+/// values.
+/// </summary>
+public class Zombie : ExceptionController
+{
+    public Zombie() : base()
+    {
+    }
+
+    public override void Registrate()
+    {
+        // Changing the loaded prefab asset affects all later Instantiate calls during this run.
+        var resourceObj = Resources.Load<GameObject>(Variables.ZombiePath);
+        var com = resourceObj.GetComponent<ZombieAttr>();
+
+        if (com == null)
+        {
+            com = resourceObj.AddComponent<ZombieAttr>();
+        }
+
+        com.Speed = 0.5f;
+        com.BeforeStepToInit = 40;
+        com.TurningPeriod = 10;
+    }
+}

@@ -1,0 +1,205 @@
+using UnityEngine;
+
+/// <summary>
+/// Zombie movement: it wanders with a wobble off-screen, and when active it aims and fires at
+/// MenuMove through the emitter.
+/// </summary>
+public class ZombieAttr : EventsController
+{
+    private MenuMove menuMove;
+    private ZombieControll controll;
+    private MouseControl dead;
+    private Emitter emitter;
+    private Vector3 fireVector3;
+    private Quaternion fireQuaternion;
+    private int damageCount;
+    public float Speed;
+    private bool readyToEmit;
+    public int BeforeStepToInit;
+    public int TurningPeriod;
+    private int currentStep;
+    private float randomRotStep;
+    private float randomRotAngle;
+    private bool initRandomFalseKey;
+    
+    public ZombieAttr() : base()
+    {
+    }
+
+    protected override void InitEvents()
+    {
+        var c = this.GetComponent<EventsControllerListener>();
+
+        if (c == null)
+        {
+            c = this.gameObject.AddComponent<EventsControllerListener>();
+        }
+        
+        c.OnEnableExecuted += this.OnEnableExecuted;
+        c.OnTriggerEnter2DExecuted += this.OnTriggerEntered;
+        c.OnUpdateExecuted += this.OnUpdateExecute;
+    }
+
+    protected override void OnStart()
+    {
+        this.menuMove = GameManager.Instance.MenuMove;
+        this.dead = GameManager.Instance.Dead;
+        this.controll = this.GetComponent<ZombieControll>();
+        this.controll.OnDamageTaken += this.ZombieOnDamageTaken;
+        // Emitter is built in OnStart, so OnEnable can run before it exists; hence the null check
+        // there.
+        this.emitter = new Emitter(this.BeforeStepToInit, this.TurningPeriod, this.transform, this.controll, 20, 3f);
+    }
+
+    private void ZombieOnDamageTaken(int damageTaken)
+    {
+        // Any hit freezes the zombie for 10 more updates, whatever the damage amount.
+        this.damageCount += 10;
+    }
+
+    private void OnEnableExecuted()
+    {
+        this.CalculatingVectors();
+        this.RotInit();
+        if (this.emitter != null)
+        {
+            this.emitter.singleFireStart();
+        }
+    }
+
+    private void CalculatingVectors()
+    {
+        // Random.Range with ints excludes the upper bound, so headings fall within 0 to 258
+        // degrees.
+        int gamm = Random.Range(0, 259);
+        float gammR = gamm * Mathf.Deg2Rad;
+        // Direction with 0 degrees pointing up and angles rotating counterclockwise; for example
+        // 90 degrees gives (-1, 0), pointing left.
+        this.fireVector3 = new Vector3
+        (
+            Mathf.Sin(gammR) * -1,
+            Mathf.Cos(gammR),
+            0
+        );
+
+        this.fireQuaternion = Quaternion.AngleAxis(gamm, Vector3.forward);
+
+        this.transform.rotation = this.fireQuaternion;
+    }
+
+    private void OnTriggerEntered(Collider2D col)
+    {
+        // Picks a new heading when it touches another zombie collider.
+        if (col.tag == Variables.ZombieColliderTag)
+        {
+            this.CalculatingVectors();
+        }
+    }
+    
+    /// <summary>
+    /// Sets the number of frozen updates directly, replacing any pending hit freeze.
+    /// </summary>
+    public void setupZombiesSteps(int steps)
+    {
+        this.damageCount = steps;
+    }
+
+    private void OnUpdateExecute()
+    {
+        // While frozen, the zombie neither moves nor advances its emitter.
+        if (this.damageCount > 0)
+        {
+            this.damageCount--;
+            return;
+        }
+
+        this.emitter.readyToPossibleFire();
+        
+        // Off-screen zombies only wander and never fire.
+        if (!this.GetComponent<Renderer>().isVisible)
+        {
+            this.TakeStep();
+            return;
+        }
+
+        if (this.emitter.stopFire)
+        {
+            this.emitter.stopOnStartPosition();
+        }
+        else if (this.controll.isSelfObject && this.menuMove.ZombieSide == MenuMove.EnumMenZombiSide.DirectionToUp)
+        {
+            if (this.emitter.fire())
+            {
+                // Aims straight at the MenuMove object and faces it before firing.
+                this.fireVector3 = this.menuMove.transform.position - this.transform.position;
+                this.fireVector3.Normalize();
+                this.transform.rotation = Quaternion.LookRotation(Vector3.forward, this.fireVector3);
+                this.emitter.fireAtPosition(this.transform.rotation);
+            }
+            
+            // Marks that it aimed, so the next walk frame picks a fresh heading instead of walking
+            // along the aim line.
+            this.readyToEmit = true;
+        }
+        else
+        {
+            if (this.readyToEmit)
+            {
+                this.CalculatingVectors();
+                this.readyToEmit = false;   
+            }
+            
+            this.TakeStep();
+        }
+    }
+
+    /// <summary>
+    /// Moves along fireVector3 scaled by the per-spawn speed and clamps the position through
+    /// ScreenDirualities.
+    /// </summary>
+    private void TakeStep()
+    {
+        Vector3 tempPosition = this.transform.position;
+        tempPosition += this.fireVector3 * this.randomRotStep * Time.deltaTime;
+        tempPosition = ScreenDirualities.calculateDistanceAsync(tempPosition, this.dead);
+        this.transform.position = tempPosition;
+        // Every 11 calls the angle offset steps 0, 3, 6, 9, then resets and flips direction,
+        // giving a side-to-side wobble.
+        if (this.currentStep > 10)
+        {
+            if (this.randomRotAngle > 6)
+            {
+                this.initRandomFalseKey = !this.initRandomFalseKey;
+                this.randomRotAngle = 0;
+            }
+            else
+            {
+                this.randomRotAngle += 3;
+            }
+
+            if (this.initRandomFalseKey)
+            {
+                // eulerAngles.magnitude equals the z angle only while x and y are zero, as they
+                // are for AngleAxis around forward.
+                this.transform.rotation = Quaternion.AngleAxis(this.fireQuaternion.eulerAngles.magnitude + this.randomRotAngle, Vector3.forward);
+            }
+            else
+            {
+                this.transform.rotation = Quaternion.AngleAxis(this.fireQuaternion.eulerAngles.magnitude + 3 + this.randomRotAngle * -1, Vector3.forward);
+            }
+            
+            this.currentStep = 0;
+        }
+        else
+        {
+            this.currentStep++;
+        }
+    }
+
+    private void RotInit()
+    {
+        // Speed varies by ±20% per spawn; with Speed 0.5 it falls between 0.4 and 0.6 units per
+        // second.
+        this.randomRotStep = this.Speed * Random.Range(0.8f, 1.2f);
+    }
+}
