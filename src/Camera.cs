@@ -1,38 +1,38 @@
 using UnityEngine;
 
-public class Camera
+public class T50
 {
 
     private GameObject[] cameras;
-    public static Camera Instance { get; private set; }
-    public Camera(UnityEngine.Camera camera)
+    public static T50 P23 { get; private set; }
+    public T50(UnityEngine.Camera camera)
     {
         this.mainCamera = camera;
-        Instance = this;
+        P23 = this;
     }
 
     /// <summary>
     /// -x coordinate
     /// </summary>
     /// 
-    public float Left { get; private set; }
+    public float P24 { get; private set; }
     /// <summary>
     /// +x coordinate
     /// </summary>
-    public float Right { get; private set; }
+    public float P25 { get; private set; }
     /// <summary>
     /// -y coordinate
     /// </summary>
-    public float Up { get; private set; }
+    public float P26 { get; private set; }
     /// <summary>
     /// +y coordinate
     /// </summary>
-    public float Down { get; private set; }
+    public float P27 { get; private set; }
 
     /// <summary>
     /// Distance beween left and right without signs
     /// </summary>
-    public float Width
+    public float P28
     {
         get
         {
@@ -58,7 +58,7 @@ public class Camera
     {
         get
         {
-            return this.Left >= 0 ? this.Left : this.Left * -1;
+            return this.P24 >= 0 ? this.P24 : this.P24 * -1;
         }
     }
 
@@ -69,7 +69,7 @@ public class Camera
     {
         get
         {
-            return this.Right >= 0 ? this.Right : this.Right * -1;
+            return this.P25 >= 0 ? this.P25 : this.P25 * -1;
         }
     }
 
@@ -80,7 +80,7 @@ public class Camera
     {
         get
         {
-            return this.Up >= 0 ? this.Up : this.Up * -1;
+            return this.P26 >= 0 ? this.P26 : this.P26 * -1;
         }
     }
 
@@ -91,7 +91,7 @@ public class Camera
     {
         get
         {
-            return this.Down >= 0 ? this.Down : this.Down * -1;
+            return this.P27 >= 0 ? this.P27 : this.P27 * -1;
         }
     }
 
@@ -99,7 +99,7 @@ public class Camera
     public bool IsRightDefined;
     private UnityEngine.Camera mainCamera;
 
-    public void FitInView(float sceneWidth, float sceneHeight, Vector2 center)
+    public void M70(float sceneWidth, float sceneHeight, Vector2 center)
     {
         this.mainCamera.orthographicSize = 0;
         this.mainCamera.transform.position = new Vector3(center.x, center.y, this.mainCamera.transform.position.z);
@@ -119,33 +119,33 @@ public class Camera
             heightDiff = sceneHeight - height;
         }
 
-        this.Right = mainCamera.ScreenToWorldPoint(new Vector3(Screen.width, 0, 0)).x;
-        this.Left = mainCamera.ScreenToWorldPoint(new Vector3(0, 0, 0)).x;
-        this.Down = mainCamera.ScreenToWorldPoint(new Vector3(0, Screen.height, 0)).y;
-        this.Up = mainCamera.ScreenToWorldPoint(new Vector3(0, 0, 0)).y;
+        this.P25 = mainCamera.ScreenToWorldPoint(new Vector3(Screen.width, 0, 0)).x;
+        this.P24 = mainCamera.ScreenToWorldPoint(new Vector3(0, 0, 0)).x;
+        this.P27 = mainCamera.ScreenToWorldPoint(new Vector3(0, Screen.height, 0)).y;
+        this.P26 = mainCamera.ScreenToWorldPoint(new Vector3(0, 0, 0)).y;
     }
 
     public float GetCameraColumn(int part, int parts)
     {
-        return this.Left + ((this.Width / (float)parts) * part);
+        return this.P24 + ((this.P28 / (float)parts) * part);
     }
 
     public float GetCameraRow(int part, int parts)
     {
-        return this.Up - ((this.Height / (float)parts) * part);
+        return this.P26 - ((this.Height / (float)parts) * part);
     }
 
 
 
-    public Vector3 GetRandomSpot()
+    public Vector3 M73()
     {
         return new Vector3(
-            Random.Range(this.Left, this.Right),
-            Random.Range(this.Up, this.Down),
+            Random.Range(this.P24, this.P25),
+            Random.Range(this.P26, this.P27),
             0);
     }
 
-    public Vector3 GetRandomOutsideSpot()
+    public Vector3 M74()
     {
         var typeOfLine = Random.Range(0, 4);
         switch (typeOfLine)
@@ -153,29 +153,29 @@ public class Camera
             case 0: // Left
                 {
                     return new Vector3(
-                        this.Left - 3,
-                        Random.Range(this.Down, this.Up),
+                        this.P24 - 3,
+                        Random.Range(this.P27, this.P26),
                         0);
                 }
             case 1: // Top
                 {
                     return new Vector3(
-                        Random.Range(this.Left, this.Right),
-                        this.Down + 3,
+                        Random.Range(this.P24, this.P25),
+                        this.P27 + 3,
                         0);
                 }
             case 2: // Right
                 {
                     return new Vector3(
-                        this.Right + 3,
-                        Random.Range(this.Down, this.Up),
+                        this.P25 + 3,
+                        Random.Range(this.P27, this.P26),
                         0);
                 }
             case 3: // Bottom
                 {
                     return new Vector3(
-                        Random.Range(this.Left, this.Right),
-                        this.Up - 3,
+                        Random.Range(this.P24, this.P25),
+                        this.P26 - 3,
                         0);
                 }
             default:

@@ -5,7 +5,7 @@ using UnityEngine;
 /// Registers DrawerAttr on the two open buttons and on the first four children of the drawer
 /// wrapper, setting which platform each one shows on.
 /// </summary>
-public class Drawer : ExceptionController
+public class Drawer : T42
 {
     public Drawer() : base()
     {
@@ -15,7 +15,7 @@ public class Drawer : ExceptionController
     {
         // The open buttons are marked IsShow, so DrawerAttr makes them visible when
         // ExecuteState.IsSd is set.
-        foreach (var item in new[] {MenuSections.OpenButton, MenuSections.OpenButton1})
+        foreach (var item in new[] {T99.P129, T99.P131})
         {
             var component = item.GetComponent<DrawerAttr>();
 
@@ -28,7 +28,7 @@ public class Drawer : ExceptionController
             component.IsHide = false;
         }
         
-        var menuDrawer = MenuSections.DrawerWrapper;
+        var menuDrawer = T99.P148;
         // Relies on child order: indexes 0 to 3 must be the close button, the dim close button and
         // the two dims, or the flags land on the wrong objects.
         var btnClose = menuDrawer.transform.GetChild(0);

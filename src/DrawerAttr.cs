@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// Shows or hides its renderer and every child renderer by platform when it starts.
 /// </summary>
-public class DrawerAttr : EventsController
+public class DrawerAttr : T151
 {
     public bool IsShow;
     public bool IsHide;
@@ -15,11 +15,11 @@ public class DrawerAttr : EventsController
 
     protected override void InitEvents()
     {
-        var c = this.GetComponent<EventsControllerListener>();
+        var c = this.GetComponent<T78>();
 
         if (c == null)
         {
-            c = this.gameObject.AddComponent<EventsControllerListener>();
+            c = this.gameObject.AddComponent<T78>();
         }
     }
 
@@ -28,7 +28,7 @@ public class DrawerAttr : EventsController
         // Starts hidden, so an object stays invisible when neither IsSd nor IsMobile is set.
         this.GetComponent<Renderer>().enabled = false;
 
-        if (ExecuteState.IsSd)
+        if (T76.P68)
         {
             if (this.IsShow)
             {
@@ -39,7 +39,7 @@ public class DrawerAttr : EventsController
                 this.GetComponent<Renderer>().enabled = false;
             }
         }
-        else if (ExecuteState.IsMobile)
+        else if (T76.P69)
         {
             // On mobile the IsHide flag is what makes the object visible.
             if (this.IsHide)

@@ -1,7 +1,7 @@
 using Assets.Scripts.Shared.Enemies;
 using UnityEngine;
 
-public class EnemyHitReceiver : SharedDelegater, IHitReceiver
+public class T57 : T151, IHitReceiver
 {
     /// <summary>
     /// If true, the enemy is not deactivated on death and handles its death by itself
@@ -11,7 +11,7 @@ public class EnemyHitReceiver : SharedDelegater, IHitReceiver
     /// Amount of points for killing this enemy
     /// </summary>
     public int PointsForKilling;
-    public int MaxHealth;
+    public int F164;
     private int invulnerabilityStep;
     private int blinkStep;
     private int timesEnabled;
@@ -24,10 +24,10 @@ public class EnemyHitReceiver : SharedDelegater, IHitReceiver
     /// so that such a collision damages at most once per second
     /// </summary>
     public float preventMultipleCollisionsSeconds = 0;
-    private ScoreBoard scoreBoard;
-    private ObjectSpawner itemSpawner;
-    private EnemiesManager enemiesManager;
-    //Especially for Boss class
+    private T143 scoreBoard;
+    private T93 itemSpawner;
+    private T64 enemiesManager;
+    //Especially for T48 class
     public delegate void DamageHandler(int damageTaken);
 
     public event DamageHandler OnDamageTaken;
@@ -42,18 +42,18 @@ public class EnemyHitReceiver : SharedDelegater, IHitReceiver
         get;
         set;
     }
-    public bool MouthTrigered
+    public bool P37
     {
         get;
         set;
     }
-    public bool IsVisible
+    public bool P38
     { get; set; }
-    public int CurrentHealth
+    public int P39
     { get; private set; }
     public bool IsJustCreated
     { get; private set; }
-    public EnemiesManager.CapsuleType CapsuleType
+    public T64.T65 CapsuleType
     {
         get;
         private set;
@@ -61,40 +61,40 @@ public class EnemyHitReceiver : SharedDelegater, IHitReceiver
 
     protected override void InitEvents()
     {
-        var delegater = this.GetComponent<Delegater>();
+        var delegater = this.GetComponent<T78>();
 
         if (delegater == null)
         {
-            delegater = this.gameObject.AddComponent<Delegater>();
+            delegater = this.gameObject.AddComponent<T78>();
         }
 
-        delegater.OnEnableExecuted += OnEnable;
-        delegater.OnTriggerEnter2DExecuted += OnTriggerEnter2D;
-        delegater.OnTriggerExit2DExecuted += OnTriggerExit2D;
+        delegater.OnEnableExecuted += OnEnabled;
+        delegater.OnTriggerEnter2DExecuted += OnTriggerEntered;
+        delegater.OnTriggerExit2DExecuted += OnTriggerExited;
         delegater.OnUpdateExecuted += OnUpdate;
     }
 
     protected override void OnStart()
     {
-        itemSpawner = LevelManager.Instance.GameObjectsManager.ItemSpawner;
-        scoreBoard = LevelManager.Instance.ScoreBoard;
-        enemiesManager = LevelManager.Instance.EnemiesManager;
+        itemSpawner = T106.P181.P182.P203;
+        scoreBoard = T106.P181.P194;
+        enemiesManager = T106.P181.P190;
 
-        if (this.gameObject.name == Constants.ENEMY_ITEM_CONTAINER + "(Clone)")
+        if (this.gameObject.name == T146.P250 + "(Clone)")
         {
-            CapsuleType = EnemiesManager.CapsuleType.ISPIT;
+            CapsuleType = T64.T65.F242;
         }
-        else if (this.gameObject.name == Constants.ENEMY_ITEM_CONTAINER_2 + "(Clone)")
+        else if (this.gameObject.name == T146.P251 + "(Clone)")
         {
-            CapsuleType = EnemiesManager.CapsuleType.ISPIZ;
+            CapsuleType = T64.T65.F243;
         }
-        else if (this.gameObject.name == Constants.ENEMY_ITEM_CONTAINER_3 + "(Clone)")
+        else if (this.gameObject.name == T146.P254 + "(Clone)")
         {
-            CapsuleType = EnemiesManager.CapsuleType.ISPEH;
+            CapsuleType = T64.T65.F244;
         }
     }
 
-    private void OnEnable()
+    private void OnEnabled()
     {
         DefaultPosition = Vector3.zero;
         IsJustCreated = true;
@@ -102,9 +102,9 @@ public class EnemyHitReceiver : SharedDelegater, IHitReceiver
         blinkStep = 0;
         isDisabled = false;
         timesEnabled++;
-        CurrentHealth = MaxHealth;
-        IsVisible = false;
-        MouthTrigered = false;
+        P39 = F164;
+        P38 = false;
+        P37 = false;
     }
 
     private void OnUpdate()
@@ -132,9 +132,9 @@ public class EnemyHitReceiver : SharedDelegater, IHitReceiver
         if (isDisabled)
             return;
 
-        CurrentHealth -= damage;
+        P39 -= damage;
 
-        if (CurrentHealth <= 0)
+        if (P39 <= 0)
         {
             isDisabled = true;
 
@@ -142,17 +142,17 @@ public class EnemyHitReceiver : SharedDelegater, IHitReceiver
             {
                 case 0:
                     {
-                        SoundPlayer.Instance.PlayExplosion1();
+                        T157.P392.M291();
                         break;
                     }
                 case 1:
                     {
-                        SoundPlayer.Instance.PlayExplosion2();
+                        T157.P392.M292();
                         break;
                     }
                 case 2:
                     {
-                        SoundPlayer.Instance.PlayExplosion3();
+                        T157.P392.M293();
                         break;
                     }
             }
@@ -162,16 +162,16 @@ public class EnemyHitReceiver : SharedDelegater, IHitReceiver
                 gameObject.SetActive(false);
             }
 
-            LevelManager.Instance.GameStateManager.Statistics.AddPoints(PointsForKilling);
-            scoreBoard.SetScore(LevelManager.Instance.GameStateManager.Statistics.Points);
+            T106.P181.P191.P176.M257(PointsForKilling);
+            scoreBoard.M273(T106.P181.P191.P176.P228);
 
             if (UnityEngine.Random.Range(0, 5) == 4)
             {
-                itemSpawner.SpawnObject(transform.position, Quaternion.identity);
+                itemSpawner.M203(transform.position, Quaternion.identity);
             }
 
-            LevelManager.Instance.GameStateManager.Statistics.AddKilledEnemies(1);
-            enemiesManager.EnemyKilled();
+            T106.P181.P191.P176.M254(1);
+            enemiesManager.M129();
         }
         if (OnDamageTaken != null)
         {
@@ -179,52 +179,52 @@ public class EnemyHitReceiver : SharedDelegater, IHitReceiver
         }
     }
 
-    private void OnTriggerEnter2D(Collider2D col)
+    private void OnTriggerEntered(Collider2D col)
     {
         if (IsJustCreated)
             return;
 
-        if (col.tag == Constants.PLAYER_BULLET)
+        if (col.tag == T146.P304)
         {
-            BulletSettings bulletSettings = col.GetComponent<BulletSettings>();
-            Damage(bulletSettings.damage);
+            T137 bulletSettings = col.GetComponent<T137>();
+            Damage(bulletSettings.F737);
 
-            if (!bulletSettings.piercingBullet)
+            if (!bulletSettings.F736)
             {
                 bulletSettings.gameObject.SetActive(false);
             }
 
-            LevelManager.Instance.GameStateManager.Statistics.AddHits(1);
+            T106.P181.P191.P176.M256(1);
         }
-        else if (col.tag == Constants.PLAYER)
+        else if (col.tag == T146.P308)
         {
             Damage(5);
         }
-        else if (col.tag == Constants.PLAYER_U1 && preventMultipleCollisionsSeconds + 1f < Time.time)
+        else if (col.tag == T146.P266 && preventMultipleCollisionsSeconds + 1f < Time.time)
         {
             preventMultipleCollisionsSeconds = Time.time;
             Damage(40);
         }
 
-        if (col.name == Constants.MAN_EATER_MOUTH_TRIGGER)
+        if (col.name == T146.P349)
         {
-            MouthTrigered = true;
+            P37 = true;
         }
-        if (col.name == Constants.SCREEN_TRIGGER)
+        if (col.name == T146.P246)
         {
-            IsVisible = true;
+            P38 = true;
         }
     }
 
-    private void OnTriggerExit2D(Collider2D col)
+    private void OnTriggerExited(Collider2D col)
     {
-        if (col.name == Constants.MAN_EATER_MOUTH_TRIGGER)
+        if (col.name == T146.P349)
         {
-            MouthTrigered = false;
+            P37 = false;
         }
-        if (col.name == Constants.SCREEN_TRIGGER)
+        if (col.name == T146.P246)
         {
-            IsVisible = false;
+            P38 = false;
         }
     }
 }

@@ -5,7 +5,7 @@ using UnityEngine;
 /// Points each external-link button at its own URL: OpenButton1 gets FBURL and OpenButton gets
 /// FBURL2.
 /// </summary>
-public class FBButton : ExceptionController
+public class FBButton : T42
 {
     public FBButton() : base()
     {
@@ -13,7 +13,7 @@ public class FBButton : ExceptionController
 
     public override void Registrate()
     {
-        var obj = MenuSections.OpenButton1;
+        var obj = T99.P131;
         var com = obj.GetComponent<FBButtonAttr>();
 
         if (com == null)
@@ -21,9 +21,9 @@ public class FBButton : ExceptionController
             com = obj.AddComponent<FBButtonAttr>();
         }
 
-        com.Url = Variables.FBURL;
+        com.Url = T146.P343;
 
-        obj = MenuSections.OpenButton;
+        obj = T99.P129;
         com = obj.GetComponent<FBButtonAttr>();
 
         if (com == null)
@@ -31,6 +31,6 @@ public class FBButton : ExceptionController
             com = obj.AddComponent<FBButtonAttr>();
         }
 
-        com.Url = Variables.FBURL2;
+        com.Url = T146.P345;
     }
 }

@@ -1,3 +1,4 @@
+using Assets.Scripts.Shared.Delegaters;
 using System;
 using System.Linq;
 using System.Security.Cryptography;
@@ -7,7 +8,7 @@ using UnityEngine;
 /// Opens Url in a new browser tab when ExecuteState.IsSd is set, or through the OS on mobile; on
 /// any other platform a click does nothing.
 /// </summary>
-public class FBButtonAttr : ButtonController
+public class FBButtonAttr : T49
 {
     public string Url;
 
@@ -17,13 +18,13 @@ public class FBButtonAttr : ButtonController
 
     public override void ButtonOnClick()
     {
-        if (ExecuteState.IsSd)
+        if (T76.P68)
         {
             // Url is placed inside a single-quoted JS string, so a quote in it would break the
             // script.
             Application.ExternalEval(String.Concat("var win = window.open('", this.Url, "', '_blank');win.focus();"));
         }
-        else if (ExecuteState.IsMobile)
+        else if (T76.P69)
         {
             Application.OpenURL(this.Url);
         }

@@ -1,55 +1,55 @@
 using UnityEngine;
 
-public class GamePadButton
+public class T51
 {
-    public Vector3 RelativePosition;
+    public Vector3 F154;
     private GameObject tvGameObject;
-    private GamePadButton.ControlSide currentFocusedControlSide;
+    private T51.T52 currentFocusedControlSide;
     private float cameraMiddleX;
-    public GamePadButton(GameObject prefab)
+    public T51(GameObject prefab)
     {
         this.tvGameObject = (GameObject)GameObject.Instantiate(prefab, Vector3.forward, Quaternion.identity);
 
-        this.MakeInvisible();
+        this.M78();
         this.cameraMiddleX = Screen.width / 2f;
     }
 
-    public bool IsShowed { get; private set; }
+    public bool P34 { get; private set; }
 
-    public void FocusOn(GamePadButton.ControlSide side)
+    public void M75(T51.T52 side)
     {
         this.currentFocusedControlSide = side;
     }
 
-    public bool IsRightPosition(float screenXPos)
+    public bool M76(float screenXPos)
     {
         switch (this.currentFocusedControlSide)
         {
-            case ControlSide.Left:
+            case T52.F158:
                 return screenXPos < this.cameraMiddleX;
-            case ControlSide.Right:
+            case T52.F159:
                 return screenXPos >= this.cameraMiddleX;
             default: return false;
         }
     }
 
-    public void MoveToPosition(Vector2 pos)
+    public void M77(Vector2 pos)
     {
-        this.RelativePosition = pos;
-        this.IsShowed = true;
+        this.F154 = pos;
+        this.P34 = true;
         this.tvGameObject.transform.position = pos;
         this.tvGameObject.transform.position = new Vector3(this.tvGameObject.transform.position.x, this.tvGameObject.transform.position.y, -5);
     }
 
-    public void MakeInvisible()
+    public void M78()
     {
-        this.IsShowed = false;
+        this.P34 = false;
         this.tvGameObject.transform.position = new Vector3(this.tvGameObject.transform.position.x, this.tvGameObject.transform.position.y, -20);
     }
 
-    public enum ControlSide
+    public enum T52
     {
-        Left = 0,
-        Right = 1,
+        F158 = 0,
+        F159 = 1,
     }
 }

@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// Attaches the sound toggle behaviour to the menu's sound button.
 /// </summary>
-public class GameSoundControl : ExceptionController
+public class GameSoundControl : T42
 {
     public GameSoundControl() : base()
     {
@@ -12,7 +12,7 @@ public class GameSoundControl : ExceptionController
 
     public override void Registrate()
     {
-        var resourceObj = MenuSections.GameSoundControl;
+        var resourceObj = T99.P149;
         var com = resourceObj.GetComponent<GameSoundControlAttr>();
 
         if (com == null)

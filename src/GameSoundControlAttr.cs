@@ -1,10 +1,11 @@
+using Assets.Scripts.Shared.Delegaters;
 using UnityEngine;
 
 /// <summary>
 /// Sound toggle whose two children show the current state; the stored pref is 1 when sound is
 /// muted.
 /// </summary>
-public class GameSoundControlAttr : ButtonController
+public class GameSoundControlAttr : T49
 {
     private bool serverSoundOn;
     private GameObject soundOn;
@@ -16,7 +17,7 @@ public class GameSoundControlAttr : ButtonController
 
     public override void ButtonOnStart()
     {
-        this.serverSoundOn = PrefsOperations.GetInt(ExecuteState.GameSoundOn, ExecuteState.CommonPrefsKey, 0) == 1;
+        this.serverSoundOn = T54.M87(T76.F313, T76.F304, 0) == 1;
         // Expects child 0 to be the "on" icon and child 1 the "off" icon.
         this.soundOn = this.transform.GetChild(0).gameObject;
         this.soundOff = this.transform.GetChild(1).gameObject;
@@ -27,7 +28,7 @@ public class GameSoundControlAttr : ButtonController
     {
         // Re-reads the pref on enable so the icon matches changes made while the button was
         // inactive.
-        this.serverSoundOn = PrefsOperations.GetInt(ExecuteState.GameSoundOn, ExecuteState.CommonPrefsKey, 0) == 1;
+        this.serverSoundOn = T54.M87(T76.F313, T76.F304, 0) == 1;
         this.ChangeSound();
     }
 
@@ -35,7 +36,7 @@ public class GameSoundControlAttr : ButtonController
     {
         this.serverSoundOn = !this.serverSoundOn;
         this.ChangeSound();
-        SoundManager.Instance.SoundControl(this.serverSoundOn);
+        T157.P392.M282(this.serverSoundOn);
     }
     
     private void ChangeSound()

@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// Attaches the start-level action to the menu's play button.
 /// </summary>
-public class MenuButton : ExceptionController
+public class MenuButton : T42
 {
     public MenuButton() : base()
     {
@@ -12,7 +12,7 @@ public class MenuButton : ExceptionController
 
     public override void Registrate()
     {
-        var resourceObj = MenuSections.MenuButton;
+        var resourceObj = T99.P151;
         var com = resourceObj.GetComponent<MenuButtonAttr>();
 
         if (com == null)

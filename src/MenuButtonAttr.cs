@@ -1,9 +1,10 @@
+using Assets.Scripts.Shared.Delegaters;
 using UnityEngine;
 
 /// <summary>
 /// Menu button that loads the first game level when clicked.
 /// </summary>
-public class MenuButtonAttr : ButtonController
+public class MenuButtonAttr : T49
 {
     public MenuButtonAttr() : base()
     {
@@ -16,6 +17,6 @@ public class MenuButtonAttr : ButtonController
     public override void ButtonOnClick()
     {
         // Application.LoadLevel replaces the current scene, so menu objects are unloaded.
-        Application.LoadLevel(Variables.GameLevel1);
+        Application.LoadLevel(T146.P244);
     }
 }

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Attaches fade-in and fade-out behaviour to the ObjectDestroy object.
 /// </summary>
-public class ObjectDestroyController : ExceptionController
+public class ObjectDestroyController : T42
 {
     public ObjectDestroyController() : base()
     {
@@ -11,7 +11,7 @@ public class ObjectDestroyController : ExceptionController
 
     public override void Registrate()
     {
-        var obj = MenuSections.ObjectDestroy;
+        var obj = T99.ObjectDestroy;
         var com = obj.GetComponent<ObjectDestroyControllerAttr>();
 
         if (com == null)

@@ -4,7 +4,7 @@ using UnityEngine;
 /// Fades the object and its mesh children in over about 2 s, holds it, then fades out after 4 s and
 /// destroys it.
 /// </summary>
-public class ObjectDestroyControllerAttr : EventsController {
+public class ObjectDestroyControllerAttr : T151 {
 	private float Timer;
 	private Color colorAssleph;
     private MeshRenderer[] BodyParts;
@@ -12,10 +12,10 @@ public class ObjectDestroyControllerAttr : EventsController {
 	public ObjectDestroyControllerAttr() : base() {}
 
 	protected override void InitEvents() {
-		var c = GetComponent<EventsControllerListener>();
+		var c = GetComponent<T78>();
 
 		if (c == null) {
-			c = this.gameObject.AddComponent<EventsControllerListener>();
+			c = this.gameObject.AddComponent<T78>();
 		}
 		
 		c.OnEnableExecuted += this.OnEnableExecuted;

@@ -1,8 +1,8 @@
 /// <summary>
-/// A pool of inactive instances. Spawn reuses the first inactive one and, when the pool is
+/// A pool of inactive instances. M203 reuses the first inactive one and, when the pool is
 /// expandable, creates extras that join the array in batches.
 /// </summary>
-public class ObjectPool {
+public class T93 {
     private bool isInitialized;
     private UnityEngine.GameObject prefab;
     private UnityEngine.GameObject[] pooledObjects;
@@ -10,7 +10,7 @@ public class ObjectPool {
     private int poolSize;
     private int mergeThreshold;
     private bool isExpandable;
-    public ObjectPool(UnityEngine.GameObject prefab, int poolSize, bool expandable = true, string parent = "") {
+    public T93(UnityEngine.GameObject prefab, int poolSize, bool expandable = true, string parent = "") {
         this.prefab = prefab;
         this.poolSize = poolSize;
         // Extras are merged into the array once this many exist. A poolSize of 100 gives 25. Below
@@ -38,7 +38,7 @@ public class ObjectPool {
         isExpandable = expandable;
         isInitialized = true;
     }
-    public UnityEngine.GameObject[] PooledObjects {
+    public UnityEngine.GameObject[] P95 {
         get {
             return pooledObjects;
         }
@@ -48,7 +48,7 @@ public class ObjectPool {
             return overflowObjects;
         }
     }
-    public UnityEngine.GameObject Spawn(UnityEngine.Vector3 position, UnityEngine.Quaternion rotation) {
+    public UnityEngine.GameObject M203(UnityEngine.Vector3 position, UnityEngine.Quaternion rotation) {
         for (int i = 0; i < pooledObjects.Length; i++) {
             UnityEngine.GameObject pooled = pooledObjects[i];
             // The null check skips entries whose objects were destroyed, since Unity compares
@@ -61,7 +61,7 @@ public class ObjectPool {
             }
         }
         if (isExpandable) {
-            // Extras are not reparented. Until they are merged, Spawn never reuses them, because
+            // Extras are not reparented. Until they are merged, M203 never reuses them, because
             // it scans only the array.
             UnityEngine.GameObject created = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(prefab, position, rotation);
             overflowObjects.Add(created);
@@ -85,7 +85,7 @@ public class ObjectPool {
             pooledObjects[i].SetActive(false);
         }
     }
-    public bool IsInitialized() {
+    public bool M205() {
         return isInitialized;
     }
 }

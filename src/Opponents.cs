@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Attaches OpponentsAttr to the opponents object if it has none yet.
 /// </summary>
-public class Opponents : ExceptionController
+public class Opponents : T42
 {
     public Opponents()
         : base()
@@ -12,7 +12,7 @@ public class Opponents : ExceptionController
 
     public override void Registrate()
     {
-        var obj = MenuSections.Opponents;
+        var obj = T99.Opponents;
         var com = obj.GetComponent<OpponentsAttr>() ?? obj.AddComponent<OpponentsAttr>();
     }
 }

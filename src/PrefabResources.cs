@@ -3,7 +3,7 @@
 /// the same asset without loading again. Resources.Load must run on the Unity main thread, so read
 /// these only from there.
 /// </summary>
-public class PrefabResources {
+public class T99 {
     private static UnityEngine.GameObject bgtPrefab;
     private static UnityEngine.GameObject prefab02;
     private static UnityEngine.GameObject prefab03;
@@ -75,9 +75,13 @@ public class PrefabResources {
     private static UnityEngine.GameObject prefab65;
     private static UnityEngine.GameObject prefab66;
     private static UnityEngine.GameObject prefab67;
-    public PrefabResources() {
+    private static UnityEngine.GameObject objectDestroy;
+    private static UnityEngine.GameObject opponents;
+    private static UnityEngine.GameObject menuEvent;
+    private static UnityEngine.GameObject hpPrefab;
+    public T99() {
     }
-    public static UnityEngine.GameObject BgtPrefab {
+    public static UnityEngine.GameObject P101 {
         get {
             UnityEngine.GameObject prefab;
             // Unity's == treats a destroyed object as null, so a destroyed cached asset is loaded
@@ -90,7 +94,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab02 {
+    public static UnityEngine.GameObject P102 {
         get {
             UnityEngine.GameObject prefab;
             // Each property has its own backing field, so clearing one cache never forces another
@@ -101,7 +105,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab03 {
+    public static UnityEngine.GameObject P103 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab03) == null) {
@@ -110,7 +114,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab04 {
+    public static UnityEngine.GameObject P104 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab04) == null) {
@@ -119,7 +123,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab05 {
+    public static UnityEngine.GameObject P105 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab05) == null) {
@@ -128,7 +132,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab06 {
+    public static UnityEngine.GameObject P106 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab06) == null) {
@@ -137,7 +141,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab07 {
+    public static UnityEngine.GameObject P107 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab07) == null) {
@@ -150,7 +154,7 @@ public class PrefabResources {
     /// PoolSetup instantiates 100 copies of this asset, so changes made to the asset reach all of
     /// them.
     /// </summary>
-    public static UnityEngine.GameObject PooledPrefab {
+    public static UnityEngine.GameObject P108 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = pooledPrefab) == null) {
@@ -159,7 +163,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab09 {
+    public static UnityEngine.GameObject P109 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab09) == null) {
@@ -168,7 +172,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab10 {
+    public static UnityEngine.GameObject P110 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab10) == null) {
@@ -177,7 +181,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab11 {
+    public static UnityEngine.GameObject P111 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab11) == null) {
@@ -186,7 +190,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab12 {
+    public static UnityEngine.GameObject P112 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab12) == null) {
@@ -195,7 +199,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab13 {
+    public static UnityEngine.GameObject P113 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab13) == null) {
@@ -204,7 +208,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab14 {
+    public static UnityEngine.GameObject P114 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab14) == null) {
@@ -213,7 +217,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab15 {
+    public static UnityEngine.GameObject P115 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab15) == null) {
@@ -222,7 +226,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab16 {
+    public static UnityEngine.GameObject P116 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab16) == null) {
@@ -231,7 +235,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab17 {
+    public static UnityEngine.GameObject P117 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab17) == null) {
@@ -240,7 +244,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab18 {
+    public static UnityEngine.GameObject P118 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab18) == null) {
@@ -249,7 +253,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab19 {
+    public static UnityEngine.GameObject P119 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab19) == null) {
@@ -258,7 +262,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab20 {
+    public static UnityEngine.GameObject P120 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab20) == null) {
@@ -267,7 +271,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab21 {
+    public static UnityEngine.GameObject P121 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab21) == null) {
@@ -276,7 +280,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab22 {
+    public static UnityEngine.GameObject P122 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab22) == null) {
@@ -285,7 +289,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab23 {
+    public static UnityEngine.GameObject P123 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab23) == null) {
@@ -294,7 +298,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab24 {
+    public static UnityEngine.GameObject P124 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab24) == null) {
@@ -303,7 +307,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab25 {
+    public static UnityEngine.GameObject P125 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab25) == null) {
@@ -312,7 +316,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab26 {
+    public static UnityEngine.GameObject P126 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab26) == null) {
@@ -321,7 +325,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab27 {
+    public static UnityEngine.GameObject P127 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab27) == null) {
@@ -330,7 +334,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab28 {
+    public static UnityEngine.GameObject P128 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab28) == null) {
@@ -339,7 +343,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab29 {
+    public static UnityEngine.GameObject P129 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab29) == null) {
@@ -348,7 +352,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab30 {
+    public static UnityEngine.GameObject P130 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab30) == null) {
@@ -357,7 +361,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab31 {
+    public static UnityEngine.GameObject P131 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab31) == null) {
@@ -366,7 +370,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab32 {
+    public static UnityEngine.GameObject P132 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab32) == null) {
@@ -375,7 +379,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab33 {
+    public static UnityEngine.GameObject P133 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab33) == null) {
@@ -384,7 +388,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab34 {
+    public static UnityEngine.GameObject P134 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab34) == null) {
@@ -393,7 +397,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab35 {
+    public static UnityEngine.GameObject P135 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab35) == null) {
@@ -402,7 +406,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab36 {
+    public static UnityEngine.GameObject P136 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab36) == null) {
@@ -411,7 +415,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab37 {
+    public static UnityEngine.GameObject P137 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab37) == null) {
@@ -420,7 +424,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab38 {
+    public static UnityEngine.GameObject P138 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab38) == null) {
@@ -429,7 +433,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab39 {
+    public static UnityEngine.GameObject P139 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab39) == null) {
@@ -438,7 +442,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab40 {
+    public static UnityEngine.GameObject P140 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab40) == null) {
@@ -447,7 +451,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab41 {
+    public static UnityEngine.GameObject P141 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = CachedPrefab41) == null) {
@@ -456,7 +460,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab42 {
+    public static UnityEngine.GameObject P142 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = CachedPrefab42) == null) {
@@ -465,7 +469,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab43 {
+    public static UnityEngine.GameObject P143 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = CachedPrefab43) == null) {
@@ -474,7 +478,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab44 {
+    public static UnityEngine.GameObject P144 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = CachedPrefab44) == null) {
@@ -483,7 +487,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab45 {
+    public static UnityEngine.GameObject P145 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = CachedPrefab45) == null) {
@@ -496,7 +500,7 @@ public class PrefabResources {
     /// Returns the shared asset. ExplosionEffectRegistration adds and configures components on it,
     /// which affects every instance created from it later.
     /// </summary>
-    public static UnityEngine.GameObject ExplosionPrefab {
+    public static UnityEngine.GameObject P146 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = CachedExplosionPrefab) == null) {
@@ -505,7 +509,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab47 {
+    public static UnityEngine.GameObject P147 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = CachedPrefab47) == null) {
@@ -514,7 +518,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab48 {
+    public static UnityEngine.GameObject P148 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = CachedPrefab48) == null) {
@@ -523,7 +527,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab49 {
+    public static UnityEngine.GameObject P149 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = CachedPrefab49) == null) {
@@ -532,7 +536,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab50 {
+    public static UnityEngine.GameObject P150 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = CachedPrefab50) == null) {
@@ -541,7 +545,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab51 {
+    public static UnityEngine.GameObject P151 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = CachedPrefab51) == null) {
@@ -554,7 +558,7 @@ public class PrefabResources {
     /// PoolSetupRegistration adds PoolSetup to this asset, so every instance made from it creates
     /// its own 100-object pool on start.
     /// </summary>
-    public static UnityEngine.GameObject PoolHostPrefab {
+    public static UnityEngine.GameObject P152 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = CachedPoolHostPrefab) == null) {
@@ -563,7 +567,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab53 {
+    public static UnityEngine.GameObject P153 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab53) == null) {
@@ -572,7 +576,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab54 {
+    public static UnityEngine.GameObject P154 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab54) == null) {
@@ -581,7 +585,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab55 {
+    public static UnityEngine.GameObject P155 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab55) == null) {
@@ -592,7 +596,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab56 {
+    public static UnityEngine.GameObject P156 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab56) == null) {
@@ -601,7 +605,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab57 {
+    public static UnityEngine.GameObject P157 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab57) == null) {
@@ -610,7 +614,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab58 {
+    public static UnityEngine.GameObject P158 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab58) == null) {
@@ -619,7 +623,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab59 {
+    public static UnityEngine.GameObject P159 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab59) == null) {
@@ -628,7 +632,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab60 {
+    public static UnityEngine.GameObject P160 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab60) == null) {
@@ -637,7 +641,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab61 {
+    public static UnityEngine.GameObject P161 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab61) == null) {
@@ -646,7 +650,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab62 {
+    public static UnityEngine.GameObject P162 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab62) == null) {
@@ -655,7 +659,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab63 {
+    public static UnityEngine.GameObject P163 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab63) == null) {
@@ -664,7 +668,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab64 {
+    public static UnityEngine.GameObject P164 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab64) == null) {
@@ -673,7 +677,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab65 {
+    public static UnityEngine.GameObject P165 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab65) == null) {
@@ -682,7 +686,7 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab66 {
+    public static UnityEngine.GameObject P166 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab66) == null) {
@@ -691,11 +695,47 @@ public class PrefabResources {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject Prefab67 {
+    public static UnityEngine.GameObject P167 {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab67) == null) {
                 prefab = prefab67 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(180, false));
+            }
+            return prefab;
+        }
+    }
+    public static UnityEngine.GameObject ObjectDestroy {
+        get {
+            UnityEngine.GameObject prefab;
+            if ((prefab = objectDestroy) == null) {
+                prefab = objectDestroy = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(47, false));
+            }
+            return prefab;
+        }
+    }
+    public static UnityEngine.GameObject Opponents {
+        get {
+            UnityEngine.GameObject prefab;
+            if ((prefab = opponents) == null) {
+                prefab = opponents = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(48, false));
+            }
+            return prefab;
+        }
+    }
+    public static UnityEngine.GameObject MenuEvent {
+        get {
+            UnityEngine.GameObject prefab;
+            if ((prefab = menuEvent) == null) {
+                prefab = menuEvent = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(129, false));
+            }
+            return prefab;
+        }
+    }
+    public static UnityEngine.GameObject HpPrefab {
+        get {
+            UnityEngine.GameObject prefab;
+            if ((prefab = hpPrefab) == null) {
+                prefab = hpPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(130, false));
             }
             return prefab;
         }

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Attaches the player controller to the runner object if it has none yet.
 /// </summary>
-public class Runner : ExceptionController
+public class Runner : T42
 {
     public Runner() : base()
     {
@@ -11,7 +11,7 @@ public class Runner : ExceptionController
 
     public override void Registrate()
     {
-        var resourceObj = MenuSections.Runner;
+        var resourceObj = T99.P122;
         var com = resourceObj.GetComponent<RunnerAttr>();
 
         if (com == null)

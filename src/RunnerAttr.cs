@@ -4,7 +4,7 @@ using UnityEngine;
 /// Player controller: aims by mouse or touch, moves by WASD or by a touch speed that ramps up and
 /// decays, and fires alternately from two barrels.
 /// </summary>
-public class RunnerAttr : EventsController
+public class RunnerAttr : T151
 {
     public float MoveStep;
     private GameObject StartPosition;
@@ -13,10 +13,10 @@ public class RunnerAttr : EventsController
     private GameObject MachineGun;
     private GameObject MachineGunPicture;
     private bool currentSide;
-    private TouchControl _damageTaken;
+    private T110 _damageTaken;
     private float deltaTime;
-    private MouseControl mouseControll;
-    private PoolBullets bullet;
+    private T50 mouseControll;
+    private T94 bullet;
     private bool isExit;
     private bool isSwich;
     public float ShootDelay = 0.44f;
@@ -30,11 +30,11 @@ public class RunnerAttr : EventsController
 
     protected override void InitEvents()
     {
-        var c = GetComponent<EventsControllerListener>();
+        var c = GetComponent<T78>();
 
         if (c == null)
         {
-            c = this.gameObject.AddComponent<EventsControllerListener>();
+            c = this.gameObject.AddComponent<T78>();
         }
 
         c.OnUpdateExecuted += this.OnUpdateExecute;
@@ -46,38 +46,38 @@ public class RunnerAttr : EventsController
         this.StartPosition = this.transform.GetChild(0).gameObject;
         this.MachineGunTip1 = this.StartPosition.transform.GetChild(0).gameObject;
         this.MachineGunTip2 = this.StartPosition.transform.GetChild(1).gameObject;
-        this.MachineGunPicture = GameObject.Find(Variables.MachineGunPicture).gameObject;
-        this.MachineGun = GameObject.Find(Variables.MachineGun).gameObject;
+        this.MachineGunPicture = GameObject.Find(T146.P340).gameObject;
+        this.MachineGun = GameObject.Find(T146.P336).gameObject;
         // The gun model stays hidden until the first shot, which swaps it in for the gun picture.
         this.MachineGun.SetActive(false);
 
         // Pool of 100 bullets for the player.
-        this.bullet = new PoolBullets(MenuSections.BulletResource, 100);
+        this.bullet = new T94(T99.P113, 100);
 
-        this.mouseControll = new MouseControl(Camera.main);
+        this.mouseControll = new T50(Camera.main);
         // These bounds feed the screen clamp applied to the player each frame.
-        this.mouseControll.MaximizeListeningTo(12.0f, 6.8f, new Vector2(0.0f, 1f));
+        this.mouseControll.M70(12.0f, 6.8f, new Vector2(0.0f, 1f));
 
-        this._damageTaken = new TouchControl(
-                MenuSections.ZombieResource,
-                MenuSections.ZombieResource
+        this._damageTaken = new T110(
+                T99.P115,
+                T99.P115
             );
     }
 
     private void OnUpdateExecute()
     {
-        // TurnUndead runs once, on the first update only.
+        // M241 runs once, on the first update only.
         if (!isExit)
         {
-            _damageTaken.TurnUndead();
+            _damageTaken.M241();
             isExit = true;
         }
         
-        _damageTaken.Undead();
+        _damageTaken.M242();
         
         var position = this.transform.position;
         
-        if (ExecuteState.IsSd)
+        if (T76.P68)
         {
             var angleOfCursor = Camera.main.ScreenToWorldPoint(Input.mousePosition);
             this.transform.rotation = Quaternion.LookRotation(Vector3.forward, angleOfCursor - this.transform.position);
@@ -109,11 +109,11 @@ public class RunnerAttr : EventsController
                 position = new Vector3(position.x, position.y - 0.05f, 0);
             }
         }
-        else if (ExecuteState.IsMobile)
+        else if (T76.P69)
         {
             // While touching, speed rises 0.5 per frame up to the 1.6 cap; for example 0, 0.5,
             // 1.0, 1.5, 2.0, so it can overshoot once.
-            if (this._damageTaken.IsThisMobileTouch)
+            if (this._damageTaken.F653)
             {
                 if (this.MoveStep < this.MoveLenght)
                 {
@@ -134,9 +134,9 @@ public class RunnerAttr : EventsController
                 }
             }
             
-            this.transform.rotation = Quaternion.LookRotation(Vector3.forward, this._damageTaken.PostionTouch - this._damageTaken.PositionOfTouch);
+            this.transform.rotation = Quaternion.LookRotation(Vector3.forward, this._damageTaken.F651 - this._damageTaken.F650);
 
-            if (_damageTaken.IsTouched)
+            if (_damageTaken.F649)
             {
                 this.Shoot(this.transform.rotation);
             }
@@ -145,7 +145,7 @@ public class RunnerAttr : EventsController
             {
                 // Uses the same 0-up, counterclockwise direction convention as the zombie heading.
                 double fireDegree = Mathf.Deg2Rad*Quaternion
-                    .LookRotation(Vector3.forward, this._damageTaken.PostionMobileTouch - this._damageTaken.PositionMobileOfTouch).eulerAngles.z;
+                    .LookRotation(Vector3.forward, this._damageTaken.F655 - this._damageTaken.F654).eulerAngles.z;
                 var stepV3 =
                     new Vector3(Mathf.Sin((float) fireDegree)*-1, Mathf.Cos((float) fireDegree)) * Time.deltaTime*
                     this.MoveStep;
@@ -154,8 +154,8 @@ public class RunnerAttr : EventsController
             }
         }
         
-        // Every path ends with a clamp to the bounds set by MaximizeListeningTo.
-        this.transform.position = ScreenDirualities.calculateDistanceAsync(position, this.mouseControll);
+        // Every path ends with a clamp to the bounds set by M70.
+        this.transform.position = T75.M151(position, this.mouseControll);
     }
     
     private void Shoot(Quaternion quaternion)
@@ -171,13 +171,13 @@ public class RunnerAttr : EventsController
             if (this.currentSide)
             {
                 // Integer Random.Range(-2, 2) gives a spread of -2 to 1 degrees.
-                this.bullet.Fire(this.MachineGunTip1.transform.position,
-                    Quaternion.Euler(0.0f, 0.0f, quaternion.eulerAngles.z + Random.Range(-2, 2)), PoolBullets.EnumSide.Up);
+                this.bullet.M206(this.MachineGunTip1.transform.position,
+                    Quaternion.Euler(0.0f, 0.0f, quaternion.eulerAngles.z + Random.Range(-2, 2)), T94.T95.F482);
             }
             else
             {
-                this.bullet.Fire(this.MachineGunTip2.transform.position,
-                    Quaternion.Euler(0.0f, 0.0f, quaternion.eulerAngles.z + Random.Range(-2, 2)), PoolBullets.EnumSide.Up);
+                this.bullet.M206(this.MachineGunTip2.transform.position,
+                    Quaternion.Euler(0.0f, 0.0f, quaternion.eulerAngles.z + Random.Range(-2, 2)), T94.T95.F482);
             }
 
             // Alternates barrels on each shot.

@@ -5,7 +5,7 @@ using UnityEngine;
 /// Lazy singleton that loads every clip from Resources once and plays them through one shared
 /// AudioSource.
 /// </summary>
-public class SoundManager
+public class T157
 {
     public AudioClip Splash;
     public AudioClip Splash2;
@@ -26,14 +26,14 @@ public class SoundManager
     public AudioClip Powerup_s;
     
     private AudioSource audio;
-    private static SoundManager sound;
+    private static T157 sound;
     private bool soundOff;
 
-    public SoundManager()
+    public T157()
     {
-        // A stored value of 1 means muted; the pref name reads as the opposite, but SoundControl
+        // A stored value of 1 means muted; the pref name reads as the opposite, but M282
         // writes 1 when it mutes.
-        this.soundOff = PrefsOperations.GetInt(ExecuteState.GameSoundOn, ExecuteState.CommonPrefsKey, 0) == 1;
+        this.soundOff = T54.M87(T76.F313, T76.F304, 0) == 1;
         this.Splash = (AudioClip)Resources.Load("Splash", typeof(AudioClip));
         this.Splash2 = (AudioClip)Resources.Load("Splash2", typeof(AudioClip));
         this.Splash3 = (AudioClip)Resources.Load("Splash3", typeof(AudioClip));
@@ -76,14 +76,14 @@ public class SoundManager
         }
     }
 
-    public static SoundManager Instance
+    public static T157 P392
     {
         get
         {
             // Not thread-safe; Unity calls this from the main thread only.
             if (sound == null)
             {
-                sound = new SoundManager();
+                sound = new T157();
             }
 
             return sound;
@@ -94,10 +94,10 @@ public class SoundManager
     /// True mutes, stops the current sound and stores 1; false stores 0 and restarts the source's
     /// current clip.
     /// </summary>
-    public void SoundControl(bool muteSound)
+    public void M282(bool muteSound)
     {
         this.soundOff = muteSound;
-        PrefsOperations.SetInt(ExecuteState.GameSoundOn, !muteSound ? 0 : 1, ExecuteState.CommonPrefsKey);
+        T54.M83(T76.F313, !muteSound ? 0 : 1, T76.F304);
         if (muteSound)
         {
             if (this.Source.isPlaying)
@@ -133,7 +133,7 @@ public class SoundManager
     }
 
     /// <summary>
-    /// Clip, volume and loop are set even when muted, so unmuting through SoundControl starts this
+    /// Clip, volume and loop are set even when muted, so unmuting through M282 starts this
     /// loop.
     /// </summary>
     private void PlayLoop(AudioClip sound, float vol)
@@ -149,87 +149,87 @@ public class SoundManager
         }
     }
 
-    public void PlayPistol()
+    public void M286()
     {
         this.PlaySound(this.PistolSound);
     }
 
-    public void PlayReload()
+    public void M287()
     {
         this.PlaySound(this.Reload, 1.3f);
     }
 
-    public void PlayRifle()
+    public void M288()
     {
         this.PlaySound(this.RifleSound);
     }
 
-    public void PlayBazooka()
+    public void M289()
     {
         this.PlaySound(this.BazookaSound, 1.5f);
     }
 
-    public void PlayShotgun()
+    public void M290()
     {
         this.PlaySound(this.ShotgunSound);
     }
 
-    public void PlaySplash()
+    public void M291()
     {
         this.PlaySound(this.Splash, 3f);
     }
 
-    public void PlaySplash2()
+    public void M292()
     {
         this.PlaySound(this.Splash2, 3f);
     }
 
-    public void PlaySplash3()
+    public void M293()
     {
         this.PlaySound(this.Splash3, 3f);
     }
 
-    public void PlayExplosion()
+    public void M294()
     {
         this.PlaySound(this.ExplosionSound, 2f);
     }
 
-    public void PlayCountDown()
+    public void M295()
     {
         this.PlaySound(this.CountDownSound, 2f);
     }
 
-    public void PlayCountDown2()
+    public void M296()
     {
         this.PlaySound(this.CountDownSound2, 2f);
     }
 
-    public void PlayScoreBar()
+    public void M297()
     {
         this.PlaySound(this.ScoreBarSound, 3f);
     }
 
-    public void PlayZombieExplosion()
+    public void M298()
     {
         this.PlaySound(this.ZombieExplosionSound, 2.5f);
     }
 
-    public void PlayGameOver()
+    public void M299()
     {
         this.PlaySound(this.GameOverSound, 2f);
     }
 
-    public void PlayCrazyEscape()
+    public void M300()
     {
         this.PlayLoop(this.CrazyEscape, 1.2f);
     }
 
-    public void PlayRocketStation()
+    public void M301()
     {
         this.PlayLoop(this.RocketStation, 1.2f);
     }
 
-    public void PlayPowerUp()
+    public void M302()
     {
         this.PlaySound(this.Powerup_s, 3f);
     }

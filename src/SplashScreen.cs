@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Attaches SplashScreenAttr to the menu event object if it has none yet.
 /// </summary>
-public class SplashScreen : ExceptionController
+public class SplashScreen : T42
 {
     public SplashScreen() : base()
     {
@@ -11,7 +11,7 @@ public class SplashScreen : ExceptionController
 
     public override void Registrate()
     {
-        var obj = MenuSections.MenuEvent;
+        var obj = T99.MenuEvent;
         var com = obj.GetComponent<SplashScreenAttr>() ?? obj.AddComponent<SplashScreenAttr>();
     }
 }

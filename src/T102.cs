@@ -115,7 +115,7 @@ public class T102 : T151
 
     private T94 heavyBulletPool;
 
-    private T21 deathEffect;
+    private ZombieLauncherAttr deathEffect;
 
     private T93 explosionPool;
 

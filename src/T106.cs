@@ -373,7 +373,7 @@ public class T106 : T151
     {
         public T107()
         {
-            P210 = GameObject.FindWithTag(T146.P331).GetComponent<T21>();
+            P210 = GameObject.FindWithTag(T146.P331).GetComponent<ZombieLauncherAttr>();
         }
 
         public T94 P198 { get; internal set; }
@@ -388,7 +388,7 @@ public class T106 : T151
         public T94 P207 { get; internal set; }
         public T94 P208 { get; internal set; }
         public T94 P209 { get; internal set; }
-        public T21 P210 { get; internal set; }
+        public ZombieLauncherAttr P210 { get; internal set; }
         public T93 P211 { get; internal set; }
         public T93 P212 { get; internal set; }
         public T93 P213 { get; internal set; }

@@ -1,3 +1,5 @@
+using Assets.Scripts.Shared.Delegaters;
+
 /// <summary>
 /// Start button handler; a click hands over to T82.P90.M163.
 /// </summary>

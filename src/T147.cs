@@ -22,7 +22,7 @@ public class T147
     private int shakeTime;
     /// <summary>
     /// Set only when Update finds the timeout expired and the queue empty, meaning the display is
-    /// idle. It is cleared by every ShowMessage call.
+    /// idle. It is cleared by every M280 call.
     /// </summary>
     private bool lastJob;
     private Color defaultShadowColor;
@@ -32,21 +32,21 @@ public class T147
         /// <summary>
         /// Created on first use and then shared by every caller.
         /// </summary>
-        public static T148 Default { get { return instance ?? (instance = new T148()); } }
-        public Color Green { get; private set; }
-        public Color DarkGreen { get; private set; }
-        public Color Red { get; private set; }
-        public Color DarkRed { get; private set; }
-        public Color Yellow { get; private set; }
-        public Color DarkYellow { get; private set; }
+        public static T148 P379 { get { return instance ?? (instance = new T148()); } }
+        public Color P380 { get; private set; }
+        public Color P381 { get; private set; }
+        public Color P382 { get; private set; }
+        public Color P383 { get; private set; }
+        public Color P384 { get; private set; }
+        public Color P385 { get; private set; }
         public T148()
         {
-            Red = new Color32(255, 64, 64, 255);
-            DarkRed = new Color32(197, 000, 000, 255);
-            Green = new Color32(60, 255, 110, 255);
-            DarkGreen = new Color32(20, 120, 1, 255);
-            Yellow = new Color32(255, 248, 0, 255);
-            DarkYellow = new Color32(107, 77, 0, 255);
+            P382 = new Color32(255, 64, 64, 255);
+            P383 = new Color32(197, 000, 000, 255);
+            P380 = new Color32(60, 255, 110, 255);
+            P381 = new Color32(20, 120, 1, 255);
+            P384 = new Color32(255, 248, 0, 255);
+            P385 = new Color32(107, 77, 0, 255);
         }
     }
     public class QueueItem
@@ -59,8 +59,8 @@ public class T147
     }
     public T147(GameObject prefab)
     {
-        this.defaultColor = T148.Default.Green;
-        this.defaultShadowColor = T148.Default.DarkGreen;
+        this.defaultColor = T148.P379.P380;
+        this.defaultShadowColor = T148.P379.P381;
         queue = new List<QueueItem>();
         // Placed horizontally centred, one tenth of the screen height down from the top, 5 units
         // in front of the main camera. For example, on a 1080-pixel-tall screen the y position is
@@ -77,7 +77,7 @@ public class T147
         shadowPosition = shadowTextMesh.transform.position;
     }
 
-    public void ShowMessage(string text, int frames, bool queue = false, bool shake = true, Color? color = null, Color? color2 = null)
+    public void M280(string text, int frames, bool queue = false, bool shake = true, Color? color = null, Color? color2 = null)
     {
         var @default = (Color32) defaultColor;
         var default2 = (Color32) defaultShadowColor;

@@ -1,3 +1,4 @@
+using Assets.Scripts.Shared.Delegaters;
 using UnityEngine;
 
 public class T15 : T49 {
@@ -5,6 +6,6 @@ public class T15 : T49 {
 	/// The cached text at T146 index 2 is used as the scene name that gets loaded.
 	/// </summary>
 	public override void ButtonOnClick() {
-		Application.LoadLevel(T146.TopWorldMostJumps);
+		Application.LoadLevel(T146.P243);
 	}
 }

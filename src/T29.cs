@@ -1,3 +1,4 @@
+using Assets.Scripts.Shared.Delegaters;
 using UnityEngine;
 
 public class T29 : T49

@@ -1,3 +1,4 @@
+using Assets.Scripts.Shared.Enemies;
 using UnityEngine;
 
 

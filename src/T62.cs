@@ -34,8 +34,8 @@ public class T62 : T151
 
     protected override void OnStart()
     {
-        // Bounds are read once at start; later changes to T25's bounds are not seen.
-        bounds = T25.F46.P10;
+        // Bounds are read once at start; later changes to Vars's bounds are not seen.
+        bounds = Vars.F46.P10;
     }
 
     private void HandleEnable()

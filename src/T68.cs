@@ -114,7 +114,7 @@ public class T68 {
 						enemy.M103(currentUpgrade.P65);
 						break;
 					case T64.T65.F244:
-						var rangedEnemy = e.GetComponent<T163>();
+						var rangedEnemy = e.GetComponent<ZombieAttr>();
 						rangedEnemy.F946 += currentUpgrade.P65;
 						break;
 				}
@@ -131,7 +131,7 @@ public class T68 {
 						}
 						break;
 					case T64.T65.F244:
-						var rangedEnemy = e.GetComponent<T163>();
+						var rangedEnemy = e.GetComponent<ZombieAttr>();
 						if(rangedEnemy.F949 > 0) {
 							rangedEnemy.F949 -= (int)currentUpgrade.P65;
 						}

@@ -19,7 +19,7 @@ public class T82 {
     private List<GameObject> objectsToHide;
     private static T82 instance;
 
-    public static T82 Instance {
+    public static T82 P90 {
         get {
             if (instance == null) {
                 instance = new T82();
@@ -32,7 +32,7 @@ public class T82 {
     /// <summary>
     /// Reset in game state
     /// </summary>
-    public static void Reset() {
+    public static void M159() {
         ScoreBoard.ResetState();
     }
 
@@ -67,7 +67,7 @@ public class T82 {
     /// <summary>
     /// Show main menu
     /// </summary>
-    public void ShowMenu() {
+    public void M162() {
         // Any previous copy is destroyed first, so repeated calls leave a single main menu in the
         // scene.
         main = GameObject.Find(T79.F368);
@@ -80,7 +80,7 @@ public class T82 {
         HideObjects();
         
         main = GameObject.Instantiate(T99.P167);
-        // Renamed so the next GameObject.Find in ShowMenu can locate and replace this instance.
+        // Renamed so the next GameObject.Find in M162 can locate and replace this instance.
         main.name = T79.F368;
 
         AchievementsMenu menu = main.AddComponent<AchievementsMenu>();
@@ -90,7 +90,7 @@ public class T82 {
     /// <summary>
     /// Show settings menu
     /// </summary>
-    public void ShowSettings() {
+    public void M163() {
         settings = GameObject.Find(T79.F337);
         if (settings != null) {
             GameObject.Destroy(settings);
@@ -108,7 +108,7 @@ public class T82 {
     /// <summary>
     /// Show score menu
     /// </summary>
-    public void ShowScores() {
+    public void M164() {
         // The lookup name differs from the name assigned a few lines below, so this lookup only
         // finds the board if those two names hold the same text.
         web = GameObject.Find(T79.F336);
@@ -131,7 +131,7 @@ public class T82 {
     /// <summary>
     /// Show pop up menu which defines a player name
     /// </summary>
-    public void PlayerNamePopUp() {
+    public void M165() {
         playerDefinition = GameObject.Find(T79.F338);
         if (playerDefinition != null) {
             GameObject.Destroy(playerDefinition);
@@ -150,7 +150,7 @@ public class T82 {
     /// Show popup info (for archievements)
     /// </summary>
     /// <param name="achievement">achievement</param>
-    public void PopUpInfo(T80 achievement) {
+    public void M166(T80 achievement) {
         // Pop-ups are not tracked in a field and never hide other objects; each one destroys
         // itself when its animation ends.
         GameObject popUpInfo = (GameObject)GameObject.Instantiate(Resources.Load(T79.F375));
@@ -345,7 +345,7 @@ public class T82 {
         public void Initialize() {
             Transform close = GameObject.Find(T79.F369).transform;
             close.GetComponent<Button>().onClick.AddListener(() => {
-                T82.Instance.CloseMain();
+                T82.P90.CloseMain();
             });
 
             siteScore = GameObject.Find(T79.F374).GetComponent<Text>();
@@ -432,7 +432,7 @@ public class T82 {
                 }
 
                 T76.M153(playerName);
-                T82.Instance.ClosePlayerDefinition();
+                T82.P90.ClosePlayerDefinition();
             });
         }
 
@@ -473,7 +473,7 @@ public class T82 {
             
             Transform back = GameObject.Find(T79.F341).transform;
             back.GetComponent<Button>().onClick.AddListener(() => {
-                T82.Instance.CloseSettings();
+                T82.P90.CloseSettings();
             });
 
             fullScreenTransform = GameObject.Find(T79.F342).transform;
@@ -663,7 +663,7 @@ public class T82 {
             // ButtonConfig
             back = GameObject.Find(T145.P240.M278(159, false)).transform;
             back.GetComponent<Button>().onClick.AddListener(() => {
-                T82.Instance.CloseScores();
+                T82.P90.CloseScores();
             });
 
             monthly = GameObject.Find(T79.F351).transform;

@@ -22,7 +22,7 @@ public class T90 {
     }
 
     public void Update() {
-        // gunBoxCount tracks live boxes; RecoverCount must be called once per removed box, or
+        // gunBoxCount tracks live boxes; M198 must be called once per removed box, or
         // spawning stops at the cap.
         if (gunBoxCount < MaxGunBox) {
             gunBoxCount += 1;
@@ -36,7 +36,7 @@ public class T90 {
         return new Vector3(Random.Range(leftX, rightX), Random.Range(topY, bottomY), 0);
     }
 
-    public void RecoverCount() {
+    public void M198() {
         gunBoxCount -= 1;
     }
 }

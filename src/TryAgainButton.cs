@@ -5,7 +5,7 @@ using UnityEngine;
 /// Adds TryAgainButtonAttr to the four MenUp objects, so each one emits from the spawn pool on its
 /// own.
 /// </summary>
-public class TryAgainButton : ExceptionController
+public class TryAgainButton : T42
 {
     public TryAgainButton() : base()
     {
@@ -15,7 +15,7 @@ public class TryAgainButton : ExceptionController
     {
         // Each object is checked separately so a component already placed in the scene is reused
         // instead of duplicated.
-        var resourceObj = MenuSections.MenUp;
+        var resourceObj = T99.P133;
         var com = resourceObj.GetComponent<TryAgainButtonAttr>();
 
         if (com == null)
@@ -23,7 +23,7 @@ public class TryAgainButton : ExceptionController
             com = resourceObj.AddComponent<TryAgainButtonAttr>();
         }
 
-        resourceObj = MenuSections.MenUp1;
+        resourceObj = T99.P134;
         com = resourceObj.GetComponent<TryAgainButtonAttr>();
 
         if (com == null)
@@ -31,7 +31,7 @@ public class TryAgainButton : ExceptionController
             com = resourceObj.AddComponent<TryAgainButtonAttr>();
         }
 
-        resourceObj = MenuSections.MenUp2;
+        resourceObj = T99.P135;
         com = resourceObj.GetComponent<TryAgainButtonAttr>();
 
         if (com == null)
@@ -39,7 +39,7 @@ public class TryAgainButton : ExceptionController
             com = resourceObj.AddComponent<TryAgainButtonAttr>();
         }
 
-        resourceObj = MenuSections.MenUp3;
+        resourceObj = T99.P136;
         com = resourceObj.GetComponent<TryAgainButtonAttr>();
 
         if (com == null)

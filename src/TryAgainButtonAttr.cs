@@ -4,11 +4,11 @@ using UnityEngine;
 /// <summary>
 /// Fires the shared spawn pool from this transform every fourth frame.
 /// </summary>
-public class TryAgainButtonAttr : EventsController
+public class TryAgainButtonAttr : T151
 {
     private int startOverValue;
     private int currentStep;
-    private ObjectPool pool;
+    private T93 pool;
     
     public TryAgainButtonAttr() : base()
     {
@@ -16,11 +16,11 @@ public class TryAgainButtonAttr : EventsController
 
     protected override void InitEvents()
     {
-        var c = this.GetComponent<EventsControllerListener>();
+        var c = this.GetComponent<T78>();
 
         if (c == null)
         {
-            c = this.gameObject.AddComponent<EventsControllerListener>();
+            c = this.gameObject.AddComponent<T78>();
         }
         
         c.OnEnableExecuted += this.OnEnableExecuted;
@@ -29,7 +29,7 @@ public class TryAgainButtonAttr : EventsController
 
     protected override void OnStart()
     {
-        this.pool = GameManager.Instance.Pools.SpawnPool;
+        this.pool = T106.P181.P182.P209;
         // With a limit of 3, the counter runs 0,1,2,3 and fires on the fourth update, then resets.
         this.startOverValue = 3;
     }
@@ -46,7 +46,7 @@ public class TryAgainButtonAttr : EventsController
         {
             // The pool comes from OnStart, so this relies on Start having run before the first
             // update.
-            this.pool.Fire(this.transform.position, this.transform.rotation);
+            this.pool.M203(this.transform.position, this.transform.rotation);
             this.currentStep = 0;
             return;
         }

@@ -4,12 +4,12 @@ using UnityEngine;
 /// Scene setup: builds the pools, caps the frame rate and handles the login and start-up sequence
 /// over the first frames.
 /// </summary>
-public class Vars : EventsController
+public class Vars : T151
 {
     /// <summary>
     /// Static reference set in OnStart; it is null before this object starts.
     /// </summary>
-    public static Vars thisPr;
+    public static Vars F46;
     private bool isMultiplayer;
     private bool isNoRegister;
     private bool isTriggeredStart;
@@ -22,19 +22,19 @@ public class Vars : EventsController
     {
     }
 
-    public ObjectPool Bullet
+    public T93 Bullet
     {
         get;
         internal set;
     }
 
-    public ObjectPool Dead
+    public T93 Dead
     {
         get;
         internal set;
     }
 
-    public ObjectPool DeadPosition
+    public T93 DeadPosition
     {
         get;
         internal set;
@@ -46,7 +46,7 @@ public class Vars : EventsController
         private set;
     }
 
-    public MouseControl MouseControll
+    public T50 P10
     {
         get;
         private set;
@@ -54,11 +54,11 @@ public class Vars : EventsController
     
     protected override void InitEvents()
     {
-        var c = this.GetComponent<EventsControllerListener>();
+        var c = this.GetComponent<T78>();
 
         if (c == null)
         {
-            c = this.gameObject.AddComponent<EventsControllerListener>();
+            c = this.gameObject.AddComponent<T78>();
         }
 
         c.OnUpdateExecuted += this.OnUpdateExecuted;
@@ -66,66 +66,66 @@ public class Vars : EventsController
 
     protected override void OnStart()
     {
-        thisPr = this;
+        F46 = this;
         Application.targetFrameRate = 60;
         // A non-empty player token at start means multiplayer mode.
-        this.isMultiplayer = !string.IsNullOrEmpty(ExecuteState.PlayerToken);
+        this.isMultiplayer = !string.IsNullOrEmpty(T76.P70);
 
-        this.Bullet = new ObjectPool(MenuSections.MenuBulletResource, 30, true,
+        this.Bullet = new T93(T99.P104, 30, true,
             string.Empty);
 
-        this.Dead = new ObjectPool(MenuSections.MenuZombieResource, 10,
+        this.Dead = new T93(T99.P105, 10,
             true, string.Empty);
-        this.DeadPosition = new ObjectPool(MenuSections.ZombieResorceDie, 100, true,
+        this.DeadPosition = new T93(T99.P108, 100, true,
             string.Empty);
 
-        // The pools must exist before this call and before SetupPlatform, which receives
+        // The pools must exist before this call and before M149, which receives
         // DeadPosition.
-        GameController.Instance.InitOpponents();
+        T38.P17.M33();
 
-        ScreenDirualities.SetupPlatform(GameObject.Find(Variables.Platform), this.DeadPosition);
+        T75.M149(GameObject.Find(T146.P248), this.DeadPosition);
     }
 
     private void OnUpdateExecuted()
     {
-        if (ExecuteState.IsSd)
+        if (T76.P68)
         {
             if (!this.isReady)
             {
                 // Runs once on the web build, guarded by isReady.
-                Instantiate(Resources.Load(Constants.MenuSplash.GetStringNamePos(181, false)));
-                Instantiate(Resources.Load(Constants.MenuSplash.GetStringNamePos(182, false)));
+                Instantiate(Resources.Load(T145.P240.M278(181, false)));
+                Instantiate(Resources.Load(T145.P240.M278(182, false)));
                 this.isReady = true;
             }
         }
-        else if (ExecuteState.IsMobile)
+        else if (T76.P69)
         {
             // Called every frame on mobile, not once.
-            GameController.Instance.BeginMobile();
+            T38.P17.M34();
         }
 
-        if (!this.isMultiplayer && !ExecuteState.IsDeadPlayers)
+        if (!this.isMultiplayer && !T76.F303)
         {
             if (!this.isNoRegister)
             {
                 // While a token is present the frame returns here, so later steps wait until login
                 // changes the state.
-                if (!string.IsNullOrEmpty(ExecuteState.PlayerToken))
+                if (!string.IsNullOrEmpty(T76.P70))
                 {
-                    ExecuteState.GameWebLogin(ExecuteState.PlayerToken);
+                    T76.M153(T76.P70);
                     return;
                 }
                 else
                 {
                     this.isNoRegister = true;
-                    Preloader.Instance.ShowButton();
+                    T82.P90.M165();
                 }
             }
         }
         else if (this.howManyLaunchOnStart == 20)
         {
             this.howManyLaunchOnStart++;
-            SoundManager.Instance.PlayRocketStation();
+            T157.P392.M301();
         }
         else if (this.howManyLaunchOnStart < 21)
         {
@@ -136,25 +136,25 @@ public class Vars : EventsController
         // starts on a later frame.
         if (!this.isTriggeredStart)
         {
-            this.MouseControll = new MouseControl(Camera.main);
-            this.MouseControll.MaximizeListeningTo(0, 9, new Vector2(0, 0));
+            this.P10 = new T50(Camera.main);
+            this.P10.M70(0, 9, new Vector2(0, 0));
 
             this.isTriggeredStart = true;
             return;
         }
 
-        // Waits until both pools report Ready, then spawns exactly once.
-        if (!this.triggerRotation && this.Bullet.Ready() && this.Dead.Ready())
+        // Waits until both pools report M205, then spawns exactly once.
+        if (!this.triggerRotation && this.Bullet.M205() && this.Dead.M205())
         {
             // Ten bullets and two dead objects are placed at random inside the bounds, with
             // rotation 0 to 358 degrees.
             for (int i = 0; i < 10; i++)
             {
-                this.Bullet.Fire(
+                this.Bullet.M203(
                     new Vector3
                     (
-                        Random.Range(this.MouseControll.LeftWidth, this.MouseControll.RightWidth),
-                        Random.Range(this.MouseControll.LowerWidth, this.MouseControll.UpperWidth)
+                        Random.Range(this.P10.P24, this.P10.P25),
+                        Random.Range(this.P10.P26, this.P10.P27)
                     ),
 
                     Quaternion.AngleAxis(Random.Range(0, 359), Vector3.forward)
@@ -163,11 +163,11 @@ public class Vars : EventsController
 
             for (int i = 0; i < 2; i++)
             {
-                this.Dead.Fire(
+                this.Dead.M203(
                     new Vector3
                     (
-                        Random.Range(this.MouseControll.LeftWidth, this.MouseControll.RightWidth),
-                        Random.Range(this.MouseControll.LowerWidth, this.MouseControll.UpperWidth)
+                        Random.Range(this.P10.P24, this.P10.P25),
+                        Random.Range(this.P10.P26, this.P10.P27)
                     ),
 
                     Quaternion.AngleAxis(Random.Range(0, 359), Vector3.forward)

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Attaches the Vars scene controller to the Vars object if it has none yet.
 /// </summary>
-public class VarsController : ExceptionController
+public class VarsController : T42
 {
     public VarsController() : base()
     {
@@ -11,7 +11,7 @@ public class VarsController : ExceptionController
 
     public override void Registrate()
     {
-        var resourceObj = MenuSections.Vars;
+        var resourceObj = T99.P110;
         var com = resourceObj.GetComponent<Vars>();
 
         if (com == null)

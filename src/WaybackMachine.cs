@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// Attaches the external-link action to the index page's link object.
 /// </summary>
-public class WaybackMachine : ExceptionController
+public class WaybackMachine : T42
 {
     public WaybackMachine() : base()
     {
@@ -12,11 +12,11 @@ public class WaybackMachine : ExceptionController
 
     public override void Registrate()
     {
-        var com = MenuSections.IndexWaybackMachine.GetComponent<WaybackMachineAttr>();
+        var com = T99.P156.GetComponent<WaybackMachineAttr>();
 
         if (com == null)
         {
-            com = MenuSections.IndexWaybackMachine.AddComponent<WaybackMachineAttr>();
+            com = T99.P156.AddComponent<WaybackMachineAttr>();
         }
     }
 }

@@ -1,3 +1,4 @@
+using Assets.Scripts.Shared.Delegaters;
 using System;
 using System.Linq;
 using System.Security.Cryptography;
@@ -7,7 +8,7 @@ using UnityEngine;
 /// Opens Variables.WaybackMachine; unlike FBButtonAttr, every platform other than IsSd falls back
 /// to OpenURL.
 /// </summary>
-public class WaybackMachineAttr : ButtonController
+public class WaybackMachineAttr : T49
 {
     public WaybackMachineAttr() : base()
     {
@@ -15,14 +16,14 @@ public class WaybackMachineAttr : ButtonController
 
     public override void ButtonOnClick()
     {
-        if (ExecuteState.IsSd)
+        if (T76.P68)
         {
             // The URL is inserted into a quoted JS string, so it must not contain a single quote.
-            Application.ExternalEval(String.Concat("var win = window.open('", Variables.WaybackMachine, "', '_blank');win.focus();"));
+            Application.ExternalEval(String.Concat("var win = window.open('", T146.P350, "', '_blank');win.focus();"));
         }
         else
         {
-            Application.OpenURL(Variables.WaybackMachine);
+            Application.OpenURL(T146.P350);
         }
     }
 }

@@ -4,7 +4,7 @@ using UnityEngine;
 /// Sets up the zombie prefab loaded from Resources, so every instance created from it gets these
 /// values.
 /// </summary>
-public class Zombie : ExceptionController
+public class Zombie : T42
 {
     public Zombie() : base()
     {
@@ -13,7 +13,7 @@ public class Zombie : ExceptionController
     public override void Registrate()
     {
         // Changing the loaded prefab asset affects all later Instantiate calls during this run.
-        var resourceObj = Resources.Load<GameObject>(Variables.ZombiePath);
+        var resourceObj = Resources.Load<GameObject>(T146.P254);
         var com = resourceObj.GetComponent<ZombieAttr>();
 
         if (com == null)
@@ -21,8 +21,8 @@ public class Zombie : ExceptionController
             com = resourceObj.AddComponent<ZombieAttr>();
         }
 
-        com.Speed = 0.5f;
+        com.F946 = 0.5f;
         com.BeforeStepToInit = 40;
-        com.TurningPeriod = 10;
+        com.F949 = 10;
     }
 }

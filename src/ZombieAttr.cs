@@ -4,19 +4,19 @@ using UnityEngine;
 /// Zombie movement: it wanders with a wobble off-screen, and when active it aims and fires at
 /// MenuMove through the emitter.
 /// </summary>
-public class ZombieAttr : EventsController
+public class ZombieAttr : T151
 {
-    private MenuMove menuMove;
-    private ZombieControll controll;
-    private MouseControl dead;
-    private Emitter emitter;
+    private T102 menuMove;
+    private T57 controll;
+    private T50 dead;
+    private T63 emitter;
     private Vector3 fireVector3;
     private Quaternion fireQuaternion;
     private int damageCount;
-    public float Speed;
+    public float F946;
     private bool readyToEmit;
     public int BeforeStepToInit;
-    public int TurningPeriod;
+    public int F949;
     private int currentStep;
     private float randomRotStep;
     private float randomRotAngle;
@@ -28,11 +28,11 @@ public class ZombieAttr : EventsController
 
     protected override void InitEvents()
     {
-        var c = this.GetComponent<EventsControllerListener>();
+        var c = this.GetComponent<T78>();
 
         if (c == null)
         {
-            c = this.gameObject.AddComponent<EventsControllerListener>();
+            c = this.gameObject.AddComponent<T78>();
         }
         
         c.OnEnableExecuted += this.OnEnableExecuted;
@@ -42,13 +42,13 @@ public class ZombieAttr : EventsController
 
     protected override void OnStart()
     {
-        this.menuMove = GameManager.Instance.MenuMove;
-        this.dead = GameManager.Instance.Dead;
-        this.controll = this.GetComponent<ZombieControll>();
+        this.menuMove = T106.P181.P191;
+        this.dead = T106.P181.P192;
+        this.controll = this.GetComponent<T57>();
         this.controll.OnDamageTaken += this.ZombieOnDamageTaken;
-        // Emitter is built in OnStart, so OnEnable can run before it exists; hence the null check
+        // T63 is built in OnStart, so OnEnable can run before it exists; hence the null check
         // there.
-        this.emitter = new Emitter(this.BeforeStepToInit, this.TurningPeriod, this.transform, this.controll, 20, 3f);
+        this.emitter = new T63(this.BeforeStepToInit, this.F949, this.transform, this.controll, 20, 3f);
     }
 
     private void ZombieOnDamageTaken(int damageTaken)
@@ -63,7 +63,7 @@ public class ZombieAttr : EventsController
         this.RotInit();
         if (this.emitter != null)
         {
-            this.emitter.singleFireStart();
+            this.emitter.M125();
         }
     }
 
@@ -90,7 +90,7 @@ public class ZombieAttr : EventsController
     private void OnTriggerEntered(Collider2D col)
     {
         // Picks a new heading when it touches another zombie collider.
-        if (col.tag == Variables.ZombieColliderTag)
+        if (col.tag == T146.P290)
         {
             this.CalculatingVectors();
         }
@@ -113,7 +113,7 @@ public class ZombieAttr : EventsController
             return;
         }
 
-        this.emitter.readyToPossibleFire();
+        this.emitter.M124();
         
         // Off-screen zombies only wander and never fire.
         if (!this.GetComponent<Renderer>().isVisible)
@@ -122,19 +122,19 @@ public class ZombieAttr : EventsController
             return;
         }
 
-        if (this.emitter.stopFire)
+        if (this.emitter.P43)
         {
-            this.emitter.stopOnStartPosition();
+            this.emitter.M126();
         }
-        else if (this.controll.isSelfObject && this.menuMove.ZombieSide == MenuMove.EnumMenZombiSide.DirectionToUp)
+        else if (this.controll.P37 && this.menuMove.F559 == T102.T104.F609)
         {
-            if (this.emitter.fire())
+            if (this.emitter.M127())
             {
                 // Aims straight at the MenuMove object and faces it before firing.
                 this.fireVector3 = this.menuMove.transform.position - this.transform.position;
                 this.fireVector3.Normalize();
                 this.transform.rotation = Quaternion.LookRotation(Vector3.forward, this.fireVector3);
-                this.emitter.fireAtPosition(this.transform.rotation);
+                this.emitter.M123(this.transform.rotation);
             }
             
             // Marks that it aimed, so the next walk frame picks a fresh heading instead of walking
@@ -155,13 +155,13 @@ public class ZombieAttr : EventsController
 
     /// <summary>
     /// Moves along fireVector3 scaled by the per-spawn speed and clamps the position through
-    /// ScreenDirualities.
+    /// T75.
     /// </summary>
     private void TakeStep()
     {
         Vector3 tempPosition = this.transform.position;
         tempPosition += this.fireVector3 * this.randomRotStep * Time.deltaTime;
-        tempPosition = ScreenDirualities.calculateDistanceAsync(tempPosition, this.dead);
+        tempPosition = T75.M151(tempPosition, this.dead);
         this.transform.position = tempPosition;
         // Every 11 calls the angle offset steps 0, 3, 6, 9, then resets and flips direction,
         // giving a side-to-side wobble.
@@ -198,8 +198,8 @@ public class ZombieAttr : EventsController
 
     private void RotInit()
     {
-        // Speed varies by ±20% per spawn; with Speed 0.5 it falls between 0.4 and 0.6 units per
+        // F946 varies by ±20% per spawn; with F946 0.5 it falls between 0.4 and 0.6 units per
         // second.
-        this.randomRotStep = this.Speed * Random.Range(0.8f, 1.2f);
+        this.randomRotStep = this.F946 * Random.Range(0.8f, 1.2f);
     }
 }

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Sets the launcher to pre-build 10 inactive zombies from MenuSections.Zombie.
 /// </summary>
-public class ZombieLauncher : ExceptionController
+public class ZombieLauncher : T42
 {
     public ZombieLauncher() : base()
     {
@@ -11,7 +11,7 @@ public class ZombieLauncher : ExceptionController
 
     public override void Registrate()
     {
-        var resourceObj = MenuSections.Launcher;
+        var resourceObj = T99.P145;
         var com = resourceObj.GetComponent<ZombieLauncherAttr>();
 
         if (com == null)
@@ -19,7 +19,7 @@ public class ZombieLauncher : ExceptionController
             com = resourceObj.AddComponent<ZombieLauncherAttr>();
         }
 
-        com.Zombie = MenuSections.Zombie;
+        com.Zombie = T99.P126;
         com.HowManyZombiesStart = 10;
     }
 }

@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// Owns a fixed array of pooled zombies, activates them in a row and removes them from the right.
 /// </summary>
-public class ZombieLauncherAttr : EventsController
+public class ZombieLauncherAttr : T151
 {
     private int howManyZombies;
     public GameObject Zombie;
@@ -18,11 +18,11 @@ public class ZombieLauncherAttr : EventsController
 
     protected override void InitEvents()
     {
-        var c = GetComponent<EventsControllerListener>();
+        var c = GetComponent<T78>();
 
         if (c == null)
         {
-            c = this.gameObject.AddComponent<EventsControllerListener>();
+            c = this.gameObject.AddComponent<T78>();
         }
     }
 
@@ -51,10 +51,10 @@ public class ZombieLauncherAttr : EventsController
         this.isStarted = true;
     }
 
-    public void ZombieInit()
+    public void M19()
     {
         // ZombiesCount above HowManyZombiesStart throws IndexOutOfRange here.
-        this.howManyZombies = GameManager.Instance.MenuMove.ZombiesCount;
+        this.howManyZombies = T106.P181.P191.F558;
 
         for (int i = 0; i < this.howManyZombies; i++)
         {
@@ -64,25 +64,25 @@ public class ZombieLauncherAttr : EventsController
             zombie.transform.position = new Vector3(i * 0.45f, 0.0f);
         }
 
-        var border = GameObject.FindGameObjectWithTag(Variables.TagBorder);
-        var b = border.GetComponent<Border>();
+        var border = GameObject.FindGameObjectWithTag(T146.P269);
+        var b = border.GetComponent<T143>();
 
         // The launcher is moved after the children are placed, so the row follows it from the
         // right border.
         this.transform.position = new Vector3
         (
-            x: b.RightWidth + this.Zombie.GetComponent<Renderer>().bounds.size.x / 2,
-            y: b.LeftWidth - this.Zombie.GetComponent<Renderer>().bounds.size.y * 2.5f,
+            x: b.P238 + this.Zombie.GetComponent<Renderer>().bounds.size.x / 2,
+            y: b.P239 - this.Zombie.GetComponent<Renderer>().bounds.size.y * 2.5f,
             z: -5
         );
     }
 
-    public bool IsStarted()
+    public bool M20()
     {
         return this.isStarted;
     }
 
-    public void killZombie()
+    public void M21()
     {
         this.howManyZombies--;
         // Deactivates the right-most active zombie; does nothing when none are active, though the

@@ -3,24 +3,24 @@ using UnityEngine;
 
 namespace Assets.Scripts.Gameplay.Buttons
 {
-    public class ContinueButton : ButtonDelegater
+    public class ContinueButton : T49
     {
         public override void ButtonOnClick()
         {
-            if (Application.loadedLevelName == Constants.END_LEVEL_SCENE)
+            if (Application.loadedLevelName == T146.P245)
             {
-                Application.LoadLevel(Constants.MENU_SCENE);
+                Application.LoadLevel(T146.P243);
             }
-            else if (Application.loadedLevelName == Constants.MENU_SCENE)
+            else if (Application.loadedLevelName == T146.P243)
             {
-                if (Config.IsDeathEnabled)
+                if (T76.P71)
                 {
-                    Config.SetIsDeathEnabled(false);
-                    Application.LoadLevel(Constants.GAME_SCENE);
+                    T76.M154(false);
+                    Application.LoadLevel(T146.P244);
                 }
                 else
                 {
-                    Application.LoadLevel(Constants.PAUSE_MENU_SCENE);
+                    Application.LoadLevel(T146.P241);
                 }
             }
         }

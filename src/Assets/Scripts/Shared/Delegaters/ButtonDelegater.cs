@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Assets.Scripts.Shared.Delegaters
 {
-    public abstract class ButtonDelegater : SharedDelegater
+    public abstract class T49 : T151
     {
         private float showTime = 0f;
 
@@ -19,11 +19,11 @@ namespace Assets.Scripts.Shared.Delegaters
 
         protected override void InitEvents()
         {
-            var delegater = this.GetComponent<Delegater>();
+            var delegater = this.GetComponent<T78>();
 
             if (delegater == null)
             {
-                delegater = this.gameObject.AddComponent<Delegater>();
+                delegater = this.gameObject.AddComponent<T78>();
             }
 
             delegater.OnEnableExecuted += OnEnabled;
@@ -49,7 +49,7 @@ namespace Assets.Scripts.Shared.Delegaters
             {
                 var clickedPosition = new List<Vector3>();
                 // On touch platforms
-                if (Config.IsTouchSupported)
+                if (T76.P69)
                 {
                     for (int i = 0; i < Input.touchCount; i++)
                     {
@@ -58,7 +58,7 @@ namespace Assets.Scripts.Shared.Delegaters
                     }
                 }
                 // On mouse platforms
-                else if (Config.IsMouseSupported)
+                else if (T76.P68)
                 {
                     clickedPosition.Add(UnityEngine.Camera.main.ScreenToWorldPoint(Input.mousePosition));
                 }

@@ -3,17 +3,17 @@ using UnityEngine;
 
 namespace Assets.Scripts.Shared.Enemies
 {
-    public class Boss : SharedDelegater
+    public class T48 : T151
     {
         private Transform spawnLocation;
         private Transform spawnLocationL;
         private Transform spawnLocationR;
         private bool lastSpawnedLeft;
         private bool playerIsNear;
-        private EnemyHitReceiver hitReceiver;
+        private T57 hitReceiver;
         private GameObject hpBar;
         private float originalHpScale;
-        private ObjectSpawner explosionSpawner;
+        private T93 explosionSpawner;
         private bool isShooting;
         private int numberOfShotsFired;
         private bool isAiming;
@@ -40,59 +40,59 @@ namespace Assets.Scripts.Shared.Enemies
 
         protected override void InitEvents()
         {
-            var delegater = this.GetComponent<Delegater>();
+            var delegater = this.GetComponent<T78>();
 
             if (delegater == null)
             {
-                delegater = this.gameObject.AddComponent<Delegater>();
+                delegater = this.gameObject.AddComponent<T78>();
             }
 
-            delegater.OnEnableExecuted += OnEnable;
+            delegater.OnEnableExecuted += OnEnabled;
             delegater.OnUpdateExecuted += OnUpdate;
         }
 
         protected override void OnStart()
         {
             spriteRenderer = GetComponent<SpriteRenderer>();
-            this.spriteOne = SpritesRepository.GetSprite(74);
-            this.spriteTwo = SpritesRepository.GetSprite(75);
+            this.spriteOne = T100.M208(74);
+            this.spriteTwo = T100.M208(75);
 
-            this.hpBar = (GameObject)Instantiate(PrefabsRepository.HpPrefab, this.transform.position, Quaternion.identity);
+            this.hpBar = (GameObject)Instantiate(T99.HpPrefab, this.transform.position, Quaternion.identity);
             this.originalHpScale = this.hpBar.transform.localScale.x;
 
-            this.hitReceiver = this.GetComponent<EnemyHitReceiver>();
-            this.GetComponent<EnemyHitReceiver>().OnDamageTaken += OnDamageTaken;
+            this.hitReceiver = this.GetComponent<T57>();
+            this.GetComponent<T57>().OnDamageTaken += OnDamageTaken;
 
-            this.explosionSpawner = LevelManager.Instance.GameObjectsManager.ExplosionSpawner;
+            this.explosionSpawner = T106.P181.P182.P204;
 
-            this.transform.position = new Vector3(LevelManager.Instance.Camera.Right + 2f, 0);
+            this.transform.position = new Vector3(T106.P181.P192.P25 + 2f, 0);
 
-            this.spawnLocation = this.transform.FindChild(Constants.ENEMY_BOSS_SPAWN_GAMEOBECT_NAME);
-            this.spawnLocationL = this.transform.FindChild(Constants.ENEMY_BOSS_SPAWN_GAMEOBECT_NAME + 2);
-            this.spawnLocationR = this.transform.FindChild(Constants.ENEMY_BOSS_SPAWN_GAMEOBECT_NAME + 3);
+            this.spawnLocation = this.transform.FindChild(T146.P339);
+            this.spawnLocationL = this.transform.FindChild(T146.P339 + 2);
+            this.spawnLocationR = this.transform.FindChild(T146.P339 + 3);
             this.lastSpawnedLeft = true;
 
-            LevelManager.Instance.SoundManager.PlaySound(Constants.BOSSONGID, 120, true, true, ColorsRepository.Palette.Current.MainSlowBlueColor, ColorsRepository.Palette.Current.StandardMainSoundingColor);
+            T106.P181.P187.M280(T146.P327, 120, true, true, T147.T148.P379.P382, T147.T148.P379.P383);
         }
 
         private void OnDamageTaken(int damageTaken)
         {
-            if(this.hitReceiver.CurrentHealth <= 0)
+            if(this.hitReceiver.P39 <= 0)
             {
                 this.hpBar.gameObject.SetActive(false);
                 this.isDying = true;
                 defaultPosition = this.transform.position;
-                LevelManager.Instance.GameStateManager.Statistics.AddBossKill();
+                T106.P181.P191.P176.M251();
             }
             else
             {
-                var scale = ((float)this.hitReceiver.CurrentHealth / (float)this.hitReceiver.MaxHealth);
+                var scale = ((float)this.hitReceiver.P39 / (float)this.hitReceiver.F164);
                 this.hpBar.transform.localScale = new Vector3(originalHpScale * scale, this.hpBar.transform.localScale.y, this.hpBar.transform.localScale.z);
                 CreateNewExplosion(new Vector3(transform.position.x, transform.position.y));
             }
         }
 
-        private void OnEnable()
+        private void OnEnabled()
         {
             this.isDying = false;
             this.dyingStep = 0;
@@ -100,9 +100,9 @@ namespace Assets.Scripts.Shared.Enemies
 
         public void HandleOwnPosition()
         {
-            if (LevelManager.Instance.GameStateManager.CurrentState == GameState.Playing)
+            if (T106.P181.P191.F559 == T102.T104.F609)
             {
-                var distance = Vector3.Distance(LevelManager.Instance.PlayerObject.transform.position, this.transform.position);
+                var distance = Vector3.Distance(T106.P181.P184.transform.position, this.transform.position);
                 playerIsNear = distance < 4;
             }
         }
@@ -126,13 +126,13 @@ namespace Assets.Scripts.Shared.Enemies
             {
                 if (lastSpawnedLeft)
                 {
-                    LevelManager.Instance.GameObjectsManager.EnemyBulletSpawner.SpawnObject(spawnLocationR.position, Quaternion.Euler(0, 0, 0));
-                    LevelManager.Instance.GameObjectsManager.EnemyBulletSpawner.SpawnObject(spawnLocationL.position, Quaternion.Euler(0, 0, 180));
+                    T106.P181.P182.P208.M203(spawnLocationR.position, Quaternion.Euler(0, 0, 0));
+                    T106.P181.P182.P208.M203(spawnLocationL.position, Quaternion.Euler(0, 0, 180));
                 }
                 else
                 {
-                    LevelManager.Instance.GameObjectsManager.EnemyBulletSpawner.SpawnObject(spawnLocationL.position, Quaternion.Euler(0, 0, 0));
-                    LevelManager.Instance.GameObjectsManager.EnemyBulletSpawner.SpawnObject(spawnLocationR.position, Quaternion.Euler(0, 0, 180));
+                    T106.P181.P182.P208.M203(spawnLocationL.position, Quaternion.Euler(0, 0, 0));
+                    T106.P181.P182.P208.M203(spawnLocationR.position, Quaternion.Euler(0, 0, 180));
                 }
                 shootingStart = Time.time + 1f;
             }
@@ -166,8 +166,8 @@ namespace Assets.Scripts.Shared.Enemies
                 else if (dyingStep == 120)
                 {
                     CreateNewExplosion(new Vector3(transform.position.x, transform.position.y));
-                    SoundPlayer.Instance.PlayBossExplosion();
-                    LevelManager.Instance.AddToXp(10);
+                    T157.P392.M298();
+                    T106.P181.M225(10);
                     this.gameObject.SetActive(false);
                 }
                 transform.position = new Vector3(defaultPosition.x + UnityEngine.Random.Range(-0.2f, 0.2f),
@@ -214,14 +214,14 @@ namespace Assets.Scripts.Shared.Enemies
                 else if (!hasFinishedFiring)
                 {
                     isShooting = false;
-                    var direction = (LevelManager.Instance.PlayerObject.transform.position - transform.position);
+                    var direction = (T106.P181.P184.transform.position - transform.position);
                     transform.rotation = Quaternion.LookRotation(Vector3.forward, direction);
 
                     currentRotation = transform.rotation;
                     if (numberOfShotsFired > 60)
                     {
-                        LevelManager.Instance.GameObjectsManager.BossBulletSpawner.SpawnObject(this.spawnLocation.position, currentRotation);
-                        LevelManager.Instance.GameObjectsManager.BossBulletSpawner.SpawnObject(this.spawnLocation.position, Quaternion.Euler(0, 0, transform.rotation.eulerAngles.z + UnityEngine.Random.Range(-30f, 30f)));
+                        T106.P181.P182.P209.M203(this.spawnLocation.position, currentRotation);
+                        T106.P181.P182.P209.M203(this.spawnLocation.position, Quaternion.Euler(0, 0, transform.rotation.eulerAngles.z + UnityEngine.Random.Range(-30f, 30f)));
 
                         aimToTheRight = !aimToTheRight;
                         numberOfShotsFired = 0;
@@ -252,12 +252,12 @@ namespace Assets.Scripts.Shared.Enemies
                         {
                             if (this.lastSpawnedLeft == true)
                             {
-                                transform.position = new Vector3(LevelManager.Instance.Camera.Left + 2f, transform.position.y, 0);
+                                transform.position = new Vector3(T106.P181.P192.P24 + 2f, transform.position.y, 0);
                                 this.lastSpawnedLeft = false;
                             }
                             else
                             {
-                                transform.position = new Vector3(LevelManager.Instance.Camera.Right - 2f, transform.position.y, 0);
+                                transform.position = new Vector3(T106.P181.P192.P25 - 2f, transform.position.y, 0);
                                 this.lastSpawnedLeft = true;
                             }
                             this.playerIsNear = false;
@@ -267,7 +267,7 @@ namespace Assets.Scripts.Shared.Enemies
 
                 if (isShooting)
                 {
-                    var direction = (LevelManager.Instance.PlayerObject.transform.position - transform.position);
+                    var direction = (T106.P181.P184.transform.position - transform.position);
                     transform.rotation = Quaternion.LookRotation(Vector3.forward, direction);
                 }
             }
@@ -275,7 +275,7 @@ namespace Assets.Scripts.Shared.Enemies
 
         public void CreateNewExplosion(Vector3 position)
         {
-            this.explosionSpawner.SpawnObject(position, Quaternion.identity);
+            this.explosionSpawner.M203(position, Quaternion.identity);
         }
     }
 }

@@ -2,27 +2,27 @@ using UnityEngine;
 
 namespace Assets.Scripts.Shared.Enemies
 {
-    public class EnemiesRegistrator : Registrator
+    public class EnemiesRegistrator : T42
     {
         public override void Registrate()
         {
-            Register(PrefabsRepository.Enemy1Prefab, false, 7, 10);
-            Register(PrefabsRepository.Enemy2Prefab, true, 32, 40);
-            Register(PrefabsRepository.Enemy3Prefab, false, 14, 10);
-            Register(PrefabsRepository.BossPrefab, true, 3000, 600);
+            Register(T99.P102, false, 7, 10);
+            Register(T99.P103, true, 32, 40);
+            Register(T99.P106, false, 14, 10);
+            Register(T99.P107, true, 3000, 600);
         }
 
         private static void Register(GameObject go, bool keepActiveAfterDeath, int pointsForKilling, int maxHealth)
         {
-            var hitReceiver = go.GetComponent<EnemyHitReceiver>();
+            var hitReceiver = go.GetComponent<T57>();
             if (hitReceiver == null)
             {
-                hitReceiver = go.AddComponent<EnemyHitReceiver>();
+                hitReceiver = go.AddComponent<T57>();
             }
 
             hitReceiver.KeepActiveAfterDeath = keepActiveAfterDeath;
             hitReceiver.PointsForKilling = pointsForKilling;
-            hitReceiver.MaxHealth = maxHealth;
+            hitReceiver.F164 = maxHealth;
         }
     }
 }
