@@ -72,7 +72,7 @@ namespace UnityEngine
 		}
 
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
-		internal Component AddComponent(Type type)
+		public Component AddComponent(Type type)
 		{
 			if (typeof(Transform).IsAssignableFrom(type))
 			{

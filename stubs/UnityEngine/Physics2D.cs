@@ -26,11 +26,12 @@ namespace UnityEngine
 
 	public static class Physics2D
 	{
-		// Only a point test: the collider under origin (the game casts with a zero direction).
+		// Only a point test: the collider under origin (the game casts with a zero direction), the front-most
+		// (lowest z) first, as Unity orders 2D point queries.
 		public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction)
 		{
 			var hit = Engine.live.Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<Collider2D>()
-				.FirstOrDefault(c => c.enabled && c.bounds.Contains(origin));
+				.Where(c => c.enabled && c.bounds.Contains(origin)).OrderBy(c => c.transform.position.z).FirstOrDefault();
 			return new RaycastHit2D { collider = hit };
 		}
 	}

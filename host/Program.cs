@@ -1,0 +1,128 @@
+// The console host: boots the game on the engine stand-in and runs commands from stdin (see Command).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using GameAdTrading;
+using GoogleMobileAds.Api;
+using UnityEngine;
+using UnityEngine.UI;
+
+public static class Program
+{
+	static Dictionary<int, Touch> touches = new Dictionary<int, Touch>();
+	static int adsShown, tradingShown;
+
+	public static void Boot(bool mobile)
+	{
+		Engine.Reset();
+		touches.Clear();
+		adsShown = Ads.Calls.Count;
+		tradingShown = AdTrading.Calls.Count;
+		Application.platform = mobile ? RuntimePlatform.Android : RuntimePlatform.WindowsPlayer;
+		Scenes.Register();
+		Engine.LevelLoader = Scenes.Layout;
+		new GameObject(nameof(GameStart)).AddComponent<GameStart>();
+		Application.LoadLevel(T146.P241);
+		Engine.Frame();
+	}
+
+	// One frame; then the ad service answers and ended touches are gone.
+	static void Step()
+	{
+		Engine.Frame();
+		Ads.Answer();
+		foreach (var id in touches.Where(t => t.Value.phase == TouchPhase.Ended).Select(t => t.Key).ToList()) touches.Remove(id);
+		Engine.SetTouches(touches.Values.ToArray());
+	}
+
+	static float F(string s) { return float.Parse(s, System.Globalization.CultureInfo.InvariantCulture); }
+
+	public static string Command(string line)
+	{
+		var a = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		switch (a.FirstOrDefault())
+		{
+			case null: break;
+			case "run": for (int i = int.Parse(a[1]); i > 0; i--) Step(); break;
+			case "key": Engine.SetKey(Enum.Parse<KeyCode>(a[1]), a[2] == "down"); break;
+			case "mouse":
+				Engine.SetMouse(new Vector3(F(a[1]), F(a[2])));
+				if (a.Length > 3) Engine.SetMouseButton(0, a[3] == "down");
+				break;
+			case "touch":
+				int id = int.Parse(a[1]);
+				touches[id] = new Touch { fingerId = id, position = new Vector2(F(a[2]), F(a[3])), phase = Enum.Parse<TouchPhase>(a[4], true) };
+				Engine.SetTouches(touches.Values.ToArray());
+				break;
+			case "click": return Click(a[1]);
+			case "type":
+				var field = GameObject.Find(a[1])?.GetComponent<InputField>();
+				if (field == null) return "no input field " + a[1];
+				field.text = string.Join(" ", a.Skip(2));
+				break;
+			case "level": Application.LoadLevel(a[1]); break;
+			case "show": return Show();
+			default: return "unknown command: " + line;
+		}
+		return "";
+	}
+
+	// A UI button's listeners run; a world object is pressed for one frame at its screen point (touched on mobile).
+	static string Click(string name)
+	{
+		var g = GameObject.Find(name);
+		if (g == null) return "no object " + name;
+		var button = g.GetComponent<Button>();
+		if (button != null) { button.onClick.Invoke(); return ""; }
+		var cam = Camera.main;
+		Vector3 p = g.transform.position - cam.transform.position;
+		var point = new Vector3((p.x / (cam.orthographicSize * cam.aspect) + 1) / 2 * Screen.width, (p.y / cam.orthographicSize + 1) / 2 * Screen.height);
+		var mouse = Input.mousePosition;
+		Engine.SetMouse(point);
+		Engine.SetMouseButton(0, true);
+		if (T76.P69) Engine.SetTouches(touches.Values.Append(new Touch { fingerId = 99, position = point, phase = TouchPhase.Began }).ToArray());
+		Step();
+		Engine.SetMouseButton(0, false);
+		Engine.SetMouse(mouse);
+		return "";
+	}
+
+	// Repeats in a row are shown once with their count (ad calls: each kind once with its count).
+	static IEnumerable<string> Squeeze(IEnumerable<string> lines)
+	{
+		return lines.Aggregate(new List<(string, int)>(), (l, s) =>
+		{
+			if (l.Count > 0 && l[^1].Item1 == s) l[^1] = (s, l[^1].Item2 + 1); else l.Add((s, 1));
+			return l;
+		}).Select(x => x.Item2 > 1 ? x.Item1 + " (x" + x.Item2 + ")" : x.Item1);
+	}
+
+	public static string Show()
+	{
+		var lines = new List<string> { "level: " + Application.loadedLevelName };
+		lines.AddRange(UnityEngine.Object.FindObjectsOfType<TextMesh>().Where(t => t.text != "").Select(t => "text " + t.name + ": " + t.text));
+		lines.AddRange(UnityEngine.Object.FindObjectsOfType<Text>().Where(t => t.enabled && t.text != "").Select(t => "ui " + t.name + ": " + t.text));
+		lines.AddRange(Squeeze(Engine.Records));
+		Engine.Records.Clear();
+		lines.AddRange(Ads.Calls.Skip(adsShown).Concat(AdTrading.Calls.Skip(tradingShown)).GroupBy(c => c)
+			.Select(g => "ad: " + g.Key + (g.Count() > 1 ? " (x" + g.Count() + ")" : "")));
+		adsShown = Ads.Calls.Count;
+		tradingShown = AdTrading.Calls.Count;
+		return string.Join(Environment.NewLine, lines);
+	}
+
+	public static void Main(string[] args)
+	{
+		Boot(args.Contains("--mobile"));
+		string line;
+		while ((line = Console.ReadLine()) != null)
+		{
+			try
+			{
+				var output = Command(line);
+				if (output != "") Console.WriteLine(output);
+			}
+			catch (Exception e) { Console.WriteLine("error: " + e); }
+		}
+	}
+}

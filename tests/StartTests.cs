@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+
+public class StartTests
+{
+	// Boot runs the registrations and lays out the menu; the name pop-up is answered, Play clicked, and the game
+	// level counts down 3, 2, 1 on the player's message text and starts the first wave.
+	[Fact]
+	public void PlayCountsDownAndStartsTheFirstWave()
+	{
+		Program.Boot(false);
+		Program.Command("run 1");
+		Program.Command("type " + T79.F339 + " Tester");
+		Program.Command("click " + T79.F340);
+		Program.Command("run 60");
+		Assert.Equal("", Program.Command("click " + T146.P278));
+		Program.Command("run 2");
+		var shows = new List<string>();
+		for (int i = 0; i < 40; i++)
+		{
+			Program.Command("run 10");
+			shows.Add(Program.Show());
+		}
+
+		Assert.All(shows, s => Assert.StartsWith("level: " + T146.P244, s));
+		foreach (var n in new[] { "3", "2", "1" })
+			Assert.Contains(shows, s => s.Contains("text " + T146.P338 + ": " + n));
+		Assert.Contains(shows, s => s.Contains("sound: CountDown2Sound"));
+		Assert.Equal(1, T106.P181.P190.P44);
+		Assert.NotEmpty(UnityEngine.Object.FindObjectsOfType<T57>());
+	}
+}
