@@ -9,13 +9,7 @@ public class StartTests
 	[Fact]
 	public void PlayCountsDownAndStartsTheFirstWave()
 	{
-		Program.Boot(false);
-		Program.Command("run 1");
-		Program.Command("type " + T79.F339 + " Tester");
-		Program.Command("click " + T79.F340);
-		Program.Command("run 60");
-		Assert.Equal("", Program.Command("click " + T146.P278));
-		Program.Command("run 2");
+		Play.Game();
 		var shows = new List<string>();
 		for (int i = 0; i < 40; i++)
 		{

@@ -1,0 +1,27 @@
+// Test helper: drives the host as a player would, from the start to a given scene.
+public static class Play
+{
+	// Boots the menu and answers the player name pop-up; its buttons take clicks from here on.
+	public static void Menu(bool mobile = false)
+	{
+		Program.Boot(mobile);
+		Program.Command("run 1");
+		Program.Command("type " + T79.F339 + " Tester");
+		Program.Command("click " + T79.F340);
+		Program.Command("run 60");
+	}
+
+	// From the menu's play button to the game level (on mobile through the help level's button).
+	public static void Game(bool mobile = false)
+	{
+		Menu(mobile);
+		Program.Command("click " + T146.P278);
+		Program.Command("run 2");
+		if (mobile)
+		{
+			Program.Command("run 60");
+			Program.Command("click " + nameof(T3));
+			Program.Command("run 2");
+		}
+	}
+}
