@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using GameAdTrading;
 using GoogleMobileAds.Api;
 using UnityEngine;
@@ -11,9 +12,16 @@ public static class Program
 {
 	static Dictionary<int, Touch> touches = new Dictionary<int, Touch>();
 	static int adsShown, tradingShown;
+	static Dictionary<FieldInfo, object> statics;
 
 	public static void Boot(bool mobile)
 	{
+		// A new start of the game: its statics as at the first start, as a new process has them (singletons, caches
+		// of assets that Engine.Reset destroys, the stored name).
+		statics ??= typeof(GameStart).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters)
+			.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+			.Where(f => !f.IsLiteral && !f.IsInitOnly).ToDictionary(f => f, f => f.GetValue(null));
+		foreach (var s in statics) s.Key.SetValue(null, s.Value);
 		Engine.Reset();
 		touches.Clear();
 		adsShown = Ads.Calls.Count;
