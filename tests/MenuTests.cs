@@ -1,0 +1,184 @@
+using System.IO;
+using System.Linq;
+using Assets.Scripts.Gameplay.Buttons;
+using UnityEngine;
+using Xunit;
+
+public class MenuTests
+{
+	static string Run(params string[] lines) { return string.Join("\n", lines.Select(Program.Command)); }
+	static GameObject[] Active(T93 pool) { return pool.P95.Concat(pool.OverflowObjects).Where(g => g.activeSelf).ToArray(); }
+	static bool Shown(GameObject g) { return g.GetComponent<Renderer>().enabled; }
+
+	// Started with no stored name: 60 fps, the pools, the tiled background, ten and two roamers with random skins at
+	// random spots in the camera's bounds, the name pop-up, no music yet; a stored name skips the pop-up and starts the
+	// music; on mobile the menu calls for the banner.
+	[Fact]
+	public void MenuStartsItsBackgroundRoamersLoginAndAds()
+	{
+		var prefs = Path.GetTempFileName();
+		File.Delete(prefs);
+		Engine.PrefsPath = prefs;
+		try
+		{
+			Application.targetFrameRate = -1;
+			Program.Boot(false);
+			Run("run 30");
+			var vars = Vars.F46;
+			Assert.Equal(60, Application.targetFrameRate);
+			Assert.True(Active(vars.DeadPosition).Length >= 100);
+			var skins = new[] { 9, 10, 11, 12, 62, 63, 64, 65, 66, 67, 68, 69 }.Select(T100.M208).ToArray();
+			foreach (var (pool, n) in new[] { (vars.Bullet, 10), (vars.Dead, 2) })
+			{
+				var roamers = Active(pool);
+				Assert.Equal(n, roamers.Length);
+				Assert.All(roamers, r => Assert.Contains(r.GetComponent<SpriteRenderer>().sprite, skins));
+				Assert.All(roamers, r => Assert.NotNull(r.GetComponent<T62>()));
+				Assert.All(roamers, r => Assert.InRange(r.transform.position.x, vars.P10.P24 - 0.3f, vars.P10.P25 + 0.3f));
+				Assert.All(roamers, r => Assert.InRange(r.transform.position.y, vars.P10.P26 - 0.3f, vars.P10.P27 + 0.3f));
+			}
+			Assert.NotNull(GameObject.Find(T79.F338));
+			Assert.DoesNotContain("sound:", Program.Show());
+
+			Run("type " + T79.F339 + " Tester", "click " + T79.F340);
+			Program.Boot(false);
+			Run("run 30");
+			Assert.Null(GameObject.Find(T79.F338));
+			Assert.Equal("Tester", T76.P70);
+			Assert.Contains("sound: RocketStation", Program.Show());
+		}
+		finally
+		{
+			Engine.PrefsPath = null;
+			File.Delete(prefs);
+		}
+		Program.Boot(true);
+		Run("run 3");
+		Assert.Contains("ad: banner: load", Program.Show());
+	}
+
+	// Play: desktop to the game; mobile's first play sets the flag and goes to the help level, whose T3 goes on to the game
+	// and clears it; there ContinueButton (attached as the editor would) goes back to the menu with the flag off, and a
+	// later play goes to the game. Help (T15), MenuButtonAttr (placed as the editor would), settings' change-name button.
+	[Fact]
+	public void ButtonsLoadTheirLevels()
+	{
+		Play.Menu(true);
+		Run("click " + T146.P278, "run 1");
+		Assert.Equal(T146.P243, Application.loadedLevelName);
+		Assert.True(T76.P71);
+		Run("run 40", "click " + nameof(T3), "run 1");
+		Assert.Equal(T146.P244, Application.loadedLevelName);
+		Assert.False(T76.P71);
+		Run("level " + T146.P243, "run 1");
+		var next = new GameObject(nameof(ContinueButton));
+		next.transform.position = new Vector3(2, -3, -1);
+		next.AddComponent<BoxCollider2D>();
+		next.AddComponent<ContinueButton>();
+		Run("run 40", "click " + nameof(ContinueButton), "run 1");
+		Assert.Equal(T146.P241, Application.loadedLevelName);
+		Run("run 40", "click " + T146.P278, "run 1");
+		Assert.Equal(T146.P244, Application.loadedLevelName);
+
+		Play.Menu();
+		Run("click " + T146.P278, "run 1");
+		Assert.Equal(T146.P244, Application.loadedLevelName);
+		Play.Menu();
+		Run("click " + T146.P372, "run 1");
+		Assert.Equal(T146.P243, Application.loadedLevelName);
+		Play.Menu();
+		var menuButton = Object.Instantiate(T99.P151, new Vector3(2, 0, -1), Quaternion.identity);
+		menuButton.name = T99.P151.name;
+		Run("run 40", "click " + menuButton.name, "run 1");
+		Assert.Equal(T146.P244, Application.loadedLevelName);
+		Play.Menu();
+		Run("click " + T145.P240.M278(162, false), "run 1", "click " + T79.F348, "run 1");
+		Assert.Equal(T146.P242, Application.loadedLevelName);
+	}
+
+	// Enter with no name shakes the field and saves nothing; a typed name is saved, the pop-up closes, the buttons come
+	// back and Vars goes on to the music.
+	[Fact]
+	public void NamePopUpWantsANameThenSavesItAndCloses()
+	{
+		Program.Boot(false);
+		Run("run 1");
+		var field = GameObject.Find(T79.F339).GetComponent<RectTransform>();
+		var at = field.anchoredPosition;
+		Run("click " + T79.F340, "run 5");
+		Assert.NotEqual(at, field.anchoredPosition);
+		Assert.Equal("", T54.M89(T146.P376, T76.F304));
+		Assert.NotNull(GameObject.Find(T79.F338));
+		Assert.Null(GameObject.Find(T146.P278));
+
+		Run("type " + T79.F339 + " Tester", "click " + T79.F340);
+		Assert.Equal("Tester", T54.M89(T146.P376, T76.F304));
+		Assert.Null(GameObject.Find(T79.F338));
+		Assert.NotNull(GameObject.Find(T146.P278));
+		Run("run 30");
+		Assert.Contains("sound: RocketStation", Program.Show());
+	}
+
+	// FBButton's two buttons and WaybackMachine: window.open on desktop, OpenURL on mobile; elsewhere only Wayback opens.
+	[Fact]
+	public void LinkButtonsOpenTheirAddresses()
+	{
+		string[] buttons = { T146.P279, T146.P277, T146.P373 }, urls = { T146.P343, T146.P345, T146.P350 };
+		Play.Menu();
+		Program.Show();
+		Run(buttons.Select(b => "click " + b).ToArray());
+		var shown = Program.Show();
+		foreach (var url in urls) Assert.Contains("eval: var win = window.open('" + url + "', '_blank');win.focus();", shown);
+
+		Play.Menu(true);
+		Program.Show();
+		Run(buttons.Select(b => "click " + b).ToArray());
+		shown = Program.Show();
+		foreach (var url in urls) Assert.Contains("url: " + url, shown);
+
+		Application.platform = RuntimePlatform.LinuxPlayer;
+		foreach (var b in Object.FindObjectsOfType<FBButtonAttr>()) b.ButtonOnClick();
+		Object.FindObjectsOfType<WaybackMachineAttr>()[0].ButtonOnClick();
+		Assert.Equal(new[] { "url: " + T146.P350 }, Engine.Records);
+	}
+
+	// The sound button shows the stored state; a click flips its icons and mutes the music, a second click plays it again.
+	[Fact]
+	public void SoundButtonFlipsItsIconsAndMutes()
+	{
+		Play.Menu();
+		var button = GameObject.Find(T146.P348).transform;
+		GameObject on = button.GetChild(0).gameObject, off = button.GetChild(1).gameObject;
+		Assert.True(Shown(on) && !Shown(off));
+		Run("click " + T146.P348);
+		Assert.True(!Shown(on) && Shown(off));
+		Assert.False(T157.P392.Source.isPlaying);
+		Assert.Equal(1, T54.M87(T76.F313, T76.F304));
+
+		Run("level " + T146.P241, "run 40");
+		button = GameObject.Find(T146.P348).transform;
+		Assert.True(!Shown(button.GetChild(0).gameObject) && Shown(button.GetChild(1).gameObject));
+		Program.Show();
+		Run("click " + T146.P348);
+		Assert.Contains("sound: RocketStation", Program.Show());
+		Assert.True(Shown(button.GetChild(0).gameObject));
+	}
+
+	// The open buttons and the drawer's last two parts show on desktop, its first two on mobile; children follow.
+	[Fact]
+	public void DrawerShowsItsPartsByPlatform()
+	{
+		foreach (var mobile in new[] { false, true })
+		{
+			Program.Boot(mobile);
+			var open = new[] { T146.P279, T146.P277 }.Select(GameObject.Find).ToArray();
+			var icon = new GameObject("icon");
+			icon.AddComponent<SpriteRenderer>();
+			icon.transform.SetParent(open[0].transform);
+			Run("run 1");
+			var drawer = GameObject.Find(T146.P344).transform;
+			Assert.All(open.Append(icon), g => Assert.Equal(!mobile, Shown(g)));
+			foreach (var i in new[] { 0, 1, 2, 3 }) Assert.Equal(i < 2 == mobile, Shown(drawer.GetChild(i).gameObject));
+		}
+	}
+}
