@@ -23,6 +23,9 @@ public class ObjectDestroyControllerAttr : T151 {
 	}
 
 	protected override void OnStart() {
+		// The relay is added during this object's first enable and raises that enable before the
+		// handler is hooked, so the first enable's setup runs here.
+		this.OnEnableExecuted();
 	}
 	
 	private void OnEnableExecuted() {
@@ -63,7 +66,6 @@ public class ObjectDestroyControllerAttr : T151 {
 	/// </summary>
 	/// <param name="a">The alpha.</param>
 	private void UpdateColorBodyParts(float a) {
-        // Throws if BodyParts is null, which is the case before the first enable.
         foreach (var item in this.BodyParts)
         {
 			item.material.color = new Color(item.material.color.r, item.material.color.g, item.material.color.b, a);
