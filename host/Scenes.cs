@@ -65,6 +65,11 @@ public static class Scenes
 		Prefab(T146.P344, null, Node("close", SR), Node("closeDim", SR), Node("dim", SR), Node("dim2", SR));
 		Solid(T146.P348, menu, Node("on", SR), Node("off", SR));
 		Prefab(K(47), null, SR);
+		// The menu runner (not placed by the host): child 0 holds the two barrel tips; its gun and the gun's picture.
+		GameObject tip1 = Node("tip1"), tip2 = Node("tip2");
+		tip1.transform.position = new Vector3(-0.2f, 0.6f);
+		tip2.transform.position = new Vector3(0.2f, 0.6f);
+		Prefab(T146.P270, null, SR, Node("barrels", tip1, tip2), Node(T146.P336, SR), Node(T146.P340, SR));
 		foreach (var p in new[] { "GameAdTradingManager", "GameAdTradingBanner_Bottom", "GameAdTradingBanner_Left" }.Select((n, i) => (n, i)))
 			Engine.RegisterResource(K(181 + p.i), Prefab(p.n, null));
 
