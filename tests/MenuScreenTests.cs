@@ -1,0 +1,246 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using PlayerIOClient;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class MenuScreenTests
+{
+	static string K(int i) { return T145.P240.M278(i, false); }
+	static T C<T>(string name) { return GameObject.Find(name).GetComponent<T>(); }
+
+	// The achievements button opens the list over the hidden menu buttons; close brings them back.
+	[Fact]
+	public void AchievementsListEveryAchievementWithLockedOnesFadedAndCloseShowsTheButtons()
+	{
+		Play.Menu();
+		T81.P87.M158(T146.P358);
+		Program.Command("click " + T146.P374);
+		Program.Command("run 2");
+
+		var all = T81.P87.F381;
+		Assert.Equal(all.Count(a => a.P84) + " / 7", C<Text>(T79.F374).text);
+		Assert.Null(GameObject.Find(T146.P374));
+		var rows = Enumerable.Range(0, 7).Select(i => GameObject.Find(T79.F370).transform.GetChild(i)).ToArray();
+		Assert.Equal(new[] { "117", "111", "112", "113", "114", "115", "116" }, rows.Select(r => r.GetChild(0).GetComponent<Image>().sprite.name));
+		Assert.Equal(all.Select(a => a.P81 + "|" + a.P82), rows.Select(r => r.GetChild(1).GetComponent<Text>().text + "|" + r.GetChild(2).GetComponent<Text>().text));
+		Assert.Equal(1f, rows[0].GetChild(0).GetComponent<Image>().color.a);
+		Assert.Equal("", rows[0].GetChild(3).GetComponent<Text>().text);
+		Assert.Equal(100 / 255f, rows[1].GetChild(0).GetComponent<Image>().color.a, 3);
+		Assert.Equal("(" + all[1].P85 + " / 100000)", rows[1].GetChild(3).GetComponent<Text>().text);
+
+		Program.Command("click " + T79.F369);
+		Assert.Null(GameObject.Find(T79.F368));
+		Assert.NotNull(GameObject.Find(T146.P374));
+	}
+
+	// The sound toggle mutes and unmutes the sound manager and stores it; the name is saved as typed; close saves.
+	[Fact]
+	public void SettingsToggleTheSoundSaveTheNameAndCloseSavesThePrefs()
+	{
+		// A fresh start: the sound manager of an earlier boot holds that boot's (destroyed) clips.
+		typeof(T157).GetField("sound", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+		Play.Menu();
+		Program.Command("click " + K(162));
+		Program.Command("run 2");
+		var sound = C<Text>(T79.F342);
+		Assert.Equal(string.Format(T79.F343, T79.F346), sound.text);
+		Program.Show();
+
+		Program.Command("click " + T79.F342);
+		Assert.Equal(string.Format(T79.F343, T79.F345), sound.text);
+		Assert.Equal(1, T54.M87(T76.F313, T76.F304));
+		T157.P392.M286();
+		Assert.DoesNotContain("sound:", Program.Show());
+		Program.Command("click " + T79.F342);
+		Assert.Equal(string.Format(T79.F343, T79.F346), sound.text);
+		Assert.Equal(0, T54.M87(T76.F313, T76.F304));
+		Assert.Contains("sound: RocketStation", Program.Show());
+
+		Program.Command("type " + T79.F344 + " Bob");
+		Assert.Equal("Bob", T54.M89(T146.P376, T76.F304));
+		Program.Command("type " + T79.F344 + " Tester");
+		Assert.Equal("Tester", T76.P70);
+		Engine.PrefsPath = Path.GetTempFileName();
+		try
+		{
+			File.Delete(Engine.PrefsPath);
+			Program.Command("click " + T79.F341);
+			Assert.True(File.Exists(Engine.PrefsPath));
+		}
+		finally
+		{
+			File.Delete(Engine.PrefsPath);
+			Engine.PrefsPath = null;
+		}
+		Assert.Null(GameObject.Find(T79.F337));
+		Assert.NotNull(GameObject.Find(K(162)));
+	}
+
+	static DatabaseObject Score(string name, int score, DateTime date)
+	{
+		return new DatabaseObject().Set(T76.F294, score).Set(T76.F295, name).Set(T76.F296, date.Date).Set(T76.F298, date.Year).Set(T76.F297, date.Month);
+	}
+
+	// Shown rows: number, score and name of each (a status row: its message); the player's own row is marked "*".
+	static string[] Rows()
+	{
+		var list = GameObject.Find(K(156)).transform;
+		return Enumerable.Range(0, list.childCount).Select(i => list.GetChild(i)).Where(r => r.gameObject.activeSelf)
+			.Select(r => r.Find(K(160))).Select(r => string.Join(" ", Enumerable.Range(0, Math.Min(3, r.childCount)).Select(i => r.GetChild(i).GetComponent<Text>())
+				.Select(t => t.text + (t.color.Equals((Color)new Color32(255, 174, 0, 220)) ? "*" : "")))).ToArray();
+	}
+
+	// The board loads through the game server stand-in: what the game's own post stored is listed per view and cached.
+	[Fact]
+	public void ScoresShowTheSiteMonthAndDayViewsCachedAndAFailedConnectionShowsTheError()
+	{
+		BigDB.Reset();
+		T82.M159();
+		Play.Menu();
+		new Client().BigDB.CreateObject(T76.F293, null, Score("Ann", 900, DateTime.Now.AddMonths(-1)), null);
+		T128.P224 = 500;
+		T128.M259(); // the game's own post: the player's row, its key kept as the player's
+		T128.P224 = 0;
+		string head = T79.F360 + " " + T79.F361 + " " + T79.F362, me = "2* 500* " + T76.P70 + "*";
+
+		Program.Command("click " + T146.P280);
+		Program.Command("run 1");
+		Assert.Equal(new[] { head, "1 900 Ann", me }, Rows());
+		foreach (var (tab, label) in new[] { (T79.F351, T79.F365), (T79.F352, T79.F366) })
+		{
+			Program.Command("click " + T79.F354);
+			Program.Command("click " + tab);
+			Program.Command("run 1");
+			Assert.Equal(label, GameObject.Find(T79.F354).transform.GetChild(0).GetComponent<Text>().text);
+			Assert.Equal(new[] { head, me.Replace("2*", "1*") }, Rows());
+		}
+
+		new Client().BigDB.CreateObject(T76.F293, null, Score("Cid", 700, DateTime.Now), null);
+		Program.Command("click " + K(159));
+		Assert.NotNull(GameObject.Find(T146.P280));
+		Program.Command("run 31");
+		Program.Command("click " + T146.P280);
+		Program.Command("run 1");
+		Assert.Equal(new[] { head, "1 900 Ann", me }, Rows());
+
+		Program.Command("click " + K(159));
+		Program.Command("run 31");
+		PlayerIO.Offline = true;
+		try
+		{
+			Program.Command("click " + T146.P280);
+			Program.Command("run 1");
+			Assert.Equal(new[] { T79.F358 }, Rows());
+		}
+		finally { PlayerIO.Offline = false; }
+	}
+
+	// A prefab placed in the scene as the editor would: no "(Clone)".
+	static GameObject Place(GameObject prefab, Vector3 at, float angle = 0)
+	{
+		var g = (GameObject)UnityEngine.Object.Instantiate(prefab, at, Quaternion.Euler(0, 0, angle));
+		g.name = prefab.name;
+		Program.Command("run 1");
+		return g;
+	}
+
+	// Each frame's new shots (active T137 bullets that were not active before), by their height.
+	static double[] Shots(int frames)
+	{
+		var shots = new List<double>();
+		for (int f = 0; f < frames; f++)
+		{
+			var before = UnityEngine.Object.FindObjectsOfType<T137>().ToList();
+			Program.Command("run 1");
+			shots.AddRange(UnityEngine.Object.FindObjectsOfType<T137>().Except(before).Select(b => Math.Round(b.transform.position.y, 1)));
+		}
+		return shots.ToArray();
+	}
+
+	// The runner, placed in the menu: W/D move it, the mouse aims, a held button fires from the two barrels in turn
+	// and the first shot swaps the gun in for its picture; on mobile a left touch moves it, a right touch aims and fires.
+	[Fact]
+	public void TheRunnerMovesAimsAndFiresFromItsBarrelsInTurn()
+	{
+		Play.Menu();
+		var runner = Place(T99.P122, Vector3.zero);
+		var gun = runner.transform.Find(T146.P336).gameObject;
+		Assert.False(gun.activeSelf);
+
+		Program.Command("key W down");
+		Program.Command("key D down");
+		Program.Command("run 10");
+		Program.Command("key W up");
+		Program.Command("key D up");
+		Assert.Equal(0.5f, runner.transform.position.x, 3);
+		Assert.Equal(0.5f, runner.transform.position.y, 3);
+
+		var cam = Camera.main;
+		Program.Command(FormattableString.Invariant($"mouse {Screen.width} {((0.5f - cam.transform.position.y) / cam.orthographicSize + 1) / 2 * Screen.height} down"));
+		Assert.Equal(new[] { 0.3, 0.7, 0.3 }, Shots(60));
+		Assert.Equal(270f, runner.transform.rotation.eulerAngles.z, 1);
+		Assert.Equal(0.3f, runner.transform.GetChild(0).GetChild(1).position.y, 3);
+		Assert.True(gun.activeSelf);
+		Assert.False(runner.transform.Find(T146.P340).GetComponent<Renderer>().enabled);
+
+		Play.Menu(true);
+		runner = Place(T99.P122, Vector3.zero);
+		Program.Command("touch 1 200 300 began");
+		Program.Command("run 1");
+		Program.Command("touch 1 200 400 moved");
+		Program.Command("run 10");
+		Program.Command("touch 1 200 400 ended");
+		Program.Command("run 6");
+		Assert.Equal(0f, runner.GetComponent<RunnerAttr>().MoveStep);
+		Assert.Equal(0f, runner.transform.position.x, 3);
+		Assert.InRange(runner.transform.position.y, 0.3f, 0.4f);
+		Program.Command("touch 2 800 300 began");
+		Assert.Single(Shots(1));
+		Program.Command("touch 2 900 300 moved");
+		Assert.Single(Shots(30));
+		Assert.Equal(270f, runner.transform.rotation.eulerAngles.z, 1);
+	}
+
+	// An emitter placed in the game level fires the game's spawn pool from where it stands on every fourth frame.
+	[Fact]
+	public void TheEmittersFireEveryFourthFrame()
+	{
+		Play.Game();
+		var pool = T106.P181.P182.P209;
+		var emitter = Place(T99.P133, new Vector3(-5, 3, 0), 90);
+		var fired = new List<int>();
+		for (int f = 1; f <= 12; f++)
+		{
+			Program.Command("run 1");
+			fired.Add(pool.P95.Count(b => b.activeSelf && b.transform.rotation.eulerAngles.z == 90));
+		}
+		Assert.Equal(new[] { 0, 0, 1, 1, 1, 1, 2, 2, 2, 2, 3, 3 }, fired);
+	}
+
+	// The fading object fades in, holds, fades out after 4 s and is destroyed (placed in the light help level).
+	[Fact]
+	public void TheFadingObjectFadesInHoldsFadesOutAndIsDestroyed()
+	{
+		Program.Boot(false);
+		Program.Command("level " + T146.P242);
+		Program.Command("run 1");
+		var fading = Place(T99.ObjectDestroy, Vector3.zero);
+		var material = fading.GetComponent<Renderer>().material;
+		var alpha = new List<float> { material.color.a };
+		for (int f = 0; f < 300 && fading != null; f++)
+		{
+			Program.Command("run 1");
+			alpha.Add(material.color.a);
+		}
+		Assert.True(fading == null);
+		Assert.InRange(alpha[0], 0.01f, 0.05f);
+		Assert.InRange(alpha.IndexOf(alpha.Max()), 30, 40);
+		Assert.True(alpha.Skip(40).Take(190).All(a => a == alpha.Max()));
+		Assert.InRange(alpha.Count, 260, 290);
+		Assert.Equal(Color.white.r, material.color.r);
+	}
+}
