@@ -41,8 +41,6 @@ public class MenuScreenTests
 	[Fact]
 	public void SettingsToggleTheSoundSaveTheNameAndCloseSavesThePrefs()
 	{
-		// A fresh start: the sound manager of an earlier boot holds that boot's (destroyed) clips.
-		typeof(T157).GetField("sound", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
 		Play.Menu();
 		Program.Command("click " + K(162));
 		Program.Command("run 2");
