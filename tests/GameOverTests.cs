@@ -1,0 +1,170 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using GoogleMobileAds.Api;
+using PlayerIOClient;
+using UnityEngine;
+using Xunit;
+
+public class GameOverTests : IDisposable
+{
+	// A fresh run of the program: the game's static state that earlier boots left (the sound player would keep
+	// the clips of an earlier boot, T100 its sprites, the achievements their state) starts over as on a new run.
+	public GameOverTests() { FreshStart(); }
+
+	public void Dispose()
+	{
+		Ads.Fill = false;
+		FreshStart();
+	}
+
+	static void FreshStart()
+	{
+		foreach (var (type, field) in new[] { (typeof(T157), "sound"), (typeof(T100), "sprites"), (typeof(T81), "instance"), (typeof(T38), "instance"),
+			(typeof(T128), "highScoreCache"), (typeof(T128), "totalKillsCache"), (typeof(T128), "gamesPlayedCache"), (typeof(T76), "cachedUsername"), (typeof(T76), "F303") })
+			type.GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+		BigDB.Reset();
+	}
+
+	// An enemy's bite as T108 and T31 deliver it; only a player in play is hit, so the player is put in play.
+	static void Hit()
+	{
+		T106.P181.P191.F559 = T102.T104.F609;
+		T106.P181.P191.M213();
+	}
+
+	// Holds fire aimed at the nearest enemy for ten frames (the camera shows 12 x 9 around the origin).
+	static void ShootNearest()
+	{
+		var e = UnityEngine.Object.FindObjectsOfType<T57>().OrderBy(x => x.transform.position.magnitude).FirstOrDefault();
+		if (e != null) Engine.SetMouse(new Vector3((e.transform.position.x / 12 + 0.5f) * Screen.width, (e.transform.position.y / 9 + 0.5f) * Screen.height));
+		Engine.SetMouseButton(0, true);
+		Program.Command("run 10");
+	}
+
+	static bool Played(string show, string clip) { return Regex.IsMatch(show, "^sound: " + clip + @"( \(x\d+\))?\r?$", RegexOptions.Multiline); }
+
+	static int Active(Transform t) { return Enumerable.Range(0, t.childCount).Count(i => t.GetChild(i).gameObject.activeSelf); }
+
+	static DatabaseObject[] Leaderboard()
+	{
+		DatabaseObject[] rows = null;
+		new BigDB().LoadRange(T76.F293, T76.F300, null, null, null, 10, r => rows = r, e => throw e);
+		return rows;
+	}
+
+	// A hit takes a life, a zombie of the lives row, sets off explosions and counts down again; the last one
+	// slides the result panel in, saves the result, posts the new best once and makes the two result objects.
+	// The panel's play-again button reloads the game level.
+	[Fact]
+	public void HitsCostLivesAndTheLastShowsSavesAndPostsTheResult()
+	{
+		Play.Game();
+		Program.Command("run 10");
+		Program.Show();
+		var row = GameObject.FindWithTag(T146.P331).transform;
+		var explosions = T106.P181.P182.P204.P95;
+		Assert.Equal(3, Active(row));
+		int fired = explosions.Count(e => e.activeSelf);
+
+		Hit();
+		Assert.Equal(2, T106.P181.P191.F558);
+		Assert.Equal(2, Active(row));
+		Assert.Equal(fired + 6, explosions.Count(e => e.activeSelf));
+		Program.Command("run 170");
+		var show = Program.Show();
+		Assert.Contains("text " + T146.P338 + ": 3", show);
+		Assert.True(Played(show, "Splash"));
+		var ach = T81.P87.F381.First(a => a.P80 == T146.P358);
+		Assert.Contains("ui " + T79.F376 + ": " + ach.P81, show);
+		Assert.Equal(1, T54.M87(T146.P358, T76.F304));
+
+		var stats = T106.P181.P191.P176;
+		T106.P181.P191.M217();
+		for (int i = 0; i < 60 && stats.P228 == 0; i++) ShootNearest();
+		Engine.SetMouseButton(0, false);
+		Hit();
+		Hit();
+		Assert.Equal(0, Active(row));
+		Program.Command("run 240");
+		show = Program.Show();
+		int best = T54.M87(T76.P75, T76.F304);
+		Assert.True(best > 0);
+		Assert.True(T106.P181.P195.transform.position.y < 1.4f);
+		foreach (var text in new[] { T146.P314 + ": " + best, T146.P318 + ": " + T146.P322, T146.P315 + ": " + string.Format(T146.P312, stats.P230),
+			T146.P316 + ": " + string.Format(T146.P320, stats.P231), T146.P317 + ": " + string.Format(T146.P321, stats.P237) + "%" })
+			Assert.Contains("text " + text, show);
+		Assert.True(Played(show, "GameOverSound"));
+		Assert.Contains("ad: manager: start", show);
+		Assert.Contains("ad: adspace 0: show", show);
+		Assert.Equal(1, T54.M87(T76.P78, T76.F304));
+		Assert.Equal(stats.P230, T54.M87(T76.P74, T76.F304));
+		var post = Assert.Single(Leaderboard());
+		Assert.Equal(best, post.GetInt(T76.F294));
+		Assert.Equal("Tester", post.GetString(T76.F295));
+
+		Program.Command("click " + T146.P346 + "(Clone)");
+		Program.Command("run 2");
+		Assert.StartsWith("level: " + T146.P244, Program.Show());
+		Assert.Equal(3, T106.P181.P191.F558);
+		Hit();
+		Hit();
+		Hit();
+		Program.Command("run 240");
+		Assert.Equal(T128.P224 > best ? 2 : 1, Leaderboard().Length);
+	}
+
+	// On mobile the game over shows the banner, and the interstitial once more than eight games passed since
+	// the last one (its game count is then saved).
+	[Fact]
+	public void OnMobileTheGameOverShowsTheBannerOrTheInterstitial()
+	{
+		Ads.Fill = true;
+		Play.Game(true);
+		Program.Show();
+		Hit();
+		Hit();
+		Hit();
+		Program.Command("run 240");
+		var show = Program.Show();
+		Assert.Contains("ad: banner: show", show);
+		Assert.DoesNotContain("interstitial: show", show);
+
+		Program.Command("click " + T146.P346 + "(Clone)");
+		Program.Command("run 2");
+		T128.P226 = 9; // as if nine games had ended since the last interstitial
+		Hit();
+		Hit();
+		Hit();
+		Program.Command("run 240");
+		Assert.Contains("ad: interstitial: show", Program.Show());
+		Assert.Equal(10, T54.M87(T76.F307, T76.F304));
+	}
+
+	// The menu's and the game's loops start, and the wave, a shot, a hit and the countdown play their clips;
+	// muted with the menu's sound button, nothing plays and the choice is saved.
+	[Fact]
+	public void EventsPlayTheirClipsAndNothingPlaysWhenMuted()
+	{
+		foreach (var muted in new[] { false, true })
+		{
+			FreshStart();
+			Play.Menu();
+			Assert.True(Played(Program.Show(), "RocketStation"));
+			if (muted) Program.Command("click " + T146.P348);
+			Program.Command("click " + T146.P278);
+			Program.Command("run 2");
+			T106.P181.P191.M217();
+			Engine.SetMouseButton(0, true);
+			Program.Command("run 30");
+			Hit();
+			Program.Command("run 251");
+			var show = Program.Show();
+			foreach (var clip in new[] { "CrazyEscape", "ScoreBarSound", "PistolSound", "Splash", "CountDownSound", "CountDown2Sound" })
+				Assert.Equal(!muted, Played(show, clip));
+			Assert.Equal(!muted, show.Contains("sound:"));
+		}
+		Assert.Equal(1, T54.M87(T76.F313, T76.F304));
+	}
+}
