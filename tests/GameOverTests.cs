@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using GoogleMobileAds.Api;
 using PlayerIOClient;
@@ -9,21 +8,12 @@ using Xunit;
 
 public class GameOverTests : IDisposable
 {
-	// A fresh run of the program: the game's static state that earlier boots left (the sound player would keep
-	// the clips of an earlier boot, T100 its sprites, the achievements their state) starts over as on a new run.
-	public GameOverTests() { FreshStart(); }
+	// The leaderboard starts empty; Program.Boot gives the game itself a fresh start.
+	public GameOverTests() { BigDB.Reset(); }
 
 	public void Dispose()
 	{
 		Ads.Fill = false;
-		FreshStart();
-	}
-
-	static void FreshStart()
-	{
-		foreach (var (type, field) in new[] { (typeof(T157), "sound"), (typeof(T100), "sprites"), (typeof(T81), "instance"), (typeof(T38), "instance"),
-			(typeof(T128), "highScoreCache"), (typeof(T128), "totalKillsCache"), (typeof(T128), "gamesPlayedCache"), (typeof(T76), "cachedUsername"), (typeof(T76), "F303") })
-			type.GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		BigDB.Reset();
 	}
 
@@ -149,7 +139,6 @@ public class GameOverTests : IDisposable
 	{
 		foreach (var muted in new[] { false, true })
 		{
-			FreshStart();
 			Play.Menu();
 			Assert.True(Played(Program.Show(), "RocketStation"));
 			if (muted) Program.Command("click " + T146.P348);
