@@ -1,0 +1,253 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// Pickups, helpers and background movers of the game level; and the parts no file attaches, attached here
+// to an object of the running scene as the editor would place them.
+public class PickupTests
+{
+	static T[] Live<T>() where T : UnityEngine.Object { return UnityEngine.Object.FindObjectsOfType<T>(); }
+	static GameObject[] Clones(string path) { return Live<Transform>().Select(t => t.gameObject).Where(g => g.name == path + "(Clone)").ToArray(); }
+	static Vector3 PlayerAt { get { return T106.P181.P184.transform.position; } }
+
+	// From the menu to the game level, then on until the countdown is over and pickups can be taken.
+	static void GameUntilPlaying()
+	{
+		Play.Game();
+		while (T106.P181.P191.F559 == T102.T104.F611) Program.Command("run 1");
+	}
+
+	// An editor-placed component: its fields are set before the object wakes.
+	static T Attach<T>(Vector3 at, Action<T> set, params Type[] before) where T : Component
+	{
+		var g = new GameObject(typeof(T).Name);
+		g.SetActive(false);
+		g.transform.position = at;
+		foreach (var t in before) g.AddComponent(t);
+		var c = g.AddComponent<T>();
+		set(c);
+		g.SetActive(true);
+		return c;
+	}
+
+	// The 10-second timer puts out gun boxes, four at most; one taken gives a random weapon with its ammo and
+	// frees a slot; an untaken box blinks in the second half of its 20 s and then goes.
+	[Fact]
+	public void GunBoxesGiveAWeaponBlinkAndExpire()
+	{
+		Play.Game();
+		Program.Command("run 2");
+		var first = Assert.Single(Live<T13>());
+		float spawned = Time.time;
+		while (T106.P181.P191.F559 == T102.T104.F611) Program.Command("run 1");
+		for (int i = 0; i < 5; i++) T106.P181.M226();
+		var boxes = Live<T13>();
+		Assert.Equal(4, boxes.Length);
+
+		Program.Show();
+		var taken = boxes.First(b => b != first);
+		taken.transform.position = PlayerAt;
+		Program.Command("run 2");
+		Assert.False(taken.gameObject.activeSelf);
+		var ammo = new Dictionary<T102.T103, int> { { T102.T103.F606, 11 }, { T102.T103.F607, 125 }, { T102.T103.F608, 90 } };
+		Assert.Equal(ammo[T106.P181.P191.P178], T106.P181.P191.P177);
+		Assert.Contains("sound: Reload", Program.Show());
+		T106.P181.M226();
+		Assert.Equal(4, Live<T13>().Length);
+
+		var shown = new List<(float, bool)>();
+		while (first.gameObject.activeSelf)
+		{
+			Program.Command("run 1");
+			shown.Add((Time.time - spawned, first.GetComponent<Renderer>().enabled));
+		}
+		Assert.InRange(Time.time - spawned, 19.9f, 20.1f);
+		Assert.All(shown.Where(x => x.Item1 < 9.9f), x => Assert.True(x.Item2));
+		Assert.Contains(false, shown.Where(x => x.Item1 > 10.1f).Select(x => x.Item2));
+		Assert.Contains(true, shown.Where(x => x.Item1 > 10.1f).Select(x => x.Item2));
+	}
+
+	// Power-ups taken one after another give each of the three effects: a ring of eight shots flying out,
+	// the helper circling the player, or the helper beside the player that shoots.
+	[Fact]
+	public void PowerUpsGiveARingBurstOrAHelper()
+	{
+		GameUntilPlaying();
+		var seen = new HashSet<string>();
+		for (int i = 0; i < 12 && seen.Count < 3; i++)
+		{
+			T106.P181.M227();
+			var power = Assert.Single(Live<T130>());
+			int orbiters = Live<T132>().Length, shooters = Live<T134>().Length;
+			Program.Show();
+			Vector3 at = PlayerAt;
+			power.transform.position = at;
+			Program.Command("run 1");
+			Assert.False(power.gameObject.activeSelf);
+			string sounds = Program.Show();
+			if (sounds.Contains("sound: ExplosionSound"))
+			{
+				seen.Add("ring");
+				var ring = Clones(T146.P328).Where(s => Vector3.Distance(s.transform.position, at) < 0.2f).ToArray();
+				Assert.Equal(8, ring.Length);
+				Program.Command("run 10");
+				Assert.All(ring, s => Assert.Equal(T146.P304, s.tag));
+				var distances = ring.Select(s => Vector3.Distance(s.transform.position, at)).ToArray();
+				Assert.All(distances, d => Assert.InRange(d, 1f, distances[0] + 1e-4f));
+				Assert.Equal(8, ring.Select(s => (Math.Round(s.transform.position.x, 2), Math.Round(s.transform.position.y, 2))).Distinct().Count());
+			}
+			else if (Live<T132>().Length == orbiters + 1 && sounds.Contains("sound: PowerUpSound"))
+			{
+				seen.Add("orbiter");
+				var helper = Live<T132>().Last().transform;
+				var offsets = new List<Vector3>();
+				for (int f = 0; f < 20; f++)
+				{
+					Program.Command("run 1");
+					offsets.Add(helper.position - PlayerAt);
+				}
+				Assert.All(offsets, d => Assert.InRange(d.magnitude, 0.4f, 1.5f));
+				Assert.Contains(offsets, d => d.x > 0.4f && d.y < -0.4f);
+				Assert.Contains(offsets, d => d.x < -0.4f && d.y > 0.4f);
+			}
+			else
+			{
+				Assert.Contains("sound: PowerUpSound", sounds);
+				Assert.Equal(shooters + 1, Live<T134>().Length);
+				seen.Add("shooter");
+				int shots = Clones(T146.P329).Length;
+				Program.Command("run 31");
+				Assert.True(Clones(T146.P329).Length > shots);
+				Assert.InRange(Vector3.Distance(Live<T134>().Last().transform.position, PlayerAt), 0.5f, 1.2f);
+			}
+		}
+		Assert.Equal(3, seen.Count);
+	}
+
+	// The background movers: spawned on visible tiles (at most 12 on desktop), each going along one axis or
+	// snapping to a tile's bounce point, dropping trail pieces; new ones come as old ones go.
+	[Fact]
+	public void BackgroundMoversWanderWithTrails()
+	{
+		Play.Game();
+		var last = new Dictionary<T44, Vector3>();
+		int spawns = 0;
+		for (int f = 0; f < 480; f++)
+		{
+			Program.Command("run 1");
+			var movers = Live<T44>();
+			Assert.True(movers.Length <= 12);
+			foreach (var m in movers)
+			{
+				var at = m.transform.position;
+				if (!last.TryGetValue(m, out var was)) { spawns++; continue; }
+				var d = at - was;
+				bool step = (d.x == 0) != (d.y == 0) && d.magnitude > 0.7f / 60 - 1e-4f && d.magnitude < 1.5f / 60 + 1e-4f;
+				Assert.True(step || Live<BoxCollider2D>().Any(b => b.name == "Bp" && Vector3.Distance(b.transform.position, at) < 1e-4f));
+			}
+			last = movers.ToDictionary(m => m, m => m.transform.position);
+		}
+		Assert.True(spawns > 12);
+		Assert.NotEmpty(Clones(T145.P240.M278(177, false)));
+	}
+
+	// T6 shakes around its fixed spot; M0 plays the splash, puts out four effects around the spot and hides it.
+	[Fact]
+	public void ShakerShakesThenBurstsIntoFourEffects()
+	{
+		Play.Game();
+		var shaker = Attach<T6>(Vector3.zero, s => { });
+		var spots = new List<Vector3>();
+		for (int i = 0; i < 5; i++)
+		{
+			Program.Command("run 1");
+			spots.Add(shaker.transform.position);
+		}
+		Assert.All(spots, p => Assert.True(Math.Abs(p.x + 2.5f) <= .1f && Math.Abs(p.y - .1f) <= .1f && p.z == -8));
+		Assert.True(spots.Distinct().Count() > 1);
+
+		Program.Show();
+		shaker.M0();
+		Assert.False(shaker.gameObject.activeSelf);
+		Assert.Contains("sound: Splash", Program.Show());
+		var effects = Clones(T146.P262).Select(e => e.transform.position).ToArray();
+		foreach (var corner in new[] { new Vector3(-2.4f, .2f, -8), new Vector3(-2.6f, .2f, -8), new Vector3(-2.4f, 0, -8), new Vector3(-2.6f, 0, -8) })
+			Assert.Contains(effects, e => Vector3.Distance(e, corner) < 1e-4f);
+	}
+
+	// T58 on an enemy: after M102 it waits F176 frames, lunges at the player and back; an enemy in the
+	// player's mouth trigger then costs the player a life. A second M102 inside the cool-down does nothing.
+	[Fact]
+	public void LungeAfterM102HitsThePlayer()
+	{
+		GameUntilPlaying();
+		var lunge = Attach<T58>(new Vector3(-3, 0, 0), l => { l.F175 = 1; l.F176 = 3; l.F177 = 20; l.F180 = true; l.GetComponent<T57>().F164 = 100; l.GetComponent<BoxCollider2D>().isTrigger = true; },
+			typeof(SpriteRenderer), typeof(BoxCollider2D), typeof(T57), typeof(T78));
+		while (T106.P181.P191.F559 != T102.T104.F609) Program.Command("run 1");
+		lunge.transform.position = new Vector3(-0.9f, 0, 0);
+		Program.Command("run 1");
+		int lives = T106.P181.P191.F558;
+
+		lunge.M102(T106.P181.P184);
+		var xs = new List<float>();
+		while (lunge.P42)
+		{
+			Program.Command("run 1");
+			xs.Add(lunge.transform.position.x);
+		}
+		Assert.Equal(lives - 1, T106.P181.P191.F558);
+		Assert.Equal(4 + 22, xs.Count);
+		Assert.InRange(xs.Max(), -0.35f, -0.25f);
+		Assert.Equal(-0.9f, xs.Min(), 3);
+		Assert.Equal(-0.9f, xs.Last(), 3);
+		lunge.M102(T106.P181.P184);
+		Assert.False(lunge.P42);
+	}
+
+	// T109 swims at the player; M237(true) halts it; M238 sends it along a given facing for a while, after
+	// which it turns back to the player.
+	[Fact]
+	public void ChaserWobblesTowardThePlayer()
+	{
+		Play.Game();
+		var chaser = Attach<T109>(new Vector3(3, 0, 0), c => { c.F638 = 2; c.F643 = -1; });
+		Program.Command("run 30");
+		Assert.InRange(chaser.transform.position.x, 1.8f, 2.3f);
+		Assert.Equal(T106.P181.P184, chaser.M236());
+
+		chaser.M237(true);
+		var halted = chaser.transform.position;
+		Program.Command("run 10");
+		Assert.Equal(halted, chaser.transform.position);
+
+		chaser.M237(false);
+		chaser.M238(Quaternion.Euler(0, 0, -90), 0.5f);
+		Program.Command("run 5");
+		Assert.True(chaser.transform.position.x > halted.x + 0.1f);
+		Program.Command("run 60");
+		var back = chaser.transform.position;
+		Program.Command("run 10");
+		Assert.True(Vector3.Distance(chaser.transform.position, PlayerAt) < Vector3.Distance(back, PlayerAt) - 0.2f);
+	}
+
+	// T140 turns by F746 degrees a frame; T116 and T115 tell the left and right halves of the screen apart.
+	[Fact]
+	public void SpinnerTurnsAndScreenHalvesSplitTheView()
+	{
+		Play.Game();
+		var spinner = Attach<T140>(Vector3.zero, s => s.F746 = 5);
+		Program.Command("run 3");
+		Assert.Equal(15f, spinner.transform.rotation.eulerAngles.z, 3);
+
+		var left = new T116();
+		var right = new T115();
+		left.M249();
+		right.M247();
+		var cam = UnityEngine.Camera.main;
+		Vector3 l = cam.ScreenToWorldPoint(new Vector3(Screen.width / 4, Screen.height / 2)), r = cam.ScreenToWorldPoint(new Vector3(Screen.width * 3 / 4, Screen.height / 2));
+		Assert.True(left.M250(l) && !left.M250(r));
+		Assert.True(right.M248(r) && !right.M248(l));
+	}
+}
