@@ -61,7 +61,7 @@ public static class Scenes
 		Solid(T146.P308, T146.P308, Node(T146.P332, SR, Node("left", SR, Flash()), Node(T146.P334, SR, Flash())),
 			Gun(T146.P335), Gun(T146.P336), Gun(T146.P337), Node(T146.P338, TM), Node(T146.P349, Box));
 		Prefab(T146.P331, T146.P331);
-		Prefab(T146.P246, T146.P246, Box, new Vector3(12, 9, 1));
+		Prefab(T146.P246, T146.P246, Box, new Vector3(11, 8, 1));
 		Prefab(T146.P344, null, Node("close", SR), Node("closeDim", SR), Node("dim", SR), Node("dim2", SR));
 		Solid(T146.P348, menu, Node("on", SR), Node("off", SR));
 		Prefab(K(47), null, SR);
