@@ -206,11 +206,7 @@ public class T64
         if (selected == null)
         {
             M130(3);
-            // The current wave was already marked finished above. So the recursive call finds a
-            // wave only if M130 reset one, which needs a repeatable wave numbered at or below the
-            // current one. The call marks the current wave again and sets lastWave again.
-            M132(out lastWave);
-            return;
+            selected = waves.FirstOrDefault(n => !n.P53);
         }
 
         // There is available wave - increment wave.
