@@ -1,0 +1,215 @@
+using System.Linq;
+using Assets.Scripts.Shared.Enemies;
+using UnityEngine;
+using Xunit;
+
+public class EnemyTests
+{
+	// The game level with its first wave started; the player is put straight into play (its countdown is not
+	// what these tests are about).
+	static T106 Game()
+	{
+		Play.Game();
+		for (int i = 0; i < 10 && (T106.P181.P190 == null || T106.P181.P190.P44 < 1); i++) Program.Command("run 1");
+		Assert.Equal(1, T106.P181.P190.P44);
+		T106.P181.P191.F559 = T102.T104.F609;
+		return T106.P181;
+	}
+
+	static Vector3 Step(GameObject g)
+	{
+		var p = g.transform.position;
+		Program.Command("run 1");
+		return (g.transform.position - p).normalized;
+	}
+
+	static int Active(T93 pool) { return pool.P95.Count(x => x.activeSelf); }
+
+	// Job 4: a zombie turns when it runs into another (the wall tag); the first wave's zombies roam in and chase the
+	// player once they are on screen, never more than five at once; the nearest chaser, put within reach, bites a
+	// life off.
+	[Fact]
+	public void ZombiesTurnAtWallsChaseWhenVisibleAtMostFiveAndBiteInRange()
+	{
+		var g = Game();
+		var zombie = g.P182.P200.M203(new Vector3(3, 2, 0), Quaternion.identity);
+		Program.Command("run 1");
+		var heading = Step(zombie);
+		g.P182.P200.M203(zombie.transform.position, Quaternion.identity);
+		Program.Command("run 1");
+		Assert.True(Vector3.Distance(heading, Step(zombie)) > 0.01f);
+
+		for (int f = 0; f < 600 && g.P191.F554.Count < 5; f++)
+		{
+			Program.Command("run 1");
+			Assert.True(g.P191.F554.Count <= 5);
+		}
+		Program.Command("run 60");
+		Assert.Equal(5, g.P191.F554.Count);
+		Assert.True(Object.FindObjectsOfType<T57>().Count(e => e.P38) > 5);
+
+		g.P191.F554.OrderBy(c => c.transform.position.magnitude).First().transform.position = new Vector3(0.9f, 0, 0);
+		for (int f = 0; f < 60 && g.P191.F558 == 3; f++) Program.Command("run 1");
+		Assert.Equal(2, g.P191.F558);
+		Assert.Contains("text " + T146.P338 + ": " + T146.P326, Program.Show());
+	}
+
+	// Job 4: a big zombie that dies shakes on the spot for two seconds, then bursts into five enemy shards; a shard
+	// that reaches the player costs a life. A ranged zombie that comes up to the player fires at it, and its shot
+	// costs a life too.
+	[Fact]
+	public void ABigZombieBurstsIntoShardsAndARangedZombieFiresBothHurtingThePlayer()
+	{
+		var g = Game();
+		var big = g.P182.P201.M203(new Vector3(1.8f, 0, 0), Quaternion.identity);
+		Program.Command("run 2");
+		big.GetComponent<T57>().Damage(40);
+		var spot = big.transform.position;
+		Program.Command("run 100");
+		Assert.True(big.activeSelf);
+		Assert.True(Vector3.Distance(spot, big.transform.position) < 0.3f);
+		Program.Command("run 25");
+		Assert.False(big.activeSelf);
+		Assert.Equal(32, g.P191.P176.P228);
+		Assert.Equal(5, g.P182.P208.P95.Count(x => x.activeSelf && x.tag == T146.P347));
+		for (int f = 0; f < 60 && g.P191.F558 == 3; f++) Program.Command("run 1");
+		Assert.Equal(2, g.P191.F558);
+		Assert.True(Active(g.P182.P208) < 5);
+
+		g.P191.F559 = T102.T104.F609;
+		var ranged = g.P182.P206.M203(new Vector3(3, -2, 0), Quaternion.identity);
+		Program.Command("run 62");
+		ranged.transform.position = new Vector3(0.9f, 0, 0);
+		for (int f = 0; f < 60 && g.P191.F558 == 2; f++) Program.Command("run 1");
+		Assert.Equal(1, g.P191.F558);
+		Assert.True(ranged.activeSelf);
+	}
+
+	// Job 4: the tenth wave brings the boss (nine wave starts through the controller's own next-wave method): it comes
+	// in from the right with its health bar, fires side shots and aimed volleys, its bar shrinks with its health,
+	// and after its death sequence it is gone, has paid 3000 points, sent ten score bars and let the next wave start.
+	[Fact]
+	public void TheBossComesAtWaveTenFiresVolleysAndDies()
+	{
+		var g = Game();
+		for (int i = 0; i < 9; i++) g.M223();
+		Assert.Equal(10, g.P190.P44);
+		g.P190.M128(1);
+		Program.Command("run 300");
+		var boss = Object.FindObjectsOfType<T48>().Single();
+		var bar = GameObject.Find(T99.HpPrefab.name + "(Clone)");
+		Assert.True(bar.activeSelf);
+		Assert.True(boss.transform.position.x > 0 && boss.transform.position.x < g.P192.P25);
+
+		int side = 0, volley = 0;
+		for (int f = 0; f < 300 && (side < 2 || volley < 2); f++)
+		{
+			Program.Command("run 1");
+			side = System.Math.Max(side, Active(g.P182.P208));
+			volley = System.Math.Max(volley, Active(g.P182.P209));
+		}
+		Assert.True(side >= 2);
+		Assert.True(volley >= 2);
+
+		var hp = boss.GetComponent<T57>();
+		float width = bar.transform.localScale.x;
+		hp.Damage(300);
+		Assert.Equal(width / 2, bar.transform.localScale.x, 3);
+		int score = g.P191.P176.P228;
+		hp.Damage(300);
+		Assert.False(bar.activeSelf);
+		Program.Command("run 125");
+		Assert.False(boss.gameObject.activeSelf);
+		Assert.Equal(score + 3000, g.P191.P176.P228);
+		Assert.True(Active(g.P182.P203) >= 10);
+		Program.Command("run 60");
+		Assert.Equal(11, g.P190.P44);
+	}
+
+	// Job 5: a player bullet passes a freshly spawned (blinking) zombie, but kills it once that short time is over:
+	// points, a kill, a hit and the accuracy are counted. A quick run of kills shows the streak; the next kill after
+	// a pause praises a long streak; some kills drop an item; each kill leaves one enemy fewer in the wave, so the
+	// kill that leaves few enough finishes it.
+	[Fact]
+	public void PlayerBulletsKillEnemiesForPointsStreaksAndPraise()
+	{
+		var g = Game();
+		var zombie = g.P182.P200.M203(new Vector3(0, 2.5f, 0), Quaternion.identity);
+		Program.Command("run 30");
+		Program.Command("click " + zombie.name);
+		Program.Command("run 35");
+		Assert.True(zombie.activeSelf);
+		Assert.Equal(10, zombie.GetComponent<T57>().P39);
+		Program.Command("click " + zombie.name);
+		for (int f = 0; f < 40 && zombie.activeSelf; f++) Program.Command("run 1");
+
+		var stats = g.P191.P176;
+		Assert.False(zombie.activeSelf);
+		Assert.Equal(new[] { 7, 1, 1, 2, 50 }, new[] { stats.P228, stats.P231, stats.P233, stats.P232, (int)stats.P237 });
+		Assert.Contains("text " + T146.P269 + ": 7", Program.Show());
+
+		int needed = g.P190.P46.P51 - (int)(g.P190.P46.P51 * 0.15f);
+		var pack = Enumerable.Range(0, needed - 1).Select(i => g.P182.P200.M203(new Vector3(-5.5f + i % 23 * 0.5f, -3.5f + i / 23, 0), Quaternion.identity)).ToList();
+		Program.Command("run 70");
+		foreach (var z in pack.Take(21)) z.GetComponent<T57>().Damage(10);
+		Program.Command("run 1");
+		Assert.Contains("(Clone): Streak 21", Program.Show());
+		Program.Command("run 70");
+		pack[21].GetComponent<T57>().Damage(10);
+		Program.Command("run 1");
+		Assert.Contains("(Clone): Good!", Program.Show());
+		Assert.Equal(7 + 22 * 7 + 17 * 10, stats.P228);
+		Assert.True(Active(g.P182.P203) > 0);
+
+		foreach (var z in pack.Skip(22).Take(pack.Count - 23)) z.GetComponent<T57>().Damage(10);
+		Assert.False(g.P190.P47);
+		pack.Last().GetComponent<T57>().Damage(10);
+		Assert.True(g.P190.P47);
+	}
+
+	// Job 6: when few enough of the first wave are left the next wave starts, with random extra enemies on top of
+	// its table; a fast clear sends twelve bonus score bars, and one that the player picks up flies to the score
+	// label and pays 34 points.
+	[Fact]
+	public void AFastClearStartsTheNextWaveWithBonusBarsThatFlyToTheScore()
+	{
+		var g = Game();
+		for (int i = 0; i < g.P190.P46.P51 - (int)(g.P190.P46.P51 * 0.15f); i++) g.P190.M129();
+		Assert.True(g.P190.P47);
+		Program.Command("run 60");
+		Assert.Equal(2, g.P190.P44);
+		Assert.True(g.P190.P46.P51 > g.P190.P46.P49.Count);
+		Assert.Equal(12, Active(g.P182.P203));
+
+		Program.Command("run 100");
+		var bars = g.P182.P203.P95.Where(x => x.activeSelf).ToList();
+		var bar = bars.OrderBy(b => -bars.Where(o => o != b).Min(o => Vector3.Distance(o.transform.position, b.transform.position))).First();
+		g.P184.transform.position = bar.transform.position;
+		for (int f = 0; f < 200 && bar.activeSelf; f++) Program.Command("run 1");
+		Assert.False(bar.activeSelf);
+		var off = bar.transform.position - g.P194.transform.position;
+		Assert.True(new Vector3(off.x, off.y).magnitude < 1.5f);
+		Assert.Equal(34, g.P191.P176.P228);
+		Assert.Contains("text " + T146.P269 + ": 34", Program.Show());
+	}
+
+	// Job 6: at wave 10 the ranged zombies are upgraded one per frame; after the table's last wave (61) the
+	// repeatable waves 20 to 22 come round again and again (the seventh start after the table overflowed the stack).
+	[Fact]
+	public void LaterWavesUpgradeEnemiesAndRepeatAfterTheTableEnds()
+	{
+		var g = Game();
+		for (int i = 0; i < 9; i++) g.M223();
+		Program.Command("run 200");
+		Assert.All(g.P182.P206.P95, z => Assert.Equal(0.7f, z.GetComponent<ZombieAttr>().F946, 3));
+
+		var seen = new System.Collections.Generic.List<int>();
+		for (int i = 0; i < 30; i++)
+		{
+			g.M223();
+			seen.Add(g.P190.P46.P48);
+		}
+		Assert.Equal(new[] { 59, 60, 61, 20, 21, 22, 20, 21, 22, 20 }, seen.Skip(15).Take(10));
+		Assert.Equal(40, g.P190.P44);
+	}
+}
