@@ -46,7 +46,7 @@ public class T110
 
                 // A stick takes a finger only when free, so later touches in the same area are
                 // ignored.
-                if (touch.phase == TouchPhase.Began || touch.phase == TouchPhase.Moved)
+                if (touch.phase == TouchPhase.Began || touch.phase == TouchPhase.Moved || touch.phase == TouchPhase.Stationary)
                 {
                     if (aimStick.M76(touch.position.x) && !F649)
                     {
