@@ -1,0 +1,215 @@
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// The game level (T146.P244) from the player's side: the start of play, moving and aiming, shooting.
+public class GamePlayTests
+{
+	static T106 Game { get { return T106.P181; } }
+	static T102 Player { get { return T106.P181.P191; } }
+
+	// Runs frames until the countdown is over (the player may move and shoot from then on).
+	static void PastCountdown()
+	{
+		while (Player.F559 == T102.T104.F611) Program.Command("run 1");
+	}
+
+	// One frame in which the enemies within reach of the player are shot down first (their own hit path), so that
+	// no bite cuts a walk short and no new shot hits one at once.
+	static void RunShootingNear()
+	{
+		foreach (var enemy in Object.FindObjectsOfType<T57>().Where(e => (e.transform.position - Player.transform.position).magnitude < 1.5f))
+			enemy.Damage(1000);
+		Program.Command("run 1");
+	}
+
+	// The start of play: pools built, the background tiled over the view, the lives row beside the score label, the
+	// spawn protection blinking the weapon, then play; wave 1 shows no wave message (T106.M223 only times and
+	// announces a wave from the second on), so enemies are killed until wave 2 starts and T147 shows its message.
+	[Fact]
+	public void StartOfPlayBuildsTheSceneBlinksAndAnnouncesTheNextWave()
+	{
+		Play.Game();
+		Program.Command("run 1");
+		Assert.True(Game.P182.M230());
+
+		var view = Game.P192;
+		var tiles = Object.FindObjectsOfType<T41>().Select(t => t.GetComponent<Renderer>().bounds).ToList();
+		foreach (var corner in new[] { new Vector3(view.P24, view.P26), new Vector3(view.P25, view.P27), new Vector3(view.P24, view.P27), new Vector3(view.P25, view.P26) })
+			Assert.Contains(tiles, b => b.Contains(corner));
+
+		var score = Game.P194.transform.position;
+		var row = Game.P182.P210.transform;
+		Assert.True(score.x < 0 && score.y > 0);
+		Assert.Equal(Player.F558, Enumerable.Range(0, row.childCount).Count(i => row.GetChild(i).gameObject.activeSelf));
+		Assert.InRange(row.position.x - score.x, 0f, 1f);
+		Assert.InRange(score.y - row.position.y, 0f, 3f);
+
+		// From the end of the countdown the weapon blinks until play begins; meanwhile every enemy is shot down
+		// (through its own hit path) as it comes, until the first wave is cleared and the second starts.
+		PastCountdown();
+		var weapon = Player.transform.FindChild(T146.P332).GetComponent<Renderer>();
+		var blinks = new List<bool>();
+		for (int i = 0; i < 600 && Game.P190.P44 == 1; i++)
+		{
+			if (Player.F559 == T102.T104.F610) blinks.Add(weapon.enabled);
+			foreach (var enemy in Object.FindObjectsOfType<T57>().Where(e => !e.IsJustCreated)) enemy.Damage(1000);
+			Program.Command("run 1");
+		}
+		Assert.InRange(blinks.Count, 200, 202);
+		Assert.InRange(blinks.Zip(blinks.Skip(1), (a, b) => a != b).Count(c => c), 10, 14);
+		Assert.Equal(T102.T104.F609, Player.F559);
+		Assert.True(weapon.enabled);
+		Assert.Equal(2, Game.P190.P44);
+		var shows = new List<string>();
+		for (int i = 0; i < 20; i++)
+		{
+			Program.Command("run 10");
+			shows.Add(Program.Show());
+		}
+		Assert.Contains(shows, s => s.Contains("text " + T99.P139.name + "(Clone): " + string.Format(T146.P312, 2)));
+	}
+
+	// Desktop: the mouse aims, W A S D move (two keys slower per axis); past the right edge the player comes back
+	// in on the left (T75.M150), and the enemies chasing it are let go and take it up again in that frame (no step).
+	[Fact]
+	public void DesktopKeysMoveTheMouseAimsAndTheEdgeWrapsReleasingChasers()
+	{
+		Play.Game();
+		PastCountdown();
+		Program.Command("mouse 1024 384");
+		Program.Command("key W down");
+		Program.Command("key D down");
+		var start = Player.transform.position;
+		Program.Command("run 12");
+		Assert.Equal(12 * 1.1f / 60, Player.transform.position.x - start.x, 3);
+		Assert.Equal(12 * 1.1f / 60, Player.transform.position.y - start.y, 3);
+		Assert.InRange(Player.transform.rotation.eulerAngles.z, 265f, 275f);
+		Program.Command("key W up");
+		start = Player.transform.position;
+		Program.Command("run 12");
+		Assert.Equal(12 * 1.5f / 60, Player.transform.position.x - start.x, 3);
+		Assert.Equal(start.y, Player.transform.position.y, 3);
+
+		while (Player.F559 != T102.T104.F609 || Player.transform.position.x < 6.15f) RunShootingNear();
+		// In the host every enemy spawns inside the view trigger while it cannot be hit and never leaves it, so none
+		// ever counts as visible; the trigger is switched off and on for them to enter it (as they do in the game).
+		var screen = GameObject.Find(T146.P246);
+		screen.SetActive(false);
+		RunShootingNear();
+		screen.SetActive(true);
+		RunShootingNear();
+		RunShootingNear();
+		Assert.Equal(5, Player.F554.Count);
+
+		var moved = new List<bool>();
+		var chasers = new List<T60>();
+		for (int i = 0; i < 100 && Player.transform.position.x > 0; i++)
+		{
+			chasers = Player.F554.ToList();
+			var at = chasers.Select(c => c.transform.position).ToList();
+			RunShootingNear();
+			moved.Add(chasers.Where((c, k) => !c.transform.position.Equals(at[k])).Any());
+		}
+		Assert.Equal(chasers, Player.F554);
+		Assert.Equal(new[] { true, false }, moved.Skip(moved.Count - 2));
+		Assert.Equal(Game.P192.P24 - 0.2f, Player.transform.position.x, 3);
+	}
+
+	// Mobile: a finger on the left half is the move stick (speed builds by 0.5 a frame, past the 1.6 cap once, and
+	// decays by 0.4 when let go; a finger held still keeps it), one on the right half aims and shoots while held.
+	[Fact]
+	public void MobileSticksMoveWithSpeedRampAndDecayAndAimAndShoot()
+	{
+		Play.Game(true);
+		PastCountdown();
+		Program.Command("touch 1 200 300 began");
+		Program.Command("run 1");
+		Program.Command("touch 1 300 300 moved");
+		var start = Player.transform.position;
+		var speeds = new List<float>();
+		foreach (var phase in new[] { "moved", "moved", "moved", "stationary", "stationary" })
+		{
+			Program.Command("touch 1 300 300 " + phase);
+			Program.Command("run 1");
+			speeds.Add(Player.F563);
+		}
+		Assert.Equal(new[] { 1f, 1.5f, 2f, 2f, 2f }, speeds);
+		Assert.Equal((1 + 1.5f + 2 + 2 + 2) / 60, Player.transform.position.x - start.x, 3);
+		Assert.Equal(start.y, Player.transform.position.y, 3);
+
+		Program.Command("touch 2 800 300 began");
+		Program.Command("run 1");
+		Program.Command("touch 2 800 200 moved");
+		Program.Command("touch 1 300 300 ended");
+		speeds.Clear();
+		for (int i = 0; i < 6; i++)
+		{
+			Program.Command("run 1");
+			speeds.Add(Player.F563);
+		}
+		Assert.Equal(new[] { 1.6f, 1.2f, 0.8f, 0.4f, 0f, 0f }, speeds.Select(v => (float)System.Math.Round(v, 3)));
+		Assert.Equal(180f, Player.transform.rotation.eulerAngles.z, 1);
+		Program.Command("run 30");
+		Assert.Equal(2, Player.P176.P232);
+	}
+
+	// Shooting (mouse held): pistols alternate sides and spend nothing; the cannon, machine gun and shotgun (given
+	// here as a gun box gives them, with a few rounds) spend a round a shot, ten for the shotgun's ten pellets, and
+	// fall back to the pistols when out. One cooldown serves all weapons, counted from the last shot of any of them;
+	// each shot restarts the muzzle flash of the gun that fired and is counted in the statistics.
+	[Fact]
+	public void WeaponsSpendAmmoShareTheCooldownFlashAndCountShots()
+	{
+		Play.Game();
+		PastCountdown();
+		var pistols = Player.transform.FindChild(T146.P332);
+		var flashes = new[] { pistols.GetChild(0), pistols.FindChild(T146.P334) }
+			.Concat(new[] { T146.P335, T146.P336, T146.P337 }.Select(g => Player.transform.FindChild(g).FindChild(T146.P333)))
+			.Select(t => t.GetChild(0).GetComponent<T92>()).ToList();
+		var pool = Game.P182.P198;
+		var shots = new List<(int frame, T102.T103 weapon, int count, int ammo, int flash, int bullets)>();
+		int frame = 0;
+		void Hold(int count)
+		{
+			for (int n = shots.Count + count; shots.Count < n && frame < 1000; frame++)
+			{
+				var weapon = Player.P178;
+				int before = Player.P176.P232;
+				var flying = pool.P95.Concat(pool.OverflowObjects).Where(b => b.activeSelf).ToList();
+				RunShootingNear();
+				if (Player.P176.P232 > before)
+					shots.Add((frame, weapon, Player.P176.P232 - before, Player.P177,
+						flashes.FindIndex(f => f.transform.localScale.x == flashes.Min(g => g.transform.localScale.x)),
+						pool.P95.Concat(pool.OverflowObjects).Count(b => b.activeSelf && !flying.Contains(b))));
+			}
+		}
+		Program.Show();
+		Program.Command("mouse 1024 384 down");
+		Hold(3);
+		Player.M216(T102.T103.F606, false, 2);
+		Hold(3);
+		Player.M216(T102.T103.F607, false, 3);
+		Hold(4);
+		Player.M216(T102.T103.F608, false, 10);
+		Hold(2);
+		Program.Command("mouse 1024 384 up");
+
+		T102.T103 P = T102.T103.F605, C = T102.T103.F606, M = T102.T103.F607, S = T102.T103.F608;
+		Assert.Equal(new[] { P, P, P, C, C, P, M, M, M, P, S, P }, shots.Select(s => s.weapon));
+		Assert.Equal(new[] { 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 10, 1 }, shots.Select(s => s.count));
+		Assert.Equal(new[] { 1, 1, 1, 0, 0, 1, 1, 1, 1, 1, 10, 1 }, shots.Select(s => s.bullets));
+		Assert.Equal(new[] { 0, 0, 0, 1, 0, 0, 2, 1, 0, 0, 0, 0 }, shots.Select(s => s.ammo));
+		Assert.Equal(new[] { 1, 0, 1, 2, 2, 0, 3, 3, 3, 1, 4, 0 }, shots.Select(s => s.flash));
+		var cooldown = new Dictionary<T102.T103, float> { { P, Player.F575 }, { C, Player.F582 }, { M, Player.F586 }, { S, Player.F590 } };
+		for (int i = 1; i < shots.Count; i++)
+			Assert.InRange(shots[i].frame - shots[i - 1].frame, cooldown[shots[i].weapon] * 60, cooldown[shots[i].weapon] * 60 + 1.5f);
+		Assert.Equal(21, Player.P176.P232);
+		var show = Program.Show();
+		foreach (var sound in new[] { "PistolSound", "BazookaSound", "RifleSound", "ShotgunSound" })
+			Assert.Contains("sound: " + sound, show);
+	}
+}
+
+
