@@ -93,8 +93,7 @@ public class GamePlayTests
 		Assert.Equal(start.y, Player.transform.position.y, 3);
 
 		while (Player.F559 != T102.T104.F609 || Player.transform.position.x < 6.15f) RunShootingNear();
-		// In the host every enemy spawns inside the view trigger while it cannot be hit and never leaves it, so none
-		// ever counts as visible; the trigger is switched off and on for them to enter it (as they do in the game).
+		// The view trigger is switched off and on, so that every enemy in view enters it now and the chase fills up.
 		var screen = GameObject.Find(T146.P246);
 		screen.SetActive(false);
 		RunShootingNear();
