@@ -9,7 +9,7 @@ namespace UnityEngine
 		public AudioClip clip;
 		public float volume = 1, pitch = 1;
 		public int priority = 128;
-		public bool loop, mute;
+		public bool loop;
 		bool playing;
 
 		// Clips have no length here: a played clip counts as playing until Stop.
@@ -18,13 +18,13 @@ namespace UnityEngine
 		public void Play()
 		{
 			playing = clip != null;
-			if (playing && !mute) Engine.Records.Add("sound: " + clip.name);
+			if (playing) Engine.Records.Add("sound: " + clip.name);
 		}
 		public void Stop() { playing = false; }
 		public void PlayOneShot(AudioClip clip) { PlayOneShot(clip, 1); }
 		public void PlayOneShot(AudioClip clip, float volumeScale)
 		{
-			if (clip != null && !mute) Engine.Records.Add("sound: " + clip.name);
+			if (clip != null) Engine.Records.Add("sound: " + clip.name);
 		}
 	}
 }

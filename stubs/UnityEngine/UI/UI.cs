@@ -18,7 +18,6 @@ namespace UnityEngine.Events
 	{
 		List<Action> listeners = new List<Action>();
 		public void AddListener(Action call) { listeners.Add(call); }
-		public void RemoveListener(Action call) { listeners.Remove(call); }
 		public void Invoke() { foreach (var l in listeners.ToArray()) l(); }
 	}
 
@@ -26,7 +25,6 @@ namespace UnityEngine.Events
 	{
 		List<Action<T0>> listeners = new List<Action<T0>>();
 		public void AddListener(Action<T0> call) { listeners.Add(call); }
-		public void RemoveListener(Action<T0> call) { listeners.Remove(call); }
 		public void Invoke(T0 arg) { foreach (var l in listeners.ToArray()) l(arg); }
 	}
 }
