@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using Assets.Scripts.Shared.Delegaters;
 using GameAdTrading;
 using GoogleMobileAds.Api;
 using UnityEngine;
@@ -110,6 +111,10 @@ public static class Program
 		var lines = new List<string> { "level: " + Application.loadedLevelName };
 		lines.AddRange(UnityEngine.Object.FindObjectsOfType<TextMesh>().Where(t => t.text != "").Select(t => "text " + t.name + ": " + t.text));
 		lines.AddRange(UnityEngine.Object.FindObjectsOfType<Text>().Where(t => t.enabled && t.text != "").Select(t => "ui " + t.name + ": " + t.text));
+		// What click and type take, by the names they take.
+		lines.AddRange(UnityEngine.Object.FindObjectsOfType<Button>().Select(b => "button " + b.name));
+		lines.AddRange(UnityEngine.Object.FindObjectsOfType<InputField>().Select(f => "input " + f.name));
+		lines.AddRange(UnityEngine.Object.FindObjectsOfType<T49>().Select(b => "world button " + b.name));
 		lines.AddRange(Squeeze(Engine.Records));
 		Engine.Records.Clear();
 		lines.AddRange(Ads.Calls.Skip(adsShown).Concat(AdTrading.Calls.Skip(tradingShown)).GroupBy(c => c)
@@ -121,6 +126,10 @@ public static class Program
 
 	public static void Main(string[] args)
 	{
+		// The player's prefs last between starts in a file outside the repository, as the engine keeps them.
+		var folder = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "zombie-shooter-host");
+		System.IO.Directory.CreateDirectory(folder);
+		Engine.PrefsPath = System.IO.Path.Combine(folder, "prefs.json");
 		Boot(args.Contains("--mobile"));
 		string line;
 		while ((line = Console.ReadLine()) != null)
@@ -132,5 +141,7 @@ public static class Program
 			}
 			catch (Exception e) { Console.WriteLine("error: " + e); }
 		}
+		// The input ended: the engine writes the prefs as an application quits.
+		PlayerPrefs.Save();
 	}
 }

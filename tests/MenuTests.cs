@@ -96,27 +96,32 @@ public class MenuTests
 		Assert.Equal(T146.P242, Application.loadedLevelName);
 	}
 
-	// Enter with no name shakes the field and saves nothing; a typed name is saved, the pop-up closes, the buttons come
-	// back and Vars goes on to the music.
+	// From a fresh start, show lists the pop-up's field and button by the names type and click take. Enter with no
+	// name shakes the field and saves nothing; a typed name is saved, the pop-up closes, the buttons come back and
+	// Vars goes on to the music.
 	[Fact]
 	public void NamePopUpWantsANameThenSavesItAndCloses()
 	{
 		Program.Boot(false);
-		Run("run 1");
-		var field = GameObject.Find(T79.F339).GetComponent<RectTransform>();
+		var shown = Run("run 5", "show").Split('\n');
+		string input = shown.Single(l => l.StartsWith("input ")).Substring(6);
+		string enter = shown.Single(l => l.StartsWith("button ")).Substring(7);
+		var field = GameObject.Find(input).GetComponent<RectTransform>();
 		var at = field.anchoredPosition;
-		Run("click " + T79.F340, "run 5");
+		Run("type " + input, "click " + enter, "run 5");
 		Assert.NotEqual(at, field.anchoredPosition);
 		Assert.Equal("", T54.M89(T146.P376, T76.F304));
 		Assert.NotNull(GameObject.Find(T79.F338));
 		Assert.Null(GameObject.Find(T146.P278));
 
-		Run("type " + T79.F339 + " Tester", "click " + T79.F340);
+		Run("type " + input + " Tester", "click " + enter);
 		Assert.Equal("Tester", T54.M89(T146.P376, T76.F304));
 		Assert.Null(GameObject.Find(T79.F338));
-		Assert.NotNull(GameObject.Find(T146.P278));
-		Run("run 30");
-		Assert.Contains("sound: RocketStation", Program.Show());
+		Run("run 40");
+		var menu = Program.Show();
+		Assert.Contains("world button " + T146.P278, menu);
+		Assert.DoesNotContain("input ", menu);
+		Assert.Contains("sound: RocketStation", menu);
 	}
 
 	// FBButton's two buttons and WaybackMachine: window.open on desktop, OpenURL on mobile; elsewhere only Wayback opens.
