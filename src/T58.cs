@@ -52,8 +52,8 @@ public class T58 : MonoBehaviour
         }
         if (attacking)
         {
-            // Outbound half; direction points from target to start, so adding it moves away from
-            // the player first.
+            // Second half; direction points from target to start, so adding it moves back away
+            // from the player.
             if (halfDuration < attackTicks)
             {
                 if (F179)
@@ -67,9 +67,9 @@ public class T58 : MonoBehaviour
             }
             else
             {
-                // Runs once per attack, at the first frame past the midpoint; damage is taken only
-                // if the carrier's P37 is set then.
-                if (!damageDealt)
+                // Runs once per attack, at the midpoint, where the lunge is nearest the player;
+                // damage is taken only if the carrier's P37 is set then.
+                if (!damageDealt && attackTicks >= halfDuration)
                 {
                     damageDealt = true;
                     if (carrier.P37)

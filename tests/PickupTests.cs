@@ -178,7 +178,8 @@ public class PickupTests
 	}
 
 	// T58 on an enemy: after M102 it waits F176 frames, lunges at the player and back; an enemy in the
-	// player's mouth trigger then costs the player a life. A second M102 inside the cool-down does nothing.
+	// player's mouth trigger at the lunge's midpoint costs the player a life, even one that started out of
+	// reach. A second M102 inside the cool-down does nothing.
 	[Fact]
 	public void LungeAfterM102HitsThePlayer()
 	{
@@ -204,6 +205,15 @@ public class PickupTests
 		Assert.Equal(-0.9f, xs.Last(), 3);
 		lunge.M102(T106.P181.P184);
 		Assert.False(lunge.P42);
+
+		while (T106.P181.P191.F559 != T102.T104.F609) Program.Command("run 1");
+		lunge.transform.position = new Vector3(-1.4f, 0, 0);
+		Program.Command("run 1");
+		Assert.False(lunge.GetComponent<T57>().P37);
+		Assert.Equal(lives - 1, T106.P181.P191.F558);
+		lunge.M102(T106.P181.P184);
+		while (lunge.P42) Program.Command("run 1");
+		Assert.Equal(lives - 2, T106.P181.P191.F558);
 	}
 
 	// T109 swims at the player; M237(true) halts it; M238 sends it along a given facing for a while, after
