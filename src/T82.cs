@@ -597,6 +597,8 @@ public class T82 {
 
         private string hQuery;
         private ScoreType type;
+        // The ranking the running load asks for; the selection may change before it answers.
+        private ScoreType loadingType;
         private Transform daily;
         private Transform back;
         private Transform monthly;
@@ -844,7 +846,7 @@ public class T82 {
         }
 
         private void SaveResultToCache(DatabaseObject[] result) {
-            switch (type) {
+            switch (loadingType) {
                 case ScoreType.Site:
                     SiteResults.Add(result);
                     break;
@@ -862,16 +864,20 @@ public class T82 {
             this.BuildResults(rows);
             containerLoadingRows.gameObject.SetActive(false);
             main = false;
-            exit = true;
+            // A selection changed during the load leaves exit clear, so the next update loads it.
+            exit = loadingType == type;
         }
 
         private void ErrorQueryPrepare(PlayerIOClient.PlayerIOError error) {
             Debug.Log(error.Message);
             this.ResetContainer();
             this.loading.gameObject.SetActive(true);
+            main = false;
+            exit = loadingType == type;
         }
 
         private void LoadResults() {
+            loadingType = type;
             this.ResetContainer();
             containerLoadingRows.gameObject.SetActive(true);
 
@@ -883,8 +889,8 @@ public class T82 {
                     case ScoreType.Site:
                         client.BigDB.LoadRange(T76.F293, T76.F300, null, null, null, MaxScoreShow, delegate(DatabaseObject[] rows) {
                             this.QueryComplete(rows);
-                            // Rows are cached only after a successful load; on an error main stays
-                            // true, so there is no retry until the selection changes.
+                            // Rows are cached only after a successful load; after an error the next
+                            // selection queries again.
                             this.SaveResultToCache(rows);
                         }, delegate(PlayerIOClient.PlayerIOError error) {
                             this.ErrorQueryPrepare(error);

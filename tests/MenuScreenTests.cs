@@ -93,6 +93,7 @@ public class MenuScreenTests
 	}
 
 	// The board loads through the game server stand-in: what the game's own post stored is listed per view and cached.
+	// A query that fails shows the error row, and the next pick loads again.
 	[Fact]
 	public void ScoresShowTheSiteMonthAndDayViewsCachedAndAFailedConnectionShowsTheError()
 	{
@@ -106,6 +107,12 @@ public class MenuScreenTests
 		string head = T79.F360 + " " + T79.F361 + " " + T79.F362, me = "2* 500* " + T76.P70 + "*";
 
 		Program.Command("click " + T146.P280);
+		PlayerIO.Offline = true; // connected: the first query fails
+		try { Program.Command("run 1"); }
+		finally { PlayerIO.Offline = false; }
+		Assert.Equal(new[] { T79.F357 }, Rows());
+		Program.Command("click " + T79.F354);
+		Program.Command("click " + T79.F353);
 		Program.Command("run 1");
 		Assert.Equal(new[] { head, "1 900 Ann", me }, Rows());
 		foreach (var (tab, label) in new[] { (T79.F351, T79.F365), (T79.F352, T79.F366) })
