@@ -61,6 +61,8 @@ public class T13 : T151 {
             }
         }
         if (elapsed > F18) {
+            // Shown again first, so a pooled reuse does not start hidden mid-blink.
+            GetComponent<Renderer>().enabled = true;
             gameObject.SetActive(false);
         }
     }

@@ -70,6 +70,8 @@ public class T130 : T151 {
         // Expiring also frees the spawner slot, like a pickup does.
         if (elapsed > F712) {
             T106.P181.P196.M268();
+            // Shown again first, so a pooled reuse does not start hidden mid-blink.
+            GetComponent<Renderer>().enabled = true;
             gameObject.SetActive(false);
         }
     }

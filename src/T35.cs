@@ -28,7 +28,9 @@ public class T35 : T151
 		events.OnEnableExecuted += OnEnableFunction;
 		events.OnTriggerEnter2DExecuted += OnTriggerEnter2DFunction;
 		events.OnUpdateExecuted += OnUpdateFunction;
-		
+		// A relay added here has raised this first enable before the handlers were hooked, so the
+		// first enable's setup runs here.
+		OnEnableFunction();
 	}
 	
 	protected override void OnStart()
@@ -126,6 +128,8 @@ public class T35 : T151
 			
 			if (elapsedTime > F78)
 			{
+				// Shown again first, so a pooled reuse does not start hidden mid-blink.
+				GetComponent<Renderer>().enabled = true;
 				this.gameObject.SetActive(false);
 			}
 		}

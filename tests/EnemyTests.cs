@@ -169,7 +169,8 @@ public class EnemyTests
 
 	// Job 6: when few enough of the first wave are left the next wave starts, with random extra enemies on top of
 	// its table; a fast clear sends twelve bonus score bars, and one that the player picks up flies to the score
-	// label and pays 34 points.
+	// label and pays 34 points. An untaken bar blinks and goes after 10 s, shown again for its next use; bars made
+	// late in the level beyond the pool's 80 last as long.
 	[Fact]
 	public void AFastClearStartsTheNextWaveWithBonusBarsThatFlyToTheScore()
 	{
@@ -191,6 +192,19 @@ public class EnemyTests
 		Assert.True(new Vector3(off.x, off.y).magnitude < 1.5f);
 		Assert.Equal(34, g.P191.P176.P228);
 		Assert.Contains("text " + T146.P269 + ": 34", Program.Show());
+
+		var pool = g.P182.P203;
+		while (Time.time % 0.5f > 0.05f) Program.Command("run 1");
+		var out1 = pool.P95.Where(x => x.activeSelf).ToList();
+		g.M225(1);
+		var left = pool.P95.Single(x => x.activeSelf && !out1.Contains(x));
+		for (int f = 0; f < 700 && left.activeSelf; f++) Program.Command("run 1");
+		Assert.False(left.activeSelf);
+		Assert.True(Time.fixedTime % 0.5f < 0.2f); // it went in the blink's hidden phase
+		Assert.True(left.GetComponent<Renderer>().enabled);
+		g.M225(84);
+		Program.Command("run 180");
+		Assert.Contains(pool.OverflowObjects, x => x.activeSelf);
 	}
 
 	// Job 6: at wave 10 the ranged zombies are upgraded one per frame; after the table's last wave (61) the

@@ -33,7 +33,7 @@ public class PickupTests
 	}
 
 	// The 10-second timer puts out gun boxes, four at most; one taken gives a random weapon with its ammo and
-	// frees a slot; an untaken box blinks in the second half of its 20 s and then goes.
+	// frees a slot; an untaken box blinks in the second half of its 20 s and then goes; reused, it shows at once.
 	[Fact]
 	public void GunBoxesGiveAWeaponBlinkAndExpire()
 	{
@@ -67,10 +67,15 @@ public class PickupTests
 		Assert.All(shown.Where(x => x.Item1 < 9.9f), x => Assert.True(x.Item2));
 		Assert.Contains(false, shown.Where(x => x.Item1 > 10.1f).Select(x => x.Item2));
 		Assert.Contains(true, shown.Where(x => x.Item1 > 10.1f).Select(x => x.Item2));
+		Assert.True(Time.fixedTime % 0.5f < 0.2f); // it went in the blink's hidden phase
+		T106.P181.M226();
+		Assert.True(first.gameObject.activeSelf);
+		Assert.True(first.GetComponent<Renderer>().enabled);
 	}
 
 	// Power-ups taken one after another give each of the three effects: a ring of eight shots flying out,
-	// the helper circling the player, or the helper beside the player that shoots.
+	// the helper circling the player, or the helper beside the player that shoots. One left alone goes after its
+	// 20 s and frees the slot; the next one shows at once, even when the last went in the blink's hidden phase.
 	[Fact]
 	public void PowerUpsGiveARingBurstOrAHelper()
 	{
@@ -124,6 +129,15 @@ public class PickupTests
 			}
 		}
 		Assert.Equal(3, seen.Count);
+
+		while (Time.time % 0.5f > 0.05f) Program.Command("run 1");
+		T106.P181.M227();
+		var left = Assert.Single(Live<T130>());
+		for (int f = 0; f < 1300 && left.gameObject.activeSelf; f++) Program.Command("run 1");
+		Assert.False(left.gameObject.activeSelf);
+		Assert.True(Time.fixedTime % 0.5f < 0.2f); // it went in the blink's hidden phase
+		T106.P181.M227();
+		Assert.True(Assert.Single(Live<T130>()).GetComponent<Renderer>().enabled);
 	}
 
 	// The background movers: spawned on visible tiles (at most 12 on desktop), each going along one axis or
