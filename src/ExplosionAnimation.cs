@@ -46,6 +46,7 @@ public class T92 : T151 {
     }
     public void M199() {
         SpriteRenderer.enabled = true;
+        SpriteRenderer.sprite = sprites[0];
         spriteIndex = 0;
         frameCounter = 0;
         if (initialScale.HasValue) {
@@ -61,8 +62,8 @@ public class T92 : T151 {
         }
     }
     private void OnDisabled() {
-        // Disabling rewinds the counters, restores the scale and re-enables the renderer, so a
-        // reused explosion animates again.
+        // Disabling rewinds the counters and the sprite, restores the scale and re-enables the
+        // renderer, so a reused explosion animates again from its first frame.
         M199();
     }
     private void OnUpdate() {

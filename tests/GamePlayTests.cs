@@ -157,7 +157,7 @@ public class GamePlayTests
 	// Shooting (mouse held): pistols alternate sides and spend nothing; the cannon, machine gun and shotgun (given
 	// here as a gun box gives them, with a few rounds) spend a round a shot, ten for the shotgun's ten pellets, and
 	// fall back to the pistols when out. One cooldown serves all weapons, counted from the last shot of any of them;
-	// each shot restarts the muzzle flash of the gun that fired and is counted in the statistics.
+	// each shot restarts the muzzle flash of the gun that fired, from its first frame, and is counted in the statistics.
 	[Fact]
 	public void WeaponsSpendAmmoShareTheCooldownFlashAndCountShots()
 	{
@@ -193,6 +193,7 @@ public class GamePlayTests
 		Hold(4);
 		Player.M216(T102.T103.F608, false, 10);
 		Hold(2);
+		Assert.Equal(T100.M208(40), flashes[shots[^1].flash].SpriteRenderer.sprite);
 		Program.Command("mouse 1024 384 up");
 
 		T102.T103 P = T102.T103.F605, C = T102.T103.F606, M = T102.T103.F607, S = T102.T103.F608;
