@@ -80,6 +80,8 @@ public class T38
 		if (P15)
 		{
 			P12.Show();
+			// An interstitial shows once, so the next M31 loads a new one.
+			P15 = false;
 			gameOverAddLastShowAfterXGames = gamesPlayed;
 		}
 		else if (!P16)
@@ -92,7 +94,8 @@ public class T38
 	
 	public void M33()
 	{
-		if (T76.P68)
+		// Ads load only on the two mobile platforms.
+		if (!T76.P69)
 		{
 			return;
 		}
@@ -104,7 +107,6 @@ public class T38
 		P16 = true;
 		if (Application.platform == RuntimePlatform.Android)
 		{
-			// On any other platform P12 stays null and the LoadAd call below throws.
 			P12 = new InterstitialAd(T76.F311);
 		}
 		else if (Application.platform == RuntimePlatform.IPhonePlayer)
@@ -135,7 +137,7 @@ public class T38
 	
 	public void M35()
 	{
-		if (T76.P68)
+		if (!T76.P69)
 		{
 			return;
 		}

@@ -106,7 +106,7 @@ public class GameOverTests : IDisposable
 	}
 
 	// On mobile the game over shows the banner, and the interstitial once more than eight games passed since
-	// the last one (its game count is then saved).
+	// the last one (its game count is then saved); a shown one is used up, so the next game over loads another.
 	[Fact]
 	public void OnMobileTheGameOverShowsTheBannerOrTheInterstitial()
 	{
@@ -130,6 +130,14 @@ public class GameOverTests : IDisposable
 		Program.Command("run 240");
 		Assert.Contains("ad: interstitial: show", Program.Show());
 		Assert.Equal(10, T54.M87(T76.F307, T76.F304));
+
+		Program.Command("click " + T146.P346 + "(Clone)");
+		Program.Command("run 2");
+		Hit();
+		Hit();
+		Hit();
+		Program.Command("run 240");
+		Assert.Contains("ad: interstitial: load", Program.Show());
 	}
 
 	// The menu's and the game's loops start, and the wave, a shot, a hit and the countdown play their clips;
