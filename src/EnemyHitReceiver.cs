@@ -181,6 +181,16 @@ public class T57 : T151, IHitReceiver
 
     private void OnTriggerEntered(Collider2D col)
     {
+        // The triggers are noted even while it blinks; only the hits wait until it is over.
+        if (col.name == T146.P349)
+        {
+            P37 = true;
+        }
+        if (col.name == T146.P246)
+        {
+            P38 = true;
+        }
+
         if (IsJustCreated)
             return;
 
@@ -204,15 +214,6 @@ public class T57 : T151, IHitReceiver
         {
             preventMultipleCollisionsSeconds = Time.time;
             Damage(40);
-        }
-
-        if (col.name == T146.P349)
-        {
-            P37 = true;
-        }
-        if (col.name == T146.P246)
-        {
-            P38 = true;
         }
     }
 

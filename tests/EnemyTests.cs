@@ -25,9 +25,9 @@ public class EnemyTests
 
 	static int Active(T93 pool) { return pool.P95.Count(x => x.activeSelf); }
 
-	// Job 4: a zombie turns when it runs into another (the wall tag); the first wave's zombies roam in and chase the
-	// player once they are on screen, never more than five at once; the nearest chaser, put within reach, bites a
-	// life off.
+	// Job 4: a zombie turns when it runs into another (the wall tag); one spawned on screen knows it while it still
+	// blinks; the first wave's zombies roam in and chase the player once they are on screen, never more than five at
+	// once; the nearest chaser, put within reach, bites a life off.
 	[Fact]
 	public void ZombiesTurnAtWallsChaseWhenVisibleAtMostFiveAndBiteInRange()
 	{
@@ -38,6 +38,8 @@ public class EnemyTests
 		g.P182.P200.M203(zombie.transform.position, Quaternion.identity);
 		Program.Command("run 1");
 		Assert.True(Vector3.Distance(heading, Step(zombie)) > 0.01f);
+		Assert.True(zombie.GetComponent<T57>().IsJustCreated);
+		Assert.True(zombie.GetComponent<T57>().P38);
 
 		for (int f = 0; f < 600 && g.P191.F554.Count < 5; f++)
 		{
