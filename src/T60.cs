@@ -93,8 +93,8 @@ public class T60 : T151
 
     private void RandomizeDirection()
     {
-        // Integer range excludes 259, so headings lie in 0–258 degrees.
-        int degrees = Random.Range(0, 259);
+        // Integer range excludes 360, so headings lie in 0–359 degrees.
+        int degrees = Random.Range(0, 360);
         float angle = degrees * Mathf.Deg2Rad;
         // Unit vector rotated degrees anticlockwise from up, matching the rotation set below.
         direction = new Vector3(Mathf.Sin(angle) * -1, Mathf.Cos(angle), 0);

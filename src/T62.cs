@@ -19,6 +19,7 @@ public class T62 : T151
 
     private bool rotateLeft;
 
+    private float speed;
 
     protected override void InitEvents()
     {
@@ -46,14 +47,13 @@ public class T62 : T151
 
     private void RandomizeSpeed()
     {
-        // Multiplies the stored speed in place, so each re-enable compounds the change: after two
-        // enables 0.5 can lie anywhere in 0.32–0.72.
-        F209 *= UnityEngine.Random.Range(0.8f, 1.2f);
+        // Varies the set speed afresh on each enable: 0.5 gives 0.4–0.6.
+        speed = F209 * UnityEngine.Random.Range(0.8f, 1.2f);
     }
 
     private void RandomizeDirection()
     {
-        int degrees = UnityEngine.Random.Range(0, 259);
+        int degrees = UnityEngine.Random.Range(0, 360);
         float angle = degrees * Mathf.Deg2Rad;
         direction = new Vector3(Mathf.Sin(angle) * -1, Mathf.Cos(angle), 0);
         rotation = Quaternion.AngleAxis(degrees, Vector3.forward);
@@ -77,7 +77,7 @@ public class T62 : T151
     private void Move()
     {
         Vector3 newPos = transform.position;
-        newPos += direction * F209 * Time.deltaTime;
+        newPos += direction * speed * Time.deltaTime;
         // Clamped move with no wall flag; reversal at walls relies on the trigger above.
         newPos = T75.M151(newPos, bounds);
         transform.position = newPos;

@@ -69,9 +69,9 @@ public class ZombieAttr : T151
 
     private void CalculatingVectors()
     {
-        // Random.Range with ints excludes the upper bound, so headings fall within 0 to 258
+        // Random.Range with ints excludes the upper bound, so headings fall within 0 to 359
         // degrees.
-        int gamm = Random.Range(0, 259);
+        int gamm = Random.Range(0, 360);
         float gammR = gamm * Mathf.Deg2Rad;
         // Direction with 0 degrees pointing up and angles rotating counterclockwise; for example
         // 90 degrees gives (-1, 0), pointing left.

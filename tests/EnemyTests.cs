@@ -58,7 +58,7 @@ public class EnemyTests
 
 	// Job 4: a big zombie that dies shakes on the spot for two seconds, then bursts into five enemy shards; a shard
 	// that reaches the player costs a life. A ranged zombie that comes up to the player fires at it, and its shot
-	// costs a life too.
+	// costs a life too. Ranged zombies set off in any direction round the circle.
 	[Fact]
 	public void ABigZombieBurstsIntoShardsAndARangedZombieFiresBothHurtingThePlayer()
 	{
@@ -85,6 +85,9 @@ public class EnemyTests
 		for (int f = 0; f < 60 && g.P191.F558 == 2; f++) Program.Command("run 1");
 		Assert.Equal(1, g.P191.F558);
 		Assert.True(ranged.activeSelf);
+
+		var headings = Enumerable.Range(0, 20).Select(i => g.P182.P206.M203(new Vector3(20, 20, 0), Quaternion.identity).transform.rotation.eulerAngles.z);
+		Assert.Contains(headings, z => z > 270);
 	}
 
 	// Job 4: the tenth wave brings the boss (nine wave starts through the controller's own next-wave method): it comes
