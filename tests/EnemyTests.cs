@@ -190,6 +190,8 @@ public class EnemyTests
 		Program.Command("run 100");
 		var bars = g.P182.P203.P95.Where(x => x.activeSelf).ToList();
 		var bar = bars.OrderBy(b => -bars.Where(o => o != b).Min(o => Vector3.Distance(o.transform.position, b.transform.position))).First();
+		// The enemies hold still meanwhile (as M111 holds a dying one), so none runs into the player for points.
+		foreach (var z in Object.FindObjectsOfType<T60>()) z.M111(200);
 		g.P184.transform.position = bar.transform.position;
 		for (int f = 0; f < 200 && bar.activeSelf; f++) Program.Command("run 1");
 		Assert.False(bar.activeSelf);

@@ -19,7 +19,7 @@ public class GamePlayTests
 	// no bite cuts a walk short and no new shot hits one at once.
 	static void RunShootingNear()
 	{
-		foreach (var enemy in Object.FindObjectsOfType<T57>().Where(e => (e.transform.position - Player.transform.position).magnitude < 1.5f))
+		foreach (var enemy in Object.FindObjectsOfType<T57>().Where(e => (e.transform.position - Player.transform.position).magnitude < 2f))
 			enemy.Damage(1000);
 		Program.Command("run 1");
 	}
