@@ -87,7 +87,7 @@ public class T54
     {
         if (PlayerPrefs.HasKey(key))
         {
-            var returningValue = PlayerPrefs.GetInt(key);
+            var returningValue = PlayerPrefs.GetFloat(key);
             PlayerPrefs.DeleteKey(key);
             M84(key, returningValue.ToString(), password);
             PlayerPrefs.Save();

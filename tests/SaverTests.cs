@@ -29,14 +29,18 @@ public class SaverTests
 	{
 		PlayerPrefs.SetInt("kills", 9);
 		PlayerPrefs.SetString("player", "Ann");
+		PlayerPrefs.SetFloat("accuracy", 0.75f);
 
 		Assert.Equal(9, T54.M87("kills", "pw"));
 		Assert.Equal("Ann", T54.M89("player", "pw"));
+		Assert.Equal(0.75f, T54.M88("accuracy", "pw"));
 
 		Assert.False(PlayerPrefs.HasKey("kills"));
 		Assert.False(PlayerPrefs.HasKey("player"));
+		Assert.False(PlayerPrefs.HasKey("accuracy"));
 		Assert.Equal(9, T54.M87("kills", "pw"));
 		Assert.Equal("Ann", T54.M89("player", "pw"));
+		Assert.Equal(0.75f, T54.M88("accuracy", "pw"));
 	}
 
 	[Fact]
