@@ -61,7 +61,7 @@ public class ZombieLauncherAttr : T151
             GameObject zombie = this.zombies[i];
             zombie.SetActive(true);
             // Local spacing of 0.45; for example, zombie 3 sits at x = 1.35.
-            zombie.transform.position = new Vector3(i * 0.45f, 0.0f);
+            zombie.transform.localPosition = new Vector3(i * 0.45f, 0.0f);
         }
 
         var border = GameObject.FindGameObjectWithTag(T146.P269);

@@ -24,14 +24,17 @@ public class GamePlayTests
 		Program.Command("run 1");
 	}
 
-	// The start of play: pools built, the background tiled over the view, the lives row beside the score label, the
-	// spawn protection blinking the weapon, then play; wave 1 shows no wave message (T106.M223 only times and
-	// announces a wave from the second on), so enemies are killed until wave 2 starts and T147 shows its message.
+	// The start of play: pools built, the background tiled over the view, the lives row (in a line from its launcher,
+	// wherever the scene put that) beside the score label, the spawn protection blinking the weapon, then play;
+	// wave 1 shows no wave message (T106.M223 only times and announces a wave from the second on), so enemies are
+	// killed until wave 2 starts and T147 shows its message.
 	[Fact]
 	public void StartOfPlayBuildsTheSceneBlinksAndAnnouncesTheNextWave()
 	{
-		Play.Game();
-		Program.Command("run 1");
+		Play.Menu();
+		Program.Command("click " + T146.P278);
+		GameObject.FindWithTag(T146.P331).transform.position = new Vector3(2, 1, 0); // placed off the origin
+		Program.Command("run 3");
 		Assert.True(Game.P182.M230());
 
 		var view = Game.P192;
@@ -45,6 +48,8 @@ public class GamePlayTests
 		Assert.Equal(Player.F558, Enumerable.Range(0, row.childCount).Count(i => row.GetChild(i).gameObject.activeSelf));
 		Assert.InRange(row.position.x - score.x, 0f, 1f);
 		Assert.InRange(score.y - row.position.y, 0f, 3f);
+		for (int i = 0; i < Player.F558; i++)
+			Assert.Equal(new Vector3(i * 0.45f, 0), row.GetChild(i).localPosition);
 
 		// From the end of the countdown the weapon blinks until play begins; meanwhile every enemy is shot down
 		// (through its own hit path) as it comes, until the first wave is cleared and the second starts.
