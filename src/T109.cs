@@ -67,7 +67,12 @@ public class T109 : MonoBehaviour
     private void FindClosestTarget()
     {
         var players = new System.Collections.Generic.List<GameObject>();
-        players.Add(GameObject.FindGameObjectWithTag(T146.P308));
+        var player = GameObject.FindGameObjectWithTag(T146.P308);
+        // With no player tagged object the list stays empty and the target is not set.
+        if (player != null)
+        {
+            players.Add(player);
+        }
 
         // Large starting value so the first player found is always accepted.
         float lastDistance = 100000000;
@@ -91,6 +96,11 @@ public class T109 : MonoBehaviour
         if (target == null || lastTargetSearchTime < Time.time - 4)
         {
             FindClosestTarget();
+        }
+        // With no player to go for, it waits.
+        if (target == null)
+        {
+            return;
         }
 
         // Always face the player

@@ -231,10 +231,23 @@ public class PickupTests
 	}
 
 	// T109 swims at the player; M237(true) halts it; M238 sends it along a given facing for a while, after
-	// which it turns back to the player.
+	// which it turns back to the player. Where there is no player (the menu) it waits, with no script error.
 	[Fact]
 	public void ChaserWobblesTowardThePlayer()
 	{
+		Play.Menu();
+		var errors = new System.IO.StringWriter();
+		var stderr = Console.Error;
+		Console.SetError(errors);
+		try
+		{
+			var waiting = Attach<T109>(new Vector3(3, 0, 0), c => { c.F638 = 2; c.F643 = -1; });
+			Program.Command("run 30");
+			Assert.Equal(new Vector3(3, 0, 0), waiting.transform.position);
+		}
+		finally { Console.SetError(stderr); }
+		Assert.Equal("", errors.ToString());
+
 		Play.Game();
 		var chaser = Attach<T109>(new Vector3(3, 0, 0), c => { c.F638 = 2; c.F643 = -1; });
 		Program.Command("run 30");
