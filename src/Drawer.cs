@@ -36,21 +36,36 @@ public class Drawer : T42
         var dim1 = menuDrawer.transform.GetChild(2);
         var dim2 = menuDrawer.transform.GetChild(3);
         
-        // The ?? null check skips Unity's overloaded null comparison, so a destroyed component
-        // would not be replaced here.
-        var drawerAddon = btnClose.GetComponent<DrawerAttr>() ?? btnClose.gameObject.AddComponent<DrawerAttr>();
+        // Compared with ==, as ?? would miss Unity's null for a missing or destroyed component.
+        var drawerAddon = btnClose.GetComponent<DrawerAttr>();
+        if (drawerAddon == null)
+        {
+            drawerAddon = btnClose.gameObject.AddComponent<DrawerAttr>();
+        }
         drawerAddon.IsShow = false;
         drawerAddon.IsHide = true;
 
-        drawerAddon = btnCloseDim.GetComponent<DrawerAttr>() ?? btnCloseDim.gameObject.AddComponent<DrawerAttr>();
+        drawerAddon = btnCloseDim.GetComponent<DrawerAttr>();
+        if (drawerAddon == null)
+        {
+            drawerAddon = btnCloseDim.gameObject.AddComponent<DrawerAttr>();
+        }
         drawerAddon.IsShow = false;
         drawerAddon.IsHide = true;
 
-        drawerAddon = dim1.GetComponent<DrawerAttr>() ?? dim1.gameObject.AddComponent<DrawerAttr>();
+        drawerAddon = dim1.GetComponent<DrawerAttr>();
+        if (drawerAddon == null)
+        {
+            drawerAddon = dim1.gameObject.AddComponent<DrawerAttr>();
+        }
         drawerAddon.IsShow = true;
         drawerAddon.IsHide = false;
 
-        drawerAddon = dim2.GetComponent<DrawerAttr>() ?? dim2.gameObject.AddComponent<DrawerAttr>();
+        drawerAddon = dim2.GetComponent<DrawerAttr>();
+        if (drawerAddon == null)
+        {
+            drawerAddon = dim2.gameObject.AddComponent<DrawerAttr>();
+        }
         drawerAddon.IsShow = true;
         drawerAddon.IsHide = false;
     }

@@ -13,6 +13,10 @@ public class Opponents : T42
     public override void Registrate()
     {
         var obj = T99.Opponents;
-        var com = obj.GetComponent<OpponentsAttr>() ?? obj.AddComponent<OpponentsAttr>();
+        var com = obj.GetComponent<OpponentsAttr>();
+        if (com == null)
+        {
+            com = obj.AddComponent<OpponentsAttr>();
+        }
     }
 }

@@ -12,6 +12,10 @@ public class SplashScreen : T42
     public override void Registrate()
     {
         var obj = T99.MenuEvent;
-        var com = obj.GetComponent<SplashScreenAttr>() ?? obj.AddComponent<SplashScreenAttr>();
+        var com = obj.GetComponent<SplashScreenAttr>();
+        if (com == null)
+        {
+            com = obj.AddComponent<SplashScreenAttr>();
+        }
     }
 }

@@ -5,11 +5,18 @@ public class T28 : T42
 	public override void Registrate()
 	{
 		var gm = T99.P130;
-		// The null-coalescing operator bypasses Unity's overloaded null check, so a destroyed but
-		// not yet collected component would count as present here.
-		var first = gm.GetComponent<T29>() ?? gm.AddComponent<T29>();
+		// Compared with ==, as ?? would miss Unity's null for a missing or destroyed component.
+		var first = gm.GetComponent<T29>();
+		if (first == null)
+		{
+			first = gm.AddComponent<T29>();
+		}
 		
 		gm = T99.P154;
-		var second = gm.GetComponent<T29>() ?? gm.AddComponent<T29>();
+		var second = gm.GetComponent<T29>();
+		if (second == null)
+		{
+			second = gm.AddComponent<T29>();
+		}
 	}
 }

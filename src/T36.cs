@@ -6,9 +6,17 @@ public class T36 : T42
 	{
 		
 		var gm = T99.P132;
-		var first = gm.GetComponent<T37>() ?? gm.AddComponent<T37>();
+		var first = gm.GetComponent<T37>();
+		if (first == null)
+		{
+			first = gm.AddComponent<T37>();
+		}
 		
 		gm = T99.P155;
-		var second = gm.GetComponent<T37>() ?? gm.AddComponent<T37>();
+		var second = gm.GetComponent<T37>();
+		if (second == null)
+		{
+			second = gm.AddComponent<T37>();
+		}
 	}
 }
