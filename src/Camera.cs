@@ -132,7 +132,7 @@ public class T50
 
     public float GetCameraRow(int part, int parts)
     {
-        return this.P26 - ((this.Height / (float)parts) * part);
+        return this.P27 - ((this.Height / (float)parts) * part);
     }
 
 

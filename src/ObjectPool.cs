@@ -82,7 +82,10 @@ public class T93 {
     public void DeactivateAll() {
         // Touches only the array, so extras still waiting in the overflow list stay active.
         for (int i = 0; i < pooledObjects.Length; i++) {
-            pooledObjects[i].SetActive(false);
+            // Entries whose objects were destroyed compare equal to null and are skipped, as in M203.
+            if (pooledObjects[i] != null) {
+                pooledObjects[i].SetActive(false);
+            }
         }
     }
     public bool M205() {

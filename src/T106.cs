@@ -336,7 +336,7 @@ public class T106 : T151
         P191.P176.M260();
     }
 
-    public GameObject M229(int poolSize, int maxLooseCount, GameObject[] pool, List<GameObject> loosePool, GameObject prefab, Vector3 position, Quaternion rotation)
+    public GameObject M229(int poolSize, int maxLooseCount, ref GameObject[] pool, List<GameObject> loosePool, GameObject prefab, Vector3 position, Quaternion rotation)
     {
         // Reuses the first inactive pooled object, resetting position and rotation before
         // activating it.
@@ -353,7 +353,7 @@ public class T106 : T151
         }
 
         // With no free object, a new one is made and kept in loosePool until maxLooseCount is
-        // reached.
+        // reached; then they join the caller's pool array.
         GameObject newObject = (GameObject)Instantiate(prefab, position, rotation);
 
         loosePool.Add(newObject);
