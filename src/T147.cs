@@ -134,10 +134,12 @@ public class T147
             }
         }
         else {
-            // Clears the text before checking the queue, so an expired message never stays on
-            // screen while the list is empty.
+            // Clears the text and puts it back where it started before checking the queue, so an
+            // expired message never stays on screen while the list is empty and no shake carries over.
             textMesh.text = string.Empty;
             shadowTextMesh.text = string.Empty;
+            textTransform.position = textPosition;
+            shadowTransform.position = shadowPosition;
 
             var queueItem = queue.FirstOrDefault();
             if (queueItem != null) {

@@ -122,10 +122,9 @@ public class T40 : T151
 	
 	void Spawn()
 	{
-		if (activeCount < maxActive)
+		// With no spawn point visible nothing is spawned this time.
+		if (activeCount < maxActive && P20.Any())
 		{
-			// If no spawn point is visible, count is 0 and the Random.Range call below throws on
-			// an empty index.
 			var count = P20.Count();
 			
 			P21.M203(P20[UnityEngine.Random.Range(0, count)].transform.position, Quaternion.identity);

@@ -55,6 +55,9 @@ public class T73 : T151 {
 	public void M145() {
 		spriteIndex = 0;
 		frameCounter = 0;
+		if(sprites != null) {
+			spriteRenderer.sprite = sprites[0];
+		}
 		if(initialScale != null) {
 			transform.localScale = initialScale.Value;
 		}
@@ -86,10 +89,10 @@ public class T73 : T151 {
 			// shown.
 			if(spriteIndex + 1 == sprites.Length || sprites[spriteIndex + 1] == null) {
 				gameObject.SetActive(false);
+				// Disabling restored the scale; growing it now would start the next use larger.
+				return;
 			} else {
 				spriteIndex++;
-				// Slot 0 is never assigned here; the renderer keeps its current sprite until the
-				// first advance.
 				spriteRenderer.sprite = sprites[spriteIndex];
 				frameCounter = 0;
 			}
@@ -97,7 +100,7 @@ public class T73 : T151 {
 			frameCounter++;
 		}
 
-		// Only x and y grow by F264, and they grow even on the update that hides the object.
+		// Only x and y grow by F264.
 		transform.localScale = new Vector3(transform.localScale.x + F264, transform.localScale.y + F264, transform.localScale.z);
 	}
 	#endregion

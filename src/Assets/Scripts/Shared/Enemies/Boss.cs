@@ -122,7 +122,7 @@ namespace Assets.Scripts.Shared.Enemies
                 }
                 spriteChangingTime = Time.time + 0.5f;
             }
-            if(shootingStart < Time.time)
+            if(shootingStart < Time.time && !isDying)
             {
                 if (lastSpawnedLeft)
                 {
