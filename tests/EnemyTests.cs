@@ -86,7 +86,7 @@ public class EnemyTests
 		Assert.Equal(1, g.P191.F558);
 		Assert.True(ranged.activeSelf);
 
-		var headings = Enumerable.Range(0, 20).Select(i => g.P182.P206.M203(new Vector3(20, 20, 0), Quaternion.identity).transform.rotation.eulerAngles.z);
+		var headings = Enumerable.Range(0, 20).Select(i => g.P182.P206.M203(new Vector3(20, 20, 0), Quaternion.identity).transform.rotation.eulerAngles.z).ToList();
 		Assert.Contains(headings, z => z > 270);
 	}
 
