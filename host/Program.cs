@@ -114,7 +114,7 @@ public static class Program
 		// What click and type take, by the names they take.
 		lines.AddRange(UnityEngine.Object.FindObjectsOfType<Button>().Select(b => "button " + b.name));
 		lines.AddRange(UnityEngine.Object.FindObjectsOfType<InputField>().Select(f => "input " + f.name));
-		lines.AddRange(UnityEngine.Object.FindObjectsOfType<T49>().Select(b => "world button " + b.name));
+		lines.AddRange(UnityEngine.Object.FindObjectsOfType<ButtonDelegater>().Select(b => "world button " + b.name));
 		lines.AddRange(Squeeze(Engine.Records));
 		Engine.Records.Clear();
 		lines.AddRange(Ads.Calls.Skip(adsShown).Concat(AdTrading.Calls.Skip(tradingShown)).GroupBy(c => c)

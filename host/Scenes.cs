@@ -145,9 +145,9 @@ public static class Scenes
 			Place(T99.P145);
 			Place(T99.P157).transform.position = Vector3.zero;
 		}
-		else if (level == T146.P243 || level == T146.P242) // the help levels: a T3 button on a tiled background
+		else if (level == T146.P243 || level == T146.P242) // the help levels: a HelpContinueButton button on a tiled background
 		{
-			Node(nameof(T3), SR, Box, typeof(T3)).transform.position = new Vector3(0, -3, -1);
+			Node(nameof(HelpContinueButton), SR, Box, typeof(HelpContinueButton)).transform.position = new Vector3(0, -3, -1);
 			Node(T146.P248);
 			Place(T99.P152);
 		}

@@ -5,7 +5,7 @@ using UnityEngine;
 /// Registers DrawerAttr on the two open buttons and on the first four children of the drawer
 /// wrapper, setting which platform each one shows on.
 /// </summary>
-public class Drawer : T42
+public class Drawer : Registrator
 {
     public Drawer() : base()
     {

@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// Shows or hides its renderer and every child renderer by platform when it starts.
 /// </summary>
-public class DrawerAttr : T151
+public class DrawerAttr : EventsController
 {
     public bool IsShow;
     public bool IsHide;
@@ -15,11 +15,11 @@ public class DrawerAttr : T151
 
     protected override void InitEvents()
     {
-        var c = this.GetComponent<T78>();
+        var c = this.GetComponent<EventsControllerListener>();
 
         if (c == null)
         {
-            c = this.gameObject.AddComponent<T78>();
+            c = this.gameObject.AddComponent<EventsControllerListener>();
         }
     }
 

@@ -1,7 +1,7 @@
 using Assets.Scripts.Shared.Enemies;
 using UnityEngine;
 
-public class T57 : T151, IHitReceiver
+public class T57 : EventsController, IHitReceiver
 {
     /// <summary>
     /// If true, the enemy is not deactivated on death and handles its death by itself
@@ -61,11 +61,11 @@ public class T57 : T151, IHitReceiver
 
     protected override void InitEvents()
     {
-        var delegater = this.GetComponent<T78>();
+        var delegater = this.GetComponent<EventsControllerListener>();
 
         if (delegater == null)
         {
-            delegater = this.gameObject.AddComponent<T78>();
+            delegater = this.gameObject.AddComponent<EventsControllerListener>();
         }
 
         delegater.OnEnableExecuted += OnEnabled;

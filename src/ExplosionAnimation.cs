@@ -2,7 +2,7 @@
 /// Steps through up to ten sprites and grows x and y by F458 on each update. Disabling it
 /// restores the starting scale so it can be reused.
 /// </summary>
-public class T92 : T151 {
+public class T92 : EventsController {
     public float F458;
     public int F459;
     public UnityEngine.Sprite F460;
@@ -31,9 +31,9 @@ public class T92 : T151 {
         private set;
     }
     protected override void InitEvents() {
-        T78 events = base.GetComponent<T78>();
+        EventsControllerListener events = base.GetComponent<EventsControllerListener>();
         if (events == null) {
-            events = base.gameObject.AddComponent<T78>();
+            events = base.gameObject.AddComponent<EventsControllerListener>();
         }
         events.OnDisableExecuted += OnDisabled;
         events.OnEnableExecuted += OnEnabled;

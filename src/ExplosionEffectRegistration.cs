@@ -2,7 +2,7 @@
 /// Sets up the shared explosion prefab asset, so every instance created from it afterwards starts
 /// with these values.
 /// </summary>
-public class ExplosionEffectRegistration : T42 {
+public class ExplosionEffectRegistration : Registrator {
     public ExplosionEffectRegistration() {
     }
     public override void Registrate() {

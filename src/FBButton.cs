@@ -5,7 +5,7 @@ using UnityEngine;
 /// Points each external-link button at its own URL: OpenButton1 gets FBURL and OpenButton gets
 /// FBURL2.
 /// </summary>
-public class FBButton : T42
+public class FBButton : Registrator
 {
     public FBButton() : base()
     {

@@ -8,7 +8,7 @@ using UnityEngine;
 /// Opens Url in a new browser tab when ExecuteState.IsSd is set, or through the OS on mobile; on
 /// any other platform a click does nothing.
 /// </summary>
-public class FBButtonAttr : T49
+public class FBButtonAttr : ButtonDelegater
 {
     public string Url;
 

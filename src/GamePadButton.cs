@@ -1,55 +1,55 @@
 using UnityEngine;
 
-public class T51
+public class GamePadButton
 {
-    public Vector3 F154;
+    public Vector3 RelativePosition;
     private GameObject tvGameObject;
-    private T51.T52 currentFocusedControlSide;
+    private GamePadButton.ControlSide currentFocusedControlSide;
     private float cameraMiddleX;
-    public T51(GameObject prefab)
+    public GamePadButton(GameObject prefab)
     {
         this.tvGameObject = (GameObject)GameObject.Instantiate(prefab, Vector3.forward, Quaternion.identity);
 
-        this.M78();
+        this.MakeInvisible();
         this.cameraMiddleX = Screen.width / 2f;
     }
 
-    public bool P34 { get; private set; }
+    public bool IsShowed { get; private set; }
 
-    public void M75(T51.T52 side)
+    public void FocusOn(GamePadButton.ControlSide side)
     {
         this.currentFocusedControlSide = side;
     }
 
-    public bool M76(float screenXPos)
+    public bool IsRightPosition(float screenXPos)
     {
         switch (this.currentFocusedControlSide)
         {
-            case T52.F158:
+            case ControlSide.Left:
                 return screenXPos < this.cameraMiddleX;
-            case T52.F159:
+            case ControlSide.Right:
                 return screenXPos >= this.cameraMiddleX;
             default: return false;
         }
     }
 
-    public void M77(Vector2 pos)
+    public void MoveToPosition(Vector2 pos)
     {
-        this.F154 = pos;
-        this.P34 = true;
+        this.RelativePosition = pos;
+        this.IsShowed = true;
         this.tvGameObject.transform.position = pos;
         this.tvGameObject.transform.position = new Vector3(this.tvGameObject.transform.position.x, this.tvGameObject.transform.position.y, -5);
     }
 
-    public void M78()
+    public void MakeInvisible()
     {
-        this.P34 = false;
+        this.IsShowed = false;
         this.tvGameObject.transform.position = new Vector3(this.tvGameObject.transform.position.x, this.tvGameObject.transform.position.y, -20);
     }
 
-    public enum T52
+    public enum ControlSide
     {
-        F158 = 0,
-        F159 = 1,
+        Left = 0,
+        Right = 1,
     }
 }

@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// Attaches the sound toggle behaviour to the menu's sound button.
 /// </summary>
-public class GameSoundControl : T42
+public class GameSoundControl : Registrator
 {
     public GameSoundControl() : base()
     {

@@ -5,7 +5,7 @@ using UnityEngine;
 /// Sound toggle whose two children show the current state; the stored pref is 1 when sound is
 /// muted.
 /// </summary>
-public class GameSoundControlAttr : T49
+public class GameSoundControlAttr : ButtonDelegater
 {
     private bool serverSoundOn;
     private GameObject soundOn;

@@ -3,16 +3,16 @@ using System.Linq;
 using UnityEngine;
 
 /// <summary>
-/// The start: the engine starts this first, and its Awake runs every registration (each T42
+/// The start: the engine starts this first, and its Awake runs every registration (each Registrator
 /// subclass) once, before the scene's objects start.
 /// </summary>
 public class GameStart : MonoBehaviour
 {
 	void Awake()
 	{
-		foreach (var type in typeof(T42).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(T42)) && !t.IsAbstract))
+		foreach (var type in typeof(Registrator).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(Registrator)) && !t.IsAbstract))
 		{
-			((T42)Activator.CreateInstance(type)).Registrate();
+			((Registrator)Activator.CreateInstance(type)).Registrate();
 		}
 	}
 }

@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// Attaches the start-level action to the menu's play button.
 /// </summary>
-public class MenuButton : T42
+public class MenuButton : Registrator
 {
     public MenuButton() : base()
     {

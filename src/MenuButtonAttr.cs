@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// Menu button that loads the first game level when clicked.
 /// </summary>
-public class MenuButtonAttr : T49
+public class MenuButtonAttr : ButtonDelegater
 {
     public MenuButtonAttr() : base()
     {

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Attaches fade-in and fade-out behaviour to the ObjectDestroy object.
 /// </summary>
-public class ObjectDestroyController : T42
+public class ObjectDestroyController : Registrator
 {
     public ObjectDestroyController() : base()
     {

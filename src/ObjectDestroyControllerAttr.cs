@@ -4,7 +4,7 @@ using UnityEngine;
 /// Fades the object and its mesh children in over about 2 s, holds it, then fades out after 4 s and
 /// destroys it.
 /// </summary>
-public class ObjectDestroyControllerAttr : T151 {
+public class ObjectDestroyControllerAttr : EventsController {
 	private float Timer;
 	private Color colorAssleph;
     private MeshRenderer[] BodyParts;
@@ -12,10 +12,10 @@ public class ObjectDestroyControllerAttr : T151 {
 	public ObjectDestroyControllerAttr() : base() {}
 
 	protected override void InitEvents() {
-		var c = GetComponent<T78>();
+		var c = GetComponent<EventsControllerListener>();
 
 		if (c == null) {
-			c = this.gameObject.AddComponent<T78>();
+			c = this.gameObject.AddComponent<EventsControllerListener>();
 		}
 		
 		c.OnEnableExecuted += this.OnEnableExecuted;

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Attaches OpponentsAttr to the opponents object if it has none yet.
 /// </summary>
-public class Opponents : T42
+public class Opponents : Registrator
 {
     public Opponents()
         : base()

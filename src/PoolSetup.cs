@@ -1,4 +1,4 @@
-public class PoolSetup : T151 {
+public class PoolSetup : EventsController {
     public PoolSetup() {
     }
     protected override void InitEvents() {

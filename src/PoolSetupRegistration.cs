@@ -1,4 +1,4 @@
-public class PoolSetupRegistration : T42 {
+public class PoolSetupRegistration : Registrator {
     public PoolSetupRegistration() {
     }
     /// <summary>

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Attaches the player controller to the runner object if it has none yet.
 /// </summary>
-public class Runner : T42
+public class Runner : Registrator
 {
     public Runner() : base()
     {

@@ -4,7 +4,7 @@ using UnityEngine;
 /// Player controller: aims by mouse or touch, moves by WASD or by a touch speed that ramps up and
 /// decays, and fires alternately from two barrels.
 /// </summary>
-public class RunnerAttr : T151
+public class RunnerAttr : EventsController
 {
     public float MoveStep;
     private GameObject StartPosition;
@@ -15,7 +15,7 @@ public class RunnerAttr : T151
     private bool currentSide;
     private T110 _damageTaken;
     private float deltaTime;
-    private T50 mouseControll;
+    private MouseControl mouseControll;
     private T94 bullet;
     private bool isExit;
     private bool isSwich;
@@ -30,11 +30,11 @@ public class RunnerAttr : T151
 
     protected override void InitEvents()
     {
-        var c = GetComponent<T78>();
+        var c = GetComponent<EventsControllerListener>();
 
         if (c == null)
         {
-            c = this.gameObject.AddComponent<T78>();
+            c = this.gameObject.AddComponent<EventsControllerListener>();
         }
 
         c.OnUpdateExecuted += this.OnUpdateExecute;
@@ -54,9 +54,9 @@ public class RunnerAttr : T151
         // Pool of 100 bullets for the player.
         this.bullet = new T94(T99.P113, 100);
 
-        this.mouseControll = new T50(Camera.main);
+        this.mouseControll = new MouseControl(Camera.main);
         // These bounds feed the screen clamp applied to the player each frame.
-        this.mouseControll.M70(12.0f, 6.8f, new Vector2(0.0f, 1f));
+        this.mouseControll.FitInView(12.0f, 6.8f, new Vector2(0.0f, 1f));
 
         this._damageTaken = new T110(
                 T99.P115,
@@ -154,7 +154,7 @@ public class RunnerAttr : T151
             }
         }
         
-        // Every path ends with a clamp to the bounds set by M70.
+        // Every path ends with a clamp to the bounds set by FitInView.
         this.transform.position = T75.M151(position, this.mouseControll);
     }
     

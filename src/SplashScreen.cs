@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Attaches SplashScreenAttr to the menu event object if it has none yet.
 /// </summary>
-public class SplashScreen : T42
+public class SplashScreen : Registrator
 {
     public SplashScreen() : base()
     {

@@ -4,7 +4,7 @@ using UnityEngine;
 /// End-of-game score panel. It starts hidden and parked above the screen, then slides down once M3
 /// and M4 have been called.
 /// </summary>
-public class T10 : T151
+public class T10 : EventsController
 {
 	private TextMesh bestScoreText;
 	private TextMesh scoreText;
@@ -14,14 +14,14 @@ public class T10 : T151
 	private bool isSliding;
 
 	/// <summary>
-	/// SlideIn is hooked to T78's update event, so the slide advances only while T78 raises that
+	/// SlideIn is hooked to EventsControllerListener's update event, so the slide advances only while EventsControllerListener raises that
 	/// event and isSliding is set.
 	/// </summary>
 	protected override void InitEvents()
 	{
-		T78 component = this.GetComponent<T78>();
+		EventsControllerListener component = this.GetComponent<EventsControllerListener>();
 		if(component == null)
-			component = this.gameObject.AddComponent<T78>();
+			component = this.gameObject.AddComponent<EventsControllerListener>();
 		
 		component.OnUpdateExecuted += this.SlideIn;
 	}

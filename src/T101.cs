@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class T101 : T42
+public class T101 : Registrator
 {
     public T101()
     {

@@ -7,7 +7,7 @@ using UnityEngine;
 /// Player controller. F559 holds the state: F611 is the countdown, F610 is the blinking spawn
 /// protection, and F609 is active play.
 /// </summary>
-public class T102 : T151
+public class T102 : EventsController
 {
     public enum T103
     {
@@ -69,7 +69,7 @@ public class T102 : T151
 
     private UnityEngine.Vector3 messageTextPosition;
 
-    private T50 bounds;
+    private MouseControl bounds;
 
     public GameObject F574;
 
@@ -167,10 +167,10 @@ public class T102 : T151
 
     protected override void InitEvents()
     {
-        T78 component = base.GetComponent<T78>();
+        EventsControllerListener component = base.GetComponent<EventsControllerListener>();
         if (component == null)
         {
-            component = base.gameObject.AddComponent<T78>();
+            component = base.gameObject.AddComponent<EventsControllerListener>();
         }
     }
 
@@ -273,7 +273,7 @@ public class T102 : T151
             return;
         }
         F558--;
-        deathEffect.M21();
+        deathEffect.KillZombie();
         explosionPool.M203(base.transform.position, Quaternion.identity);
         explosionPool.M203(new Vector3(base.transform.position.x, base.transform.position.y), Quaternion.identity);
         explosionPool.M203(new Vector3(base.transform.position.x + 0.1f, base.transform.position.y + 0.1f), Quaternion.identity);

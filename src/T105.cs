@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class T105 : T42
+public class T105 : Registrator
 {
     public T105()
     {

@@ -5,10 +5,10 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Scene controller with a single instance exposed through P181. It is driven by T78's update
+/// Scene controller with a single instance exposed through P181. It is driven by EventsControllerListener's update
 /// event, not by Unity's Update.
 /// </summary>
-public class T106 : T151
+public class T106 : EventsController
 {
     private static T106 instance;
     private bool isInitialized;
@@ -40,7 +40,7 @@ public class T106 : T151
     public T68 P189 { get; private set; }
     public T64 P190 { get; private set; }
     public T102 P191 { get; private set; }
-    public T50 P192 { get; private set; }
+    public MouseControl P192 { get; private set; }
     public T110 P193 { get; private set; }
     public T143 P194 { get; private set; }
     public T10 P195 { get; private set; }
@@ -67,10 +67,10 @@ public class T106 : T151
 
     protected override void InitEvents()
     {
-        T78 updateHandler = GetComponent<T78>();
+        EventsControllerListener updateHandler = GetComponent<EventsControllerListener>();
         if (updateHandler == null)
         {
-            updateHandler = gameObject.AddComponent<T78>();
+            updateHandler = gameObject.AddComponent<EventsControllerListener>();
         }
         // HandleUpdate runs in phases: set up once, start, play until P191.P179, then end the
         // game.
@@ -91,8 +91,8 @@ public class T106 : T151
         P194 = GameObject.FindWithTag(T146.P269).GetComponent<T143>();
         P195 = GameObject.FindWithTag(T146.P319).GetComponent<T10>();
 
-        P192 = new T50(Camera.main);
-        P192.M70(12f, 4f, new Vector2(0, 0));
+        P192 = new MouseControl(Camera.main);
+        P192.FitInView(12f, 4f, new Vector2(0, 0));
 
         P193 = new T110(T99.P115, T99.P115);
 
@@ -131,10 +131,10 @@ public class T106 : T151
             P189 = new T68(P182.P200, P182.P201, P182.P206);
             P193.M241();
             P194.M274();
-            P182.P210.M19();
+            P182.P210.ZombieInit();
 
             P190 = new T64(P192, P182.P200, P182.P201, P182.P206, P182.P202);
-            P188 = new T90(P192.P24, P192.P25, P192.P26, P192.P27, P182.P212);
+            P188 = new T90(P192.LeftEdge, P192.RightEdge, P192.BottomEdge, P192.TopEdge, P182.P212);
             P196 = new T135(P192, P182.P213);
             P187 = new T147(T99.P139);
 
@@ -308,13 +308,13 @@ public class T106 : T151
 
     public void M225(int count)
     {
-        // Every bonus spawn starts at x 0 and half of P192.P28. M30 then gets a position from
-        // P192.M73.
-        Vector3 playerPosition = new Vector3(0, P192.P28 / 2);
+        // Every bonus spawn starts at x 0 and half of P192.Width. M30 then gets a position from
+        // P192.GetRandomSpot.
+        Vector3 playerPosition = new Vector3(0, P192.Width / 2);
 
         for (int i = 0; i < count; i++)
         {
-            Vector3 spawnPosition = P192.M73();
+            Vector3 spawnPosition = P192.GetRandomSpot();
             GameObject spawnedCarrierGameObject = P182.P203.M203(playerPosition, Quaternion.identity);
             T35 spawnedCarrier = spawnedCarrierGameObject.GetComponent<T35>();
             spawnedCarrier.M30(playerPosition, spawnPosition);
@@ -402,7 +402,7 @@ public class T106 : T151
         {
             // True only when every listed pool and P210 report ready. It stops at the first one
             // that is not.
-            return P198.M205() && P199.M205() && P200.M205() && P201.M205() && P203.M205() && P204.M205() && P205.M205() && P207.M205() && P210.M20() && P206.M205() && P211.M205() && P212.M205() && P202.M205() && P209.M205() && P213.M205() && P214.M205() && P215.M205() && P216.M205() && P217.M205() && P218.M205();
+            return P198.M205() && P199.M205() && P200.M205() && P201.M205() && P203.M205() && P204.M205() && P205.M205() && P207.M205() && P210.IsStarted() && P206.M205() && P211.M205() && P212.M205() && P202.M205() && P209.M205() && P213.M205() && P214.M205() && P215.M205() && P216.M205() && P217.M205() && P218.M205();
         }
     }
 }

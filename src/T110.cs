@@ -17,19 +17,19 @@ public class T110
     public bool F653;
     public Vector3 F654;
     public Vector3 F655;
-    private T51 aimStick;
-    private T51 movementStick;
+    private GamePadButton aimStick;
+    private GamePadButton movementStick;
 
     public T110(GameObject aimPrefab, GameObject movementPrefab)
     {
-        aimStick = new T51(aimPrefab);
-        movementStick = new T51(movementPrefab);
+        aimStick = new GamePadButton(aimPrefab);
+        movementStick = new GamePadButton(movementPrefab);
     }
 
     public void M241()
     {
-        aimStick.M75(T51.T52.F159);
-        movementStick.M75(T51.T52.F158);
+        aimStick.FocusOn(GamePadButton.ControlSide.Right);
+        movementStick.FocusOn(GamePadButton.ControlSide.Left);
     }
 
     public void M242()
@@ -48,18 +48,18 @@ public class T110
                 // ignored.
                 if (touch.phase == TouchPhase.Began || touch.phase == TouchPhase.Moved || touch.phase == TouchPhase.Stationary)
                 {
-                    if (aimStick.M76(touch.position.x) && !F649)
+                    if (aimStick.IsRightPosition(touch.position.x) && !F649)
                     {
                         F649 = true;
                         F648 = touch.fingerId;
-                        aimStick.M77(touchPosition);
+                        aimStick.MoveToPosition(touchPosition);
                     }
 
-                    if (movementStick.M76(touch.position.x) && !F653)
+                    if (movementStick.IsRightPosition(touch.position.x) && !F653)
                     {
                         F653 = true;
                         F652 = touch.fingerId;
-                        movementStick.M77(touchPosition);
+                        movementStick.MoveToPosition(touchPosition);
                     }
 
                     // Set present flag
@@ -78,7 +78,7 @@ public class T110
                     if (touch.fingerId == F648)
                     {
                         // Stick origin and current finger point, both in world coordinates.
-                        F650 = new Vector3(aimStick.F154.x, aimStick.F154.y);
+                        F650 = new Vector3(aimStick.RelativePosition.x, aimStick.RelativePosition.y);
                         F651 = new Vector3(touchPosition.x, touchPosition.y);
                     }
                 }
@@ -87,7 +87,7 @@ public class T110
                 {
                     if (touch.fingerId == F652)
                     {
-                        F654 = new Vector3(movementStick.F154.x, movementStick.F154.y);
+                        F654 = new Vector3(movementStick.RelativePosition.x, movementStick.RelativePosition.y);
                         F655 = new Vector3(touchPosition.x, touchPosition.y);
                     }
                 }
@@ -98,9 +98,9 @@ public class T110
         if (!isAimFingerPresent)
         {
             F649 = false;
-            if (aimStick.P34)
+            if (aimStick.IsShowed)
             {
-                aimStick.M78();
+                aimStick.MakeInvisible();
             }
         }
 
@@ -108,9 +108,9 @@ public class T110
         if (!isMovementFingerPresent)
         {
             F653 = false;
-            if (movementStick.P34)
+            if (movementStick.IsShowed)
             {
-                movementStick.M78();
+                movementStick.MakeInvisible();
             }
         }
     }
@@ -121,15 +121,15 @@ public class T110
     public void M243()
     {
         // Ensure found touches for aim do not move to arena
-        if (aimStick.P34)
+        if (aimStick.IsShowed)
         {
-            aimStick.M78();
+            aimStick.MakeInvisible();
         }
 
         // Ensure found touches for movement do not move to arena
-        if (movementStick.P34)
+        if (movementStick.IsShowed)
         {
-            movementStick.M78();
+            movementStick.MakeInvisible();
         }
     }
 }

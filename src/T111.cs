@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Adds T112 to both player prefabs and fills its twelve sprite slots.
 /// </summary>
-public class T111 : T42
+public class T111 : Registrator
 {
     public override void Registrate()
     {

@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// Picks a random skin and spawns hit effects from the shared pool when damage is taken.
 /// </summary>
-public class T112 : T151
+public class T112 : EventsController
 {
     private T57 carrierScript;
     private T93 damageEffectPool;
@@ -59,10 +59,10 @@ public class T112 : T151
 
     protected override void InitEvents()
     {
-        T78 updateHandler = GetComponent<T78>();
+        EventsControllerListener updateHandler = GetComponent<EventsControllerListener>();
         if (updateHandler == null)
         {
-            updateHandler = gameObject.AddComponent<T78>();
+            updateHandler = gameObject.AddComponent<EventsControllerListener>();
         }
     }
 

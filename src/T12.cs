@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Sets F18 to 20 on the loaded prefab, so instances made from it afterwards start with it.
 /// </summary>
-public class T12 : T42
+public class T12 : Registrator
 {
     public override void Registrate()
     {

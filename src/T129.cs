@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class T129 : T42 {
+public class T129 : Registrator {
     public T129() {
     }
 

@@ -4,7 +4,7 @@ using UnityEngine;
 /// Pickup that blinks for the second half of its lifetime F18, then disables itself; touching it
 /// grants a random effect.
 /// </summary>
-public class T13 : T151 {
+public class T13 : EventsController {
     float elapsed;
     float blinkStart;
     float startTime;
@@ -14,9 +14,9 @@ public class T13 : T151 {
     }
 
     protected override void InitEvents() {
-        var scrpt = GetComponent<T78>();
+        var scrpt = GetComponent<EventsControllerListener>();
         if (scrpt == null) {
-            scrpt = gameObject.AddComponent<T78>();
+            scrpt = gameObject.AddComponent<EventsControllerListener>();
         }
         scrpt.OnDisableExecuted += HandleDisable;
         scrpt.OnEnableExecuted += HandleEnable;

@@ -4,7 +4,7 @@ using UnityEngine;
 /// Pickup that blinks after half of F712 and gives one of three effects at random; every exit path
 /// calls M268 so the spawner can put out another.
 /// </summary>
-public class T130 : T151 {
+public class T130 : EventsController {
     float elapsed;
     float blinkStart;
     float startTime;
@@ -17,9 +17,9 @@ public class T130 : T151 {
     }
 
     protected override void InitEvents() {
-        var scrpt = GetComponent<T78>();
+        var scrpt = GetComponent<EventsControllerListener>();
         if (scrpt == null) {
-            scrpt = gameObject.AddComponent<T78>();
+            scrpt = gameObject.AddComponent<EventsControllerListener>();
         }
         scrpt.OnEnableExecuted += HandleEnable;
         scrpt.OnTriggerEnter2DExecuted += HandleTriggerEnter;

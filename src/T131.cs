@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class T131 : T42 {
+public class T131 : Registrator {
     public T131() {
     }
 

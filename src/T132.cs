@@ -4,7 +4,7 @@ using UnityEngine;
 /// Helper that circles the player along a square path for F719 seconds, dropping a trail every
 /// second frame.
 /// </summary>
-public class T132 : T151 {
+public class T132 : EventsController {
     T93 trailSpawner;
     int frameCounter;
     int orbitStep;
@@ -16,9 +16,9 @@ public class T132 : T151 {
     }
 
     protected override void InitEvents() {
-        var scrpt = GetComponent<T78>();
+        var scrpt = GetComponent<EventsControllerListener>();
         if (scrpt == null) {
-            scrpt = gameObject.AddComponent<T78>();
+            scrpt = gameObject.AddComponent<EventsControllerListener>();
         }
         scrpt.OnEnableExecuted += HandleEnable;
         scrpt.OnUpdateExecuted += HandleUpdate;

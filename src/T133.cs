@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class T133 : T42 {
+public class T133 : Registrator {
     public T133() {
     }
 

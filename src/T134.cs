@@ -4,7 +4,7 @@ using UnityEngine;
 /// Helper beside the player that bobs vertically and fires along the player's facing twice a second
 /// for F725 seconds.
 /// </summary>
-public class T134 : T151 {
+public class T134 : EventsController {
     T94 bulletSpawner;
     T93 trailSpawner;
     GameObject playerObject;
@@ -21,9 +21,9 @@ public class T134 : T151 {
     }
 
     protected override void InitEvents() {
-        var scrpt = GetComponent<T78>();
+        var scrpt = GetComponent<EventsControllerListener>();
         if (scrpt == null) {
-            scrpt = gameObject.AddComponent<T78>();
+            scrpt = gameObject.AddComponent<EventsControllerListener>();
         }
         scrpt.OnEnableExecuted += HandleEnable;
         scrpt.OnUpdateExecuted += HandleUpdate;

@@ -8,8 +8,8 @@ public class T135 {
     const int maxActive = 1;
     T93 spawner;
     int activeCount;
-    T50 cameraHandler;
-    public T135(T50 cameraScript, T93 powerUpHandler) {
+    MouseControl cameraHandler;
+    public T135(MouseControl cameraScript, T93 powerUpHandler) {
         cameraHandler = cameraScript;
         spawner = powerUpHandler;
     }
@@ -18,7 +18,7 @@ public class T135 {
         if (activeCount < maxActive) {
             activeCount++;
             // Counted before spawning so it is not spawned twice.
-            spawner.M203(cameraHandler.M73(), Quaternion.identity);
+            spawner.M203(cameraHandler.GetRandomSpot(), Quaternion.identity);
         }
     }
 

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class T136 : T42 {
+public class T136 : Registrator {
     public T136() {
     }
 

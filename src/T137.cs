@@ -3,8 +3,8 @@ using UnityEngine;
 /// <summary>
 /// Moves forward at F738 units per second and disables itself after F739 frames.
 /// </summary>
-public class T137 : T151 {
-    T50 cameraHandler;
+public class T137 : EventsController {
+    MouseControl cameraHandler;
     public bool F736;
     public int F737;
     public float F738;
@@ -16,16 +16,16 @@ public class T137 : T151 {
     }
 
     protected override void InitEvents() {
-        var scrpt = GetComponent<T78>();
+        var scrpt = GetComponent<EventsControllerListener>();
         if (scrpt == null) {
-            scrpt = gameObject.AddComponent<T78>();
+            scrpt = gameObject.AddComponent<EventsControllerListener>();
         }
         scrpt.OnEnableExecuted += HandleEnable;
         scrpt.OnUpdateExecuted += HandleUpdate;
     }
 
     protected override void OnStart() {
-        cameraHandler = T50.P23;
+        cameraHandler = MouseControl.Instance;
     }
 
     void HandleEnable() {

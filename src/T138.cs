@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class T138 : T42 {
+public class T138 : Registrator {
     public T138() {
     }
 

@@ -4,7 +4,7 @@ using UnityEngine;
 /// Projectile that leaves scattered trails and spawns an explosion whenever it is disabled, except
 /// the first time.
 /// </summary>
-public class T139 : T151 {
+public class T139 : EventsController {
     int disableCount;
     T93 trailSpawner;
     T93 explosionSpawner;
@@ -13,9 +13,9 @@ public class T139 : T151 {
     }
 
     protected override void InitEvents() {
-        var scrpt = GetComponent<T78>();
+        var scrpt = GetComponent<EventsControllerListener>();
         if (scrpt == null) {
-            scrpt = gameObject.AddComponent<T78>();
+            scrpt = gameObject.AddComponent<EventsControllerListener>();
         }
         scrpt.OnEnableExecuted += HandleEnable;
         scrpt.OnUpdateExecuted += HandleUpdate;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class T142 : T42 {
+public class T142 : Registrator {
     public T142() {
     }
 

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Text label for the score, placed in the upper left of the screen.
 /// </summary>
-public class T143 : T151 {
+public class T143 : EventsController {
     UnityEngine.TextMesh textMesh;
     public T143() {
     }
@@ -25,9 +25,9 @@ public class T143 : T151 {
     }
 
     protected override void InitEvents() {
-        var scrpt = GetComponent<T78>();
+        var scrpt = GetComponent<EventsControllerListener>();
         if (scrpt == null) {
-            scrpt = gameObject.AddComponent<T78>();
+            scrpt = gameObject.AddComponent<EventsControllerListener>();
         }
     }
 

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 
-public class T34 : T42
+public class T34 : Registrator
 {
 	
 	public override void Registrate()

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 
-public class T35 : T151
+public class T35 : EventsController
 {
 	private T143 target;
 	private bool isMovingToPosition;
@@ -18,11 +18,11 @@ public class T35 : T151
 	
 	protected override void InitEvents()
 	{
-		var events = GetComponent<T78>();
+		var events = GetComponent<EventsControllerListener>();
 		
 		if (events == null)
 		{
-			events = gameObject.AddComponent<T78>();
+			events = gameObject.AddComponent<EventsControllerListener>();
 		}
 		
 		events.OnEnableExecuted += OnEnableFunction;

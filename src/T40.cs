@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using UnityEngine;
 
-public class T40 : T151
+public class T40 : EventsController
 {
 	
 	private static T40 instance;
@@ -85,11 +85,11 @@ public class T40 : T151
 	
 	protected override void InitEvents()
 	{
-		var events = GetComponent<T78>();
+		var events = GetComponent<EventsControllerListener>();
 		
 		if (events == null)
 		{
-			events = gameObject.AddComponent<T78>();
+			events = gameObject.AddComponent<EventsControllerListener>();
 		}
 		
 		events.OnUpdateExecuted += OnUpdateFunction;

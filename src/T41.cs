@@ -1,18 +1,18 @@
 using UnityEngine;
 
 
-public class T41 : T151
+public class T41 : EventsController
 {
 	private float height;
 	private float width;
 	
 	protected override void InitEvents()
 	{
-		var events = GetComponent<T78>();
+		var events = GetComponent<EventsControllerListener>();
 		
 		if (events == null)
 		{
-			events = gameObject.AddComponent<T78>();
+			events = gameObject.AddComponent<EventsControllerListener>();
 		}
 		
 		events.OnEnableExecuted += OnEnableFunction;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 
-public class T43 : T42
+public class T43 : Registrator
 {
 	
 	public override void Registrate()

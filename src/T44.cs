@@ -1,7 +1,7 @@
 using UnityEngine;
 
 
-public class T44 : T151
+public class T44 : EventsController
 {
 	private int direction;
 	private float speed;
@@ -12,11 +12,11 @@ public class T44 : T151
 	
 	protected override void InitEvents()
 	{
-		var events = GetComponent<T78>();
+		var events = GetComponent<EventsControllerListener>();
 		
 		if (events == null)
 		{
-			events = gameObject.AddComponent<T78>();
+			events = gameObject.AddComponent<EventsControllerListener>();
 		}
 		
 		events.OnEnableExecuted += OnEnableFunction;

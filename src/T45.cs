@@ -1,7 +1,7 @@
 using UnityEngine;
 
 
-public class T45 : T42
+public class T45 : Registrator
 {
 	
 	public override void Registrate()

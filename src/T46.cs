@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Random = UnityEngine.Random;
 
-public class T46 : T151
+public class T46 : EventsController
 {
 	private T57 health;
 	private T93 hitEffectPool;
@@ -22,10 +22,10 @@ public class T46 : T151
 	
 	protected override void InitEvents()
 	{
-		var events = GetComponent<T78>();
+		var events = GetComponent<EventsControllerListener>();
 		if (events == null)
 		{
-			events = gameObject.AddComponent<T78>();
+			events = gameObject.AddComponent<EventsControllerListener>();
 		}
 		
 		events.OnEnableExecuted += OnEnableFunction;

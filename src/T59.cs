@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class T59 : T42
+public class T59 : Registrator
 {
     /// <summary>
     /// Attaches or reuses a T60 on both objects and sets speed 0.5 and the two attack timings.

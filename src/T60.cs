@@ -1,11 +1,11 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-public class T60 : T151
+public class T60 : EventsController
 {
     private T102 player;
     private T57 carrier;
-    private T50 bounds;
+    private MouseControl bounds;
     private Vector3 direction;
     private Quaternion rotation;
     private int pauseTicks;
@@ -23,15 +23,15 @@ public class T60 : T151
 
     private bool dashing;
     /// <summary>
-    /// Handlers are attached to a T78 relay, added if absent, so this class gets Unity callbacks
+    /// Handlers are attached to a EventsControllerListener relay, added if absent, so this class gets Unity callbacks
     /// through its events.
     /// </summary>
     protected override void InitEvents()
     {
-        T78 script = GetComponent<T78>();
+        EventsControllerListener script = GetComponent<EventsControllerListener>();
         if (script == null)
         {
-            script = gameObject.AddComponent<T78>();
+            script = gameObject.AddComponent<EventsControllerListener>();
         }
         script.OnDisableExecuted += HandleDisable;
         script.OnEnableExecuted += HandleEnable;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class T61 : T42
+public class T61 : Registrator
 {
     public override void Registrate()
     {

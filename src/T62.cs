@@ -5,11 +5,11 @@ using System;
 /// Roamer that drifts in a random heading, turning at walls and wobbling, with no player
 /// interaction.
 /// </summary>
-public class T62 : T151
+public class T62 : EventsController
 {
     public float F209;
 
-    private T50 bounds;
+    private MouseControl bounds;
 
     private Vector3 direction;
     private Quaternion rotation;
@@ -23,10 +23,10 @@ public class T62 : T151
 
     protected override void InitEvents()
     {
-        T78 script = GetComponent<T78>();
+        EventsControllerListener script = GetComponent<EventsControllerListener>();
         if (script == null)
         {
-            script = gameObject.AddComponent<T78>();
+            script = gameObject.AddComponent<EventsControllerListener>();
         }
         script.OnEnableExecuted += HandleEnable;
         script.OnTriggerEnter2DExecuted += HandleTriggerEnter;
@@ -36,7 +36,7 @@ public class T62 : T151
     protected override void OnStart()
     {
         // Bounds are read once at start; later changes to Vars's bounds are not seen.
-        bounds = Vars.F46.P10;
+        bounds = Vars.Instance.CameraBounds;
     }
 
     private void HandleEnable()

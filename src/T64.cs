@@ -11,7 +11,7 @@ public class T64
     /// <summary>
     /// Camera script to determine spawn location.
     /// </summary>
-    private T50 spawnCamera;
+    private MouseControl spawnCamera;
 
     /// <summary>
     /// Handler for instantiating the range zombie.
@@ -76,7 +76,7 @@ public class T64
     /// <param name="zombieBigHandler">Handler for instantiating the big zombie.</param>
     /// <param name="zombieRangeHandler">Handler for instantiating the range zombie.</param>
     /// <param name="boss1Handler">Handler for instantiating the boss 1 zombie.</param>
-    public T64(T50 cameraScript, T93 zombieHandler, T93 zombieBigHandler, T93 zombieRangeHandler, T93 boss1Handler)
+    public T64(MouseControl cameraScript, T93 zombieHandler, T93 zombieBigHandler, T93 zombieRangeHandler, T93 boss1Handler)
     {
         spawnCamera = cameraScript;
         zombieSpawner = zombieHandler;
@@ -283,9 +283,9 @@ public class T64
             Vector3? spawnPoint = enemy.P60;
             if (spawnPoint == null)
             {
-                // Actions without a fixed point take one from the camera: M74 when P58 is set, M73
+                // Actions without a fixed point take one from the camera: GetRandomOutsideSpot when P58 is set, GetRandomSpot
                 // otherwise.
-                spawnPoint = enemy.P58 ? spawnCamera.M74() : spawnCamera.M73();
+                spawnPoint = enemy.P58 ? spawnCamera.GetRandomOutsideSpot() : spawnCamera.GetRandomSpot();
             }
 
             // Spawn the enemy to the selected position.
@@ -733,7 +733,7 @@ public class T64
         /// Add random enemies according random logic.
         /// </summary>
         /// <param name="cameraScript">Camera script to determine spawn location.</param>
-        public void M135(T50 cameraScript)
+        public void M135(MouseControl cameraScript)
         {
             // Add extra zombies to late waves.
             if (P48 > 10)
@@ -805,7 +805,7 @@ public class T64
         /// Initializes the wave.
         /// </summary>
         /// <param name="cameraScript">Camera script to determine spawn location.</param>
-        public void M136(T50 cameraScript)
+        public void M136(MouseControl cameraScript)
         {
             P53 = false;
 

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class T7 : T42 {
+public class T7 : Registrator {
 	/// <summary>
 	/// Adds T8 only when the object lacks one, so repeated calls do not stack components.
 	/// </summary>

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class T72 : T42 {
+public class T72 : Registrator {
 	/// <summary>
 	/// Gives each effect object a T73 player. F264 is the scale added per update, F265 sets frame
 	/// length, and the sprite slots fill in order.

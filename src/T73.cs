@@ -4,7 +4,7 @@ using UnityEngine;
 /// Plays the sprite slots in order on its own object, growing it every update, then deactivates the
 /// object.
 /// </summary>
-public class T73 : T151 {
+public class T73 : EventsController {
 	public float F264;
 	public int F265;
 	public Sprite F266;
@@ -34,12 +34,12 @@ public class T73 : T151 {
 	private Vector3? initialScale;
 
 	protected override void InitEvents() {
-		var scr = GetComponent<T78>();
+		var scr = GetComponent<EventsControllerListener>();
 		if(scr == null) {
-			scr = gameObject.AddComponent<T78>();
+			scr = gameObject.AddComponent<EventsControllerListener>();
 		}
 
-		// The hooks go through T78, so this component reacts to that object's enable, disable and
+		// The hooks go through EventsControllerListener, so this component reacts to that object's enable, disable and
 		// update calls.
 		scr.OnEnableExecuted += HandleEnable;
 		scr.OnDisableExecuted += HandleDisable;

@@ -29,30 +29,30 @@ public class T75 {
 	}
 
 	/// <summary>
-	/// Wraps a position that passes one side of the camera box to the opposite side. With P24 at -5
-	/// and P25 at 5, x of -5.3 becomes 5.2, and the tolerance keeps it from wrapping back on the
+	/// Wraps a position that passes one side of the camera box to the opposite side. With LeftEdge at -5
+	/// and RightEdge at 5, x of -5.3 becomes 5.2, and the tolerance keeps it from wrapping back on the
 	/// next check.
 	/// </summary>
-	public static Vector3 M150(Vector3 newPos, T50 cameraScript, out bool movedOutsideCam) {
+	public static Vector3 M150(Vector3 newPos, MouseControl cameraScript, out bool movedOutsideCam) {
 		movedOutsideCam = false;
 
 		float newX = newPos.x;
 		float newY = newPos.y;
 		const float FLOAT_TOLERANCE = 0.2f;
 
-		if(newPos.x < cameraScript.P24 - FLOAT_TOLERANCE) {
-			newX = cameraScript.P25 + FLOAT_TOLERANCE;
+		if(newPos.x < cameraScript.LeftEdge - FLOAT_TOLERANCE) {
+			newX = cameraScript.RightEdge + FLOAT_TOLERANCE;
 			movedOutsideCam = true;
-		} else if(newPos.x > cameraScript.P25 + FLOAT_TOLERANCE) {
-			newX = cameraScript.P24 - FLOAT_TOLERANCE;
+		} else if(newPos.x > cameraScript.RightEdge + FLOAT_TOLERANCE) {
+			newX = cameraScript.LeftEdge - FLOAT_TOLERANCE;
 			movedOutsideCam = true;
 		}
 
-		if(newPos.y < cameraScript.P26 - FLOAT_TOLERANCE) {
-			newY = cameraScript.P27 + FLOAT_TOLERANCE;
+		if(newPos.y < cameraScript.BottomEdge - FLOAT_TOLERANCE) {
+			newY = cameraScript.TopEdge + FLOAT_TOLERANCE;
 			movedOutsideCam = true;
-		} else if(newPos.y > cameraScript.P27 + FLOAT_TOLERANCE) {
-			newY = cameraScript.P26 - FLOAT_TOLERANCE;
+		} else if(newPos.y > cameraScript.TopEdge + FLOAT_TOLERANCE) {
+			newY = cameraScript.BottomEdge - FLOAT_TOLERANCE;
 			movedOutsideCam = true;
 		}
 
@@ -64,7 +64,7 @@ public class T75 {
 		return newPos;
 	}
 
-	public static Vector3 M151(Vector3 newPos, T50 cameraScript) {
+	public static Vector3 M151(Vector3 newPos, MouseControl cameraScript) {
 		bool show = false;
 		return M150(newPos, cameraScript, out show);
 	}

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Gives the first five children of this object their menu animation settings.
 /// </summary>
-public class T8 : T151 {
+public class T8 : EventsController {
     protected override void InitEvents() {
     }
     

@@ -199,7 +199,7 @@ public class T82 {
     /// Animates an achievement banner in stages: it blinks six times, widens to 300, shows the
     /// text, slides up, waits 3 seconds, then reverses and destroys itself.
     /// </summary>
-    public class AchievementPopUp : T151 {        
+    public class AchievementPopUp : EventsController {        
         private RectTransform rt;
         private Text titleText;
         private Text descriptionText;
@@ -218,9 +218,9 @@ public class T82 {
         private Vector2 position;
 
         protected override void InitEvents() {
-            T78 common = GetComponent<T78>();
+            EventsControllerListener common = GetComponent<EventsControllerListener>();
             if (common == null) {
-                common = gameObject.AddComponent<T78>();
+                common = gameObject.AddComponent<EventsControllerListener>();
             }
 
             common.OnUpdateExecuted += OnAwakeUpdateExecuted;
@@ -325,15 +325,15 @@ public class T82 {
     /// Lists every achievement with its sprite, title and description; locked ones are faded and
     /// show their progress.
     /// </summary>
-    public class AchievementsMenu : T151 {
+    public class AchievementsMenu : EventsController {
         private Transform container;
         private Text siteScore;
         private bool initContainer;
 
         protected override void InitEvents() {
-            T78 common = GetComponent<T78>();
+            EventsControllerListener common = GetComponent<EventsControllerListener>();
             if (common == null) {
-                common = gameObject.AddComponent<T78>();
+                common = gameObject.AddComponent<EventsControllerListener>();
             }
 
             common.OnUpdateExecuted += OnScoreUpdateExecuted;
@@ -389,7 +389,7 @@ public class T82 {
     /// <summary>
     /// Name prompt; pressing Enter with an empty name shakes the input field instead of saving.
     /// </summary>
-    public class PlayerDefinitionMenu : T151 {
+    public class PlayerDefinitionMenu : EventsController {
         private readonly int wrongScoreMaxTimer = 30;
         /// <summary>
         /// Starts above the 30 limit so the field does not shake on open; setting it to 0 gives 30
@@ -401,9 +401,9 @@ public class T82 {
         private Vector3 inputFieldRtInitPosition;
 
         protected override void InitEvents() {
-            T78 common = GetComponent<T78>();
+            EventsControllerListener common = GetComponent<EventsControllerListener>();
             if (common == null) {
-                common = gameObject.AddComponent<T78>();
+                common = gameObject.AddComponent<EventsControllerListener>();
             }
 
             common.OnUpdateExecuted += OnComplementaryUpdateExecuted;
@@ -450,14 +450,14 @@ public class T82 {
     /// Settings screen: fullscreen toggle, live player-name edit and a button to load another
     /// scene.
     /// </summary>
-    public class SettingsMenu : T151 {
+    public class SettingsMenu : EventsController {
         private bool fullscreen;
         private Transform fullScreenTransform;
         
         protected override void InitEvents() {
-            T78 common = GetComponent<T78>();
+            EventsControllerListener common = GetComponent<EventsControllerListener>();
             if (common == null) {
-                common = gameObject.AddComponent<T78>();
+                common = gameObject.AddComponent<EventsControllerListener>();
             }
 
             common.OnUpdateExecuted += OnSettingsUpdateExecuted;
@@ -511,7 +511,7 @@ public class T82 {
     /// Online leaderboard with global, monthly and daily views. Results are cached in static lists
     /// that outlive the menu and empty themselves after 600 seconds.
     /// </summary>
-    public class ScoreBoard : T151 {
+    public class ScoreBoard : EventsController {
         private static float timer;
         private static List<DatabaseObject[]> siteResultsCache;
         private static float timer2;
@@ -624,9 +624,9 @@ public class T82 {
         }
 
         protected override void InitEvents() {
-            T78 common = GetComponent<T78>();
+            EventsControllerListener common = GetComponent<EventsControllerListener>();
             if (common == null) {
-                common = gameObject.AddComponent<T78>();
+                common = gameObject.AddComponent<EventsControllerListener>();
             }
 
             common.OnUpdateExecuted += OnScoreBoardUpdateExecuted;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class T9 : T42 {
+public class T9 : Registrator {
     /// <summary>
     /// Makes sure the audio controller object carries a T10 component without adding a second one.
     /// </summary>

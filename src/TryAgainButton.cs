@@ -5,7 +5,7 @@ using UnityEngine;
 /// Adds TryAgainButtonAttr to the four MenUp objects, so each one emits from the spawn pool on its
 /// own.
 /// </summary>
-public class TryAgainButton : T42
+public class TryAgainButton : Registrator
 {
     public TryAgainButton() : base()
     {

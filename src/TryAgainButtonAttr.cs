@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// Fires the shared spawn pool from this transform every fourth frame.
 /// </summary>
-public class TryAgainButtonAttr : T151
+public class TryAgainButtonAttr : EventsController
 {
     private int startOverValue;
     private int currentStep;
@@ -16,11 +16,11 @@ public class TryAgainButtonAttr : T151
 
     protected override void InitEvents()
     {
-        var c = this.GetComponent<T78>();
+        var c = this.GetComponent<EventsControllerListener>();
 
         if (c == null)
         {
-            c = this.gameObject.AddComponent<T78>();
+            c = this.gameObject.AddComponent<EventsControllerListener>();
         }
         
         c.OnEnableExecuted += this.OnEnableExecuted;

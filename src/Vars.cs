@@ -4,12 +4,12 @@ using UnityEngine;
 /// Scene setup: builds the pools, caps the frame rate and handles the login and start-up sequence
 /// over the first frames.
 /// </summary>
-public class Vars : T151
+public class Vars : EventsController
 {
     /// <summary>
     /// Static reference set in OnStart; it is null before this object starts.
     /// </summary>
-    public static Vars F46;
+    public static Vars Instance;
     private bool isMultiplayer;
     private bool isNoRegister;
     private bool isTriggeredStart;
@@ -46,7 +46,7 @@ public class Vars : T151
         private set;
     }
 
-    public T50 P10
+    public MouseControl CameraBounds
     {
         get;
         private set;
@@ -54,11 +54,11 @@ public class Vars : T151
     
     protected override void InitEvents()
     {
-        var c = this.GetComponent<T78>();
+        var c = this.GetComponent<EventsControllerListener>();
 
         if (c == null)
         {
-            c = this.gameObject.AddComponent<T78>();
+            c = this.gameObject.AddComponent<EventsControllerListener>();
         }
 
         c.OnUpdateExecuted += this.OnUpdateExecuted;
@@ -66,7 +66,7 @@ public class Vars : T151
 
     protected override void OnStart()
     {
-        F46 = this;
+        Instance = this;
         Application.targetFrameRate = 60;
         // A non-empty player token at start means multiplayer mode.
         this.isMultiplayer = !string.IsNullOrEmpty(T76.P70);
@@ -136,8 +136,8 @@ public class Vars : T151
         // starts on a later frame.
         if (!this.isTriggeredStart)
         {
-            this.P10 = new T50(Camera.main);
-            this.P10.M70(0, 9, new Vector2(0, 0));
+            this.CameraBounds = new MouseControl(Camera.main);
+            this.CameraBounds.FitInView(0, 9, new Vector2(0, 0));
 
             this.isTriggeredStart = true;
             return;
@@ -153,8 +153,8 @@ public class Vars : T151
                 this.Bullet.M203(
                     new Vector3
                     (
-                        Random.Range(this.P10.P24, this.P10.P25),
-                        Random.Range(this.P10.P26, this.P10.P27)
+                        Random.Range(this.CameraBounds.LeftEdge, this.CameraBounds.RightEdge),
+                        Random.Range(this.CameraBounds.BottomEdge, this.CameraBounds.TopEdge)
                     ),
 
                     Quaternion.AngleAxis(Random.Range(0, 359), Vector3.forward)
@@ -166,8 +166,8 @@ public class Vars : T151
                 this.Dead.M203(
                     new Vector3
                     (
-                        Random.Range(this.P10.P24, this.P10.P25),
-                        Random.Range(this.P10.P26, this.P10.P27)
+                        Random.Range(this.CameraBounds.LeftEdge, this.CameraBounds.RightEdge),
+                        Random.Range(this.CameraBounds.BottomEdge, this.CameraBounds.TopEdge)
                     ),
 
                     Quaternion.AngleAxis(Random.Range(0, 359), Vector3.forward)

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Attaches the Vars scene controller to the Vars object if it has none yet.
 /// </summary>
-public class VarsController : T42
+public class VarsController : Registrator
 {
     public VarsController() : base()
     {

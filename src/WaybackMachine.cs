@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// Attaches the external-link action to the index page's link object.
 /// </summary>
-public class WaybackMachine : T42
+public class WaybackMachine : Registrator
 {
     public WaybackMachine() : base()
     {

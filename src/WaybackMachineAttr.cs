@@ -8,7 +8,7 @@ using UnityEngine;
 /// Opens Variables.WaybackMachine; unlike FBButtonAttr, every platform other than IsSd falls back
 /// to OpenURL.
 /// </summary>
-public class WaybackMachineAttr : T49
+public class WaybackMachineAttr : ButtonDelegater
 {
     public WaybackMachineAttr() : base()
     {

@@ -4,7 +4,7 @@ using UnityEngine;
 /// Sets up the zombie prefab loaded from Resources, so every instance created from it gets these
 /// values.
 /// </summary>
-public class Zombie : T42
+public class Zombie : Registrator
 {
     public Zombie() : base()
     {

@@ -4,11 +4,11 @@ using UnityEngine;
 /// Zombie movement: it wanders with a wobble off-screen, and when active it aims and fires at
 /// MenuMove through the emitter.
 /// </summary>
-public class ZombieAttr : T151
+public class ZombieAttr : EventsController
 {
     private T102 menuMove;
     private T57 controll;
-    private T50 dead;
+    private MouseControl dead;
     private T63 emitter;
     private Vector3 fireVector3;
     private Quaternion fireQuaternion;
@@ -28,11 +28,11 @@ public class ZombieAttr : T151
 
     protected override void InitEvents()
     {
-        var c = this.GetComponent<T78>();
+        var c = this.GetComponent<EventsControllerListener>();
 
         if (c == null)
         {
-            c = this.gameObject.AddComponent<T78>();
+            c = this.gameObject.AddComponent<EventsControllerListener>();
         }
         
         c.OnEnableExecuted += this.OnEnableExecuted;

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Sets the launcher to pre-build 10 inactive zombies from MenuSections.Zombie.
 /// </summary>
-public class ZombieLauncher : T42
+public class ZombieLauncher : Registrator
 {
     public ZombieLauncher() : base()
     {

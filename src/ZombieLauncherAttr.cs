@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// Owns a fixed array of pooled zombies, activates them in a row and removes them from the right.
 /// </summary>
-public class ZombieLauncherAttr : T151
+public class ZombieLauncherAttr : EventsController
 {
     private int howManyZombies;
     public GameObject Zombie;
@@ -18,11 +18,11 @@ public class ZombieLauncherAttr : T151
 
     protected override void InitEvents()
     {
-        var c = GetComponent<T78>();
+        var c = GetComponent<EventsControllerListener>();
 
         if (c == null)
         {
-            c = this.gameObject.AddComponent<T78>();
+            c = this.gameObject.AddComponent<EventsControllerListener>();
         }
     }
 
@@ -51,7 +51,7 @@ public class ZombieLauncherAttr : T151
         this.isStarted = true;
     }
 
-    public void M19()
+    public void ZombieInit()
     {
         // ZombiesCount above HowManyZombiesStart throws IndexOutOfRange here.
         this.howManyZombies = T106.P181.P191.F558;
@@ -77,12 +77,12 @@ public class ZombieLauncherAttr : T151
         );
     }
 
-    public bool M20()
+    public bool IsStarted()
     {
         return this.isStarted;
     }
 
-    public void M21()
+    public void KillZombie()
     {
         this.howManyZombies--;
         // Deactivates the right-most active zombie; does nothing when none are active, though the

@@ -104,7 +104,7 @@ public class EnemyTests
 		var boss = Object.FindObjectsOfType<T48>().Single();
 		var bar = GameObject.Find(T99.HpPrefab.name + "(Clone)");
 		Assert.True(bar.activeSelf);
-		Assert.True(boss.transform.position.x > 0 && boss.transform.position.x < g.P192.P25);
+		Assert.True(boss.transform.position.x > 0 && boss.transform.position.x < g.P192.RightEdge);
 
 		int side = 0, volley = 0;
 		for (int f = 0; f < 300 && (side < 2 || volley < 2); f++)

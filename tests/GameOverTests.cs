@@ -17,7 +17,7 @@ public class GameOverTests : IDisposable
 		BigDB.Reset();
 	}
 
-	// An enemy's bite as T108 and T31 deliver it; only a player in play is hit, so the player is put in play.
+	// An enemy's bite as T108 and PlayerHitReceiver deliver it; only a player in play is hit, so the player is put in play.
 	static void Hit()
 	{
 		T106.P181.P191.F559 = T102.T104.F609;

@@ -39,7 +39,7 @@ public class GamePlayTests
 
 		var view = Game.P192;
 		var tiles = Object.FindObjectsOfType<T41>().Select(t => t.GetComponent<Renderer>().bounds).ToList();
-		foreach (var corner in new[] { new Vector3(view.P24, view.P26), new Vector3(view.P25, view.P27), new Vector3(view.P24, view.P27), new Vector3(view.P25, view.P26) })
+		foreach (var corner in new[] { new Vector3(view.LeftEdge, view.BottomEdge), new Vector3(view.RightEdge, view.TopEdge), new Vector3(view.LeftEdge, view.TopEdge), new Vector3(view.RightEdge, view.BottomEdge) })
 			Assert.Contains(tiles, b => b.Contains(corner));
 
 		var score = Game.P194.transform.position;
@@ -118,7 +118,7 @@ public class GamePlayTests
 		}
 		Assert.Equal(chasers, Player.F554);
 		Assert.Equal(new[] { true, false }, moved.Skip(moved.Count - 2));
-		Assert.Equal(Game.P192.P24 - 0.2f, Player.transform.position.x, 3);
+		Assert.Equal(Game.P192.LeftEdge - 0.2f, Player.transform.position.x, 3);
 	}
 
 	// Mobile: a finger on the left half is the move stick (speed builds by 0.5 a frame, past the 1.6 cap once, and

@@ -24,7 +24,7 @@ public class MenuTests
 			Application.targetFrameRate = -1;
 			Program.Boot(false);
 			Run("run 30");
-			var vars = Vars.F46;
+			var vars = Vars.Instance;
 			Assert.Equal(60, Application.targetFrameRate);
 			Assert.True(Active(vars.DeadPosition).Length >= 100);
 			var skins = new[] { 9, 10, 11, 12, 62, 63, 64, 65, 66, 67, 68, 69 }.Select(T100.M208).ToArray();
@@ -34,8 +34,8 @@ public class MenuTests
 				Assert.Equal(n, roamers.Length);
 				Assert.All(roamers, r => Assert.Contains(r.GetComponent<SpriteRenderer>().sprite, skins));
 				Assert.All(roamers, r => Assert.NotNull(r.GetComponent<T62>()));
-				Assert.All(roamers, r => Assert.InRange(r.transform.position.x, vars.P10.P24 - 0.3f, vars.P10.P25 + 0.3f));
-				Assert.All(roamers, r => Assert.InRange(r.transform.position.y, vars.P10.P26 - 0.3f, vars.P10.P27 + 0.3f));
+				Assert.All(roamers, r => Assert.InRange(r.transform.position.x, vars.CameraBounds.LeftEdge - 0.3f, vars.CameraBounds.RightEdge + 0.3f));
+				Assert.All(roamers, r => Assert.InRange(r.transform.position.y, vars.CameraBounds.BottomEdge - 0.3f, vars.CameraBounds.TopEdge + 0.3f));
 			}
 			Assert.NotNull(GameObject.Find(T79.F338));
 			Assert.DoesNotContain("sound:", Program.Show());
@@ -57,9 +57,9 @@ public class MenuTests
 		Assert.Contains("ad: banner: load", Program.Show());
 	}
 
-	// Play: desktop to the game; mobile's first play sets the flag and goes to the help level, whose T3 goes on to the game
+	// Play: desktop to the game; mobile's first play sets the flag and goes to the help level, whose HelpContinueButton goes on to the game
 	// and clears it; there ContinueButton (attached as the editor would) goes back to the menu with the flag off, and a
-	// later play goes to the game. Help (T15), MenuButtonAttr (placed as the editor would), settings' change-name button.
+	// later play goes to the game. Help (HelpButton), MenuButtonAttr (placed as the editor would), settings' change-name button.
 	[Fact]
 	public void ButtonsLoadTheirLevels()
 	{
@@ -67,7 +67,7 @@ public class MenuTests
 		Run("click " + T146.P278, "run 1");
 		Assert.Equal(T146.P243, Application.loadedLevelName);
 		Assert.True(T76.P71);
-		Run("run 40", "click " + nameof(T3), "run 1");
+		Run("run 40", "click " + nameof(HelpContinueButton), "run 1");
 		Assert.Equal(T146.P244, Application.loadedLevelName);
 		Assert.False(T76.P71);
 		Run("level " + T146.P243, "run 1");

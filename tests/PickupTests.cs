@@ -199,7 +199,7 @@ public class PickupTests
 	{
 		GameUntilPlaying();
 		var lunge = Attach<T58>(new Vector3(-3, 0, 0), l => { l.F175 = 1; l.F176 = 3; l.F177 = 20; l.F180 = true; l.GetComponent<T57>().F164 = 100; l.GetComponent<BoxCollider2D>().isTrigger = true; },
-			typeof(SpriteRenderer), typeof(BoxCollider2D), typeof(T57), typeof(T78));
+			typeof(SpriteRenderer), typeof(BoxCollider2D), typeof(T57), typeof(EventsControllerListener));
 		while (T106.P181.P191.F559 != T102.T104.F609) Program.Command("run 1");
 		lunge.transform.position = new Vector3(-0.9f, 0, 0);
 		Program.Command("run 1");

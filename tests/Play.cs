@@ -20,7 +20,7 @@ public static class Play
 		if (mobile)
 		{
 			Program.Command("run 60");
-			Program.Command("click " + nameof(T3));
+			Program.Command("click " + nameof(HelpContinueButton));
 			Program.Command("run 2");
 		}
 	}

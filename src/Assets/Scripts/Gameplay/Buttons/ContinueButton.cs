@@ -3,7 +3,7 @@ using UnityEngine;
 
 namespace Assets.Scripts.Gameplay.Buttons
 {
-    public class ContinueButton : T49
+    public class ContinueButton : ButtonDelegater
     {
         public override void ButtonOnClick()
         {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Assets.Scripts.Shared.Delegaters
 {
-    public abstract class T49 : T151
+    public abstract class ButtonDelegater : EventsController
     {
         private float showTime = 0f;
 
@@ -19,11 +19,11 @@ namespace Assets.Scripts.Shared.Delegaters
 
         protected override void InitEvents()
         {
-            var delegater = this.GetComponent<T78>();
+            var delegater = this.GetComponent<EventsControllerListener>();
 
             if (delegater == null)
             {
-                delegater = this.gameObject.AddComponent<T78>();
+                delegater = this.gameObject.AddComponent<EventsControllerListener>();
             }
 
             delegater.OnEnableExecuted += OnEnabled;

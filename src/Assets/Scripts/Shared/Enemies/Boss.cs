@@ -3,7 +3,7 @@ using UnityEngine;
 
 namespace Assets.Scripts.Shared.Enemies
 {
-    public class T48 : T151
+    public class T48 : EventsController
     {
         private Transform spawnLocation;
         private Transform spawnLocationL;
@@ -40,11 +40,11 @@ namespace Assets.Scripts.Shared.Enemies
 
         protected override void InitEvents()
         {
-            var delegater = this.GetComponent<T78>();
+            var delegater = this.GetComponent<EventsControllerListener>();
 
             if (delegater == null)
             {
-                delegater = this.gameObject.AddComponent<T78>();
+                delegater = this.gameObject.AddComponent<EventsControllerListener>();
             }
 
             delegater.OnEnableExecuted += OnEnabled;
@@ -65,7 +65,7 @@ namespace Assets.Scripts.Shared.Enemies
 
             this.explosionSpawner = T106.P181.P182.P204;
 
-            this.transform.position = new Vector3(T106.P181.P192.P25 + 2f, 0);
+            this.transform.position = new Vector3(T106.P181.P192.RightEdge + 2f, 0);
 
             this.spawnLocation = this.transform.FindChild(T146.P339);
             this.spawnLocationL = this.transform.FindChild(T146.P339 + 2);
@@ -252,12 +252,12 @@ namespace Assets.Scripts.Shared.Enemies
                         {
                             if (this.lastSpawnedLeft == true)
                             {
-                                transform.position = new Vector3(T106.P181.P192.P24 + 2f, transform.position.y, 0);
+                                transform.position = new Vector3(T106.P181.P192.LeftEdge + 2f, transform.position.y, 0);
                                 this.lastSpawnedLeft = false;
                             }
                             else
                             {
-                                transform.position = new Vector3(T106.P181.P192.P25 - 2f, transform.position.y, 0);
+                                transform.position = new Vector3(T106.P181.P192.RightEdge - 2f, transform.position.y, 0);
                                 this.lastSpawnedLeft = true;
                             }
                             this.playerIsNear = false;

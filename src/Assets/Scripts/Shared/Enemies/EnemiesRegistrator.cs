@@ -2,7 +2,7 @@ using UnityEngine;
 
 namespace Assets.Scripts.Shared.Enemies
 {
-    public class EnemiesRegistrator : T42
+    public class EnemiesRegistrator : Registrator
     {
         public override void Registrate()
         {

@@ -2,7 +2,7 @@ using Assets.Scripts.Shared.Delegaters;
 using UnityEngine;
 
 
-public class T3 : T49
+public class HelpContinueButton : ButtonDelegater
 {
 	
 	public override void ButtonOnClick ()

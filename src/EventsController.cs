@@ -4,7 +4,7 @@ using UnityEngine;
 /// Base for interface scripts. Unity calls OnEnable before Start, so InitEvents has run before
 /// OnStart on the first activation.
 /// </summary>
-public abstract class T151 : MonoBehaviour {
+public abstract class EventsController : MonoBehaviour {
 
 
 	

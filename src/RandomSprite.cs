@@ -3,11 +3,11 @@ using UnityEngine;
 using Random = UnityEngine.Random;
 
 
-public class T33 : T151
+public class RandomSprite : EventsController
 {
 	
 	// Public variables that show up in editor
-	public Sprite F56, F57, F58, F59, F60, F61, F62, F63, F64, F65, F66, F67;
+	public Sprite Sprite0, Sprite1, Sprite2, Sprite3, Sprite4, Sprite5, Sprite6, Sprite7, Sprite8, Sprite9, Sprite10, Sprite11;
 	
 	private Sprite[] sprites;
 	private SpriteRenderer spriteRenderer;
@@ -15,10 +15,10 @@ public class T33 : T151
 	
 	protected override void InitEvents ()
 	{
-		var events = GetComponent<T78>();
+		var events = GetComponent<EventsControllerListener>();
 		if (events == null)
 		{
-			events = gameObject.AddComponent<T78>();
+			events = gameObject.AddComponent<EventsControllerListener>();
 		}
 	}
 	
@@ -26,7 +26,7 @@ public class T33 : T151
 	{
 		// The array is built in OnStart, after Registrate has set the fields; a field left unset
 		// becomes a null entry that can be drawn.
-		sprites = new Sprite[] {F56, F57, F58, F59, F60, F61, F62, F63, F64, F65, F66, F67};
+		sprites = new Sprite[] {Sprite0, Sprite1, Sprite2, Sprite3, Sprite4, Sprite5, Sprite6, Sprite7, Sprite8, Sprite9, Sprite10, Sprite11};
 		spriteRenderer = GetComponent<SpriteRenderer>();
 		
 		SetRandomSprite();

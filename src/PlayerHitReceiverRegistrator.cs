@@ -1,26 +1,26 @@
 using UnityEngine;
 
 
-public class T30 : T42
+public class PlayerHitReceiverRegistrator : Registrator
 {
 	
 	public override void Registrate()
 	{
 		var currentGO = T99.P150;
-		var positionFun = currentGO.GetComponent<T31>();		
+		var receiver = currentGO.GetComponent<PlayerHitReceiver>();		
 		
-		if (positionFun == null) {
-			positionFun = currentGO.AddComponent<T31>();	
+		if (receiver == null) {
+			receiver = currentGO.AddComponent<PlayerHitReceiver>();	
 		}
 		
 		GameObject parent = T99.P143;
 		// Find searches only direct children by name, and it returns null if the child is missing
 		// or renamed.
 		Transform child = parent.transform.Find(T146.P349);
-		var functionality = child.GetComponent<T31>();
+		var functionality = child.GetComponent<PlayerHitReceiver>();
 		
 		if (functionality == null) {
-			functionality = child.gameObject.AddComponent<T31>();
+			functionality = child.gameObject.AddComponent<PlayerHitReceiver>();
 		}
 		
 	}

@@ -1,7 +1,7 @@
 using Assets.Scripts.Shared.Delegaters;
 using UnityEngine;
 
-public class T29 : T49
+public class PlayButton : ButtonDelegater
 {
 	
 	public bool F54;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 
-public class T31 : T151
+public class PlayerHitReceiver : EventsController
 {
 	private T102 player;
 	
@@ -14,10 +14,10 @@ public class T31 : T151
 	
 	protected override void InitEvents()
 	{
-		var events = GetComponent<T78>();
+		var events = GetComponent<EventsControllerListener>();
 		if (events == null)
 		{
-			events = gameObject.AddComponent<T78>();
+			events = gameObject.AddComponent<EventsControllerListener>();
 		}
 		
 		events.OnTriggerEnter2DExecuted += OnTriggerEnter2DFunction;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 
-public class T39 : T42
+public class BackgroundTileRegistrator : Registrator
 {
 	
 	public override void Registrate()

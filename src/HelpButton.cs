@@ -1,7 +1,7 @@
 using Assets.Scripts.Shared.Delegaters;
 using UnityEngine;
 
-public class T15 : T49 {
+public class HelpButton : ButtonDelegater {
 	/// <summary>
 	/// The cached text at T146 index 2 is used as the scene name that gets loaded.
 	/// </summary>

@@ -1,38 +1,38 @@
 using UnityEngine;
 
-public class T50
+public class MouseControl
 {
 
     private GameObject[] cameras;
-    public static T50 P23 { get; private set; }
-    public T50(UnityEngine.Camera camera)
+    public static MouseControl Instance { get; private set; }
+    public MouseControl(UnityEngine.Camera camera)
     {
         this.mainCamera = camera;
-        P23 = this;
+        Instance = this;
     }
 
     /// <summary>
     /// -x coordinate
     /// </summary>
     /// 
-    public float P24 { get; private set; }
+    public float LeftEdge { get; private set; }
     /// <summary>
     /// +x coordinate
     /// </summary>
-    public float P25 { get; private set; }
+    public float RightEdge { get; private set; }
     /// <summary>
     /// -y coordinate
     /// </summary>
-    public float P26 { get; private set; }
+    public float BottomEdge { get; private set; }
     /// <summary>
     /// +y coordinate
     /// </summary>
-    public float P27 { get; private set; }
+    public float TopEdge { get; private set; }
 
     /// <summary>
     /// Distance beween left and right without signs
     /// </summary>
-    public float P28
+    public float Width
     {
         get
         {
@@ -47,7 +47,7 @@ public class T50
     {
         get
         {
-            return this.UpAbsolute + this.DownAbsolute;
+            return this.BottomAbsolute + this.TopAbsolute;
         }
     }
 
@@ -58,7 +58,7 @@ public class T50
     {
         get
         {
-            return this.P24 >= 0 ? this.P24 : this.P24 * -1;
+            return this.LeftEdge >= 0 ? this.LeftEdge : this.LeftEdge * -1;
         }
     }
 
@@ -69,29 +69,29 @@ public class T50
     {
         get
         {
-            return this.P25 >= 0 ? this.P25 : this.P25 * -1;
+            return this.RightEdge >= 0 ? this.RightEdge : this.RightEdge * -1;
         }
     }
 
     /// <summary>
     /// Distance beween 0 and up without signs
     /// </summary>
-    public float UpAbsolute
+    public float BottomAbsolute
     {
         get
         {
-            return this.P26 >= 0 ? this.P26 : this.P26 * -1;
+            return this.BottomEdge >= 0 ? this.BottomEdge : this.BottomEdge * -1;
         }
     }
 
     /// <summary>
     /// Distance beween 0 and down without signs
     /// </summary>
-    public float DownAbsolute
+    public float TopAbsolute
     {
         get
         {
-            return this.P27 >= 0 ? this.P27 : this.P27 * -1;
+            return this.TopEdge >= 0 ? this.TopEdge : this.TopEdge * -1;
         }
     }
 
@@ -99,7 +99,7 @@ public class T50
     public bool IsRightDefined;
     private UnityEngine.Camera mainCamera;
 
-    public void M70(float sceneWidth, float sceneHeight, Vector2 center)
+    public void FitInView(float sceneWidth, float sceneHeight, Vector2 center)
     {
         this.mainCamera.orthographicSize = 0;
         this.mainCamera.transform.position = new Vector3(center.x, center.y, this.mainCamera.transform.position.z);
@@ -119,33 +119,33 @@ public class T50
             heightDiff = sceneHeight - height;
         }
 
-        this.P25 = mainCamera.ScreenToWorldPoint(new Vector3(Screen.width, 0, 0)).x;
-        this.P24 = mainCamera.ScreenToWorldPoint(new Vector3(0, 0, 0)).x;
-        this.P27 = mainCamera.ScreenToWorldPoint(new Vector3(0, Screen.height, 0)).y;
-        this.P26 = mainCamera.ScreenToWorldPoint(new Vector3(0, 0, 0)).y;
+        this.RightEdge = mainCamera.ScreenToWorldPoint(new Vector3(Screen.width, 0, 0)).x;
+        this.LeftEdge = mainCamera.ScreenToWorldPoint(new Vector3(0, 0, 0)).x;
+        this.TopEdge = mainCamera.ScreenToWorldPoint(new Vector3(0, Screen.height, 0)).y;
+        this.BottomEdge = mainCamera.ScreenToWorldPoint(new Vector3(0, 0, 0)).y;
     }
 
     public float GetCameraColumn(int part, int parts)
     {
-        return this.P24 + ((this.P28 / (float)parts) * part);
+        return this.LeftEdge + ((this.Width / (float)parts) * part);
     }
 
     public float GetCameraRow(int part, int parts)
     {
-        return this.P27 - ((this.Height / (float)parts) * part);
+        return this.TopEdge - ((this.Height / (float)parts) * part);
     }
 
 
 
-    public Vector3 M73()
+    public Vector3 GetRandomSpot()
     {
         return new Vector3(
-            Random.Range(this.P24, this.P25),
-            Random.Range(this.P26, this.P27),
+            Random.Range(this.LeftEdge, this.RightEdge),
+            Random.Range(this.BottomEdge, this.TopEdge),
             0);
     }
 
-    public Vector3 M74()
+    public Vector3 GetRandomOutsideSpot()
     {
         var typeOfLine = Random.Range(0, 4);
         switch (typeOfLine)
@@ -153,29 +153,29 @@ public class T50
             case 0: // Left
                 {
                     return new Vector3(
-                        this.P24 - 3,
-                        Random.Range(this.P27, this.P26),
+                        this.LeftEdge - 3,
+                        Random.Range(this.TopEdge, this.BottomEdge),
                         0);
                 }
             case 1: // Top
                 {
                     return new Vector3(
-                        Random.Range(this.P24, this.P25),
-                        this.P27 + 3,
+                        Random.Range(this.LeftEdge, this.RightEdge),
+                        this.TopEdge + 3,
                         0);
                 }
             case 2: // Right
                 {
                     return new Vector3(
-                        this.P25 + 3,
-                        Random.Range(this.P27, this.P26),
+                        this.RightEdge + 3,
+                        Random.Range(this.TopEdge, this.BottomEdge),
                         0);
                 }
             case 3: // Bottom
                 {
                     return new Vector3(
-                        Random.Range(this.P24, this.P25),
-                        this.P26 - 3,
+                        Random.Range(this.LeftEdge, this.RightEdge),
+                        this.BottomEdge - 3,
                         0);
                 }
             default:

@@ -1,7 +1,7 @@
 /// <summary>
 /// Each subclass attaches its behaviour to a scene object when Registrate is called.
 /// </summary>
-public abstract class T42
+public abstract class Registrator
 {
 	public abstract void Registrate();
 }

@@ -2,10 +2,10 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// Relays the engine's messages as events, so a T151 hooks its handlers here instead of declaring
+/// Relays the engine's messages as events, so a EventsController hooks its handlers here instead of declaring
 /// the messages itself.
 /// </summary>
-public class T78 : MonoBehaviour
+public class EventsControllerListener : MonoBehaviour
 {
 	public event Action OnEnableExecuted;
 	public event Action OnDisableExecuted;

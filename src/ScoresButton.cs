@@ -1,7 +1,7 @@
 using Assets.Scripts.Shared.Delegaters;
 using UnityEngine;
 
-public class T37 : T49
+public class ScoresButton : ButtonDelegater
 {
 	public override void ButtonOnClick()
 	{

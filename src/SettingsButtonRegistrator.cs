@@ -1,0 +1,19 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Adds SettingsButton to the start button; a repeated call reuses the existing one.
+/// </summary>
+public class SettingsButtonRegistrator : Registrator
+{
+    public override void Registrate()
+    {
+        var button = T99.P163;
+
+        var script = button.GetComponent<SettingsButton>();
+        if (script == null)
+        {
+            script = button.AddComponent<SettingsButton>();
+        }
+    }
+}
