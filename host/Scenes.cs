@@ -50,11 +50,11 @@ public static class Scenes
 		foreach (var p in new[] { T146.P278, T146.P280, K(162), T146.P374, T146.P372, T146.P277, T146.P279, T146.P373 }) Solid(p, menu);
 		foreach (var p in new[] { T146.P256, T146.P262, T146.P263, T146.P264, T146.P274, T146.P276, T146.P281, T146.P282, T146.P283,
 			T146.P284, T146.P288, T146.P289, T146.P330, T146.P341, K(177), K(130) }) Prefab(p, null, SR);
-		// The power-up's ring shots and the helper's shots: T137 as the editor sets it (values as T136 gives the player's bullet).
+		// The power-up's ring shots and the helper's shots: BulletSettings as the editor sets it (values as BulletSettingsRegistrator gives the player's bullet).
 		foreach (var p in new[] { T146.P328, T146.P329 })
 		{
-			var shot = Solid(p, null, typeof(T137)).GetComponent<T137>();
-			shot.F737 = 10; shot.F738 = 7; shot.F739 = 45;
+			var shot = Solid(p, null, typeof(BulletSettings)).GetComponent<BulletSettings>();
+			shot.DamageAmount = 10; shot.MoveSpeed = 7; shot.LifetimeFrames = 45;
 		}
 		Solid(T146.P266, T146.P266);
 		Solid(T146.P255, null, Node(T146.P339), Node(T146.P339 + 2), Node(T146.P339 + 3));

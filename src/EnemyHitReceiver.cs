@@ -25,7 +25,7 @@ public class T57 : EventsController, IHitReceiver
     /// </summary>
     public float preventMultipleCollisionsSeconds = 0;
     private T143 scoreBoard;
-    private T93 itemSpawner;
+    private ObjectPool itemSpawner;
     private T64 enemiesManager;
     //Especially for T48 class
     public delegate void DamageHandler(int damageTaken);
@@ -167,7 +167,7 @@ public class T57 : EventsController, IHitReceiver
 
             if (UnityEngine.Random.Range(0, 5) == 4)
             {
-                itemSpawner.M203(transform.position, Quaternion.identity);
+                itemSpawner.Spawn(transform.position, Quaternion.identity);
             }
 
             T106.P181.P191.P176.M254(1);
@@ -196,10 +196,10 @@ public class T57 : EventsController, IHitReceiver
 
         if (col.tag == T146.P304)
         {
-            T137 bulletSettings = col.GetComponent<T137>();
-            Damage(bulletSettings.F737);
+            BulletSettings bulletSettings = col.GetComponent<BulletSettings>();
+            Damage(bulletSettings.DamageAmount);
 
-            if (!bulletSettings.F736)
+            if (!bulletSettings.IsPiercing)
             {
                 bulletSettings.gameObject.SetActive(false);
             }

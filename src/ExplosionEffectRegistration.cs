@@ -7,26 +7,26 @@ public class ExplosionEffectRegistration : Registrator {
     }
     public override void Registrate() {
         UnityEngine.GameObject prefab = T99.P146;
-        T92 animation = prefab.GetComponent<T92>();
+        ExplosionAnimation animation = prefab.GetComponent<ExplosionAnimation>();
         // The component is added only when it is missing, so running registration twice still
-        // leaves a single T92.
+        // leaves a single ExplosionAnimation.
         if (animation == null) {
-            animation = prefab.AddComponent<T92>();
+            animation = prefab.AddComponent<ExplosionAnimation>();
         }
-        animation.F458 = 0.1f;
-        // The counter must exceed this value, so each sprite stays for F459 + 2
+        animation.ScaleStep = 0.1f;
+        // The counter must exceed this value, so each sprite stays for FramesPerSprite + 2
         // updates, which is 3 here.
-        animation.F459 = 1;
-        // Ten frames fill the slots F460 to F469, which OnStart packs into the sprite array.
-        animation.F460 = T100.M208(40);
-        animation.F461 = T100.M208(42);
-        animation.F462 = T100.M208(44);
-        animation.F463 = T100.M208(46);
-        animation.F464 = T100.M208(48);
-        animation.F465 = T100.M208(50);
-        animation.F466 = T100.M208(52);
-        animation.F467 = T100.M208(54);
-        animation.F468 = T100.M208(56);
-        animation.F469 = T100.M208(58);
+        animation.FramesPerSprite = 1;
+        // Ten frames fill the slots Frame0 to Frame9, which OnStart packs into the sprite array.
+        animation.Frame0 = T100.M208(40);
+        animation.Frame1 = T100.M208(42);
+        animation.Frame2 = T100.M208(44);
+        animation.Frame3 = T100.M208(46);
+        animation.Frame4 = T100.M208(48);
+        animation.Frame5 = T100.M208(50);
+        animation.Frame6 = T100.M208(52);
+        animation.Frame7 = T100.M208(54);
+        animation.Frame8 = T100.M208(56);
+        animation.Frame9 = T100.M208(58);
     }
 }

@@ -1,8 +1,8 @@
 /// <summary>
-/// A pool of inactive instances. M203 reuses the first inactive one and, when the pool is
+/// A pool of inactive instances. Spawn reuses the first inactive one and, when the pool is
 /// expandable, creates extras that join the array in batches.
 /// </summary>
-public class T93 {
+public class ObjectPool {
     private bool isInitialized;
     private UnityEngine.GameObject prefab;
     private UnityEngine.GameObject[] pooledObjects;
@@ -10,7 +10,7 @@ public class T93 {
     private int poolSize;
     private int mergeThreshold;
     private bool isExpandable;
-    public T93(UnityEngine.GameObject prefab, int poolSize, bool expandable = true, string parent = "") {
+    public ObjectPool(UnityEngine.GameObject prefab, int poolSize, bool expandable = true, string parent = "") {
         this.prefab = prefab;
         this.poolSize = poolSize;
         // Extras are merged into the array once this many exist. A poolSize of 100 gives 25. Below
@@ -38,7 +38,7 @@ public class T93 {
         isExpandable = expandable;
         isInitialized = true;
     }
-    public UnityEngine.GameObject[] P95 {
+    public UnityEngine.GameObject[] PooledObjects {
         get {
             return pooledObjects;
         }
@@ -48,7 +48,7 @@ public class T93 {
             return overflowObjects;
         }
     }
-    public UnityEngine.GameObject M203(UnityEngine.Vector3 position, UnityEngine.Quaternion rotation) {
+    public UnityEngine.GameObject Spawn(UnityEngine.Vector3 position, UnityEngine.Quaternion rotation) {
         for (int i = 0; i < pooledObjects.Length; i++) {
             UnityEngine.GameObject pooled = pooledObjects[i];
             // The null check skips entries whose objects were destroyed, since Unity compares
@@ -61,7 +61,7 @@ public class T93 {
             }
         }
         if (isExpandable) {
-            // Extras are not reparented. Until they are merged, M203 never reuses them, because
+            // Extras are not reparented. Until they are merged, Spawn never reuses them, because
             // it scans only the array.
             UnityEngine.GameObject created = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(prefab, position, rotation);
             overflowObjects.Add(created);
@@ -82,13 +82,13 @@ public class T93 {
     public void DeactivateAll() {
         // Touches only the array, so extras still waiting in the overflow list stay active.
         for (int i = 0; i < pooledObjects.Length; i++) {
-            // Entries whose objects were destroyed compare equal to null and are skipped, as in M203.
+            // Entries whose objects were destroyed compare equal to null and are skipped, as in Spawn.
             if (pooledObjects[i] != null) {
                 pooledObjects[i].SetActive(false);
             }
         }
     }
-    public bool M205() {
+    public bool IsInitialized() {
         return isInitialized;
     }
 }

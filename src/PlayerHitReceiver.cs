@@ -29,7 +29,7 @@ public class PlayerHitReceiver : EventsController
 		// The ball is only deactivated and never destroyed, so its pool can reuse it.
 		if (col.tag == T146.P347)
 		{
-			var ball = col.GetComponent<T137>();
+			var ball = col.GetComponent<BulletSettings>();
 			ball.gameObject.SetActive(false);
 			
 			player.M213();

@@ -1,21 +1,21 @@
 /// <summary>
-/// This pool is always expandable, so M203 here never returns null.
+/// This pool is always expandable, so Spawn here never returns null.
 /// </summary>
-public class T94 : T93 {
-    public T94(UnityEngine.GameObject prefab, int poolSize) : base(prefab, poolSize, true, string.Empty) {
+public class ProjectilePool : ObjectPool {
+    public ProjectilePool(UnityEngine.GameObject prefab, int poolSize) : base(prefab, poolSize, true, string.Empty) {
     }
-    public UnityEngine.GameObject M206(UnityEngine.Vector3 position, UnityEngine.Quaternion rotation, T94.T95 sender) {
-        UnityEngine.GameObject projectile = M203(position, rotation);
-        if (sender == T94.T95.F482) {
+    public UnityEngine.GameObject SpawnProjectile(UnityEngine.Vector3 position, UnityEngine.Quaternion rotation, ProjectilePool.ProjectileOwner sender) {
+        UnityEngine.GameObject projectile = Spawn(position, rotation);
+        if (sender == ProjectilePool.ProjectileOwner.Player) {
             projectile.tag = T146.P304;
-        } else if (sender == T94.T95.F484) {
+        } else if (sender == ProjectilePool.ProjectileOwner.Enemy) {
             projectile.tag = T146.P347;
         }
         return projectile;
     }
-    public enum T95 : int {
-        F482 = 0,
-        F483 = 1,
-        F484 = 2,
+    public enum ProjectileOwner : int {
+        Player = 0,
+        Neutral = 1,
+        Enemy = 2,
     }
 }

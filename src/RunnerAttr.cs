@@ -16,7 +16,7 @@ public class RunnerAttr : EventsController
     private T110 _damageTaken;
     private float deltaTime;
     private MouseControl mouseControll;
-    private T94 bullet;
+    private ProjectilePool bullet;
     private bool isExit;
     private bool isSwich;
     public float ShootDelay = 0.44f;
@@ -52,7 +52,7 @@ public class RunnerAttr : EventsController
         this.MachineGun.SetActive(false);
 
         // Pool of 100 bullets for the player.
-        this.bullet = new T94(T99.P113, 100);
+        this.bullet = new ProjectilePool(T99.P113, 100);
 
         this.mouseControll = new MouseControl(Camera.main);
         // These bounds feed the screen clamp applied to the player each frame.
@@ -171,13 +171,13 @@ public class RunnerAttr : EventsController
             if (this.currentSide)
             {
                 // Integer Random.Range(-2, 2) gives a spread of -2 to 1 degrees.
-                this.bullet.M206(this.MachineGunTip1.transform.position,
-                    Quaternion.Euler(0.0f, 0.0f, quaternion.eulerAngles.z + Random.Range(-2, 2)), T94.T95.F482);
+                this.bullet.SpawnProjectile(this.MachineGunTip1.transform.position,
+                    Quaternion.Euler(0.0f, 0.0f, quaternion.eulerAngles.z + Random.Range(-2, 2)), ProjectilePool.ProjectileOwner.Player);
             }
             else
             {
-                this.bullet.M206(this.MachineGunTip2.transform.position,
-                    Quaternion.Euler(0.0f, 0.0f, quaternion.eulerAngles.z + Random.Range(-2, 2)), T94.T95.F482);
+                this.bullet.SpawnProjectile(this.MachineGunTip2.transform.position,
+                    Quaternion.Euler(0.0f, 0.0f, quaternion.eulerAngles.z + Random.Range(-2, 2)), ProjectilePool.ProjectileOwner.Player);
             }
 
             // Alternates barrels on each shot.

@@ -81,9 +81,9 @@ public class T102 : EventsController
 
     private GameObject rightPistol;
 
-    private T92 leftPistolFlash;
+    private ExplosionAnimation leftPistolFlash;
 
-    private T92 rightPistolFlash;
+    private ExplosionAnimation rightPistolFlash;
 
     private bool fireLeftPistol;
 
@@ -93,7 +93,7 @@ public class T102 : EventsController
 
     private GameObject cannonBarrel;
 
-    private T92 cannonFlash;
+    private ExplosionAnimation cannonFlash;
 
     public float F586;
 
@@ -101,7 +101,7 @@ public class T102 : EventsController
 
     private GameObject machineGunBarrel;
 
-    private T92 machineGunFlash;
+    private ExplosionAnimation machineGunFlash;
 
     public float F590;
 
@@ -109,15 +109,15 @@ public class T102 : EventsController
 
     private GameObject shotgunBarrel;
 
-    private T92 shotgunFlash;
+    private ExplosionAnimation shotgunFlash;
 
-    private T94 bulletPool;
+    private ProjectilePool bulletPool;
 
-    private T94 heavyBulletPool;
+    private ProjectilePool heavyBulletPool;
 
     private ZombieLauncherAttr deathEffect;
 
-    private T93 explosionPool;
+    private ObjectPool explosionPool;
 
     private GameObject powerUpShootParticle;
 
@@ -212,23 +212,23 @@ public class T102 : EventsController
     }
 
     /// <summary>
-    /// Each call adds a new T92, so calling it twice on one transform leaves two.
+    /// Each call adds a new ExplosionAnimation, so calling it twice on one transform leaves two.
     /// </summary>
-    public T92 M209(Transform trans)
+    public ExplosionAnimation M209(Transform trans)
     {
-        T92 t = trans.gameObject.AddComponent<T92>();
-        t.F458 = 0.1f;
-        t.F459 = 1;
-        t.F460 = T100.M208(40);
-        t.F461 = T100.M208(42);
-        t.F462 = T100.M208(44);
-        t.F463 = T100.M208(46);
-        t.F464 = T100.M208(48);
-        t.F465 = T100.M208(50);
-        t.F466 = T100.M208(52);
-        t.F467 = T100.M208(54);
-        t.F468 = T100.M208(56);
-        t.F469 = T100.M208(58);
+        ExplosionAnimation t = trans.gameObject.AddComponent<ExplosionAnimation>();
+        t.ScaleStep = 0.1f;
+        t.FramesPerSprite = 1;
+        t.Frame0 = T100.M208(40);
+        t.Frame1 = T100.M208(42);
+        t.Frame2 = T100.M208(44);
+        t.Frame3 = T100.M208(46);
+        t.Frame4 = T100.M208(48);
+        t.Frame5 = T100.M208(50);
+        t.Frame6 = T100.M208(52);
+        t.Frame7 = T100.M208(54);
+        t.Frame8 = T100.M208(56);
+        t.Frame9 = T100.M208(58);
         return t;
     }
 
@@ -274,12 +274,12 @@ public class T102 : EventsController
         }
         F558--;
         deathEffect.KillZombie();
-        explosionPool.M203(base.transform.position, Quaternion.identity);
-        explosionPool.M203(new Vector3(base.transform.position.x, base.transform.position.y), Quaternion.identity);
-        explosionPool.M203(new Vector3(base.transform.position.x + 0.1f, base.transform.position.y + 0.1f), Quaternion.identity);
-        explosionPool.M203(new Vector3(base.transform.position.x - 0.1f, base.transform.position.y - 0.1f), Quaternion.identity);
-        explosionPool.M203(new Vector3(base.transform.position.x - 0.1f, base.transform.position.y + 0.1f), Quaternion.identity);
-        explosionPool.M203(new Vector3(base.transform.position.x + 0.1f, base.transform.position.y - 0.1f), Quaternion.identity);
+        explosionPool.Spawn(base.transform.position, Quaternion.identity);
+        explosionPool.Spawn(new Vector3(base.transform.position.x, base.transform.position.y), Quaternion.identity);
+        explosionPool.Spawn(new Vector3(base.transform.position.x + 0.1f, base.transform.position.y + 0.1f), Quaternion.identity);
+        explosionPool.Spawn(new Vector3(base.transform.position.x - 0.1f, base.transform.position.y - 0.1f), Quaternion.identity);
+        explosionPool.Spawn(new Vector3(base.transform.position.x - 0.1f, base.transform.position.y + 0.1f), Quaternion.identity);
+        explosionPool.Spawn(new Vector3(base.transform.position.x + 0.1f, base.transform.position.y - 0.1f), Quaternion.identity);
         // With no lives left P179 is set, which makes M218 return at once, so no further countdown
         // runs.
         if (F558 < 1)
@@ -332,13 +332,13 @@ public class T102 : EventsController
                     {
                         // Integer Random.Range excludes its maximum, so the spread is -2 to 1
                         // degrees.
-                        bulletPool.M206(leftPistol.transform.position, Quaternion.Euler(0f, 0f, quaternion.eulerAngles.z + UnityEngine.Random.Range(-2, 2)), T94.T95.F482);
-                        leftPistolFlash.M199();
+                        bulletPool.SpawnProjectile(leftPistol.transform.position, Quaternion.Euler(0f, 0f, quaternion.eulerAngles.z + UnityEngine.Random.Range(-2, 2)), ProjectilePool.ProjectileOwner.Player);
+                        leftPistolFlash.ResetAnimation();
                     }
                     else
                     {
-                        bulletPool.M206(rightPistol.transform.position, Quaternion.Euler(0f, 0f, quaternion.eulerAngles.z + UnityEngine.Random.Range(-2, 2)), T94.T95.F482);
-                        rightPistolFlash.M199();
+                        bulletPool.SpawnProjectile(rightPistol.transform.position, Quaternion.Euler(0f, 0f, quaternion.eulerAngles.z + UnityEngine.Random.Range(-2, 2)), ProjectilePool.ProjectileOwner.Player);
+                        rightPistolFlash.ResetAnimation();
                     }
                     this.P176.M255(1);
                     // The pistols alternate sides and never spend ammo.
@@ -350,8 +350,8 @@ public class T102 : EventsController
                 {
                     flag = false;
                     T157.P392.M289();
-                    heavyBulletPool.M206(cannonBarrel.transform.position, quaternion, T94.T95.F482);
-                    cannonFlash.M199();
+                    heavyBulletPool.SpawnProjectile(cannonBarrel.transform.position, quaternion, ProjectilePool.ProjectileOwner.Player);
+                    cannonFlash.ResetAnimation();
                     this.P176.M255(1);
                     this.ConsumeAmmo(1);
                 }
@@ -361,8 +361,8 @@ public class T102 : EventsController
                 {
                     flag = false;
                     T157.P392.M288();
-                    bulletPool.M206(machineGunBarrel.transform.position, Quaternion.Euler(0f, 0f, quaternion.eulerAngles.z + UnityEngine.Random.Range(-5, 5)), T94.T95.F482);
-                    machineGunFlash.M199();
+                    bulletPool.SpawnProjectile(machineGunBarrel.transform.position, Quaternion.Euler(0f, 0f, quaternion.eulerAngles.z + UnityEngine.Random.Range(-5, 5)), ProjectilePool.ProjectileOwner.Player);
+                    machineGunFlash.ResetAnimation();
                     this.P176.M255(1);
                     this.ConsumeAmmo(1);
                 }
@@ -378,9 +378,9 @@ public class T102 : EventsController
                     for (int i = 0; i < 10; i++)
                     {
                         float num2 = num + 5 * i;
-                        bulletPool.M206(shotgunBarrel.transform.position, Quaternion.Euler(0f, 0f, quaternion.eulerAngles.z + num2), T94.T95.F482);
+                        bulletPool.SpawnProjectile(shotgunBarrel.transform.position, Quaternion.Euler(0f, 0f, quaternion.eulerAngles.z + num2), ProjectilePool.ProjectileOwner.Player);
                     }
-                    shotgunFlash.M199();
+                    shotgunFlash.ResetAnimation();
                     this.P176.M255(10);
                     this.ConsumeAmmo(10);
                 }

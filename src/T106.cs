@@ -98,26 +98,26 @@ public class T106 : EventsController
 
         // T107's constructor looks up the T146.P331 tag, so that object must already exist here.
         P182 = new T107();
-        P182.P216 = new T93(T99.P108, 100, true, T146.P248);
-        P182.P198 = new T94(T99.P113, 100);
-        P182.P199 = new T93(T99.P116, 50, true, string.Empty);
-        P182.P200 = new T93(T99.P102, 100, false, T146.P250);
-        P182.P201 = new T93(T99.P103, 50, false, T146.P250);
-        P182.P202 = new T93(T99.P107, 1, false, T146.P250);
-        P182.P209 = new T94(T99.P123, 50);
-        P182.P203 = new T93(T99.P112, 80, true, T146.P250);
-        P182.P204 = new T93(T99.P114, 100, true, string.Empty);
-        P182.P205 = new T93(T99.P124, 50, true, string.Empty);
-        P182.P207 = new T94(T99.P125, 50);
-        P182.P208 = new T94(T99.P127, 50);
-        P182.P206 = new T93(T99.P106, 50, false, T146.P250);
-        P182.P211 = new T93(T99.P128, 100, true, string.Empty);
-        P182.P212 = new T93(T99.P109, 20, true, T146.P250);
-        P182.P213 = new T93(T99.P111, 10, false, string.Empty);
-        P182.P214 = new T94(T99.P141, 30);
-        P182.P215 = new T94(T99.P142, 50);
-        P182.P217 = new T93(T99.P118, 10, true, string.Empty);
-        P182.P218 = new T93(T99.P117, 10, true, string.Empty);
+        P182.P216 = new ObjectPool(T99.P108, 100, true, T146.P248);
+        P182.P198 = new ProjectilePool(T99.P113, 100);
+        P182.P199 = new ObjectPool(T99.P116, 50, true, string.Empty);
+        P182.P200 = new ObjectPool(T99.P102, 100, false, T146.P250);
+        P182.P201 = new ObjectPool(T99.P103, 50, false, T146.P250);
+        P182.P202 = new ObjectPool(T99.P107, 1, false, T146.P250);
+        P182.P209 = new ProjectilePool(T99.P123, 50);
+        P182.P203 = new ObjectPool(T99.P112, 80, true, T146.P250);
+        P182.P204 = new ObjectPool(T99.P114, 100, true, string.Empty);
+        P182.P205 = new ObjectPool(T99.P124, 50, true, string.Empty);
+        P182.P207 = new ProjectilePool(T99.P125, 50);
+        P182.P208 = new ProjectilePool(T99.P127, 50);
+        P182.P206 = new ObjectPool(T99.P106, 50, false, T146.P250);
+        P182.P211 = new ObjectPool(T99.P128, 100, true, string.Empty);
+        P182.P212 = new ObjectPool(T99.P109, 20, true, T146.P250);
+        P182.P213 = new ObjectPool(T99.P111, 10, false, string.Empty);
+        P182.P214 = new ProjectilePool(T99.P141, 30);
+        P182.P215 = new ProjectilePool(T99.P142, 50);
+        P182.P217 = new ObjectPool(T99.P118, 10, true, string.Empty);
+        P182.P218 = new ObjectPool(T99.P117, 10, true, string.Empty);
         T38.P17.M43();
     }
 
@@ -308,16 +308,16 @@ public class T106 : EventsController
 
     public void M225(int count)
     {
-        // Every bonus spawn starts at x 0 and half of P192.Width. M30 then gets a position from
+        // Every bonus spawn starts at x 0 and half of P192.Width. FlyFromTo then gets a position from
         // P192.GetRandomSpot.
         Vector3 playerPosition = new Vector3(0, P192.Width / 2);
 
         for (int i = 0; i < count; i++)
         {
             Vector3 spawnPosition = P192.GetRandomSpot();
-            GameObject spawnedCarrierGameObject = P182.P203.M203(playerPosition, Quaternion.identity);
-            T35 spawnedCarrier = spawnedCarrierGameObject.GetComponent<T35>();
-            spawnedCarrier.M30(playerPosition, spawnPosition);
+            GameObject spawnedCarrierGameObject = P182.P203.Spawn(playerPosition, Quaternion.identity);
+            ScoreBar spawnedCarrier = spawnedCarrierGameObject.GetComponent<ScoreBar>();
+            spawnedCarrier.FlyFromTo(playerPosition, spawnPosition);
         }
     }
 
@@ -376,33 +376,33 @@ public class T106 : EventsController
             P210 = GameObject.FindWithTag(T146.P331).GetComponent<ZombieLauncherAttr>();
         }
 
-        public T94 P198 { get; internal set; }
-        public T93 P199 { get; internal set; }
-        public T93 P200 { get; internal set; }
-        public T93 P201 { get; internal set; }
-        public T93 P202 { get; internal set; }
-        public T93 P203 { get; internal set; }
-        public T93 P204 { get; internal set; }
-        public T93 P205 { get; internal set; }
-        public T93 P206 { get; internal set; }
-        public T94 P207 { get; internal set; }
-        public T94 P208 { get; internal set; }
-        public T94 P209 { get; internal set; }
+        public ProjectilePool P198 { get; internal set; }
+        public ObjectPool P199 { get; internal set; }
+        public ObjectPool P200 { get; internal set; }
+        public ObjectPool P201 { get; internal set; }
+        public ObjectPool P202 { get; internal set; }
+        public ObjectPool P203 { get; internal set; }
+        public ObjectPool P204 { get; internal set; }
+        public ObjectPool P205 { get; internal set; }
+        public ObjectPool P206 { get; internal set; }
+        public ProjectilePool P207 { get; internal set; }
+        public ProjectilePool P208 { get; internal set; }
+        public ProjectilePool P209 { get; internal set; }
         public ZombieLauncherAttr P210 { get; internal set; }
-        public T93 P211 { get; internal set; }
-        public T93 P212 { get; internal set; }
-        public T93 P213 { get; internal set; }
-        public T94 P214 { get; internal set; }
-        public T94 P215 { get; internal set; }
-        public T93 P216 { get; internal set; }
-        public T93 P217 { get; internal set; }
-        public T93 P218 { get; internal set; }
+        public ObjectPool P211 { get; internal set; }
+        public ObjectPool P212 { get; internal set; }
+        public ObjectPool P213 { get; internal set; }
+        public ProjectilePool P214 { get; internal set; }
+        public ProjectilePool P215 { get; internal set; }
+        public ObjectPool P216 { get; internal set; }
+        public ObjectPool P217 { get; internal set; }
+        public ObjectPool P218 { get; internal set; }
 
         public bool M230()
         {
             // True only when every listed pool and P210 report ready. It stops at the first one
             // that is not.
-            return P198.M205() && P199.M205() && P200.M205() && P201.M205() && P203.M205() && P204.M205() && P205.M205() && P207.M205() && P210.IsStarted() && P206.M205() && P211.M205() && P212.M205() && P202.M205() && P209.M205() && P213.M205() && P214.M205() && P215.M205() && P216.M205() && P217.M205() && P218.M205();
+            return P198.IsInitialized() && P199.IsInitialized() && P200.IsInitialized() && P201.IsInitialized() && P203.IsInitialized() && P204.IsInitialized() && P205.IsInitialized() && P207.IsInitialized() && P210.IsStarted() && P206.IsInitialized() && P211.IsInitialized() && P212.IsInitialized() && P202.IsInitialized() && P209.IsInitialized() && P213.IsInitialized() && P214.IsInitialized() && P215.IsInitialized() && P216.IsInitialized() && P217.IsInitialized() && P218.IsInitialized();
         }
     }
 }

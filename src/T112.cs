@@ -7,7 +7,7 @@ using UnityEngine;
 public class T112 : EventsController
 {
     private T57 carrierScript;
-    private T93 damageEffectPool;
+    private ObjectPool damageEffectPool;
     public Sprite F660;
     public Sprite F661;
     public Sprite F662;
@@ -68,7 +68,7 @@ public class T112 : EventsController
 
     public void M244(Vector3 position)
     {
-        damageEffectPool.M203(position, Quaternion.identity);
+        damageEffectPool.Spawn(position, Quaternion.identity);
     }
 
     void HandleDamageTaken(int damageTaken)

@@ -6,10 +6,10 @@ using UnityEngine;
 /// </summary>
 public class T135 {
     const int maxActive = 1;
-    T93 spawner;
+    ObjectPool spawner;
     int activeCount;
     MouseControl cameraHandler;
-    public T135(MouseControl cameraScript, T93 powerUpHandler) {
+    public T135(MouseControl cameraScript, ObjectPool powerUpHandler) {
         cameraHandler = cameraScript;
         spawner = powerUpHandler;
     }
@@ -18,7 +18,7 @@ public class T135 {
         if (activeCount < maxActive) {
             activeCount++;
             // Counted before spawning so it is not spawned twice.
-            spawner.M203(cameraHandler.GetRandomSpot(), Quaternion.identity);
+            spawner.Spawn(cameraHandler.GetRandomSpot(), Quaternion.identity);
         }
     }
 

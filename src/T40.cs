@@ -7,13 +7,13 @@ public class T40 : EventsController
 	
 	private static T40 instance;
 	
-	private T93 trailPool;
+	private ObjectPool trailPool;
 	private T41[] spawnPoints;
 	private int frameCounter;
 	private int activeCount;
 	private int maxActive;
 	
-	private T93 moverPool;
+	private ObjectPool moverPool;
 
 	public static T40 P18
 	{
@@ -43,13 +43,13 @@ public class T40 : EventsController
 		}
 	}
 	
-	public T93 P19	
+	public ObjectPool P19	
 	{
 		get
 		{
 			if (trailPool == null)
 			{
-				trailPool = new T93(T99.P159, 100, true, string.Empty);
+				trailPool = new ObjectPool(T99.P159, 100, true, string.Empty);
 			}
 			return trailPool;
 		}
@@ -70,13 +70,13 @@ public class T40 : EventsController
 		}
 	}
 	
-	public T93 P21	
+	public ObjectPool P21	
 	{
 		get
 		{
 			if (moverPool == null)
 			{
-				moverPool = new T93(T99.P101, 100, true, string.Empty);
+				moverPool = new ObjectPool(T99.P101, 100, true, string.Empty);
 			}
 			return moverPool;
 		}
@@ -127,7 +127,7 @@ public class T40 : EventsController
 		{
 			var count = P20.Count();
 			
-			P21.M203(P20[UnityEngine.Random.Range(0, count)].transform.position, Quaternion.identity);
+			P21.Spawn(P20[UnityEngine.Random.Range(0, count)].transform.position, Quaternion.identity);
 			activeCount++;
 		}
 		

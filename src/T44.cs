@@ -127,7 +127,7 @@ public class T44 : EventsController
 		}
 		else
 		{
-			T40.P18.P19.M203(transform.position, transform.rotation);
+			T40.P18.P19.Spawn(transform.position, transform.rotation);
 			trailCounter = 0;
 		}
 		

@@ -5,8 +5,8 @@ using Random = UnityEngine.Random;
 public class T46 : EventsController
 {
 	private T57 health;
-	private T93 hitEffectPool;
-	private T94 shardPool;
+	private ObjectPool hitEffectPool;
+	private ProjectilePool shardPool;
 	private T60 movement;
 	
 	// Public variables that show up in editor
@@ -64,7 +64,7 @@ public class T46 : EventsController
 	
 	public void M56(Vector3 position)
 	{
-		hitEffectPool.M203(position, Quaternion.identity);
+		hitEffectPool.Spawn(position, Quaternion.identity);
 	}
 	
 	void OnDamageTakenFunction(int damageTaken)
@@ -122,7 +122,7 @@ public class T46 : EventsController
 				for (int i = 0; i < 5; i++)
 				{
 					// Five shards are spread 72 degrees apart, covering a full 360-degree circle.
-					shardPool.M206(transform.position, Quaternion.Euler(0, 0, transform.rotation.eulerAngles.z + 72 * i), T94.T95.F484);
+					shardPool.SpawnProjectile(transform.position, Quaternion.Euler(0, 0, transform.rotation.eulerAngles.z + 72 * i), ProjectilePool.ProjectileOwner.Enemy);
 				}
 				
 				T157.P392.M298();

@@ -28,10 +28,10 @@ public class T6 : MonoBehaviour
     public void M0()
     {
         T157.P392.M291();
-        T106.P181.P182.P204.M203(new Vector3(basePosition.x + .1f, basePosition.y + .1f, basePosition.z), Quaternion.identity);
-        T106.P181.P182.P204.M203(new Vector3(basePosition.x - .1f, basePosition.y + .1f, basePosition.z), Quaternion.identity);
-        T106.P181.P182.P204.M203(new Vector3(basePosition.x + .1f, basePosition.y - .1f, basePosition.z), Quaternion.identity);
-        T106.P181.P182.P204.M203(new Vector3(basePosition.x - .1f, basePosition.y - .1f, basePosition.z), Quaternion.identity);
+        T106.P181.P182.P204.Spawn(new Vector3(basePosition.x + .1f, basePosition.y + .1f, basePosition.z), Quaternion.identity);
+        T106.P181.P182.P204.Spawn(new Vector3(basePosition.x - .1f, basePosition.y + .1f, basePosition.z), Quaternion.identity);
+        T106.P181.P182.P204.Spawn(new Vector3(basePosition.x + .1f, basePosition.y - .1f, basePosition.z), Quaternion.identity);
+        T106.P181.P182.P204.Spawn(new Vector3(basePosition.x - .1f, basePosition.y - .1f, basePosition.z), Quaternion.identity);
         gameObject.SetActive(false);
     }
 }

@@ -7,7 +7,7 @@ using UnityEngine;
 public class T63
 {
     public bool P43 { get; private set; }
-    private T93 projectilePool;
+    private ObjectPool projectilePool;
     private Quaternion attackRotation;
     private bool fired;
 
@@ -74,7 +74,7 @@ public class T63
                 // Guards against firing on every recovery frame; cleared only by M125.
                 if (!fired)
                 {
-                    projectilePool.M203(owner.position, attackRotation);
+                    projectilePool.Spawn(owner.position, attackRotation);
                 }
 
                 fired = true;

@@ -16,27 +16,27 @@ public class T64
     /// <summary>
     /// Handler for instantiating the range zombie.
     /// </summary>
-    private readonly T93 rangeZombieSpawner;
+    private readonly ObjectPool rangeZombieSpawner;
 
     /// <summary>
     /// Handler for instantiating the big zombie.
     /// </summary>
-    private readonly T93 bigZombieSpawner;
+    private readonly ObjectPool bigZombieSpawner;
 
     /// <summary>
     /// Handler for instantiating the zombie.
     /// </summary>
-    private readonly T93 zombieSpawner;
+    private readonly ObjectPool zombieSpawner;
 
     /// <summary>
     /// Reserved handler, never assigned.
     /// </summary>
-    private readonly T93 reserveSpawner;
+    private readonly ObjectPool reserveSpawner;
 
     /// <summary>
     /// Handler for instantiating the boss 1.
     /// </summary>
-    private readonly T93 bossSpawner;
+    private readonly ObjectPool bossSpawner;
 
     /// <summary>
     /// List of waves.
@@ -76,7 +76,7 @@ public class T64
     /// <param name="zombieBigHandler">Handler for instantiating the big zombie.</param>
     /// <param name="zombieRangeHandler">Handler for instantiating the range zombie.</param>
     /// <param name="boss1Handler">Handler for instantiating the boss 1 zombie.</param>
-    public T64(MouseControl cameraScript, T93 zombieHandler, T93 zombieBigHandler, T93 zombieRangeHandler, T93 boss1Handler)
+    public T64(MouseControl cameraScript, ObjectPool zombieHandler, ObjectPool zombieBigHandler, ObjectPool zombieRangeHandler, ObjectPool boss1Handler)
     {
         spawnCamera = cameraScript;
         zombieSpawner = zombieHandler;
@@ -294,16 +294,16 @@ public class T64
                 case T65.F242:
                     // A type with no case here spawns nothing, but the action is still marked
                     // spawned below.
-                    zombieSpawner.M203(spawnPoint.Value, Quaternion.identity);
+                    zombieSpawner.Spawn(spawnPoint.Value, Quaternion.identity);
                     break;
                 case T65.F243:
-                    bigZombieSpawner.M203(spawnPoint.Value, Quaternion.identity);
+                    bigZombieSpawner.Spawn(spawnPoint.Value, Quaternion.identity);
                     break;
                 case T65.F244:
-                    rangeZombieSpawner.M203(spawnPoint.Value, Quaternion.identity);
+                    rangeZombieSpawner.Spawn(spawnPoint.Value, Quaternion.identity);
                     break;
                 case T65.F245:
-                    bossSpawner.M203(spawnPoint.Value, Quaternion.identity);
+                    bossSpawner.Spawn(spawnPoint.Value, Quaternion.identity);
                     break;
             }
 

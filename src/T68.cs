@@ -9,20 +9,20 @@ using UnityEngine;
 public class T68 {
 	private List<T69> waves;
 
-	private readonly T93 rangeHandler;
+	private readonly ObjectPool rangeHandler;
 
-	private readonly T93 bigHandler;
+	private readonly ObjectPool bigHandler;
 
-	private readonly T93 spareHandler;
+	private readonly ObjectPool spareHandler;
 
-	private readonly T93 normalHandler;
+	private readonly ObjectPool normalHandler;
 
 	private int currentWave;
 	private T69 currentWaveData;
 	private float waveStartTime;
 	private int currentEnemyIndex;
 	private T69.T70 currentUpgrade;
-	private T93 currentHandler;
+	private ObjectPool currentHandler;
 	private int currentEnemyCount;
 	private bool finished;
 	private List<T69.T70> pendingUpgrades;
@@ -30,7 +30,7 @@ public class T68 {
 	/// <summary>
 	/// Handlers arrive in normal, big, range order. Each upgrade's enemy type picks one of them.
 	/// </summary>
-	public T68(T93 zombieHandler, T93 zombieBigHandler, T93 zombieRangeHandler) {
+	public T68(ObjectPool zombieHandler, ObjectPool zombieBigHandler, ObjectPool zombieRangeHandler) {
 		normalHandler = zombieHandler;
 		bigHandler = zombieBigHandler;
 		rangeHandler = zombieRangeHandler;
@@ -85,7 +85,7 @@ public class T68 {
 				}
 				// The count is taken once here, so enemies the handler gains later are not reached
 				// by this pass.
-				currentEnemyCount = currentHandler.P95.Count();
+				currentEnemyCount = currentHandler.PooledObjects.Count();
 				currentEnemyIndex = 0;
 			} else {
 				finished = true;
@@ -98,7 +98,7 @@ public class T68 {
 	/// every counted enemy has had it.
 	/// </summary>
 	private void ApplyUpgrade(T64.T65 enemyTypes, T69.T70.T71 upgradeTypes) {
-		var e = currentHandler.P95[currentEnemyIndex];
+		var e = currentHandler.PooledObjects[currentEnemyIndex];
 
 		switch(currentUpgrade.P66) {
 			case T69.T70.T71.F261:

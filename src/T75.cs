@@ -5,7 +5,7 @@ public class T75 {
 	/// Lays tiles from handler over the screen, starting at the screen's world-space origin and
 	/// moving the object found by T146.P248 there.
 	/// </summary>
-	public static void M149(GameObject parent, T93 handler) {
+	public static void M149(GameObject parent, ObjectPool handler) {
 		// Screen point (0, 0) is the bottom-left corner in Unity screen coordinates.
 		Vector3 backgroundUL = Camera.main.ScreenToWorldPoint(new Vector3(0, 0));
 		Vector3 backgroundDR = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width, Screen.height));
@@ -14,7 +14,7 @@ public class T75 {
 		GameObject gr;
 		// This first tile only supplies the size. The loop then places another at the same x and y
 		// with z 10.
-		gr = handler.M203(backgroundUL, Quaternion.identity);
+		gr = handler.Spawn(backgroundUL, Quaternion.identity);
 
 		float height = gr.GetComponent<Renderer>().bounds.size.y;
 		float width = gr.GetComponent<Renderer>().bounds.size.x;
@@ -23,7 +23,7 @@ public class T75 {
 		// tile height of 2, rows sit at 0, 2 … 10. A zero tile size never ends the loop.
 		for(float i = 0.0f; i < backgroundDR.y * 2.4; i += height) {
 			for(float j = 0.0f; j < backgroundDR.x * 2.5; j += width) {
-				handler.M203(new Vector3(backgroundUL.x + j, backgroundUL.y + i, 10), Quaternion.identity);
+				handler.Spawn(new Vector3(backgroundUL.x + j, backgroundUL.y + i, 10), Quaternion.identity);
 			}
 		}
 	}

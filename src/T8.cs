@@ -21,34 +21,34 @@ public class T8 : EventsController {
     /// Adds a new component on every call, so calling it twice on the same transform leaves two
     /// animators on it.
     /// </summary>
-    public T73 M1(Transform trans) {
-        var component = trans.gameObject.AddComponent<T73>();
-        component.F264 = 0.2f;
-        component.F265 = 1;
+    public EffectAnimation M1(Transform trans) {
+        var component = trans.gameObject.AddComponent<EffectAnimation>();
+        component.ScaleStep = 0.2f;
+        component.FramesPerSprite = 1;
         
         // Each field gets its own consecutive index into T100, from 40 to 59, so these indices
         // must stay in this order.
-        component.F266 = T100.M208(40);
-        component.F267 = T100.M208(41);
-        component.F268 = T100.M208(42);
-        component.F269 = T100.M208(43);
-        component.F270 = T100.M208(44);
-        component.F271 = T100.M208(45);
-        component.F272 = T100.M208(46);
-        component.F273 = T100.M208(47);
-        component.F274 = T100.M208(48);
-        component.F275 = T100.M208(49);
-        component.F276 = T100.M208(50);
-        component.F277 = T100.M208(51);
-        component.F278 = T100.M208(52);
-        component.F279 = T100.M208(53);
+        component.Frame0 = T100.M208(40);
+        component.Frame1 = T100.M208(41);
+        component.Frame2 = T100.M208(42);
+        component.Frame3 = T100.M208(43);
+        component.Frame4 = T100.M208(44);
+        component.Frame5 = T100.M208(45);
+        component.Frame6 = T100.M208(46);
+        component.Frame7 = T100.M208(47);
+        component.Frame8 = T100.M208(48);
+        component.Frame9 = T100.M208(49);
+        component.Frame10 = T100.M208(50);
+        component.Frame11 = T100.M208(51);
+        component.Frame12 = T100.M208(52);
+        component.Frame13 = T100.M208(53);
         
-        component.F280 = T100.M208(54);
-        component.F281 = T100.M208(55);
-        component.F282 = T100.M208(56);
-        component.F283 = T100.M208(57);
-        component.F284 = T100.M208(58);
-        component.F285 = T100.M208(59);
+        component.Frame14 = T100.M208(54);
+        component.Frame15 = T100.M208(55);
+        component.Frame16 = T100.M208(56);
+        component.Frame17 = T100.M208(57);
+        component.Frame18 = T100.M208(58);
+        component.Frame19 = T100.M208(59);
         return component;
     }
 }

@@ -6,14 +6,14 @@ using UnityEngine;
 /// </summary>
 public class T90 {
     private const int MaxGunBox = 4;
-    private readonly T93 gunBoxHandler;
+    private readonly ObjectPool gunBoxHandler;
     private int gunBoxCount;
     private float leftX;
     private float rightX;
     private float topY;
     private float bottomY;
 
-    public T90(float leftX, float rightX, float topY, float bottomY, T93 gunBoxHandler) {
+    public T90(float leftX, float rightX, float topY, float bottomY, ObjectPool gunBoxHandler) {
         this.leftX = leftX;
         this.rightX = rightX;
         this.topY = topY;
@@ -26,7 +26,7 @@ public class T90 {
         // spawning stops at the cap.
         if (gunBoxCount < MaxGunBox) {
             gunBoxCount += 1;
-            gunBoxHandler.M203(GenerateRandomPosition(), Quaternion.identity);
+            gunBoxHandler.Spawn(GenerateRandomPosition(), Quaternion.identity);
         }
     }
 

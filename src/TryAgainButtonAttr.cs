@@ -8,7 +8,7 @@ public class TryAgainButtonAttr : EventsController
 {
     private int startOverValue;
     private int currentStep;
-    private T93 pool;
+    private ObjectPool pool;
     
     public TryAgainButtonAttr() : base()
     {
@@ -46,7 +46,7 @@ public class TryAgainButtonAttr : EventsController
         {
             // The pool comes from OnStart, so this relies on Start having run before the first
             // update.
-            this.pool.M203(this.transform.position, this.transform.rotation);
+            this.pool.Spawn(this.transform.position, this.transform.rotation);
             this.currentStep = 0;
             return;
         }

@@ -22,19 +22,19 @@ public class Vars : EventsController
     {
     }
 
-    public T93 Bullet
+    public ObjectPool Bullet
     {
         get;
         internal set;
     }
 
-    public T93 Dead
+    public ObjectPool Dead
     {
         get;
         internal set;
     }
 
-    public T93 DeadPosition
+    public ObjectPool DeadPosition
     {
         get;
         internal set;
@@ -71,12 +71,12 @@ public class Vars : EventsController
         // A non-empty player token at start means multiplayer mode.
         this.isMultiplayer = !string.IsNullOrEmpty(T76.P70);
 
-        this.Bullet = new T93(T99.P104, 30, true,
+        this.Bullet = new ObjectPool(T99.P104, 30, true,
             string.Empty);
 
-        this.Dead = new T93(T99.P105, 10,
+        this.Dead = new ObjectPool(T99.P105, 10,
             true, string.Empty);
-        this.DeadPosition = new T93(T99.P108, 100, true,
+        this.DeadPosition = new ObjectPool(T99.P108, 100, true,
             string.Empty);
 
         // The pools must exist before this call and before M149, which receives
@@ -143,14 +143,14 @@ public class Vars : EventsController
             return;
         }
 
-        // Waits until both pools report M205, then spawns exactly once.
-        if (!this.triggerRotation && this.Bullet.M205() && this.Dead.M205())
+        // Waits until both pools report IsInitialized, then spawns exactly once.
+        if (!this.triggerRotation && this.Bullet.IsInitialized() && this.Dead.IsInitialized())
         {
             // Ten bullets and two dead objects are placed at random inside the bounds, with
             // rotation 0 to 358 degrees.
             for (int i = 0; i < 10; i++)
             {
-                this.Bullet.M203(
+                this.Bullet.Spawn(
                     new Vector3
                     (
                         Random.Range(this.CameraBounds.LeftEdge, this.CameraBounds.RightEdge),
@@ -163,7 +163,7 @@ public class Vars : EventsController
 
             for (int i = 0; i < 2; i++)
             {
-                this.Dead.M203(
+                this.Dead.Spawn(
                     new Vector3
                     (
                         Random.Range(this.CameraBounds.LeftEdge, this.CameraBounds.RightEdge),

@@ -23,7 +23,7 @@ public class EnemyTests
 		return (g.transform.position - p).normalized;
 	}
 
-	static int Active(T93 pool) { return pool.P95.Count(x => x.activeSelf); }
+	static int Active(ObjectPool pool) { return pool.PooledObjects.Count(x => x.activeSelf); }
 
 	// Job 4: a zombie turns when it runs into another (the wall tag); one spawned on screen knows it while it still
 	// blinks; the first wave's zombies roam in and chase the player once they are on screen, never more than five at
@@ -32,10 +32,10 @@ public class EnemyTests
 	public void ZombiesTurnAtWallsChaseWhenVisibleAtMostFiveAndBiteInRange()
 	{
 		var g = Game();
-		var zombie = g.P182.P200.M203(new Vector3(3, 2, 0), Quaternion.identity);
+		var zombie = g.P182.P200.Spawn(new Vector3(3, 2, 0), Quaternion.identity);
 		Program.Command("run 1");
 		var heading = Step(zombie);
-		g.P182.P200.M203(zombie.transform.position, Quaternion.identity);
+		g.P182.P200.Spawn(zombie.transform.position, Quaternion.identity);
 		Program.Command("run 1");
 		Assert.True(Vector3.Distance(heading, Step(zombie)) > 0.01f);
 		Assert.True(zombie.GetComponent<T57>().IsJustCreated);
@@ -63,7 +63,7 @@ public class EnemyTests
 	public void ABigZombieBurstsIntoShardsAndARangedZombieFiresBothHurtingThePlayer()
 	{
 		var g = Game();
-		var big = g.P182.P201.M203(new Vector3(1.8f, 0, 0), Quaternion.identity);
+		var big = g.P182.P201.Spawn(new Vector3(1.8f, 0, 0), Quaternion.identity);
 		Program.Command("run 2");
 		big.GetComponent<T57>().Damage(40);
 		var spot = big.transform.position;
@@ -73,20 +73,20 @@ public class EnemyTests
 		Program.Command("run 25");
 		Assert.False(big.activeSelf);
 		Assert.Equal(32, g.P191.P176.P228);
-		Assert.Equal(5, g.P182.P208.P95.Count(x => x.activeSelf && x.tag == T146.P347));
+		Assert.Equal(5, g.P182.P208.PooledObjects.Count(x => x.activeSelf && x.tag == T146.P347));
 		for (int f = 0; f < 60 && g.P191.F558 == 3; f++) Program.Command("run 1");
 		Assert.Equal(2, g.P191.F558);
 		Assert.True(Active(g.P182.P208) < 5);
 
 		g.P191.F559 = T102.T104.F609;
-		var ranged = g.P182.P206.M203(new Vector3(3, -2, 0), Quaternion.identity);
+		var ranged = g.P182.P206.Spawn(new Vector3(3, -2, 0), Quaternion.identity);
 		Program.Command("run 62");
 		ranged.transform.position = new Vector3(0.9f, 0, 0);
 		for (int f = 0; f < 60 && g.P191.F558 == 2; f++) Program.Command("run 1");
 		Assert.Equal(1, g.P191.F558);
 		Assert.True(ranged.activeSelf);
 
-		var headings = Enumerable.Range(0, 20).Select(i => g.P182.P206.M203(new Vector3(20, 20, 0), Quaternion.identity).transform.rotation.eulerAngles.z).ToList();
+		var headings = Enumerable.Range(0, 20).Select(i => g.P182.P206.Spawn(new Vector3(20, 20, 0), Quaternion.identity).transform.rotation.eulerAngles.z).ToList();
 		Assert.Contains(headings, z => z > 270);
 	}
 
@@ -139,7 +139,7 @@ public class EnemyTests
 	public void PlayerBulletsKillEnemiesForPointsStreaksAndPraise()
 	{
 		var g = Game();
-		var zombie = g.P182.P200.M203(new Vector3(0, 2.5f, 0), Quaternion.identity);
+		var zombie = g.P182.P200.Spawn(new Vector3(0, 2.5f, 0), Quaternion.identity);
 		Program.Command("run 30");
 		Program.Command("click " + zombie.name);
 		Program.Command("run 35");
@@ -154,7 +154,7 @@ public class EnemyTests
 		Assert.Contains("text " + T146.P269 + ": 7", Program.Show());
 
 		int needed = g.P190.P46.P51 - (int)(g.P190.P46.P51 * 0.15f);
-		var pack = Enumerable.Range(0, needed - 1).Select(i => g.P182.P200.M203(new Vector3(-5.5f + i % 23 * 0.5f, -3.5f + i / 23, 0), Quaternion.identity)).ToList();
+		var pack = Enumerable.Range(0, needed - 1).Select(i => g.P182.P200.Spawn(new Vector3(-5.5f + i % 23 * 0.5f, -3.5f + i / 23, 0), Quaternion.identity)).ToList();
 		Program.Command("run 70");
 		foreach (var z in pack.Take(21)) z.GetComponent<T57>().Damage(10);
 		Program.Command("run 1");
@@ -188,7 +188,7 @@ public class EnemyTests
 		Assert.Equal(12, Active(g.P182.P203));
 
 		Program.Command("run 100");
-		var bars = g.P182.P203.P95.Where(x => x.activeSelf).ToList();
+		var bars = g.P182.P203.PooledObjects.Where(x => x.activeSelf).ToList();
 		var bar = bars.OrderBy(b => -bars.Where(o => o != b).Min(o => Vector3.Distance(o.transform.position, b.transform.position))).First();
 		// The enemies hold still meanwhile (as M111 holds a dying one), so none runs into the player for points.
 		foreach (var z in Object.FindObjectsOfType<T60>()) z.M111(200);
@@ -202,9 +202,9 @@ public class EnemyTests
 
 		var pool = g.P182.P203;
 		while (Time.time % 0.5f > 0.05f) Program.Command("run 1");
-		var out1 = pool.P95.Where(x => x.activeSelf).ToList();
+		var out1 = pool.PooledObjects.Where(x => x.activeSelf).ToList();
 		g.M225(1);
-		var left = pool.P95.Single(x => x.activeSelf && !out1.Contains(x));
+		var left = pool.PooledObjects.Single(x => x.activeSelf && !out1.Contains(x));
 		for (int f = 0; f < 700 && left.activeSelf; f++) Program.Command("run 1");
 		Assert.False(left.activeSelf);
 		Assert.True(Time.fixedTime % 0.5f < 0.2f); // it went in the blink's hidden phase
@@ -222,7 +222,7 @@ public class EnemyTests
 		var g = Game();
 		for (int i = 0; i < 9; i++) g.M223();
 		Program.Command("run 200");
-		Assert.All(g.P182.P206.P95, z => Assert.Equal(0.7f, z.GetComponent<ZombieAttr>().F946, 3));
+		Assert.All(g.P182.P206.PooledObjects, z => Assert.Equal(0.7f, z.GetComponent<ZombieAttr>().F946, 3));
 
 		var seen = new System.Collections.Generic.List<int>();
 		for (int i = 0; i < 30; i++)

@@ -54,7 +54,7 @@ public class GameOverTests : IDisposable
 		Program.Command("run 10");
 		Program.Show();
 		var row = GameObject.FindWithTag(T146.P331).transform;
-		var explosions = T106.P181.P182.P204.P95;
+		var explosions = T106.P181.P182.P204.PooledObjects;
 		Assert.Equal(3, Active(row));
 		int fired = explosions.Count(e => e.activeSelf);
 

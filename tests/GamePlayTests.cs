@@ -171,7 +171,7 @@ public class GamePlayTests
 		var pistols = Player.transform.FindChild(T146.P332);
 		var flashes = new[] { pistols.GetChild(0), pistols.FindChild(T146.P334) }
 			.Concat(new[] { T146.P335, T146.P336, T146.P337 }.Select(g => Player.transform.FindChild(g).FindChild(T146.P333)))
-			.Select(t => t.GetChild(0).GetComponent<T92>()).ToList();
+			.Select(t => t.GetChild(0).GetComponent<ExplosionAnimation>()).ToList();
 		var pool = Game.P182.P198;
 		var shots = new List<(int frame, T102.T103 weapon, int count, int ammo, int flash, int bullets)>();
 		int frame = 0;
@@ -181,12 +181,12 @@ public class GamePlayTests
 			{
 				var weapon = Player.P178;
 				int before = Player.P176.P232;
-				var flying = pool.P95.Concat(pool.OverflowObjects).Where(b => b.activeSelf).ToList();
+				var flying = pool.PooledObjects.Concat(pool.OverflowObjects).Where(b => b.activeSelf).ToList();
 				RunShootingNear();
 				if (Player.P176.P232 > before)
 					shots.Add((frame, weapon, Player.P176.P232 - before, Player.P177,
 						flashes.FindIndex(f => f.transform.localScale.x == flashes.Min(g => g.transform.localScale.x)),
-						pool.P95.Concat(pool.OverflowObjects).Count(b => b.activeSelf && !flying.Contains(b))));
+						pool.PooledObjects.Concat(pool.OverflowObjects).Count(b => b.activeSelf && !flying.Contains(b))));
 			}
 		}
 		Program.Show();

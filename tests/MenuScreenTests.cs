@@ -153,15 +153,15 @@ public class MenuScreenTests
 		return g;
 	}
 
-	// Each frame's new shots (active T137 bullets that were not active before), by their height.
+	// Each frame's new shots (active BulletSettings bullets that were not active before), by their height.
 	static double[] Shots(int frames)
 	{
 		var shots = new List<double>();
 		for (int f = 0; f < frames; f++)
 		{
-			var before = UnityEngine.Object.FindObjectsOfType<T137>().ToList();
+			var before = UnityEngine.Object.FindObjectsOfType<BulletSettings>().ToList();
 			Program.Command("run 1");
-			shots.AddRange(UnityEngine.Object.FindObjectsOfType<T137>().Except(before).Select(b => Math.Round(b.transform.position.y, 1)));
+			shots.AddRange(UnityEngine.Object.FindObjectsOfType<BulletSettings>().Except(before).Select(b => Math.Round(b.transform.position.y, 1)));
 		}
 		return shots.ToArray();
 	}
@@ -221,7 +221,7 @@ public class MenuScreenTests
 		for (int f = 1; f <= 12; f++)
 		{
 			Program.Command("run 1");
-			fired.Add(pool.P95.Count(b => b.activeSelf && b.transform.rotation.eulerAngles.z == 90));
+			fired.Add(pool.PooledObjects.Count(b => b.activeSelf && b.transform.rotation.eulerAngles.z == 90));
 		}
 		Assert.Equal(new[] { 0, 0, 1, 1, 1, 1, 2, 2, 2, 2, 3, 3 }, fired);
 	}

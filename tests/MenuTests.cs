@@ -7,7 +7,7 @@ using Xunit;
 public class MenuTests
 {
 	static string Run(params string[] lines) { return string.Join("\n", lines.Select(Program.Command)); }
-	static GameObject[] Active(T93 pool) { return pool.P95.Concat(pool.OverflowObjects).Where(g => g.activeSelf).ToArray(); }
+	static GameObject[] Active(ObjectPool pool) { return pool.PooledObjects.Concat(pool.OverflowObjects).Where(g => g.activeSelf).ToArray(); }
 	static bool Shown(GameObject g) { return g.GetComponent<Renderer>().enabled; }
 
 	// Started with no stored name: 60 fps, the pools, the tiled background, ten and two roamers with random skins at

@@ -39,11 +39,11 @@ public class PickupTests
 	{
 		Play.Game();
 		Program.Command("run 2");
-		var first = Assert.Single(Live<T13>());
+		var first = Assert.Single(Live<GunBox>());
 		float spawned = Time.time;
 		while (T106.P181.P191.F559 == T102.T104.F611) Program.Command("run 1");
 		for (int i = 0; i < 5; i++) T106.P181.M226();
-		var boxes = Live<T13>();
+		var boxes = Live<GunBox>();
 		Assert.Equal(4, boxes.Length);
 
 		Program.Show();
@@ -55,7 +55,7 @@ public class PickupTests
 		Assert.Equal(ammo[T106.P181.P191.P178], T106.P181.P191.P177);
 		Assert.Contains("sound: Reload", Program.Show());
 		T106.P181.M226();
-		Assert.Equal(4, Live<T13>().Length);
+		Assert.Equal(4, Live<GunBox>().Length);
 
 		var shown = new List<(float, bool)>();
 		while (first.gameObject.activeSelf)
@@ -84,8 +84,8 @@ public class PickupTests
 		for (int i = 0; i < 12 && seen.Count < 3; i++)
 		{
 			T106.P181.M227();
-			var power = Assert.Single(Live<T130>());
-			int orbiters = Live<T132>().Length, shooters = Live<T134>().Length;
+			var power = Assert.Single(Live<PowerUp>());
+			int orbiters = Live<CirclingHelper>().Length, shooters = Live<ShootingHelper>().Length;
 			Program.Show();
 			Vector3 at = PlayerAt;
 			power.transform.position = at;
@@ -103,10 +103,10 @@ public class PickupTests
 				Assert.All(distances, d => Assert.InRange(d, 1f, distances[0] + 1e-4f));
 				Assert.Equal(8, ring.Select(s => (Math.Round(s.transform.position.x, 2), Math.Round(s.transform.position.y, 2))).Distinct().Count());
 			}
-			else if (Live<T132>().Length == orbiters + 1 && sounds.Contains("sound: PowerUpSound"))
+			else if (Live<CirclingHelper>().Length == orbiters + 1 && sounds.Contains("sound: PowerUpSound"))
 			{
 				seen.Add("orbiter");
-				var helper = Live<T132>().Last().transform;
+				var helper = Live<CirclingHelper>().Last().transform;
 				var offsets = new List<Vector3>();
 				for (int f = 0; f < 20; f++)
 				{
@@ -120,24 +120,24 @@ public class PickupTests
 			else
 			{
 				Assert.Contains("sound: PowerUpSound", sounds);
-				Assert.Equal(shooters + 1, Live<T134>().Length);
+				Assert.Equal(shooters + 1, Live<ShootingHelper>().Length);
 				seen.Add("shooter");
 				int shots = Clones(T146.P329).Length;
 				Program.Command("run 31");
 				Assert.True(Clones(T146.P329).Length > shots);
-				Assert.InRange(Vector3.Distance(Live<T134>().Last().transform.position, PlayerAt), 0.5f, 1.2f);
+				Assert.InRange(Vector3.Distance(Live<ShootingHelper>().Last().transform.position, PlayerAt), 0.5f, 1.2f);
 			}
 		}
 		Assert.Equal(3, seen.Count);
 
 		while (Time.time % 0.5f > 0.05f) Program.Command("run 1");
 		T106.P181.M227();
-		var left = Assert.Single(Live<T130>());
+		var left = Assert.Single(Live<PowerUp>());
 		for (int f = 0; f < 1300 && left.gameObject.activeSelf; f++) Program.Command("run 1");
 		Assert.False(left.gameObject.activeSelf);
 		Assert.True(Time.fixedTime % 0.5f < 0.2f); // it went in the blink's hidden phase
 		T106.P181.M227();
-		Assert.True(Assert.Single(Live<T130>()).GetComponent<Renderer>().enabled);
+		Assert.True(Assert.Single(Live<PowerUp>()).GetComponent<Renderer>().enabled);
 	}
 
 	// The background movers: spawned on visible tiles (at most 12 on desktop), each going along one axis or

@@ -13,7 +13,7 @@ namespace Assets.Scripts.Shared.Enemies
         private T57 hitReceiver;
         private GameObject hpBar;
         private float originalHpScale;
-        private T93 explosionSpawner;
+        private ObjectPool explosionSpawner;
         private bool isShooting;
         private int numberOfShotsFired;
         private bool isAiming;
@@ -126,13 +126,13 @@ namespace Assets.Scripts.Shared.Enemies
             {
                 if (lastSpawnedLeft)
                 {
-                    T106.P181.P182.P208.M203(spawnLocationR.position, Quaternion.Euler(0, 0, 0));
-                    T106.P181.P182.P208.M203(spawnLocationL.position, Quaternion.Euler(0, 0, 180));
+                    T106.P181.P182.P208.Spawn(spawnLocationR.position, Quaternion.Euler(0, 0, 0));
+                    T106.P181.P182.P208.Spawn(spawnLocationL.position, Quaternion.Euler(0, 0, 180));
                 }
                 else
                 {
-                    T106.P181.P182.P208.M203(spawnLocationL.position, Quaternion.Euler(0, 0, 0));
-                    T106.P181.P182.P208.M203(spawnLocationR.position, Quaternion.Euler(0, 0, 180));
+                    T106.P181.P182.P208.Spawn(spawnLocationL.position, Quaternion.Euler(0, 0, 0));
+                    T106.P181.P182.P208.Spawn(spawnLocationR.position, Quaternion.Euler(0, 0, 180));
                 }
                 shootingStart = Time.time + 1f;
             }
@@ -220,8 +220,8 @@ namespace Assets.Scripts.Shared.Enemies
                     currentRotation = transform.rotation;
                     if (numberOfShotsFired > 60)
                     {
-                        T106.P181.P182.P209.M203(this.spawnLocation.position, currentRotation);
-                        T106.P181.P182.P209.M203(this.spawnLocation.position, Quaternion.Euler(0, 0, transform.rotation.eulerAngles.z + UnityEngine.Random.Range(-30f, 30f)));
+                        T106.P181.P182.P209.Spawn(this.spawnLocation.position, currentRotation);
+                        T106.P181.P182.P209.Spawn(this.spawnLocation.position, Quaternion.Euler(0, 0, transform.rotation.eulerAngles.z + UnityEngine.Random.Range(-30f, 30f)));
 
                         aimToTheRight = !aimToTheRight;
                         numberOfShotsFired = 0;
@@ -275,7 +275,7 @@ namespace Assets.Scripts.Shared.Enemies
 
         public void CreateNewExplosion(Vector3 position)
         {
-            this.explosionSpawner.M203(position, Quaternion.identity);
+            this.explosionSpawner.Spawn(position, Quaternion.identity);
         }
     }
 }

@@ -1,18 +1,18 @@
 using UnityEngine;
 
 /// <summary>
-/// Moves forward at F738 units per second and disables itself after F739 frames.
+/// Moves forward at MoveSpeed units per second and disables itself after LifetimeFrames frames.
 /// </summary>
-public class T137 : EventsController {
+public class BulletSettings : EventsController {
     MouseControl cameraHandler;
-    public bool F736;
-    public int F737;
-    public float F738;
-    public int F739;
+    public bool IsPiercing;
+    public int DamageAmount;
+    public float MoveSpeed;
+    public int LifetimeFrames;
     int frameCount;
-    public bool F741;
+    public bool SkipScreenWrap;
 
-    public T137() {
+    public BulletSettings() {
     }
 
     protected override void InitEvents() {
@@ -34,15 +34,15 @@ public class T137 : EventsController {
 
     void HandleUpdate() {
         // Checked before moving, so the projectile still moves on the frame it is disabled.
-        if (frameCount > F739) {
+        if (frameCount > LifetimeFrames) {
             gameObject.SetActive(false);
         }
-        transform.Translate(0, F738 * Time.deltaTime, 0);
-        if (F741) {
+        transform.Translate(0, MoveSpeed * Time.deltaTime, 0);
+        if (SkipScreenWrap) {
             transform.position = new Vector3(transform.position.x, transform.position.y, 0);
         }
         else {
-            // With F741 false the position goes through T75.M151 with the camera.
+            // With SkipScreenWrap false the position goes through T75.M151 with the camera.
             transform.position = T75.M151(new Vector3(transform.position.x, transform.position.y, 0), cameraHandler);
         }
         frameCount++;

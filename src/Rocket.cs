@@ -4,12 +4,12 @@ using UnityEngine;
 /// Projectile that leaves scattered trails and spawns an explosion whenever it is disabled, except
 /// the first time.
 /// </summary>
-public class T139 : EventsController {
+public class Rocket : EventsController {
     int disableCount;
-    T93 trailSpawner;
-    T93 explosionSpawner;
+    ObjectPool trailSpawner;
+    ObjectPool explosionSpawner;
     int frameCounter;
-    public T139() {
+    public Rocket() {
     }
 
     protected override void InitEvents() {
@@ -34,7 +34,7 @@ public class T139 : EventsController {
         // The first disable is skipped, so no explosion plays on that one.
         if (disableCount > 0) {
             T157.P392.M294();
-            explosionSpawner.M203(transform.position, Quaternion.identity);
+            explosionSpawner.Spawn(transform.position, Quaternion.identity);
         }
         disableCount++;
     }
@@ -46,7 +46,7 @@ public class T139 : EventsController {
         else {
             frameCounter = 0;
             // Trail points are jittered up to 0.2 in x and y.
-            trailSpawner.M203(new Vector3(transform.position.x + Random.Range(-0.2f, 0.2f), transform.position.y + Random.Range(-0.2f, 0.2f)), transform.rotation);
+            trailSpawner.Spawn(new Vector3(transform.position.x + Random.Range(-0.2f, 0.2f), transform.position.y + Random.Range(-0.2f, 0.2f)), transform.rotation);
         }
     }
 }

@@ -1,19 +1,19 @@
 using UnityEngine;
 
 /// <summary>
-/// Pickup that blinks after half of F712 and gives one of three effects at random; every exit path
+/// Pickup that blinks after half of Lifetime and gives one of three effects at random; every exit path
 /// calls M268 so the spawner can put out another.
 /// </summary>
-public class T130 : EventsController {
+public class PowerUp : EventsController {
     float elapsed;
     float blinkStart;
     float startTime;
-    T94 burstSpawner;
-    T93 firstSpawner;
-    T93 secondSpawner;
-    public float F712;
+    ProjectilePool burstSpawner;
+    ObjectPool circlingHelperSpawner;
+    ObjectPool shootingHelperSpawner;
+    public float Lifetime;
 
-    public T130() {
+    public PowerUp() {
     }
 
     protected override void InitEvents() {
@@ -40,16 +40,16 @@ public class T130 : EventsController {
                 T157.P392.M294();
                 for (int i = 0; i < 8; i++) {
                     // Eight shots 45 degrees apart make a full ring around the pickup.
-                    burstSpawner.M206(transform.position, Quaternion.Euler(0, 0, transform.rotation.eulerAngles.z + (45 * i)), T94.T95.F482);
+                    burstSpawner.SpawnProjectile(transform.position, Quaternion.Euler(0, 0, transform.rotation.eulerAngles.z + (45 * i)), ProjectilePool.ProjectileOwner.Player);
                 }
             }
             else if (rand == 2) {
                 T157.P392.M302();
-                firstSpawner.M203(T106.P181.P184.transform.position, Quaternion.identity);
+                circlingHelperSpawner.Spawn(T106.P181.P184.transform.position, Quaternion.identity);
             }
             else if (rand == 3) {
                 T157.P392.M302();
-                player.M220(secondSpawner.M203(T106.P181.P184.transform.position, Quaternion.identity));
+                player.M220(shootingHelperSpawner.Spawn(T106.P181.P184.transform.position, Quaternion.identity));
             }
             T106.P181.P196.M268();
             GetComponent<Renderer>().enabled = true;
@@ -68,7 +68,7 @@ public class T130 : EventsController {
             }
         }
         // Expiring also frees the spawner slot, like a pickup does.
-        if (elapsed > F712) {
+        if (elapsed > Lifetime) {
             T106.P181.P196.M268();
             // Shown again first, so a pooled reuse does not start hidden mid-blink.
             GetComponent<Renderer>().enabled = true;
@@ -77,9 +77,9 @@ public class T130 : EventsController {
     }
 
     protected override void OnStart() {
-        blinkStart = F712 * 0.5f;
+        blinkStart = Lifetime * 0.5f;
         burstSpawner = T106.P181.P182.P214;
-        firstSpawner = T106.P181.P182.P217;
-        secondSpawner = T106.P181.P182.P218;
+        circlingHelperSpawner = T106.P181.P182.P217;
+        shootingHelperSpawner = T106.P181.P182.P218;
     }
 }

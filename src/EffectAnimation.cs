@@ -4,29 +4,29 @@ using UnityEngine;
 /// Plays the sprite slots in order on its own object, growing it every update, then deactivates the
 /// object.
 /// </summary>
-public class T73 : EventsController {
-	public float F264;
-	public int F265;
-	public Sprite F266;
-	public Sprite F267;
-	public Sprite F268;
-	public Sprite F269;
-	public Sprite F270;
-	public Sprite F271;
-	public Sprite F272;
-	public Sprite F273;
-	public Sprite F274;
-	public Sprite F275;
-	public Sprite F276;
-	public Sprite F277;
-	public Sprite F278;
-	public Sprite F279;
-	public Sprite F280;
-	public Sprite F281;
-	public Sprite F282;
-	public Sprite F283;
-	public Sprite F284;
-	public Sprite F285;
+public class EffectAnimation : EventsController {
+	public float ScaleStep;
+	public int FramesPerSprite;
+	public Sprite Frame0;
+	public Sprite Frame1;
+	public Sprite Frame2;
+	public Sprite Frame3;
+	public Sprite Frame4;
+	public Sprite Frame5;
+	public Sprite Frame6;
+	public Sprite Frame7;
+	public Sprite Frame8;
+	public Sprite Frame9;
+	public Sprite Frame10;
+	public Sprite Frame11;
+	public Sprite Frame12;
+	public Sprite Frame13;
+	public Sprite Frame14;
+	public Sprite Frame15;
+	public Sprite Frame16;
+	public Sprite Frame17;
+	public Sprite Frame18;
+	public Sprite Frame19;
 	private int frameCounter;
 	private int spriteIndex;
 	private Sprite[] sprites;
@@ -47,12 +47,12 @@ public class T73 : EventsController {
 	}
 
 	protected override void OnStart() {
-		sprites = new Sprite[] { F266, F267, F268, F269, F270, F271, F272, F273, F274, F275, F276, F277, F278, F279, F280, F281, F282, F283, F284, F285 };
+		sprites = new Sprite[] { Frame0, Frame1, Frame2, Frame3, Frame4, Frame5, Frame6, Frame7, Frame8, Frame9, Frame10, Frame11, Frame12, Frame13, Frame14, Frame15, Frame16, Frame17, Frame18, Frame19 };
 		spriteRenderer = GetComponent<SpriteRenderer>();
 		initialScale = new Vector3(transform.localScale.x, transform.localScale.y, transform.localScale.z);
 	}
 
-	public void M145() {
+	public void ResetAnimation() {
 		spriteIndex = 0;
 		frameCounter = 0;
 		if(sprites != null) {
@@ -66,7 +66,7 @@ public class T73 : EventsController {
 	#region Events
 
 	/// <summary>
-	/// Captures the scale when enable arrives before OnStart has run, so M145 has a size to
+	/// Captures the scale when enable arrives before OnStart has run, so ResetAnimation has a size to
 	/// restore.
 	/// </summary>
 	private void HandleEnable() {
@@ -80,11 +80,11 @@ public class T73 : EventsController {
 	/// scale.
 	/// </summary>
 	private void HandleDisable() {
-		M145();
+		ResetAnimation();
 	}
 
 	private void HandleUpdate() {
-		if(frameCounter > F265) {
+		if(frameCounter > FramesPerSprite) {
 			// The last slot or the first null slot ends the effect. Slots after a gap are never
 			// shown.
 			if(spriteIndex + 1 == sprites.Length || sprites[spriteIndex + 1] == null) {
@@ -100,8 +100,8 @@ public class T73 : EventsController {
 			frameCounter++;
 		}
 
-		// Only x and y grow by F264.
-		transform.localScale = new Vector3(transform.localScale.x + F264, transform.localScale.y + F264, transform.localScale.z);
+		// Only x and y grow by ScaleStep.
+		transform.localScale = new Vector3(transform.localScale.x + ScaleStep, transform.localScale.y + ScaleStep, transform.localScale.z);
 	}
 	#endregion
 }

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 
-public class T35 : EventsController
+public class ScoreBar : EventsController
 {
 	private T143 target;
 	private bool isMovingToPosition;
@@ -14,7 +14,7 @@ public class T35 : EventsController
 	private int enableCount;
 	
 	// Public variables that show up in editor
-	public float F78;
+	public float Lifetime;
 	
 	protected override void InitEvents()
 	{
@@ -35,8 +35,8 @@ public class T35 : EventsController
 	
 	protected override void OnStart()
 	{
-		// For example, F78 = 10 gives blinkStartTime = 5.
-		blinkStartTime = F78 * 0.5F;
+		// For example, Lifetime = 10 gives blinkStartTime = 5.
+		blinkStartTime = Lifetime * 0.5F;
 		target = T106.P181.P194;
 	}
 	
@@ -58,7 +58,7 @@ public class T35 : EventsController
 	
 	void OnTriggerEnter2DFunction(Collider2D col)
 	{
-		// The trigger is ignored while the pickup flies to a spot set by M30.
+		// The trigger is ignored while the pickup flies to a spot set by FlyFromTo.
 		if (isMovingToPosition)
 		{
 			return;
@@ -126,7 +126,7 @@ public class T35 : EventsController
 				}
 			}
 			
-			if (elapsedTime > F78)
+			if (elapsedTime > Lifetime)
 			{
 				// Shown again first, so a pooled reuse does not start hidden mid-blink.
 				GetComponent<Renderer>().enabled = true;
@@ -140,7 +140,7 @@ public class T35 : EventsController
 	/// Calling this places the pickup and suspends blinking, collecting and expiry until it
 	/// arrives.
 	/// </summary>
-	public void M30(Vector3 fromPos, Vector3 toPos)
+	public void FlyFromTo(Vector3 fromPos, Vector3 toPos)
 	{
 		transform.position = fromPos;
 		isMovingToPosition = true;

@@ -1,18 +1,18 @@
 using UnityEngine;
 
 /// <summary>
-/// Helper that circles the player along a square path for F719 seconds, dropping a trail every
+/// Helper that circles the player along a square path for Lifetime seconds, dropping a trail every
 /// second frame.
 /// </summary>
-public class T132 : EventsController {
-    T93 trailSpawner;
+public class CirclingHelper : EventsController {
+    ObjectPool trailSpawner;
     int frameCounter;
     int orbitStep;
     float offsetX;
     float offsetY;
     float startTime;
-    public float F719;
-    public T132() {
+    public float Lifetime;
+    public CirclingHelper() {
     }
 
     protected override void InitEvents() {
@@ -39,13 +39,13 @@ public class T132 : EventsController {
     void HandleUpdate() {
         T102 player = T106.P181.P191;
         // Ends early if the player enters state F611.
-        if ((Time.time - startTime) < F719 && player.F559 != T102.T104.F611) {
+        if ((Time.time - startTime) < Lifetime && player.F559 != T102.T104.F611) {
             // Counter of 1 means a trail is spawned on every other frame.
             if (frameCounter < 1) {
                 frameCounter++;
             }
             else {
-                trailSpawner.M203(transform.position, transform.rotation);
+                trailSpawner.Spawn(transform.position, transform.rotation);
                 frameCounter = 0;
             }
             Vector3 playerPos = T106.P181.P184.transform.position;

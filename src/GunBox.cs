@@ -1,16 +1,16 @@
 using UnityEngine;
 
 /// <summary>
-/// Pickup that blinks for the second half of its lifetime F18, then disables itself; touching it
+/// Pickup that blinks for the second half of its lifetime Lifetime, then disables itself; touching it
 /// grants a random effect.
 /// </summary>
-public class T13 : EventsController {
+public class GunBox : EventsController {
     float elapsed;
     float blinkStart;
     float startTime;
-    public float F18;
+    public float Lifetime;
     T90 disableHandler;
-    public T13() {
+    public GunBox() {
     }
 
     protected override void InitEvents() {
@@ -60,7 +60,7 @@ public class T13 : EventsController {
                 GetComponent<Renderer>().enabled = true;
             }
         }
-        if (elapsed > F18) {
+        if (elapsed > Lifetime) {
             // Shown again first, so a pooled reuse does not start hidden mid-blink.
             GetComponent<Renderer>().enabled = true;
             gameObject.SetActive(false);
@@ -68,7 +68,7 @@ public class T13 : EventsController {
     }
 
     protected override void OnStart() {
-        blinkStart = F18 * 0.5f;
+        blinkStart = Lifetime * 0.5f;
         disableHandler = T106.P181.P188;
     }
 }

@@ -1,20 +1,20 @@
 using UnityEngine;
 
 
-public class T34 : Registrator
+public class ScoreBarRegistrator : Registrator
 {
 	
 	public override void Registrate()
 	{
 		var currentGO = T99.P112;
-		var logic = currentGO.GetComponent<T35>();		
+		var logic = currentGO.GetComponent<ScoreBar>();		
 		
 		if (logic == null) {
-			logic = currentGO.AddComponent<T35>();	
+			logic = currentGO.AddComponent<ScoreBar>();	
 		}
 		
 		// This is the lifetime in seconds; blinking starts at half of it, 5 seconds.
-		logic.F78 = 10;
+		logic.Lifetime = 10;
 	}
 	
 	

@@ -2,22 +2,22 @@ using UnityEngine;
 
 /// <summary>
 /// Helper beside the player that bobs vertically and fires along the player's facing twice a second
-/// for F725 seconds.
+/// for Lifetime seconds.
 /// </summary>
-public class T134 : EventsController {
-    T94 bulletSpawner;
-    T93 trailSpawner;
+public class ShootingHelper : EventsController {
+    ProjectilePool bulletSpawner;
+    ObjectPool trailSpawner;
     GameObject playerObject;
     float lastShotTime;
     float startTime;
-    public float F725;
+    public float Lifetime;
     int frameCounter;
     int moveStep;
     float offsetX;
     float offsetY;
     int frameInterval;
 
-    public T134() {
+    public ShootingHelper() {
     }
 
     protected override void InitEvents() {
@@ -46,19 +46,19 @@ public class T134 : EventsController {
 
     void HandleUpdate() {
         T102 player = T106.P181.P191;
-        if ((Time.time - startTime) < F725 && player.F559 != T102.T104.F611) {
+        if ((Time.time - startTime) < Lifetime && player.F559 != T102.T104.F611) {
             // A trail every fourth frame: counter runs 0 to 3 and spawns on the frame after it
             // reaches 3.
             if (frameCounter < frameInterval) {
                 frameCounter++;
             }
             else {
-                trailSpawner.M203(transform.position, transform.rotation);
+                trailSpawner.Spawn(transform.position, transform.rotation);
                 frameCounter = 0;
             }
             // lastShotTime starts at 0, so the first shot fires on the first frame.
             if (Time.time - lastShotTime >= 0.5f) {
-                bulletSpawner.M206(transform.position, playerObject.transform.rotation, T94.T95.F482);
+                bulletSpawner.SpawnProjectile(transform.position, playerObject.transform.rotation, ProjectilePool.ProjectileOwner.Player);
                 lastShotTime = Time.time;
             }
             Vector3 playerPos = T106.P181.P184.transform.position;

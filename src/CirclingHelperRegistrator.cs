@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class CirclingHelperRegistrator : Registrator {
+    public CirclingHelperRegistrator() {
+    }
+
+    /// <summary>
+    /// Attaches CirclingHelper with a lifetime of 10 seconds.
+    /// </summary>
+    public override void Registrate() {
+        GameObject go = T99.P118;
+        CirclingHelper circlingHelper = go.GetComponent<CirclingHelper>();
+        if (circlingHelper == null) {
+            circlingHelper = go.AddComponent<CirclingHelper>();
+        }
+        circlingHelper.Lifetime = 10;
+    }
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class PowerUpRegistrator : Registrator {
+    public PowerUpRegistrator() {
+    }
+
+    /// <summary>
+    /// Attaches PowerUp to its object if missing and sets its lifetime to 20 seconds.
+    /// </summary>
+    public override void Registrate() {
+        GameObject go = T99.P111;
+        PowerUp powerUp = go.GetComponent<PowerUp>();
+        if (powerUp == null) {
+            powerUp = go.AddComponent<PowerUp>();
+        }
+        powerUp.Lifetime = 20;
+    }
+}
