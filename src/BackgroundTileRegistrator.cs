@@ -7,10 +7,10 @@ public class BackgroundTileRegistrator : Registrator
 	public override void Registrate()
 	{
 		var currentGO = T99.P108;
-		var logic = currentGO.GetComponent<T41>();		
+		var logic = currentGO.GetComponent<BackgroundTile>();		
 		
 		if (logic == null) {
-			logic = currentGO.AddComponent<T41>();	
+			logic = currentGO.AddComponent<BackgroundTile>();	
 		}
 	}
 }

@@ -8,10 +8,10 @@ public class BossRegistrator : Registrator
 	public override void Registrate()
 	{
 		var currentGO = T99.P107;
-		var boss = currentGO.GetComponent<T48>();		
+		var boss = currentGO.GetComponent<Boss>();		
 		
 		if (boss == null) {
-			boss = currentGO.AddComponent<T48>();	
+			boss = currentGO.AddComponent<Boss>();	
 		}
 	}
 }

@@ -1,7 +1,7 @@
 using Assets.Scripts.Shared.Enemies;
 using UnityEngine;
 
-public class T57 : EventsController, IHitReceiver
+public class EnemyHitReceiver : EventsController, IHitReceiver
 {
     /// <summary>
     /// If true, the enemy is not deactivated on death and handles its death by itself
@@ -11,7 +11,7 @@ public class T57 : EventsController, IHitReceiver
     /// Amount of points for killing this enemy
     /// </summary>
     public int PointsForKilling;
-    public int F164;
+    public int MaxHealth;
     private int invulnerabilityStep;
     private int blinkStep;
     private int timesEnabled;
@@ -26,8 +26,8 @@ public class T57 : EventsController, IHitReceiver
     public float preventMultipleCollisionsSeconds = 0;
     private T143 scoreBoard;
     private ObjectPool itemSpawner;
-    private T64 enemiesManager;
-    //Especially for T48 class
+    private EnemiesManager enemiesManager;
+    //Especially for Boss class
     public delegate void DamageHandler(int damageTaken);
 
     public event DamageHandler OnDamageTaken;
@@ -42,18 +42,18 @@ public class T57 : EventsController, IHitReceiver
         get;
         set;
     }
-    public bool P37
+    public bool MouthTriggered
     {
         get;
         set;
     }
-    public bool P38
+    public bool IsVisible
     { get; set; }
-    public int P39
+    public int CurrentHealth
     { get; private set; }
     public bool IsJustCreated
     { get; private set; }
-    public T64.T65 CapsuleType
+    public EnemiesManager.EnemyType CapsuleType
     {
         get;
         private set;
@@ -82,15 +82,15 @@ public class T57 : EventsController, IHitReceiver
 
         if (this.gameObject.name == T146.P250 + "(Clone)")
         {
-            CapsuleType = T64.T65.F242;
+            CapsuleType = EnemiesManager.EnemyType.NormalZombie;
         }
         else if (this.gameObject.name == T146.P251 + "(Clone)")
         {
-            CapsuleType = T64.T65.F243;
+            CapsuleType = EnemiesManager.EnemyType.BigZombie;
         }
         else if (this.gameObject.name == T146.P254 + "(Clone)")
         {
-            CapsuleType = T64.T65.F244;
+            CapsuleType = EnemiesManager.EnemyType.RangedZombie;
         }
     }
 
@@ -102,9 +102,9 @@ public class T57 : EventsController, IHitReceiver
         blinkStep = 0;
         isDisabled = false;
         timesEnabled++;
-        P39 = F164;
-        P38 = false;
-        P37 = false;
+        CurrentHealth = MaxHealth;
+        IsVisible = false;
+        MouthTriggered = false;
     }
 
     private void OnUpdate()
@@ -132,9 +132,9 @@ public class T57 : EventsController, IHitReceiver
         if (isDisabled)
             return;
 
-        P39 -= damage;
+        CurrentHealth -= damage;
 
-        if (P39 <= 0)
+        if (CurrentHealth <= 0)
         {
             isDisabled = true;
 
@@ -171,7 +171,7 @@ public class T57 : EventsController, IHitReceiver
             }
 
             T106.P181.P191.P176.M254(1);
-            enemiesManager.M129();
+            enemiesManager.EnemyKilled();
         }
         if (OnDamageTaken != null)
         {
@@ -184,11 +184,11 @@ public class T57 : EventsController, IHitReceiver
         // The triggers are noted even while it blinks; only the hits wait until it is over.
         if (col.name == T146.P349)
         {
-            P37 = true;
+            MouthTriggered = true;
         }
         if (col.name == T146.P246)
         {
-            P38 = true;
+            IsVisible = true;
         }
 
         if (IsJustCreated)
@@ -221,11 +221,11 @@ public class T57 : EventsController, IHitReceiver
     {
         if (col.name == T146.P349)
         {
-            P37 = false;
+            MouthTriggered = false;
         }
         if (col.name == T146.P246)
         {
-            P38 = false;
+            IsVisible = false;
         }
     }
 }

@@ -27,7 +27,7 @@ public class T102 : EventsController
 
     public GameObject F553;
 
-    public List<T60> F554;
+    public List<ZombieMovement> F554;
 
     private T128 statistics;
 
@@ -176,7 +176,7 @@ public class T102 : EventsController
 
     protected override void OnStart()
     {
-        F554 = new List<T60>();
+        F554 = new List<ZombieMovement>();
         pistols = base.transform.FindChild(T146.P332).gameObject;
         leftPistol = pistols.transform.GetChild(0).gameObject;
         rightPistol = pistols.transform.FindChild(T146.P334).gameObject;
@@ -624,8 +624,8 @@ public class T102 : EventsController
             for (int i = F554.Count(), j = 0; j < i; i--, j--, j++)
             {
                 var player = F554[j];
-                player.M115();
-                player.M113();
+                player.StopChasing();
+                player.StartDashing();
             }
         }
     }

@@ -38,7 +38,7 @@ public class T106 : EventsController
     public T147 P187 { get; private set; }
     public T90 P188 { get; private set; }
     public T68 P189 { get; private set; }
-    public T64 P190 { get; private set; }
+    public EnemiesManager P190 { get; private set; }
     public T102 P191 { get; private set; }
     public MouseControl P192 { get; private set; }
     public T110 P193 { get; private set; }
@@ -133,7 +133,7 @@ public class T106 : EventsController
             P194.M274();
             P182.P210.ZombieInit();
 
-            P190 = new T64(P192, P182.P200, P182.P201, P182.P206, P182.P202);
+            P190 = new EnemiesManager(P192, P182.P200, P182.P201, P182.P206, P182.P202);
             P188 = new T90(P192.LeftEdge, P192.RightEdge, P192.BottomEdge, P192.TopEdge, P182.P212);
             P196 = new T135(P192, P182.P213);
             P187 = new T147(T99.P139);
@@ -231,19 +231,19 @@ public class T106 : EventsController
     public void M223()
     {
         // rank may stay null; then the bonus windows get no extra seconds.
-        T64.T66 rank = null;
+        EnemiesManager.EnemyWave rank = null;
         int waveMultiplier = 0;
-        P190.M132(out rank);
+        P190.StartNextWave(out rank);
         if (rank != null)
         {
-            waveMultiplier = rank.P57;
+            waveMultiplier = rank.BonusSeconds;
         }
 
         P189.M141();
         P191.P176.M253(1);
 
         // Wave 1 has no earlier wave to time against, so it never gives a bonus.
-        if (P190.P44 > 1)
+        if (P190.WaveCount > 1)
         {
             bool showNotification = false;
             float secondsSinceLastWave = Time.time - lastWaveTime;
@@ -286,7 +286,7 @@ public class T106 : EventsController
             }
 
             T157.P392.M297();
-            P187.M280(string.Format(T146.P312, P190.P44), 120, true, true);
+            P187.M280(string.Format(T146.P312, P190.WaveCount), 120, true, true);
         }
 
         // Reset even for wave 1, so the next wave is timed from here.
@@ -295,14 +295,14 @@ public class T106 : EventsController
 
     public void M224()
     {
-        // P47 true starts the next wave; otherwise P190 advances the current one.
-        if (P190.P47)
+        // IsWaveFinished true starts the next wave; otherwise P190 advances the current one.
+        if (P190.IsWaveFinished)
         {
             M223();
         }
         else
         {
-            P190.M133();
+            P190.SpawnEnemies();
         }
     }
 

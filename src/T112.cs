@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class T112 : EventsController
 {
-    private T57 carrierScript;
+    private EnemyHitReceiver carrierScript;
     private ObjectPool damageEffectPool;
     public Sprite F660;
     public Sprite F661;
@@ -27,7 +27,7 @@ public class T112 : EventsController
     protected override void OnStart()
     {
         spriteRenderer = GetComponent<SpriteRenderer>();
-        carrierScript = GetComponent<T57>();
+        carrierScript = GetComponent<EnemyHitReceiver>();
         carrierScript.OnDamageTaken += HandleDamageTaken;
         damageEffectPool = T106.P181.P182.P204;
 
@@ -75,7 +75,7 @@ public class T112 : EventsController
     {
         // A killing hit spawns five effects: one in the centre and four 0.1 units off on the
         // diagonals.
-        if (carrierScript.P39 <= 0)
+        if (carrierScript.CurrentHealth <= 0)
         {
             M244(new Vector3(transform.position.x, transform.position.y));
             M244(new Vector3(transform.position.x + 0.1f, transform.position.y + 0.1f));

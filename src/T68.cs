@@ -76,11 +76,11 @@ public class T68 {
 			if(currentUpgrade != null) {
 				pendingUpgrades.Remove(currentUpgrade);
 				switch(currentUpgrade.P67) {
-					case T64.T65.F242:
+					case EnemiesManager.EnemyType.NormalZombie:
 						currentHandler = normalHandler; break;
-					case T64.T65.F243:
+					case EnemiesManager.EnemyType.BigZombie:
 						currentHandler = bigHandler; break;
-					case T64.T65.F244:
+					case EnemiesManager.EnemyType.RangedZombie:
 						currentHandler = rangeHandler; break;
 				}
 				// The count is taken once here, so enemies the handler gains later are not reached
@@ -97,43 +97,43 @@ public class T68 {
 	/// Applies the current upgrade to the enemy at currentEnemyIndex. The upgrade is cleared once
 	/// every counted enemy has had it.
 	/// </summary>
-	private void ApplyUpgrade(T64.T65 enemyTypes, T69.T70.T71 upgradeTypes) {
+	private void ApplyUpgrade(EnemiesManager.EnemyType enemyTypes, T69.T70.T71 upgradeTypes) {
 		var e = currentHandler.PooledObjects[currentEnemyIndex];
 
 		switch(currentUpgrade.P66) {
 			case T69.T70.T71.F261:
-				var script = e.GetComponent<T57>();
+				var script = e.GetComponent<EnemyHitReceiver>();
 				// The float amount is truncated: 10f adds 10, and anything below 1 adds 0.
-				script.F164 += (int)currentUpgrade.P65;
+				script.MaxHealth += (int)currentUpgrade.P65;
 				break;
 
 			case T69.T70.T71.F262:
 				switch(enemyTypes) {
-					case T64.T65.F242: case T64.T65.F243:
-						var enemy = e.GetComponent<T60>();
-						enemy.M103(currentUpgrade.P65);
+					case EnemiesManager.EnemyType.NormalZombie: case EnemiesManager.EnemyType.BigZombie:
+						var enemy = e.GetComponent<ZombieMovement>();
+						enemy.AddSpeed(currentUpgrade.P65);
 						break;
-					case T64.T65.F244:
+					case EnemiesManager.EnemyType.RangedZombie:
 						var rangedEnemy = e.GetComponent<ZombieAttr>();
-						rangedEnemy.F946 += currentUpgrade.P65;
+						rangedEnemy.BaseSpeed += currentUpgrade.P65;
 						break;
 				}
 				break;
 
 			case T69.T70.T71.F263:
 				switch(enemyTypes) {
-					case T64.T65.F242: case T64.T65.F243:
-						var enemy = e.GetComponent<T60>();
+					case EnemiesManager.EnemyType.NormalZombie: case EnemiesManager.EnemyType.BigZombie:
+						var enemy = e.GetComponent<ZombieMovement>();
 						// Skipped once the value is zero or less, but a single subtraction can
 						// still cross zero: 3 minus 5 gives -2.
-						if(enemy.F203 > 0) {
-							enemy.F203 -= (int)currentUpgrade.P65;
+						if(enemy.AttackDelay > 0) {
+							enemy.AttackDelay -= (int)currentUpgrade.P65;
 						}
 						break;
-					case T64.T65.F244:
+					case EnemiesManager.EnemyType.RangedZombie:
 						var rangedEnemy = e.GetComponent<ZombieAttr>();
-						if(rangedEnemy.F949 > 0) {
-							rangedEnemy.F949 -= (int)currentUpgrade.P65;
+						if(rangedEnemy.AttackDelay > 0) {
+							rangedEnemy.AttackDelay -= (int)currentUpgrade.P65;
 						}
 						break;
 				}
@@ -152,71 +152,71 @@ public class T68 {
 	/// </summary>
 	private void InitWaves() {
 		waves.Add(new T69(15, new List<T69.T70>() {
-			new T69.T70(T69.T70.T71.F261, T64.T65.F243, 10f),
-			new T69.T70(T69.T70.T71.F261, T64.T65.F242, 20f),
-			new T69.T70(T69.T70.T71.F261, T64.T65.F244, 10f),
+			new T69.T70(T69.T70.T71.F261, EnemiesManager.EnemyType.BigZombie, 10f),
+			new T69.T70(T69.T70.T71.F261, EnemiesManager.EnemyType.NormalZombie, 20f),
+			new T69.T70(T69.T70.T71.F261, EnemiesManager.EnemyType.RangedZombie, 10f),
 		}));
 
 		waves.Add(new T69(10, new List<T69.T70>() {
-			new T69.T70(T69.T70.T71.F262, T64.T65.F242, 0.2f),
-			new T69.T70(T69.T70.T71.F262, T64.T65.F244, 0.2f),
+			new T69.T70(T69.T70.T71.F262, EnemiesManager.EnemyType.NormalZombie, 0.2f),
+			new T69.T70(T69.T70.T71.F262, EnemiesManager.EnemyType.RangedZombie, 0.2f),
 		}));
 
 		waves.Add(new T69(17, new List<T69.T70>() {
-			new T69.T70(T69.T70.T71.F262, T64.T65.F243, 0.1f),
-			new T69.T70(T69.T70.T71.F262, T64.T65.F242, 0.1f),
-			new T69.T70(T69.T70.T71.F262, T64.T65.F244, 0.1f),
+			new T69.T70(T69.T70.T71.F262, EnemiesManager.EnemyType.BigZombie, 0.1f),
+			new T69.T70(T69.T70.T71.F262, EnemiesManager.EnemyType.NormalZombie, 0.1f),
+			new T69.T70(T69.T70.T71.F262, EnemiesManager.EnemyType.RangedZombie, 0.1f),
 		}));
 
 		waves.Add(new T69(20, new List<T69.T70>() {
-			new T69.T70(T69.T70.T71.F262, T64.T65.F243, 0.1f),
-			new T69.T70(T69.T70.T71.F262, T64.T65.F242, 0.1f),
-			new T69.T70(T69.T70.T71.F262, T64.T65.F244, 0.1f),
+			new T69.T70(T69.T70.T71.F262, EnemiesManager.EnemyType.BigZombie, 0.1f),
+			new T69.T70(T69.T70.T71.F262, EnemiesManager.EnemyType.NormalZombie, 0.1f),
+			new T69.T70(T69.T70.T71.F262, EnemiesManager.EnemyType.RangedZombie, 0.1f),
 		}));
 
 		waves.Add(new T69(22, new List<T69.T70>() {
-			new T69.T70(T69.T70.T71.F261, T64.T65.F243, 10f),
-			new T69.T70(T69.T70.T71.F261, T64.T65.F242, 30f),
-			new T69.T70(T69.T70.T71.F261, T64.T65.F244, 10f),
+			new T69.T70(T69.T70.T71.F261, EnemiesManager.EnemyType.BigZombie, 10f),
+			new T69.T70(T69.T70.T71.F261, EnemiesManager.EnemyType.NormalZombie, 30f),
+			new T69.T70(T69.T70.T71.F261, EnemiesManager.EnemyType.RangedZombie, 10f),
 		}));
 
 		waves.Add(new T69(24, new List<T69.T70>() {
-			new T69.T70(T69.T70.T71.F262, T64.T65.F243, 0.1f),
-			new T69.T70(T69.T70.T71.F262, T64.T65.F242, 0.1f),
-			new T69.T70(T69.T70.T71.F262, T64.T65.F244, 0.1f),
+			new T69.T70(T69.T70.T71.F262, EnemiesManager.EnemyType.BigZombie, 0.1f),
+			new T69.T70(T69.T70.T71.F262, EnemiesManager.EnemyType.NormalZombie, 0.1f),
+			new T69.T70(T69.T70.T71.F262, EnemiesManager.EnemyType.RangedZombie, 0.1f),
 		}));
 
 		waves.Add(new T69(25, new List<T69.T70>() {
-			new T69.T70(T69.T70.T71.F262, T64.T65.F243, 0.1f),
-			new T69.T70(T69.T70.T71.F262, T64.T65.F242, 0.1f),
-			new T69.T70(T69.T70.T71.F262, T64.T65.F244, 0.1f),
-			new T69.T70(T69.T70.T71.F261, T64.T65.F243, 10f),
-			new T69.T70(T69.T70.T71.F261, T64.T65.F242, 30f),
-			new T69.T70(T69.T70.T71.F261, T64.T65.F244, 10f),
+			new T69.T70(T69.T70.T71.F262, EnemiesManager.EnemyType.BigZombie, 0.1f),
+			new T69.T70(T69.T70.T71.F262, EnemiesManager.EnemyType.NormalZombie, 0.1f),
+			new T69.T70(T69.T70.T71.F262, EnemiesManager.EnemyType.RangedZombie, 0.1f),
+			new T69.T70(T69.T70.T71.F261, EnemiesManager.EnemyType.BigZombie, 10f),
+			new T69.T70(T69.T70.T71.F261, EnemiesManager.EnemyType.NormalZombie, 30f),
+			new T69.T70(T69.T70.T71.F261, EnemiesManager.EnemyType.RangedZombie, 10f),
 		}));
 
 		waves.Add(new T69(30, new List<T69.T70>() {
-			new T69.T70(T69.T70.T71.F262, T64.T65.F243, 0.1f),
-			new T69.T70(T69.T70.T71.F262, T64.T65.F242, 0.1f),
-			new T69.T70(T69.T70.T71.F262, T64.T65.F244, 0.1f),
-			new T69.T70(T69.T70.T71.F261, T64.T65.F243, 10f),
-			new T69.T70(T69.T70.T71.F261, T64.T65.F242, 30f),
-			new T69.T70(T69.T70.T71.F261, T64.T65.F244, 10f),
+			new T69.T70(T69.T70.T71.F262, EnemiesManager.EnemyType.BigZombie, 0.1f),
+			new T69.T70(T69.T70.T71.F262, EnemiesManager.EnemyType.NormalZombie, 0.1f),
+			new T69.T70(T69.T70.T71.F262, EnemiesManager.EnemyType.RangedZombie, 0.1f),
+			new T69.T70(T69.T70.T71.F261, EnemiesManager.EnemyType.BigZombie, 10f),
+			new T69.T70(T69.T70.T71.F261, EnemiesManager.EnemyType.NormalZombie, 30f),
+			new T69.T70(T69.T70.T71.F261, EnemiesManager.EnemyType.RangedZombie, 10f),
 		}));
 
 		waves.Add(new T69(60, new List<T69.T70>() {
-			new T69.T70(T69.T70.T71.F262, T64.T65.F243, 0.1f),
-			new T69.T70(T69.T70.T71.F262, T64.T65.F242, 0.1f),
-			new T69.T70(T69.T70.T71.F262, T64.T65.F244, 0.1f),
+			new T69.T70(T69.T70.T71.F262, EnemiesManager.EnemyType.BigZombie, 0.1f),
+			new T69.T70(T69.T70.T71.F262, EnemiesManager.EnemyType.NormalZombie, 0.1f),
+			new T69.T70(T69.T70.T71.F262, EnemiesManager.EnemyType.RangedZombie, 0.1f),
 		}));
 
 		waves.Add(new T69(80, new List<T69.T70>() {
-			new T69.T70(T69.T70.T71.F262, T64.T65.F243, 0.1f),
-			new T69.T70(T69.T70.T71.F262, T64.T65.F242, 0.1f),
-			new T69.T70(T69.T70.T71.F261, T64.T65.F243, 20f),
-			new T69.T70(T69.T70.T71.F261, T64.T65.F242, 10f),
-			new T69.T70(T69.T70.T71.F261, T64.T65.F244, 10f),
-			new T69.T70(T69.T70.T71.F262, T64.T65.F244, 0.1f),
+			new T69.T70(T69.T70.T71.F262, EnemiesManager.EnemyType.BigZombie, 0.1f),
+			new T69.T70(T69.T70.T71.F262, EnemiesManager.EnemyType.NormalZombie, 0.1f),
+			new T69.T70(T69.T70.T71.F261, EnemiesManager.EnemyType.BigZombie, 20f),
+			new T69.T70(T69.T70.T71.F261, EnemiesManager.EnemyType.NormalZombie, 10f),
+			new T69.T70(T69.T70.T71.F261, EnemiesManager.EnemyType.RangedZombie, 10f),
+			new T69.T70(T69.T70.T71.F262, EnemiesManager.EnemyType.RangedZombie, 0.1f),
 		}));
 	}
 
@@ -236,7 +236,7 @@ public class T68 {
 		/// P65 is the amount, P66 the kind of change, and P67 the enemy type it targets.
 		/// </summary>
 		public class T70 {
-			public T70(T71 upgradeType, T64.T65 enemyType, float value) {
+			public T70(T71 upgradeType, EnemiesManager.EnemyType enemyType, float value) {
 				P66 = upgradeType;
 				P67 = enemyType;
 				P65 = value;
@@ -244,7 +244,7 @@ public class T68 {
 
 			public float P65 { get; private set; }
 			public T71 P66 { get; private set; }
-			public T64.T65 P67 { get; private set; }
+			public EnemiesManager.EnemyType P67 { get; private set; }
 
 			public enum T71 {
 				F261,

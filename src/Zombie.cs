@@ -21,8 +21,8 @@ public class Zombie : Registrator
             com = resourceObj.AddComponent<ZombieAttr>();
         }
 
-        com.F946 = 0.5f;
-        com.BeforeStepToInit = 40;
-        com.F949 = 10;
+        com.BaseSpeed = 0.5f;
+        com.AttackCooldown = 40;
+        com.AttackDelay = 10;
     }
 }

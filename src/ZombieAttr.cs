@@ -6,21 +6,21 @@ using UnityEngine;
 /// </summary>
 public class ZombieAttr : EventsController
 {
-    private T102 menuMove;
-    private T57 controll;
-    private MouseControl dead;
-    private T63 emitter;
+    private T102 player;
+    private EnemyHitReceiver hitReceiver;
+    private MouseControl bounds;
+    private Emitter emitter;
     private Vector3 fireVector3;
     private Quaternion fireQuaternion;
-    private int damageCount;
-    public float F946;
-    private bool readyToEmit;
-    public int BeforeStepToInit;
-    public int F949;
+    private int pauseTicks;
+    public float BaseSpeed;
+    private bool hasAimed;
+    public int AttackCooldown;
+    public int AttackDelay;
     private int currentStep;
-    private float randomRotStep;
+    private float speed;
     private float randomRotAngle;
-    private bool initRandomFalseKey;
+    private bool rotateLeft;
     
     public ZombieAttr() : base()
     {
@@ -42,28 +42,28 @@ public class ZombieAttr : EventsController
 
     protected override void OnStart()
     {
-        this.menuMove = T106.P181.P191;
-        this.dead = T106.P181.P192;
-        this.controll = this.GetComponent<T57>();
-        this.controll.OnDamageTaken += this.ZombieOnDamageTaken;
-        // T63 is built in OnStart, so OnEnable can run before it exists; hence the null check
+        this.player = T106.P181.P191;
+        this.bounds = T106.P181.P192;
+        this.hitReceiver = this.GetComponent<EnemyHitReceiver>();
+        this.hitReceiver.OnDamageTaken += this.ZombieOnDamageTaken;
+        // Emitter is built in OnStart, so OnEnable can run before it exists; hence the null check
         // there.
-        this.emitter = new T63(this.BeforeStepToInit, this.F949, this.transform, this.controll, 20, 3f);
+        this.emitter = new Emitter(this.AttackCooldown, this.AttackDelay, this.transform, this.hitReceiver, 20, 3f);
     }
 
     private void ZombieOnDamageTaken(int damageTaken)
     {
         // Any hit freezes the zombie for 10 more updates, whatever the damage amount.
-        this.damageCount += 10;
+        this.pauseTicks += 10;
     }
 
     private void OnEnableExecuted()
     {
         this.CalculatingVectors();
-        this.RotInit();
+        this.RandomizeSpeed();
         if (this.emitter != null)
         {
-            this.emitter.M125();
+            this.emitter.StopAttack();
         }
     }
 
@@ -71,18 +71,18 @@ public class ZombieAttr : EventsController
     {
         // Random.Range with ints excludes the upper bound, so headings fall within 0 to 359
         // degrees.
-        int gamm = Random.Range(0, 360);
-        float gammR = gamm * Mathf.Deg2Rad;
+        int degrees = Random.Range(0, 360);
+        float angle = degrees * Mathf.Deg2Rad;
         // Direction with 0 degrees pointing up and angles rotating counterclockwise; for example
         // 90 degrees gives (-1, 0), pointing left.
         this.fireVector3 = new Vector3
         (
-            Mathf.Sin(gammR) * -1,
-            Mathf.Cos(gammR),
+            Mathf.Sin(angle) * -1,
+            Mathf.Cos(angle),
             0
         );
 
-        this.fireQuaternion = Quaternion.AngleAxis(gamm, Vector3.forward);
+        this.fireQuaternion = Quaternion.AngleAxis(degrees, Vector3.forward);
 
         this.transform.rotation = this.fireQuaternion;
     }
@@ -99,21 +99,21 @@ public class ZombieAttr : EventsController
     /// <summary>
     /// Sets the number of frozen updates directly, replacing any pending hit freeze.
     /// </summary>
-    public void setupZombiesSteps(int steps)
+    public void SetPauseTicks(int steps)
     {
-        this.damageCount = steps;
+        this.pauseTicks = steps;
     }
 
     private void OnUpdateExecute()
     {
         // While frozen, the zombie neither moves nor advances its emitter.
-        if (this.damageCount > 0)
+        if (this.pauseTicks > 0)
         {
-            this.damageCount--;
+            this.pauseTicks--;
             return;
         }
 
-        this.emitter.M124();
+        this.emitter.AdvanceCooldown();
         
         // Off-screen zombies only wander and never fire.
         if (!this.GetComponent<Renderer>().isVisible)
@@ -122,31 +122,31 @@ public class ZombieAttr : EventsController
             return;
         }
 
-        if (this.emitter.P43)
+        if (this.emitter.IsAttacking)
         {
-            this.emitter.M126();
+            this.emitter.AdvanceAttack();
         }
-        else if (this.controll.P37 && this.menuMove.F559 == T102.T104.F609)
+        else if (this.hitReceiver.MouthTriggered && this.player.F559 == T102.T104.F609)
         {
-            if (this.emitter.M127())
+            if (this.emitter.CanAttack())
             {
                 // Aims straight at the MenuMove object and faces it before firing.
-                this.fireVector3 = this.menuMove.transform.position - this.transform.position;
+                this.fireVector3 = this.player.transform.position - this.transform.position;
                 this.fireVector3.Normalize();
                 this.transform.rotation = Quaternion.LookRotation(Vector3.forward, this.fireVector3);
-                this.emitter.M123(this.transform.rotation);
+                this.emitter.BeginAttack(this.transform.rotation);
             }
             
             // Marks that it aimed, so the next walk frame picks a fresh heading instead of walking
             // along the aim line.
-            this.readyToEmit = true;
+            this.hasAimed = true;
         }
         else
         {
-            if (this.readyToEmit)
+            if (this.hasAimed)
             {
                 this.CalculatingVectors();
-                this.readyToEmit = false;   
+                this.hasAimed = false;   
             }
             
             this.TakeStep();
@@ -160,8 +160,8 @@ public class ZombieAttr : EventsController
     private void TakeStep()
     {
         Vector3 tempPosition = this.transform.position;
-        tempPosition += this.fireVector3 * this.randomRotStep * Time.deltaTime;
-        tempPosition = T75.M151(tempPosition, this.dead);
+        tempPosition += this.fireVector3 * this.speed * Time.deltaTime;
+        tempPosition = T75.M151(tempPosition, this.bounds);
         this.transform.position = tempPosition;
         // Every 11 calls the angle offset steps 0, 3, 6, 9, then resets and flips direction,
         // giving a side-to-side wobble.
@@ -169,7 +169,7 @@ public class ZombieAttr : EventsController
         {
             if (this.randomRotAngle > 6)
             {
-                this.initRandomFalseKey = !this.initRandomFalseKey;
+                this.rotateLeft = !this.rotateLeft;
                 this.randomRotAngle = 0;
             }
             else
@@ -177,7 +177,7 @@ public class ZombieAttr : EventsController
                 this.randomRotAngle += 3;
             }
 
-            if (this.initRandomFalseKey)
+            if (this.rotateLeft)
             {
                 // eulerAngles.magnitude equals the z angle only while x and y are zero, as they
                 // are for AngleAxis around forward.
@@ -196,10 +196,10 @@ public class ZombieAttr : EventsController
         }
     }
 
-    private void RotInit()
+    private void RandomizeSpeed()
     {
-        // F946 varies by ±20% per spawn; with F946 0.5 it falls between 0.4 and 0.6 units per
+        // BaseSpeed varies by ±20% per spawn; with BaseSpeed 0.5 it falls between 0.4 and 0.6 units per
         // second.
-        this.randomRotStep = this.F946 * Random.Range(0.8f, 1.2f);
+        this.speed = this.BaseSpeed * Random.Range(0.8f, 1.2f);
     }
 }

@@ -10,8 +10,8 @@ public class EnemyTests
 	static T106 Game()
 	{
 		Play.Game();
-		for (int i = 0; i < 10 && (T106.P181.P190 == null || T106.P181.P190.P44 < 1); i++) Program.Command("run 1");
-		Assert.Equal(1, T106.P181.P190.P44);
+		for (int i = 0; i < 10 && (T106.P181.P190 == null || T106.P181.P190.WaveCount < 1); i++) Program.Command("run 1");
+		Assert.Equal(1, T106.P181.P190.WaveCount);
 		T106.P181.P191.F559 = T102.T104.F609;
 		return T106.P181;
 	}
@@ -38,8 +38,8 @@ public class EnemyTests
 		g.P182.P200.Spawn(zombie.transform.position, Quaternion.identity);
 		Program.Command("run 1");
 		Assert.True(Vector3.Distance(heading, Step(zombie)) > 0.01f);
-		Assert.True(zombie.GetComponent<T57>().IsJustCreated);
-		Assert.True(zombie.GetComponent<T57>().P38);
+		Assert.True(zombie.GetComponent<EnemyHitReceiver>().IsJustCreated);
+		Assert.True(zombie.GetComponent<EnemyHitReceiver>().IsVisible);
 
 		for (int f = 0; f < 600 && g.P191.F554.Count < 5; f++)
 		{
@@ -48,7 +48,7 @@ public class EnemyTests
 		}
 		Program.Command("run 60");
 		Assert.Equal(5, g.P191.F554.Count);
-		Assert.True(Object.FindObjectsOfType<T57>().Count(e => e.P38) > 5);
+		Assert.True(Object.FindObjectsOfType<EnemyHitReceiver>().Count(e => e.IsVisible) > 5);
 
 		g.P191.F554.OrderBy(c => c.transform.position.magnitude).First().transform.position = new Vector3(0.9f, 0, 0);
 		for (int f = 0; f < 60 && g.P191.F558 == 3; f++) Program.Command("run 1");
@@ -65,7 +65,7 @@ public class EnemyTests
 		var g = Game();
 		var big = g.P182.P201.Spawn(new Vector3(1.8f, 0, 0), Quaternion.identity);
 		Program.Command("run 2");
-		big.GetComponent<T57>().Damage(40);
+		big.GetComponent<EnemyHitReceiver>().Damage(40);
 		var spot = big.transform.position;
 		Program.Command("run 100");
 		Assert.True(big.activeSelf);
@@ -98,10 +98,10 @@ public class EnemyTests
 	{
 		var g = Game();
 		for (int i = 0; i < 9; i++) g.M223();
-		Assert.Equal(10, g.P190.P44);
-		g.P190.M128(1);
+		Assert.Equal(10, g.P190.WaveCount);
+		g.P190.SetEnemiesLeft(1);
 		Program.Command("run 300");
-		var boss = Object.FindObjectsOfType<T48>().Single();
+		var boss = Object.FindObjectsOfType<Boss>().Single();
 		var bar = GameObject.Find(T99.HpPrefab.name + "(Clone)");
 		Assert.True(bar.activeSelf);
 		Assert.True(boss.transform.position.x > 0 && boss.transform.position.x < g.P192.RightEdge);
@@ -116,7 +116,7 @@ public class EnemyTests
 		Assert.True(side >= 2);
 		Assert.True(volley >= 2);
 
-		var hp = boss.GetComponent<T57>();
+		var hp = boss.GetComponent<EnemyHitReceiver>();
 		float width = bar.transform.localScale.x;
 		hp.Damage(300);
 		Assert.Equal(width / 2, bar.transform.localScale.x, 3);
@@ -128,7 +128,7 @@ public class EnemyTests
 		Assert.Equal(score + 3000, g.P191.P176.P228);
 		Assert.True(Active(g.P182.P203) >= 10);
 		Program.Command("run 60");
-		Assert.Equal(11, g.P190.P44);
+		Assert.Equal(11, g.P190.WaveCount);
 	}
 
 	// Job 5: a player bullet passes a freshly spawned (blinking) zombie, but kills it once that short time is over:
@@ -144,7 +144,7 @@ public class EnemyTests
 		Program.Command("click " + zombie.name);
 		Program.Command("run 35");
 		Assert.True(zombie.activeSelf);
-		Assert.Equal(10, zombie.GetComponent<T57>().P39);
+		Assert.Equal(10, zombie.GetComponent<EnemyHitReceiver>().CurrentHealth);
 		Program.Command("click " + zombie.name);
 		for (int f = 0; f < 40 && zombie.activeSelf; f++) Program.Command("run 1");
 
@@ -153,23 +153,23 @@ public class EnemyTests
 		Assert.Equal(new[] { 7, 1, 1, 2, 50 }, new[] { stats.P228, stats.P231, stats.P233, stats.P232, (int)stats.P237 });
 		Assert.Contains("text " + T146.P269 + ": 7", Program.Show());
 
-		int needed = g.P190.P46.P51 - (int)(g.P190.P46.P51 * 0.15f);
+		int needed = g.P190.CurrentWave.EnemyCount - (int)(g.P190.CurrentWave.EnemyCount * 0.15f);
 		var pack = Enumerable.Range(0, needed - 1).Select(i => g.P182.P200.Spawn(new Vector3(-5.5f + i % 23 * 0.5f, -3.5f + i / 23, 0), Quaternion.identity)).ToList();
 		Program.Command("run 70");
-		foreach (var z in pack.Take(21)) z.GetComponent<T57>().Damage(10);
+		foreach (var z in pack.Take(21)) z.GetComponent<EnemyHitReceiver>().Damage(10);
 		Program.Command("run 1");
 		Assert.Contains("(Clone): Streak 21", Program.Show());
 		Program.Command("run 70");
-		pack[21].GetComponent<T57>().Damage(10);
+		pack[21].GetComponent<EnemyHitReceiver>().Damage(10);
 		Program.Command("run 1");
 		Assert.Contains("(Clone): Good!", Program.Show());
 		Assert.Equal(7 + 22 * 7 + 17 * 10, stats.P228);
 		Assert.True(Active(g.P182.P203) > 0);
 
-		foreach (var z in pack.Skip(22).Take(pack.Count - 23)) z.GetComponent<T57>().Damage(10);
-		Assert.False(g.P190.P47);
-		pack.Last().GetComponent<T57>().Damage(10);
-		Assert.True(g.P190.P47);
+		foreach (var z in pack.Skip(22).Take(pack.Count - 23)) z.GetComponent<EnemyHitReceiver>().Damage(10);
+		Assert.False(g.P190.IsWaveFinished);
+		pack.Last().GetComponent<EnemyHitReceiver>().Damage(10);
+		Assert.True(g.P190.IsWaveFinished);
 	}
 
 	// Job 6: when few enough of the first wave are left the next wave starts, with random extra enemies on top of
@@ -180,18 +180,18 @@ public class EnemyTests
 	public void AFastClearStartsTheNextWaveWithBonusBarsThatFlyToTheScore()
 	{
 		var g = Game();
-		for (int i = 0; i < g.P190.P46.P51 - (int)(g.P190.P46.P51 * 0.15f); i++) g.P190.M129();
-		Assert.True(g.P190.P47);
+		for (int i = 0; i < g.P190.CurrentWave.EnemyCount - (int)(g.P190.CurrentWave.EnemyCount * 0.15f); i++) g.P190.EnemyKilled();
+		Assert.True(g.P190.IsWaveFinished);
 		Program.Command("run 60");
-		Assert.Equal(2, g.P190.P44);
-		Assert.True(g.P190.P46.P51 > g.P190.P46.P49.Count);
+		Assert.Equal(2, g.P190.WaveCount);
+		Assert.True(g.P190.CurrentWave.EnemyCount > g.P190.CurrentWave.BaseActions.Count);
 		Assert.Equal(12, Active(g.P182.P203));
 
 		Program.Command("run 100");
 		var bars = g.P182.P203.PooledObjects.Where(x => x.activeSelf).ToList();
 		var bar = bars.OrderBy(b => -bars.Where(o => o != b).Min(o => Vector3.Distance(o.transform.position, b.transform.position))).First();
-		// The enemies hold still meanwhile (as M111 holds a dying one), so none runs into the player for points.
-		foreach (var z in Object.FindObjectsOfType<T60>()) z.M111(200);
+		// The enemies hold still meanwhile (as SetPauseTicks holds a dying one), so none runs into the player for points.
+		foreach (var z in Object.FindObjectsOfType<ZombieMovement>()) z.SetPauseTicks(200);
 		g.P184.transform.position = bar.transform.position;
 		for (int f = 0; f < 200 && bar.activeSelf; f++) Program.Command("run 1");
 		Assert.False(bar.activeSelf);
@@ -222,15 +222,15 @@ public class EnemyTests
 		var g = Game();
 		for (int i = 0; i < 9; i++) g.M223();
 		Program.Command("run 200");
-		Assert.All(g.P182.P206.PooledObjects, z => Assert.Equal(0.7f, z.GetComponent<ZombieAttr>().F946, 3));
+		Assert.All(g.P182.P206.PooledObjects, z => Assert.Equal(0.7f, z.GetComponent<ZombieAttr>().BaseSpeed, 3));
 
 		var seen = new System.Collections.Generic.List<int>();
 		for (int i = 0; i < 30; i++)
 		{
 			g.M223();
-			seen.Add(g.P190.P46.P48);
+			seen.Add(g.P190.CurrentWave.WaveNumber);
 		}
 		Assert.Equal(new[] { 59, 60, 61, 20, 21, 22, 20, 21, 22, 20 }, seen.Skip(15).Take(10));
-		Assert.Equal(40, g.P190.P44);
+		Assert.Equal(40, g.P190.WaveCount);
 	}
 }

@@ -17,7 +17,7 @@ public class GameOverTests : IDisposable
 		BigDB.Reset();
 	}
 
-	// An enemy's bite as T108 and PlayerHitReceiver deliver it; only a player in play is hit, so the player is put in play.
+	// An enemy's bite as MeleeAttack and PlayerHitReceiver deliver it; only a player in play is hit, so the player is put in play.
 	static void Hit()
 	{
 		T106.P181.P191.F559 = T102.T104.F609;
@@ -27,7 +27,7 @@ public class GameOverTests : IDisposable
 	// Holds fire aimed at the nearest enemy for ten frames (the camera shows 12 x 9 around the origin).
 	static void ShootNearest()
 	{
-		var e = UnityEngine.Object.FindObjectsOfType<T57>().OrderBy(x => x.transform.position.magnitude).FirstOrDefault();
+		var e = UnityEngine.Object.FindObjectsOfType<EnemyHitReceiver>().OrderBy(x => x.transform.position.magnitude).FirstOrDefault();
 		if (e != null) Engine.SetMouse(new Vector3((e.transform.position.x / 12 + 0.5f) * Screen.width, (e.transform.position.y / 9 + 0.5f) * Screen.height));
 		Engine.SetMouseButton(0, true);
 		Program.Command("run 10");

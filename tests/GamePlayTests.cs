@@ -19,7 +19,7 @@ public class GamePlayTests
 	// no bite cuts a walk short and no new shot hits one at once.
 	static void RunShootingNear()
 	{
-		foreach (var enemy in Object.FindObjectsOfType<T57>().Where(e => (e.transform.position - Player.transform.position).magnitude < 2f))
+		foreach (var enemy in Object.FindObjectsOfType<EnemyHitReceiver>().Where(e => (e.transform.position - Player.transform.position).magnitude < 2f))
 			enemy.Damage(1000);
 		Program.Command("run 1");
 	}
@@ -38,7 +38,7 @@ public class GamePlayTests
 		Assert.True(Game.P182.M230());
 
 		var view = Game.P192;
-		var tiles = Object.FindObjectsOfType<T41>().Select(t => t.GetComponent<Renderer>().bounds).ToList();
+		var tiles = Object.FindObjectsOfType<BackgroundTile>().Select(t => t.GetComponent<Renderer>().bounds).ToList();
 		foreach (var corner in new[] { new Vector3(view.LeftEdge, view.BottomEdge), new Vector3(view.RightEdge, view.TopEdge), new Vector3(view.LeftEdge, view.TopEdge), new Vector3(view.RightEdge, view.BottomEdge) })
 			Assert.Contains(tiles, b => b.Contains(corner));
 
@@ -56,17 +56,17 @@ public class GamePlayTests
 		PastCountdown();
 		var weapon = Player.transform.FindChild(T146.P332).GetComponent<Renderer>();
 		var blinks = new List<bool>();
-		for (int i = 0; i < 600 && Game.P190.P44 == 1; i++)
+		for (int i = 0; i < 600 && Game.P190.WaveCount == 1; i++)
 		{
 			if (Player.F559 == T102.T104.F610) blinks.Add(weapon.enabled);
-			foreach (var enemy in Object.FindObjectsOfType<T57>().Where(e => !e.IsJustCreated)) enemy.Damage(1000);
+			foreach (var enemy in Object.FindObjectsOfType<EnemyHitReceiver>().Where(e => !e.IsJustCreated)) enemy.Damage(1000);
 			Program.Command("run 1");
 		}
 		Assert.InRange(blinks.Count, 200, 202);
 		Assert.InRange(blinks.Zip(blinks.Skip(1), (a, b) => a != b).Count(c => c), 10, 14);
 		Assert.Equal(T102.T104.F609, Player.F559);
 		Assert.True(weapon.enabled);
-		Assert.Equal(2, Game.P190.P44);
+		Assert.Equal(2, Game.P190.WaveCount);
 		var shows = new List<string>();
 		for (int i = 0; i < 20; i++)
 		{
@@ -108,7 +108,7 @@ public class GamePlayTests
 		Assert.Equal(5, Player.F554.Count);
 
 		var moved = new List<bool>();
-		var chasers = new List<T60>();
+		var chasers = new List<ZombieMovement>();
 		for (int i = 0; i < 100 && Player.transform.position.x > 0; i++)
 		{
 			chasers = Player.F554.ToList();

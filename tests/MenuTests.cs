@@ -33,7 +33,7 @@ public class MenuTests
 				var roamers = Active(pool);
 				Assert.Equal(n, roamers.Length);
 				Assert.All(roamers, r => Assert.Contains(r.GetComponent<SpriteRenderer>().sprite, skins));
-				Assert.All(roamers, r => Assert.NotNull(r.GetComponent<T62>()));
+				Assert.All(roamers, r => Assert.NotNull(r.GetComponent<MenuRoamer>()));
 				Assert.All(roamers, r => Assert.InRange(r.transform.position.x, vars.CameraBounds.LeftEdge - 0.3f, vars.CameraBounds.RightEdge + 0.3f));
 				Assert.All(roamers, r => Assert.InRange(r.transform.position.y, vars.CameraBounds.BottomEdge - 0.3f, vars.CameraBounds.TopEdge + 0.3f));
 			}

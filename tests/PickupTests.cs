@@ -146,12 +146,12 @@ public class PickupTests
 	public void BackgroundMoversWanderWithTrails()
 	{
 		Play.Game();
-		var last = new Dictionary<T44, Vector3>();
+		var last = new Dictionary<BackgroundMover, Vector3>();
 		int spawns = 0;
 		for (int f = 0; f < 480; f++)
 		{
 			Program.Command("run 1");
-			var movers = Live<T44>();
+			var movers = Live<BackgroundMover>();
 			Assert.True(movers.Length <= 12);
 			foreach (var m in movers)
 			{
@@ -167,12 +167,12 @@ public class PickupTests
 		Assert.NotEmpty(Clones(T145.P240.M278(177, false)));
 	}
 
-	// T6 shakes around its fixed spot; M0 plays the splash, puts out four effects around the spot and hides it.
+	// Shaker shakes around its fixed spot; Burst plays the splash, puts out four effects around the spot and hides it.
 	[Fact]
 	public void ShakerShakesThenBurstsIntoFourEffects()
 	{
 		Play.Game();
-		var shaker = Attach<T6>(Vector3.zero, s => { });
+		var shaker = Attach<Shaker>(Vector3.zero, s => { });
 		var spots = new List<Vector3>();
 		for (int i = 0; i < 5; i++)
 		{
@@ -183,7 +183,7 @@ public class PickupTests
 		Assert.True(spots.Distinct().Count() > 1);
 
 		Program.Show();
-		shaker.M0();
+		shaker.Burst();
 		Assert.False(shaker.gameObject.activeSelf);
 		Assert.Contains("sound: Splash", Program.Show());
 		var effects = Clones(T146.P262).Select(e => e.transform.position).ToArray();
@@ -191,23 +191,23 @@ public class PickupTests
 			Assert.Contains(effects, e => Vector3.Distance(e, corner) < 1e-4f);
 	}
 
-	// T58 on an enemy: after M102 it waits F176 frames, lunges at the player and back; an enemy in the
+	// LungeAttack on an enemy: after Arm it waits WaitFrames frames, lunges at the player and back; an enemy in the
 	// player's mouth trigger at the lunge's midpoint costs the player a life, even one that started out of
-	// reach. A second M102 inside the cool-down does nothing.
+	// reach. A second Arm inside the cool-down does nothing.
 	[Fact]
 	public void LungeAfterM102HitsThePlayer()
 	{
 		GameUntilPlaying();
-		var lunge = Attach<T58>(new Vector3(-3, 0, 0), l => { l.F175 = 1; l.F176 = 3; l.F177 = 20; l.F180 = true; l.GetComponent<T57>().F164 = 100; l.GetComponent<BoxCollider2D>().isTrigger = true; },
-			typeof(SpriteRenderer), typeof(BoxCollider2D), typeof(T57), typeof(EventsControllerListener));
+		var lunge = Attach<LungeAttack>(new Vector3(-3, 0, 0), l => { l.CooldownSeconds = 1; l.WaitFrames = 3; l.LungeFrames = 20; l.MoveDuringLunge = true; l.GetComponent<EnemyHitReceiver>().MaxHealth = 100; l.GetComponent<BoxCollider2D>().isTrigger = true; },
+			typeof(SpriteRenderer), typeof(BoxCollider2D), typeof(EnemyHitReceiver), typeof(EventsControllerListener));
 		while (T106.P181.P191.F559 != T102.T104.F609) Program.Command("run 1");
 		lunge.transform.position = new Vector3(-0.9f, 0, 0);
 		Program.Command("run 1");
 		int lives = T106.P181.P191.F558;
 
-		lunge.M102(T106.P181.P184);
+		lunge.Arm(T106.P181.P184);
 		var xs = new List<float>();
-		while (lunge.P42)
+		while (lunge.IsArmed)
 		{
 			Program.Command("run 1");
 			xs.Add(lunge.transform.position.x);
@@ -217,20 +217,20 @@ public class PickupTests
 		Assert.InRange(xs.Max(), -0.35f, -0.25f);
 		Assert.Equal(-0.9f, xs.Min(), 3);
 		Assert.Equal(-0.9f, xs.Last(), 3);
-		lunge.M102(T106.P181.P184);
-		Assert.False(lunge.P42);
+		lunge.Arm(T106.P181.P184);
+		Assert.False(lunge.IsArmed);
 
 		while (T106.P181.P191.F559 != T102.T104.F609) Program.Command("run 1");
 		lunge.transform.position = new Vector3(-1.4f, 0, 0);
 		Program.Command("run 1");
-		Assert.False(lunge.GetComponent<T57>().P37);
+		Assert.False(lunge.GetComponent<EnemyHitReceiver>().MouthTriggered);
 		Assert.Equal(lives - 1, T106.P181.P191.F558);
-		lunge.M102(T106.P181.P184);
-		while (lunge.P42) Program.Command("run 1");
+		lunge.Arm(T106.P181.P184);
+		while (lunge.IsArmed) Program.Command("run 1");
 		Assert.Equal(lives - 2, T106.P181.P191.F558);
 	}
 
-	// T109 swims at the player; M237(true) halts it; M238 sends it along a given facing for a while, after
+	// WobblingChaser swims at the player; SetStopped(true) halts it; ForceDirection sends it along a given facing for a while, after
 	// which it turns back to the player. Where there is no player (the menu) it waits, with no script error.
 	[Fact]
 	public void ChaserWobblesTowardThePlayer()
@@ -241,7 +241,7 @@ public class PickupTests
 		Console.SetError(errors);
 		try
 		{
-			var waiting = Attach<T109>(new Vector3(3, 0, 0), c => { c.F638 = 2; c.F643 = -1; });
+			var waiting = Attach<WobblingChaser>(new Vector3(3, 0, 0), c => { c.MoveSpeed = 2; c.MaxWobbleAngle = -1; });
 			Program.Command("run 30");
 			Assert.Equal(new Vector3(3, 0, 0), waiting.transform.position);
 		}
@@ -249,18 +249,18 @@ public class PickupTests
 		Assert.Equal("", errors.ToString());
 
 		Play.Game();
-		var chaser = Attach<T109>(new Vector3(3, 0, 0), c => { c.F638 = 2; c.F643 = -1; });
+		var chaser = Attach<WobblingChaser>(new Vector3(3, 0, 0), c => { c.MoveSpeed = 2; c.MaxWobbleAngle = -1; });
 		Program.Command("run 30");
 		Assert.InRange(chaser.transform.position.x, 1.8f, 2.3f);
-		Assert.Equal(T106.P181.P184, chaser.M236());
+		Assert.Equal(T106.P181.P184, chaser.GetTarget());
 
-		chaser.M237(true);
+		chaser.SetStopped(true);
 		var halted = chaser.transform.position;
 		Program.Command("run 10");
 		Assert.Equal(halted, chaser.transform.position);
 
-		chaser.M237(false);
-		chaser.M238(Quaternion.Euler(0, 0, -90), 0.5f);
+		chaser.SetStopped(false);
+		chaser.ForceDirection(Quaternion.Euler(0, 0, -90), 0.5f);
 		Program.Command("run 5");
 		Assert.True(chaser.transform.position.x > halted.x + 0.1f);
 		Program.Command("run 60");

@@ -3,27 +3,27 @@ using UnityEngine;
 
 namespace Assets.Scripts.Shared.Enemies
 {
-    public class T48 : EventsController
+    public class Boss : EventsController
     {
         private Transform spawnLocation;
         private Transform spawnLocationL;
         private Transform spawnLocationR;
         private bool lastSpawnedLeft;
         private bool playerIsNear;
-        private T57 hitReceiver;
+        private EnemyHitReceiver hitReceiver;
         private GameObject hpBar;
         private float originalHpScale;
         private ObjectPool explosionSpawner;
-        private bool isShooting;
+        private bool facesPlayer;
         private int numberOfShotsFired;
-        private bool isAiming;
-        private int aimCounter;
-        private bool isAiming2;
-        private int aimCounter2;
+        private bool hasPaused;
+        private int pauseFrames;
+        private bool hasEntered;
+        private int entryFrames;
         private Vector3 defaultPosition;
 
-        private bool isAiming3;
-        private int aimCounter3;
+        private bool hasShaken;
+        private int shakeFrames;
         private bool hasFinishedFiring;
         private bool aimToTheRight;
         private int numberOfSpawns;
@@ -60,8 +60,8 @@ namespace Assets.Scripts.Shared.Enemies
             this.hpBar = (GameObject)Instantiate(T99.HpPrefab, this.transform.position, Quaternion.identity);
             this.originalHpScale = this.hpBar.transform.localScale.x;
 
-            this.hitReceiver = this.GetComponent<T57>();
-            this.GetComponent<T57>().OnDamageTaken += OnDamageTaken;
+            this.hitReceiver = this.GetComponent<EnemyHitReceiver>();
+            this.GetComponent<EnemyHitReceiver>().OnDamageTaken += OnDamageTaken;
 
             this.explosionSpawner = T106.P181.P182.P204;
 
@@ -77,7 +77,7 @@ namespace Assets.Scripts.Shared.Enemies
 
         private void OnDamageTaken(int damageTaken)
         {
-            if(this.hitReceiver.P39 <= 0)
+            if(this.hitReceiver.CurrentHealth <= 0)
             {
                 this.hpBar.gameObject.SetActive(false);
                 this.isDying = true;
@@ -86,7 +86,7 @@ namespace Assets.Scripts.Shared.Enemies
             }
             else
             {
-                var scale = ((float)this.hitReceiver.P39 / (float)this.hitReceiver.F164);
+                var scale = ((float)this.hitReceiver.CurrentHealth / (float)this.hitReceiver.MaxHealth);
                 this.hpBar.transform.localScale = new Vector3(originalHpScale * scale, this.hpBar.transform.localScale.y, this.hpBar.transform.localScale.z);
                 CreateNewExplosion(new Vector3(transform.position.x, transform.position.y));
             }
@@ -177,43 +177,43 @@ namespace Assets.Scripts.Shared.Enemies
             else
             {
                 hpBar.transform.position = new Vector3(transform.position.x, transform.position.y - 1, hpBar.transform.position.z);
-                if (!isAiming2)
+                if (!hasEntered)
                 {
-                    isShooting = true;
-                    if (aimCounter2 < 20)
+                    facesPlayer = true;
+                    if (entryFrames < 20)
                     {
-                        aimCounter2++;
+                        entryFrames++;
                         transform.position = new Vector3(transform.position.x + (-0.2f), transform.position.y, transform.position.z);
                     }
                     else
-                        isAiming2 = true;
+                        hasEntered = true;
                 }
-                else if (!isAiming)
+                else if (!hasPaused)
                 {
-                    if (this.aimCounter < 80)
-                        this.aimCounter++;
+                    if (this.pauseFrames < 80)
+                        this.pauseFrames++;
                     else
-                        this.isAiming = true;
+                        this.hasPaused = true;
                 }
-                else if (!isAiming3)
+                else if (!hasShaken)
                 {
-                    isShooting = true;
-                    if (aimCounter3 == 0)
+                    facesPlayer = true;
+                    if (shakeFrames == 0)
                     {
                         defaultPosition = transform.position;
                     }
-                    if (aimCounter3 < 120)
+                    if (shakeFrames < 120)
                     {
                         transform.position = new Vector3(defaultPosition.x + UnityEngine.Random.Range(-0.2f, 0.2f),
                                             defaultPosition.y + UnityEngine.Random.Range(-0.2f, 0.2f));
-                        aimCounter3++;
+                        shakeFrames++;
                     }
                     else
-                        isAiming3 = true;
+                        hasShaken = true;
                 }
                 else if (!hasFinishedFiring)
                 {
-                    isShooting = false;
+                    facesPlayer = false;
                     var direction = (T106.P181.P184.transform.position - transform.position);
                     transform.rotation = Quaternion.LookRotation(Vector3.forward, direction);
 
@@ -245,8 +245,8 @@ namespace Assets.Scripts.Shared.Enemies
                     {
                         numberOfShotsFired = 0;
                         numberOfSpawns = 0;
-                        isAiming = false;
-                        aimCounter = 0;
+                        hasPaused = false;
+                        pauseFrames = 0;
 
                         if (this.playerIsNear)
                         {
@@ -265,7 +265,7 @@ namespace Assets.Scripts.Shared.Enemies
                     }
                 }
 
-                if (isShooting)
+                if (facesPlayer)
                 {
                     var direction = (T106.P181.P184.transform.position - transform.position);
                     transform.rotation = Quaternion.LookRotation(Vector3.forward, direction);

@@ -14,15 +14,15 @@ namespace Assets.Scripts.Shared.Enemies
 
         private static void Register(GameObject go, bool keepActiveAfterDeath, int pointsForKilling, int maxHealth)
         {
-            var hitReceiver = go.GetComponent<T57>();
+            var hitReceiver = go.GetComponent<EnemyHitReceiver>();
             if (hitReceiver == null)
             {
-                hitReceiver = go.AddComponent<T57>();
+                hitReceiver = go.AddComponent<EnemyHitReceiver>();
             }
 
             hitReceiver.KeepActiveAfterDeath = keepActiveAfterDeath;
             hitReceiver.PointsForKilling = pointsForKilling;
-            hitReceiver.F164 = maxHealth;
+            hitReceiver.MaxHealth = maxHealth;
         }
     }
 }

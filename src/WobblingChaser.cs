@@ -3,26 +3,26 @@ using UnityEngine;
 /// <summary>
 /// Enemy that moves toward the player with a side to side wobble.
 /// </summary>
-public class T109 : MonoBehaviour
+public class WobblingChaser : MonoBehaviour
 {
-    public float F638;
+    public float MoveSpeed;
     float wobbleAngle = 0.0f;
     bool isWobblingBack;
     float wobbleStep = 0.0f;
     float wobbleLimit;
-    public float F643;
+    public float MaxWobbleAngle;
     float lastTargetSearchTime = 0;
     GameObject target;
     bool hasForcedDirection;
     float forcedDirectionEndTime;
 
-    public bool P220 { get; private set; }
+    public bool IsStopped { get; private set; }
 
     void Start()
     {
     }
 
-    public GameObject M236()
+    public GameObject GetTarget()
     {
         return target;
     }
@@ -33,12 +33,12 @@ public class T109 : MonoBehaviour
         FindClosestTarget();
     }
 
-    public void M237(bool stop)
+    public void SetStopped(bool stop)
     {
-        P220 = stop;
+        IsStopped = stop;
     }
 
-    public void M238(Quaternion direction, float secs)
+    public void ForceDirection(Quaternion direction, float secs)
     {
         hasForcedDirection = true;
         forcedDirectionEndTime = Time.time + secs;
@@ -48,17 +48,17 @@ public class T109 : MonoBehaviour
     private void ApplyRandomVariance()
     {
         // Scale for netplay/variance
-        F638 *= Random.Range(0.8f, 1.2f);
-        // The step is half the speed. The limit is F643, or ten times the speed when F643 is -1.
+        MoveSpeed *= Random.Range(0.8f, 1.2f);
+        // The step is half the speed. The limit is MaxWobbleAngle, or ten times the speed when MaxWobbleAngle is -1.
         // Speed 2 gives step 1 and limit 20.
-        wobbleStep = F638 / 2;
-        if (F643 != -1)
+        wobbleStep = MoveSpeed / 2;
+        if (MaxWobbleAngle != -1)
         {
-            wobbleLimit = F643;
+            wobbleLimit = MaxWobbleAngle;
         }
         else
         {
-            wobbleLimit = F638 * 10;
+            wobbleLimit = MoveSpeed * 10;
         }
         // Uses the integer overload, so the start angle is a whole number from -20 to 19.
         wobbleAngle = Random.Range(-20, 20);
@@ -106,7 +106,7 @@ public class T109 : MonoBehaviour
         // Always face the player
         Vector3 direction;
         // While stopped, the forced direction is ignored and the enemy turns to the target.
-        if (hasForcedDirection && !P220)
+        if (hasForcedDirection && !IsStopped)
         {
             // Keeps moving along the current facing. 0.017453292 turns degrees into radians, and
             // (-sin z, cos z) is the object's up direction.
@@ -123,11 +123,11 @@ public class T109 : MonoBehaviour
             direction = target.transform.position - transform.position;
         }
 
-        if (!P220)
+        if (!IsStopped)
         {
             // Swim towards the player
             direction.Normalize();
-            transform.position += direction * F638 * Time.deltaTime;
+            transform.position += direction * MoveSpeed * Time.deltaTime;
 
             if (isWobblingBack)
             {

@@ -1,21 +1,21 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-public class T60 : EventsController
+public class ZombieMovement : EventsController
 {
     private T102 player;
-    private T57 carrier;
+    private EnemyHitReceiver carrier;
     private MouseControl bounds;
     private Vector3 direction;
     private Quaternion rotation;
     private int pauseTicks;
     private bool chasing;
-    public float F198;
+    public float BaseSpeed;
     private float speed;
     private float chaseSpeed;
-    private T108 attack;
-    public int F202;
-    public int F203;
+    private MeleeAttack attack;
+    public int AttackCooldown;
+    public int AttackDelay;
     private int rotationTicks;
     private float rotationOffset;
 
@@ -42,12 +42,12 @@ public class T60 : EventsController
     {
         player = T106.P181.P191;
         bounds = T106.P181.P192;
-        carrier = GetComponent<T57>();
+        carrier = GetComponent<EnemyHitReceiver>();
         carrier.OnDamageTaken += HandleDamageTaken;
         // Attack is built in OnStart, so ResetAttack skips its work until then.
-        attack = new T108(F202, F203, transform, carrier, 20, 3);
+        attack = new MeleeAttack(AttackCooldown, AttackDelay, transform, carrier, 20, 3);
     }
-    public void M103(float speedToAdd)
+    public void AddSpeed(float speedToAdd)
     {
         speed += speedToAdd;
         chaseSpeed += speedToAdd;
@@ -62,7 +62,7 @@ public class T60 : EventsController
     private void HandleDisable()
     {
         // Leaving the player's chaser list first keeps F554's count accurate while disabled.
-        M115();
+        StopChasing();
         ResetAttack();
     }
 
@@ -77,16 +77,16 @@ public class T60 : EventsController
     {
         if (attack != null)
         {
-            carrier.P37 = false;
-            carrier.P38 = false;
-            attack.M233();
+            carrier.MouthTriggered = false;
+            carrier.IsVisible = false;
+            attack.StopAttack();
         }
     }
 
     private void RandomizeSpeed()
     {
-        speed = F198 * Random.Range(0.8f, 1.5f);
-        // Chase and dash speed is always 1.5 times the roaming speed; with F198 = 0.5 roaming lies
+        speed = BaseSpeed * Random.Range(0.8f, 1.5f);
+        // Chase and dash speed is always 1.5 times the roaming speed; with BaseSpeed = 0.5 roaming lies
         // in 0.4–0.75.
         chaseSpeed = speed * 1.5f;
     }
@@ -111,7 +111,7 @@ public class T60 : EventsController
         }
     }
 
-    public void M111(int steps)
+    public void SetPauseTicks(int steps)
     {
         pauseTicks = steps;
     }
@@ -128,23 +128,23 @@ public class T60 : EventsController
             return;
         }
 
-        attack.M232();
+        attack.AdvanceCooldown();
 
-        if (attack.P219)
+        if (attack.IsAttacking)
         {
-            attack.M234();
+            attack.AdvanceAttack();
         }
-        else if (carrier.P37 && player.F559 == 0)
+        else if (carrier.MouthTriggered && player.F559 == 0)
         {
-            if (attack.M235())
+            if (attack.CanAttack())
             {
-                attack.M231(player);
+                attack.BeginAttack(player);
             }
         }
         else if (dashing)
         {
             // F554 caps chasers at 5; extras keep dashing or roaming instead.
-            if (carrier.P38 && player.F559 == 0 && player.F554.Count < 5)
+            if (carrier.IsVisible && player.F559 == 0 && player.F554.Count < 5)
             {
                 StartChasing();
             }
@@ -152,7 +152,7 @@ public class T60 : EventsController
             {
                 Move();
             }
-        } else if (carrier.P38 && player.F559 == 0)
+        } else if (carrier.IsVisible && player.F559 == 0)
         {
             if (chasing)
             {
@@ -181,7 +181,7 @@ public class T60 : EventsController
         {
             if (chasing)
             {
-                M115();
+                StopChasing();
             }
             Move();
         }
@@ -216,7 +216,7 @@ public class T60 : EventsController
         //end extra roatation
     }
 
-    public void M113()
+    public void StartDashing()
     {
         dashing = true;
     }
@@ -225,11 +225,11 @@ public class T60 : EventsController
     {
         dashing = false;
         chasing = true;
-        // Registers as a chaser; M115 must remove it again or the count stays inflated.
+        // Registers as a chaser; StopChasing must remove it again or the count stays inflated.
         player.F554.Add(this);
     }
 
-    public void M115()
+    public void StopChasing()
     {
         if (player != null)
         {

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 
-public class T41 : EventsController
+public class BackgroundTile : EventsController
 {
 	private float height;
 	private float width;
@@ -30,7 +30,7 @@ public class T41 : EventsController
 	
 	private void CreateBouncePoint()
 	{
-		var absorber = T40.P18;
+		var absorber = BackgroundMoverSpawner.Instance;
 		height = GetComponent<Renderer>().bounds.size.y;
 		width = GetComponent<Renderer>().bounds.size.x;
 		

@@ -4,7 +4,7 @@ using UnityEngine;
 /// Attack timer for one enemy. It waits downTime ticks, tilts back for attackRotationTicks, strikes
 /// once, then swings forward for the same number of ticks.
 /// </summary>
-public class T108
+public class MeleeAttack
 {
     private T102 targetPlayer;
     private bool hasHit;
@@ -17,9 +17,9 @@ public class T108
     private int attackRotationTicks;
     private float rotationFactor;
     private Transform carrierTransform;
-    private T57 carrierScript;
+    private EnemyHitReceiver carrierScript;
 
-    public T108(int cooldown, int downTime, Transform transform, T57 carrierScript, int attackRotationTicks, float rotationFactor)
+    public MeleeAttack(int cooldown, int downTime, Transform transform, EnemyHitReceiver carrierScript, int attackRotationTicks, float rotationFactor)
     {
         this.cooldown = cooldown;
         this.downTime = downTime;
@@ -29,28 +29,28 @@ public class T108
         this.rotationFactor = rotationFactor;
     }
 
-    public bool P219 { get; private set; }
+    public bool IsAttacking { get; private set; }
 
-    public void M231(T102 player)
+    public void BeginAttack(T102 player)
     {
-        P219 = true;
+        IsAttacking = true;
         targetPlayer = player;
-        // Starting an attack empties the cooldown, so M235 stays false until it refills.
+        // Starting an attack empties the cooldown, so CanAttack stays false until it refills.
         cooldownTicks = 0;
     }
 
-    public void M232()
+    public void AdvanceCooldown()
     {
         // The cooldown counts only while no attack runs, and it stops at cooldown.
-        if (P219 == false && cooldown > cooldownTicks)
+        if (IsAttacking == false && cooldown > cooldownTicks)
         {
             cooldownTicks++;
         }
     }
 
-    public void M233()
+    public void StopAttack()
     {
-        P219 = false;
+        IsAttacking = false;
 
         downTicks = 0;
         windUpTicks = 0;
@@ -59,7 +59,7 @@ public class T108
         targetPlayer = null;
     }
 
-    public void M234()
+    public void AdvanceAttack()
     {
         if (downTime <= downTicks)
         {
@@ -67,7 +67,7 @@ public class T108
             {
                 // The hit is tried once per attack, on the first swing tick. It counts as done
                 // even when the conditions fail.
-                if (hasHit == false && carrierScript.P37 && targetPlayer.F559 == 0)
+                if (hasHit == false && carrierScript.MouthTriggered && targetPlayer.F559 == 0)
                 {
                     targetPlayer.M213();
                 }
@@ -75,7 +75,7 @@ public class T108
                 hasHit = true;
                 if (attackRotationTicks <= swingTicks)
                 {
-                    M233();
+                    StopAttack();
                 }
                 else
                 {
@@ -97,7 +97,7 @@ public class T108
         }
     }
 
-    public bool M235()
+    public bool CanAttack()
     {
         return cooldown <= cooldownTicks;
     }

@@ -2,15 +2,15 @@ using System;
 using UnityEngine;
 using Random = UnityEngine.Random;
 
-public class T46 : EventsController
+public class BigZombie : EventsController
 {
-	private T57 health;
+	private EnemyHitReceiver health;
 	private ObjectPool hitEffectPool;
 	private ProjectilePool shardPool;
-	private T60 movement;
+	private ZombieMovement movement;
 	
 	// Public variables that show up in editor
-	public Sprite F99, F100, F101, F102, F103, F104, F105, F106, F107, F108, F109, F110;
+	public Sprite Skin0, Skin1, Skin2, Skin3, Skin4, Skin5, Skin6, Skin7, Skin8, Skin9, Skin10, Skin11;
 	
 	private bool isDying;
 	private int dyingFrames;
@@ -18,7 +18,7 @@ public class T46 : EventsController
 	
 	
 	private Sprite[] sprites;
-	public SpriteRenderer F115;
+	public SpriteRenderer SkinRenderer;
 	
 	protected override void InitEvents()
 	{
@@ -34,18 +34,18 @@ public class T46 : EventsController
 	
 	protected override void OnStart()
 	{
-		F115 = GetComponent<SpriteRenderer>();
+		SkinRenderer = GetComponent<SpriteRenderer>();
 		
-		health = GetComponent<T57>();
-		// This throws unless a T57 is already on the object.
+		health = GetComponent<EnemyHitReceiver>();
+		// This throws unless a EnemyHitReceiver is already on the object.
 		health.OnDamageTaken += OnDamageTakenFunction;
 		
-		movement = GetComponent<T60>();
+		movement = GetComponent<ZombieMovement>();
 		
 		hitEffectPool = T106.P181.P182.P204;
 		shardPool = T106.P181.P182.P208;
 		
-		sprites = new Sprite[] {F99, F100, F101, F102, F103, F104, F105, F106, F107, F108, F109, F110}; 
+		sprites = new Sprite[] {Skin0, Skin1, Skin2, Skin3, Skin4, Skin5, Skin6, Skin7, Skin8, Skin9, Skin10, Skin11}; 
 		SetRandomSprite();
 	}
 	
@@ -57,12 +57,12 @@ public class T46 : EventsController
 		if (movement != null)
 		{
 			// Movement is restored on reuse after the 1000 value set when dying.
-			movement.M111(0);
+			movement.SetPauseTicks(0);
 		}
 	
 	}
 	
-	public void M56(Vector3 position)
+	public void SpawnExplosion(Vector3 position)
 	{
 		hitEffectPool.Spawn(position, Quaternion.identity);
 	}
@@ -70,24 +70,24 @@ public class T46 : EventsController
 	void OnDamageTakenFunction(int damageTaken)
 	{
 			
-		if (health.P39 <= 0)
+		if (health.CurrentHealth <= 0)
 		{
 			// The death sequence runs about 120 frames, with a hit effect every 20 frames, and
 			// then bursts.
-			movement.M111(1000);
+			movement.SetPauseTicks(1000);
 			isDying = true;
 			deathPosition = transform.position;
 		}
 		else
 		{ 
-			M56(new Vector3(transform.position.x, transform.position.y)); 
+			SpawnExplosion(new Vector3(transform.position.x, transform.position.y)); 
 		}
 		
 	}
 	
 	void SetRandomSprite()
 	{
-		F115.sprite = sprites[UnityEngine.Random.Range(0, sprites.Length)];
+		SkinRenderer.sprite = sprites[UnityEngine.Random.Range(0, sprites.Length)];
 	} 
 	
 	void OnUpdateFunction()
@@ -97,27 +97,27 @@ public class T46 : EventsController
 		{
 			if (dyingFrames == 20)
 			{
-				M56(new Vector3(transform.position.x + .1F, transform.position.y));
+				SpawnExplosion(new Vector3(transform.position.x + .1F, transform.position.y));
 			}
 			else if (dyingFrames == 40)
 			{
-				M56(new Vector3(transform.position.x + .1F, transform.position.y + .1F));
+				SpawnExplosion(new Vector3(transform.position.x + .1F, transform.position.y + .1F));
 			}
 			else if (dyingFrames == 60)
 			{
-				M56(new Vector3(transform.position.x, transform.position.y + .1F));
+				SpawnExplosion(new Vector3(transform.position.x, transform.position.y + .1F));
 			}
 			else if (dyingFrames == 80)
 			{
-				M56(new Vector3(transform.position.x - .1F, transform.position.y + .1F));
+				SpawnExplosion(new Vector3(transform.position.x - .1F, transform.position.y + .1F));
 			}
 			else if (dyingFrames == 100)
 			{
-				M56(new Vector3(transform.position.x + .1F, transform.position.y - .1F));
+				SpawnExplosion(new Vector3(transform.position.x + .1F, transform.position.y - .1F));
 			}
 			else if (dyingFrames == 120)
 			{
-				M56(new Vector3(transform.position.x, transform.position.y));
+				SpawnExplosion(new Vector3(transform.position.x, transform.position.y));
 				
 				for (int i = 0; i < 5; i++)
 				{

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 
-public class T44 : EventsController
+public class BackgroundMover : EventsController
 {
 	private int direction;
 	private float speed;
@@ -97,7 +97,7 @@ public class T44 : EventsController
 		// decremented.
 		if (deactivateTime < Time.time || !GetComponent<Renderer>().isVisible)
 		{
-			T40.P18.M47();
+			BackgroundMoverSpawner.Instance.DecreaseActiveCount();
 			gameObject.SetActive(false);
 		}
 		
@@ -127,7 +127,7 @@ public class T44 : EventsController
 		}
 		else
 		{
-			T40.P18.P19.Spawn(transform.position, transform.rotation);
+			BackgroundMoverSpawner.Instance.TrailPool.Spawn(transform.position, transform.rotation);
 			trailCounter = 0;
 		}
 		

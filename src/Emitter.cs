@@ -1,12 +1,12 @@
 using UnityEngine;
 
 /// <summary>
-/// Projectile attack: M124 counts up the cooldown, M123 arms, and M126 steps down-time, wind-up,
+/// Projectile attack: AdvanceCooldown counts up the cooldown, BeginAttack arms, and AdvanceAttack steps down-time, wind-up,
 /// fire and recovery frames.
 /// </summary>
-public class T63
+public class Emitter
 {
-    public bool P43 { get; private set; }
+    public bool IsAttacking { get; private set; }
     private ObjectPool projectilePool;
     private Quaternion attackRotation;
     private bool fired;
@@ -24,9 +24,9 @@ public class T63
     private float rotationFactor;
 
     private Transform owner;
-    private T57 carrier;
+    private EnemyHitReceiver carrier;
 
-    public T63(int cooldown, int downTime, Transform transform, T57 carrierScript, int attackRotationTicks, float rotationFactor)
+    public Emitter(int cooldown, int downTime, Transform transform, EnemyHitReceiver carrierScript, int attackRotationTicks, float rotationFactor)
     {
         this.cooldown = cooldown;
         this.downTime = downTime;
@@ -38,32 +38,32 @@ public class T63
     }
 
 
-    public void M123(Quaternion rotation)
+    public void BeginAttack(Quaternion rotation)
     {
-        P43 = true;
+        IsAttacking = true;
         attackRotation = rotation;
         // Cooldown restarts at arming and only advances while not attacking.
         cooldownTicks = 0;
     }
 
-    public void M124()
+    public void AdvanceCooldown()
     {
-        if (!P43 && cooldown > cooldownTicks)
+        if (!IsAttacking && cooldown > cooldownTicks)
         {
             cooldownTicks++;
         }
     }
 
-    public void M125()
+    public void StopAttack()
     {
-        P43 = false;
+        IsAttacking = false;
         downTicks = 0;
         windUpTicks = 0;
         fired = false;
         recoverTicks = 0;
     }
 
-    public void M126()
+    public void AdvanceAttack()
     {
         // Sequence per attack is downTime idle frames, attackRotationTicks wind-up frames turning
         // by -rotationFactor, one shot, then as many frames turning back.
@@ -71,7 +71,7 @@ public class T63
         {
             if (attackRotationTicks <= windUpTicks)
             {
-                // Guards against firing on every recovery frame; cleared only by M125.
+                // Guards against firing on every recovery frame; cleared only by StopAttack.
                 if (!fired)
                 {
                     projectilePool.Spawn(owner.position, attackRotation);
@@ -80,7 +80,7 @@ public class T63
                 fired = true;
                 if (attackRotationTicks <= recoverTicks)
                 {
-                    M125();
+                    StopAttack();
                 }
                 else
                 {
@@ -100,7 +100,7 @@ public class T63
         }
     }
 
-    public bool M127()
+    public bool CanAttack()
     {
         // True once cooldownTicks has reached cooldown; a cooldown of 0 is ready immediately.
         return cooldown <= cooldownTicks;

@@ -2,20 +2,20 @@ using System;
 using System.Linq;
 using UnityEngine;
 
-public class T40 : EventsController
+public class BackgroundMoverSpawner : EventsController
 {
 	
-	private static T40 instance;
+	private static BackgroundMoverSpawner instance;
 	
 	private ObjectPool trailPool;
-	private T41[] spawnPoints;
+	private BackgroundTile[] spawnPoints;
 	private int frameCounter;
 	private int activeCount;
 	private int maxActive;
 	
 	private ObjectPool moverPool;
 
-	public static T40 P18
+	public static BackgroundMoverSpawner Instance
 	{
 		get 
 		{
@@ -23,19 +23,19 @@ public class T40 : EventsController
 			{
 				// The lookup is by object name, so renaming this object creates a second, empty
 				// absorber.
-				var absorberName = "kjh_2";
-				var objInScene = GameObject.Find(absorberName); // Create absorber if it dont exist
+				var spawnerName = "kjh_2";
+				var objInScene = GameObject.Find(spawnerName); // Create absorber if it dont exist
 				
 				if (objInScene == null)
 				{
-					objInScene = new GameObject(absorberName);
-					instance = objInScene.AddComponent<T40>();
+					objInScene = new GameObject(spawnerName);
+					instance = objInScene.AddComponent<BackgroundMoverSpawner>();
 				}
 				else
 				{
 					// This can return null if an object with that name exists without the
 					// component.
-					instance = objInScene.GetComponent<T40>();	
+					instance = objInScene.GetComponent<BackgroundMoverSpawner>();	
 				}
 			}
 			
@@ -43,7 +43,7 @@ public class T40 : EventsController
 		}
 	}
 	
-	public ObjectPool P19	
+	public ObjectPool TrailPool	
 	{
 		get
 		{
@@ -55,7 +55,7 @@ public class T40 : EventsController
 		}
 	}
 	
-	public T41[] P20
+	public BackgroundTile[] VisibleTiles
 	{
 		get
 		{
@@ -63,14 +63,14 @@ public class T40 : EventsController
 			if (spawnPoints == null || !spawnPoints.Any())
 			{
 				
-				spawnPoints = UnityEngine.Object.FindObjectsOfType<T41>().Where(n => n.GetComponent<Renderer>().isVisible).ToArray();
+				spawnPoints = UnityEngine.Object.FindObjectsOfType<BackgroundTile>().Where(n => n.GetComponent<Renderer>().isVisible).ToArray();
 			}
 			
 			return spawnPoints;
 		}
 	}
 	
-	public ObjectPool P21	
+	public ObjectPool MoverPool	
 	{
 		get
 		{
@@ -123,11 +123,11 @@ public class T40 : EventsController
 	void Spawn()
 	{
 		// With no spawn point visible nothing is spawned this time.
-		if (activeCount < maxActive && P20.Any())
+		if (activeCount < maxActive && VisibleTiles.Any())
 		{
-			var count = P20.Count();
+			var count = VisibleTiles.Count();
 			
-			P21.Spawn(P20[UnityEngine.Random.Range(0, count)].transform.position, Quaternion.identity);
+			MoverPool.Spawn(VisibleTiles[UnityEngine.Random.Range(0, count)].transform.position, Quaternion.identity);
 			activeCount++;
 		}
 		
@@ -140,7 +140,7 @@ public class T40 : EventsController
 		frameCounter = 0;
 	}
 	
-	public void M47()
+	public void DecreaseActiveCount()
 	{
 		// The count never goes below zero, even on extra calls.
 		if (activeCount > 0)

@@ -3,25 +3,25 @@ using UnityEngine;
 /// <summary>
 /// Gives the first five children of this object their menu animation settings.
 /// </summary>
-public class T8 : EventsController {
+public class RocketExplosion : EventsController {
     protected override void InitEvents() {
     }
     
     protected override void OnStart() {
         
         // Assumes at least five children; GetChild throws when the index is out of range.
-        M1(transform.GetChild(0));
-        M1(transform.GetChild(1));
-        M1(transform.GetChild(2));
-        M1(transform.GetChild(3));
-        M1(transform.GetChild(4));
+        AddEffectAnimation(transform.GetChild(0));
+        AddEffectAnimation(transform.GetChild(1));
+        AddEffectAnimation(transform.GetChild(2));
+        AddEffectAnimation(transform.GetChild(3));
+        AddEffectAnimation(transform.GetChild(4));
     }
     
     /// <summary>
     /// Adds a new component on every call, so calling it twice on the same transform leaves two
     /// animators on it.
     /// </summary>
-    public EffectAnimation M1(Transform trans) {
+    public EffectAnimation AddEffectAnimation(Transform trans) {
         var component = trans.gameObject.AddComponent<EffectAnimation>();
         component.ScaleStep = 0.2f;
         component.FramesPerSprite = 1;

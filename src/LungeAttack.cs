@@ -1,18 +1,18 @@
 using UnityEngine;
 /// <summary>
-/// Lunge attack: after M102 arms it, waits F176 frames, then runs F177 frames, the first half
+/// Lunge attack: after Arm arms it, waits WaitFrames frames, then runs LungeFrames frames, the first half
 /// moving one way and the second half back, checking damage once at the halfway point.
 /// </summary>
-public class T58 : MonoBehaviour
+public class LungeAttack : MonoBehaviour
 {
     public float F174;
-    public float F175;
-    public int F176;
-    public float F177;
-    public bool P42 { get; private set; }
+    public float CooldownSeconds;
+    public int WaitFrames;
+    public float LungeFrames;
+    public bool IsArmed { get; private set; }
     private float halfDuration;
-    public bool F179;
-    public bool F180;
+    public bool RotateDuringLunge;
+    public bool MoveDuringLunge;
     private GameObject target;
 
     private float lastAttackTime;
@@ -26,22 +26,22 @@ public class T58 : MonoBehaviour
 
     private bool damageDealt;
 
-    private T57 carrier;
+    private EnemyHitReceiver carrier;
 
     private void Start()
     {
-        // Midpoint of the attack in frames; with F177 = 20 the direction flips once attackTicks
+        // Midpoint of the attack in frames; with LungeFrames = 20 the direction flips once attackTicks
         // passes 10.
-        halfDuration = F177 / 2;
-        carrier = GetComponent<T57>();
+        halfDuration = LungeFrames / 2;
+        carrier = GetComponent<EnemyHitReceiver>();
     }
 
     private void Update()
     {
-        if (P42 && !attacking)
+        if (IsArmed && !attacking)
         {
             // Counts frames rather than seconds, so the wait scales with frame rate.
-            if (waitTicks > F176)
+            if (waitTicks > WaitFrames)
             {
                 StartAttack();
             }
@@ -56,11 +56,11 @@ public class T58 : MonoBehaviour
             // from the player.
             if (halfDuration < attackTicks)
             {
-                if (F179)
+                if (RotateDuringLunge)
                 {
                     transform.rotation = Quaternion.Euler(0, 0, transform.rotation.eulerAngles.z + 10);
                 }
-                if (F180)
+                if (MoveDuringLunge)
                 {
                     transform.position += direction * 5 * Time.deltaTime;
                 }
@@ -68,31 +68,31 @@ public class T58 : MonoBehaviour
             else
             {
                 // Runs once per attack, at the midpoint, where the lunge is nearest the player;
-                // damage is taken only if the carrier's P37 is set then.
+                // damage is taken only if the carrier's MouthTriggered is set then.
                 if (!damageDealt && attackTicks >= halfDuration)
                 {
                     damageDealt = true;
-                    if (carrier.P37)
+                    if (carrier.MouthTriggered)
                     {
                         Debug.Log("Killed by " + transform.name);
                         T106.P181.P191.M213();
                     }
                 }
-                if (F179)
+                if (RotateDuringLunge)
                 {
                     transform.rotation = Quaternion.Euler(0, 0, transform.rotation.eulerAngles.z - 10);
                 }
-                if (F180)
+                if (MoveDuringLunge)
                 {
                     transform.position -= direction * 5 * Time.deltaTime;
                 }
             }
-            // Total length is F177 + 1 frames before P42 clears and the cooldown F175 starts from
+            // Total length is LungeFrames + 1 frames before IsArmed clears and the cooldown CooldownSeconds starts from
             // Time.time.
-            if (F177 < attackTicks)
+            if (LungeFrames < attackTicks)
             {
                 attacking = false;
-                P42 = false;
+                IsArmed = false;
                 lastAttackTime = Time.time;
             }
             else
@@ -116,14 +116,14 @@ public class T58 : MonoBehaviour
     }
 
     /// <summary>
-    /// Ignored while already armed or within F175 seconds of the last finished attack.
+    /// Ignored while already armed or within CooldownSeconds seconds of the last finished attack.
     /// </summary>
-    public void M102(GameObject player)
+    public void Arm(GameObject player)
     {
-        if (!P42 && Time.time > lastAttackTime + F175)
+        if (!IsArmed && Time.time > lastAttackTime + CooldownSeconds)
         {
             target = player;
-            P42 = true;
+            IsArmed = true;
         }
     }
 }

@@ -5,9 +5,9 @@ using System;
 /// Roamer that drifts in a random heading, turning at walls and wobbling, with no player
 /// interaction.
 /// </summary>
-public class T62 : EventsController
+public class MenuRoamer : EventsController
 {
-    public float F209;
+    public float BaseSpeed;
 
     private MouseControl bounds;
 
@@ -48,7 +48,7 @@ public class T62 : EventsController
     private void RandomizeSpeed()
     {
         // Varies the set speed afresh on each enable: 0.5 gives 0.4–0.6.
-        speed = F209 * UnityEngine.Random.Range(0.8f, 1.2f);
+        speed = BaseSpeed * UnityEngine.Random.Range(0.8f, 1.2f);
     }
 
     private void RandomizeDirection()

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class T6 : MonoBehaviour
+public class Shaker : MonoBehaviour
 {
     private Vector3 basePosition;
 
@@ -25,7 +25,7 @@ public class T6 : MonoBehaviour
     /// Finishes the shaking object: spawns four effects at the corners of a 0.2 square around the
     /// base, then hides itself.
     /// </summary>
-    public void M0()
+    public void Burst()
     {
         T157.P392.M291();
         T106.P181.P182.P204.Spawn(new Vector3(basePosition.x + .1f, basePosition.y + .1f, basePosition.z), Quaternion.identity);

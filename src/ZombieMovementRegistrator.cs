@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class ZombieMovementRegistrator : Registrator
+{
+    /// <summary>
+    /// Attaches or reuses a ZombieMovement on both objects and sets speed 0.5 and the two attack timings.
+    /// </summary>
+    public override void Registrate()
+    {
+        GameObject[] objects = new GameObject[] { T99.P102, T99.P103 };
+        foreach (GameObject obj in objects)
+        {
+            ZombieMovement script = obj.GetComponent<ZombieMovement>();
+            if (script == null)
+            {
+                script = obj.AddComponent<ZombieMovement>();
+            }
+            script.BaseSpeed = 0.5f;
+            script.AttackCooldown = 40;
+            script.AttackDelay = 10;
+        }
+    }
+}
