@@ -134,7 +134,7 @@ public static class Scenes
 			Place(T99.MenuEvent);
 			Place(T99.Opponents);
 		}
-		else if (level == T146.P244) // the game: T106 first (it starts before the player and the end panel), then what it finds
+		else if (level == T146.P244) // the game: GameManager first (it starts before the player and the end panel), then what it finds
 		{
 			Place(T99.P147);
 			Node(T146.P248);

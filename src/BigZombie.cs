@@ -42,8 +42,8 @@ public class BigZombie : EventsController
 		
 		movement = GetComponent<ZombieMovement>();
 		
-		hitEffectPool = T106.P181.P182.P204;
-		shardPool = T106.P181.P182.P208;
+		hitEffectPool = GameManager.Instance.Pools.ExplosionSpawner;
+		shardPool = GameManager.Instance.Pools.EnemyBulletSpawner;
 		
 		sprites = new Sprite[] {Skin0, Skin1, Skin2, Skin3, Skin4, Skin5, Skin6, Skin7, Skin8, Skin9, Skin10, Skin11}; 
 		SetRandomSprite();

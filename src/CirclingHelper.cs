@@ -25,7 +25,7 @@ public class CirclingHelper : EventsController {
     }
 
     protected override void OnStart() {
-        trailSpawner = T106.P181.P182.P211;
+        trailSpawner = GameManager.Instance.Pools.HelperTrailSpawner;
     }
 
     void HandleEnable() {
@@ -37,9 +37,9 @@ public class CirclingHelper : EventsController {
     }
 
     void HandleUpdate() {
-        T102 player = T106.P181.P191;
-        // Ends early if the player enters state F611.
-        if ((Time.time - startTime) < Lifetime && player.F559 != T102.T104.F611) {
+        PlayerController player = GameManager.Instance.PlayerController;
+        // Ends early if the player enters state Countdown.
+        if ((Time.time - startTime) < Lifetime && player.CurrentState != PlayerController.GameState.Countdown) {
             // Counter of 1 means a trail is spawned on every other frame.
             if (frameCounter < 1) {
                 frameCounter++;
@@ -48,7 +48,7 @@ public class CirclingHelper : EventsController {
                 trailSpawner.Spawn(transform.position, transform.rotation);
                 frameCounter = 0;
             }
-            Vector3 playerPos = T106.P181.P184.transform.position;
+            Vector3 playerPos = GameManager.Instance.PlayerObject.transform.position;
             // Four legs of the square: right, down, left, up. Each leg steps 0.3 until the offset
             // passes 0.5, so from -1 the x offset reaches about 0.8 before turning.
             switch (orbitStep) {

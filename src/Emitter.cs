@@ -34,7 +34,7 @@ public class Emitter
         carrier = carrierScript;
         this.attackRotationTicks = attackRotationTicks;
         this.rotationFactor = rotationFactor;
-        projectilePool = T106.P181.P182.P208;
+        projectilePool = GameManager.Instance.Pools.EnemyBulletSpawner;
     }
 
 

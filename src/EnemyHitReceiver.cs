@@ -24,7 +24,7 @@ public class EnemyHitReceiver : EventsController, IHitReceiver
     /// so that such a collision damages at most once per second
     /// </summary>
     public float preventMultipleCollisionsSeconds = 0;
-    private T143 scoreBoard;
+    private ScoreLabel scoreBoard;
     private ObjectPool itemSpawner;
     private EnemiesManager enemiesManager;
     //Especially for Boss class
@@ -76,9 +76,9 @@ public class EnemyHitReceiver : EventsController, IHitReceiver
 
     protected override void OnStart()
     {
-        itemSpawner = T106.P181.P182.P203;
-        scoreBoard = T106.P181.P194;
-        enemiesManager = T106.P181.P190;
+        itemSpawner = GameManager.Instance.Pools.ScoreBarSpawner;
+        scoreBoard = GameManager.Instance.ScoreLabel;
+        enemiesManager = GameManager.Instance.EnemiesManager;
 
         if (this.gameObject.name == T146.P250 + "(Clone)")
         {
@@ -162,15 +162,15 @@ public class EnemyHitReceiver : EventsController, IHitReceiver
                 gameObject.SetActive(false);
             }
 
-            T106.P181.P191.P176.M257(PointsForKilling);
-            scoreBoard.M273(T106.P181.P191.P176.P228);
+            GameManager.Instance.PlayerController.Statistics.M257(PointsForKilling);
+            scoreBoard.SetScore(GameManager.Instance.PlayerController.Statistics.P228);
 
             if (UnityEngine.Random.Range(0, 5) == 4)
             {
                 itemSpawner.Spawn(transform.position, Quaternion.identity);
             }
 
-            T106.P181.P191.P176.M254(1);
+            GameManager.Instance.PlayerController.Statistics.M254(1);
             enemiesManager.EnemyKilled();
         }
         if (OnDamageTaken != null)
@@ -204,7 +204,7 @@ public class EnemyHitReceiver : EventsController, IHitReceiver
                 bulletSettings.gameObject.SetActive(false);
             }
 
-            T106.P181.P191.P176.M256(1);
+            GameManager.Instance.PlayerController.Statistics.M256(1);
         }
         else if (col.tag == T146.P308)
         {

@@ -37,15 +37,15 @@ public class GunBox : EventsController {
     }
 
     void HandleTriggerEnter(Collider2D col) {
-        // Ignored while the player is in state F611.
-        if (col.tag == T146.P308 && T106.P181.P191.F559 != T102.T104.F611) {
+        // Ignored while the player is in state Countdown.
+        if (col.tag == T146.P308 && GameManager.Instance.PlayerController.CurrentState != PlayerController.GameState.Countdown) {
             T157.P392.M287();
             // Renderer is turned back on before deactivating so a pooled reuse does not start
             // hidden mid-blink.
             GetComponent<Renderer>().enabled = true;
             gameObject.SetActive(false);
             // Random.Range with ints excludes the top value, so this picks values 2, 3 or 4.
-            T106.P181.P191.M216((T102.T103)Random.Range(2, 5), true, 0);
+            GameManager.Instance.PlayerController.ChangeWeapon((PlayerController.Weapon)Random.Range(2, 5), true, 0);
         }
     }
 
@@ -69,6 +69,6 @@ public class GunBox : EventsController {
 
     protected override void OnStart() {
         blinkStart = Lifetime * 0.5f;
-        disableHandler = T106.P181.P188;
+        disableHandler = GameManager.Instance.GunBoxDispenser;
     }
 }

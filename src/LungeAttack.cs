@@ -75,7 +75,7 @@ public class LungeAttack : MonoBehaviour
                     if (carrier.MouthTriggered)
                     {
                         Debug.Log("Killed by " + transform.name);
-                        T106.P181.P191.M213();
+                        GameManager.Instance.PlayerController.TakeHit();
                     }
                 }
                 if (RotateDuringLunge)

@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class MeleeAttack
 {
-    private T102 targetPlayer;
+    private PlayerController targetPlayer;
     private bool hasHit;
     private int downTicks;
     private int windUpTicks;
@@ -31,7 +31,7 @@ public class MeleeAttack
 
     public bool IsAttacking { get; private set; }
 
-    public void BeginAttack(T102 player)
+    public void BeginAttack(PlayerController player)
     {
         IsAttacking = true;
         targetPlayer = player;
@@ -67,9 +67,9 @@ public class MeleeAttack
             {
                 // The hit is tried once per attack, on the first swing tick. It counts as done
                 // even when the conditions fail.
-                if (hasHit == false && carrierScript.MouthTriggered && targetPlayer.F559 == 0)
+                if (hasHit == false && carrierScript.MouthTriggered && targetPlayer.CurrentState == 0)
                 {
-                    targetPlayer.M213();
+                    targetPlayer.TakeHit();
                 }
 
                 hasHit = true;

@@ -37,7 +37,7 @@ public class PlayButton : ButtonDelegater
 			
 			// The inspector flag is copied to shared state before loading so the next level can
 			// read it.
-			T106.P180 = this.F54;
+			GameManager.P180 = this.F54;
 			Application.LoadLevel(T146.P244);
 		}
 		

@@ -3,13 +3,13 @@ using UnityEngine;
 
 public class PlayerHitReceiver : EventsController
 {
-	private T102 player;
+	private PlayerController player;
 	
 	
 	protected override void OnStart ()
 	{
 		// This throws if no object carries that tag when the script starts.
-		player = GameObject.FindWithTag(T146.P308).GetComponent<T102>();
+		player = GameObject.FindWithTag(T146.P308).GetComponent<PlayerController>();
 	}
 	
 	protected override void InitEvents()
@@ -32,7 +32,7 @@ public class PlayerHitReceiver : EventsController
 			var ball = col.GetComponent<BulletSettings>();
 			ball.gameObject.SetActive(false);
 			
-			player.M213();
+			player.TakeHit();
 		}
 		
 	}

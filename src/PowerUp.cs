@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Pickup that blinks after half of Lifetime and gives one of three effects at random; every exit path
-/// calls M268 so the spawner can put out another.
+/// calls RecoverCount so the spawner can put out another.
 /// </summary>
 public class PowerUp : EventsController {
     float elapsed;
@@ -32,8 +32,8 @@ public class PowerUp : EventsController {
     }
 
     void HandleTriggerEnter(Collider2D col) {
-        T102 player = T106.P181.P191;
-        if (col.tag == T146.P308 && player.F559 != T102.T104.F611) {
+        PlayerController player = GameManager.Instance.PlayerController;
+        if (col.tag == T146.P308 && player.CurrentState != PlayerController.GameState.Countdown) {
             // Int range 1 to 3 inclusive, one branch each.
             int rand = Random.Range(1, 4);
             if (rand == 1) {
@@ -45,13 +45,13 @@ public class PowerUp : EventsController {
             }
             else if (rand == 2) {
                 T157.P392.M302();
-                circlingHelperSpawner.Spawn(T106.P181.P184.transform.position, Quaternion.identity);
+                circlingHelperSpawner.Spawn(GameManager.Instance.PlayerObject.transform.position, Quaternion.identity);
             }
             else if (rand == 3) {
                 T157.P392.M302();
-                player.M220(shootingHelperSpawner.Spawn(T106.P181.P184.transform.position, Quaternion.identity));
+                player.SetShootingHelper(shootingHelperSpawner.Spawn(GameManager.Instance.PlayerObject.transform.position, Quaternion.identity));
             }
-            T106.P181.P196.M268();
+            GameManager.Instance.PowerUpDispenser.RecoverCount();
             GetComponent<Renderer>().enabled = true;
             gameObject.SetActive(false);
         }
@@ -69,7 +69,7 @@ public class PowerUp : EventsController {
         }
         // Expiring also frees the spawner slot, like a pickup does.
         if (elapsed > Lifetime) {
-            T106.P181.P196.M268();
+            GameManager.Instance.PowerUpDispenser.RecoverCount();
             // Shown again first, so a pooled reuse does not start hidden mid-blink.
             GetComponent<Renderer>().enabled = true;
             gameObject.SetActive(false);
@@ -78,8 +78,8 @@ public class PowerUp : EventsController {
 
     protected override void OnStart() {
         blinkStart = Lifetime * 0.5f;
-        burstSpawner = T106.P181.P182.P214;
-        circlingHelperSpawner = T106.P181.P182.P217;
-        shootingHelperSpawner = T106.P181.P182.P218;
+        burstSpawner = GameManager.Instance.Pools.BurstBulletSpawner;
+        circlingHelperSpawner = GameManager.Instance.Pools.CirclingHelperSpawner;
+        shootingHelperSpawner = GameManager.Instance.Pools.ShootingHelperSpawner;
     }
 }

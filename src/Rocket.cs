@@ -22,8 +22,8 @@ public class Rocket : EventsController {
     }
 
     protected override void OnStart() {
-        trailSpawner = T106.P181.P182.P199;
-        explosionSpawner = T106.P181.P182.P205;
+        trailSpawner = GameManager.Instance.Pools.RocketTrailSpawner;
+        explosionSpawner = GameManager.Instance.Pools.RocketExplosionSpawner;
     }
 
     void HandleEnable() {

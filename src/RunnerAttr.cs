@@ -13,7 +13,7 @@ public class RunnerAttr : EventsController
     private GameObject MachineGun;
     private GameObject MachineGunPicture;
     private bool currentSide;
-    private T110 _damageTaken;
+    private TouchControl _damageTaken;
     private float deltaTime;
     private MouseControl mouseControll;
     private ProjectilePool bullet;
@@ -58,7 +58,7 @@ public class RunnerAttr : EventsController
         // These bounds feed the screen clamp applied to the player each frame.
         this.mouseControll.FitInView(12.0f, 6.8f, new Vector2(0.0f, 1f));
 
-        this._damageTaken = new T110(
+        this._damageTaken = new TouchControl(
                 T99.P115,
                 T99.P115
             );
@@ -66,14 +66,14 @@ public class RunnerAttr : EventsController
 
     private void OnUpdateExecute()
     {
-        // M241 runs once, on the first update only.
+        // PlaceSticks runs once, on the first update only.
         if (!isExit)
         {
-            _damageTaken.M241();
+            _damageTaken.PlaceSticks();
             isExit = true;
         }
         
-        _damageTaken.M242();
+        _damageTaken.ReadTouches();
         
         var position = this.transform.position;
         
@@ -113,7 +113,7 @@ public class RunnerAttr : EventsController
         {
             // While touching, speed rises 0.5 per frame up to the 1.6 cap; for example 0, 0.5,
             // 1.0, 1.5, 2.0, so it can overshoot once.
-            if (this._damageTaken.F653)
+            if (this._damageTaken.IsMoveTouched)
             {
                 if (this.MoveStep < this.MoveLenght)
                 {
@@ -134,9 +134,9 @@ public class RunnerAttr : EventsController
                 }
             }
             
-            this.transform.rotation = Quaternion.LookRotation(Vector3.forward, this._damageTaken.F651 - this._damageTaken.F650);
+            this.transform.rotation = Quaternion.LookRotation(Vector3.forward, this._damageTaken.AimTouchPoint - this._damageTaken.AimStickOrigin);
 
-            if (_damageTaken.F649)
+            if (_damageTaken.IsAimTouched)
             {
                 this.Shoot(this.transform.rotation);
             }
@@ -145,7 +145,7 @@ public class RunnerAttr : EventsController
             {
                 // Uses the same 0-up, counterclockwise direction convention as the zombie heading.
                 double fireDegree = Mathf.Deg2Rad*Quaternion
-                    .LookRotation(Vector3.forward, this._damageTaken.F655 - this._damageTaken.F654).eulerAngles.z;
+                    .LookRotation(Vector3.forward, this._damageTaken.MoveTouchPoint - this._damageTaken.MoveStickOrigin).eulerAngles.z;
                 var stepV3 =
                     new Vector3(Mathf.Sin((float) fireDegree)*-1, Mathf.Cos((float) fireDegree)) * Time.deltaTime*
                     this.MoveStep;

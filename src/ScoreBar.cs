@@ -3,7 +3,7 @@ using UnityEngine;
 
 public class ScoreBar : EventsController
 {
-	private T143 target;
+	private ScoreLabel target;
 	private bool isMovingToPosition;
 	private Vector3 targetPosition;
 	private bool isCollected;
@@ -37,7 +37,7 @@ public class ScoreBar : EventsController
 	{
 		// For example, Lifetime = 10 gives blinkStartTime = 5.
 		blinkStartTime = Lifetime * 0.5F;
-		target = T106.P181.P194;
+		target = GameManager.Instance.ScoreLabel;
 	}
 	
 	void OnEnableFunction()
@@ -70,15 +70,15 @@ public class ScoreBar : EventsController
 			// The renderer is forced back on in case the pickup was caught in the off phase of a
 			// blink.
 			GetComponent<Renderer>().enabled = true;
-			T106.P181.P191.P176.M252(1);
+			GameManager.Instance.PlayerController.Statistics.M252(1);
 			
 			T157.P392.M297();
 		}
 		else if (col.tag == T146.P269)
 		{
-			T106.P181.P191.P176.M257(34);
+			GameManager.Instance.PlayerController.Statistics.M257(34);
 			
-			target.M273(T106.P181.P191.P176.P228);
+			target.SetScore(GameManager.Instance.PlayerController.Statistics.P228);
 			
 			this.gameObject.SetActive(false);
 		}

@@ -28,10 +28,10 @@ public class Shaker : MonoBehaviour
     public void Burst()
     {
         T157.P392.M291();
-        T106.P181.P182.P204.Spawn(new Vector3(basePosition.x + .1f, basePosition.y + .1f, basePosition.z), Quaternion.identity);
-        T106.P181.P182.P204.Spawn(new Vector3(basePosition.x - .1f, basePosition.y + .1f, basePosition.z), Quaternion.identity);
-        T106.P181.P182.P204.Spawn(new Vector3(basePosition.x + .1f, basePosition.y - .1f, basePosition.z), Quaternion.identity);
-        T106.P181.P182.P204.Spawn(new Vector3(basePosition.x - .1f, basePosition.y - .1f, basePosition.z), Quaternion.identity);
+        GameManager.Instance.Pools.ExplosionSpawner.Spawn(new Vector3(basePosition.x + .1f, basePosition.y + .1f, basePosition.z), Quaternion.identity);
+        GameManager.Instance.Pools.ExplosionSpawner.Spawn(new Vector3(basePosition.x - .1f, basePosition.y + .1f, basePosition.z), Quaternion.identity);
+        GameManager.Instance.Pools.ExplosionSpawner.Spawn(new Vector3(basePosition.x + .1f, basePosition.y - .1f, basePosition.z), Quaternion.identity);
+        GameManager.Instance.Pools.ExplosionSpawner.Spawn(new Vector3(basePosition.x - .1f, basePosition.y - .1f, basePosition.z), Quaternion.identity);
         gameObject.SetActive(false);
     }
 }

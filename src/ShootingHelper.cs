@@ -30,9 +30,9 @@ public class ShootingHelper : EventsController {
     }
 
     protected override void OnStart() {
-        bulletSpawner = T106.P181.P182.P215;
-        trailSpawner = T106.P181.P182.P211;
-        playerObject = T106.P181.P184;
+        bulletSpawner = GameManager.Instance.Pools.HelperBulletSpawner;
+        trailSpawner = GameManager.Instance.Pools.HelperTrailSpawner;
+        playerObject = GameManager.Instance.PlayerObject;
         frameInterval = 3;
     }
 
@@ -45,8 +45,8 @@ public class ShootingHelper : EventsController {
     }
 
     void HandleUpdate() {
-        T102 player = T106.P181.P191;
-        if ((Time.time - startTime) < Lifetime && player.F559 != T102.T104.F611) {
+        PlayerController player = GameManager.Instance.PlayerController;
+        if ((Time.time - startTime) < Lifetime && player.CurrentState != PlayerController.GameState.Countdown) {
             // A trail every fourth frame: counter runs 0 to 3 and spawns on the frame after it
             // reaches 3.
             if (frameCounter < frameInterval) {
@@ -61,7 +61,7 @@ public class ShootingHelper : EventsController {
                 bulletSpawner.SpawnProjectile(transform.position, playerObject.transform.rotation, ProjectilePool.ProjectileOwner.Player);
                 lastShotTime = Time.time;
             }
-            Vector3 playerPos = T106.P181.P184.transform.position;
+            Vector3 playerPos = GameManager.Instance.PlayerObject.transform.position;
             // Offset y swings between about 0.5 and 1 in 0.03 steps, one step per frame.
             switch (moveStep) {
             case 0:

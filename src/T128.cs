@@ -173,23 +173,23 @@ public class T128 {
             P234 += kills;
             if (P234 > 4) {
                 M257(10);
-                T106.P181.P187.M280(string.Format("Streak {0}", P234), 120, false, true, T147.T148.P379.P382, T147.T148.P379.P383);
+                GameManager.Instance.Messages.M280(string.Format("Streak {0}", P234), 120, false, true, T147.T148.P379.P382, T147.T148.P379.P383);
             }
         }
         else {
             // The streak ended: praise is picked from the highest band it passed, then the new
             // streak starts at this call's kill count.
             if (P234 > 60) {
-                T106.P181.P187.M280("HOLY S**T", 120, false, true, T147.T148.P379.P384, T147.T148.P379.P385);
+                GameManager.Instance.Messages.M280("HOLY S**T", 120, false, true, T147.T148.P379.P384, T147.T148.P379.P385);
             }
             else if (P234 > 40) {
-                T106.P181.P187.M280("Excellent!", 120, false, true, T147.T148.P379.P384, T147.T148.P379.P385);
+                GameManager.Instance.Messages.M280("Excellent!", 120, false, true, T147.T148.P379.P384, T147.T148.P379.P385);
             }
             else if (P234 > 30) {
-                T106.P181.P187.M280("Nice!", 120, false, true, T147.T148.P379.P384, T147.T148.P379.P385);
+                GameManager.Instance.Messages.M280("Nice!", 120, false, true, T147.T148.P379.P384, T147.T148.P379.P385);
             }
             else if (P234 > 20) {
-                T106.P181.P187.M280("Good!", 120, false, true, T147.T148.P379.P384, T147.T148.P379.P385);
+                GameManager.Instance.Messages.M280("Good!", 120, false, true, T147.T148.P379.P384, T147.T148.P379.P385);
             }
             P234 = kills;
         }

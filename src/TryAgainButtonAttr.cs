@@ -29,7 +29,7 @@ public class TryAgainButtonAttr : EventsController
 
     protected override void OnStart()
     {
-        this.pool = T106.P181.P182.P209;
+        this.pool = GameManager.Instance.Pools.BossBulletSpawner;
         // With a limit of 3, the counter runs 0,1,2,3 and fires on the fourth update, then resets.
         this.startOverValue = 3;
     }

@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class ZombieAttr : EventsController
 {
-    private T102 player;
+    private PlayerController player;
     private EnemyHitReceiver hitReceiver;
     private MouseControl bounds;
     private Emitter emitter;
@@ -42,8 +42,8 @@ public class ZombieAttr : EventsController
 
     protected override void OnStart()
     {
-        this.player = T106.P181.P191;
-        this.bounds = T106.P181.P192;
+        this.player = GameManager.Instance.PlayerController;
+        this.bounds = GameManager.Instance.CameraView;
         this.hitReceiver = this.GetComponent<EnemyHitReceiver>();
         this.hitReceiver.OnDamageTaken += this.ZombieOnDamageTaken;
         // Emitter is built in OnStart, so OnEnable can run before it exists; hence the null check
@@ -126,7 +126,7 @@ public class ZombieAttr : EventsController
         {
             this.emitter.AdvanceAttack();
         }
-        else if (this.hitReceiver.MouthTriggered && this.player.F559 == T102.T104.F609)
+        else if (this.hitReceiver.MouthTriggered && this.player.CurrentState == PlayerController.GameState.Playing)
         {
             if (this.emitter.CanAttack())
             {

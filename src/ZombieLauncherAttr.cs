@@ -54,7 +54,7 @@ public class ZombieLauncherAttr : EventsController
     public void ZombieInit()
     {
         // ZombiesCount above HowManyZombiesStart throws IndexOutOfRange here.
-        this.howManyZombies = T106.P181.P191.F558;
+        this.howManyZombies = GameManager.Instance.PlayerController.Lives;
 
         for (int i = 0; i < this.howManyZombies; i++)
         {
@@ -65,14 +65,14 @@ public class ZombieLauncherAttr : EventsController
         }
 
         var border = GameObject.FindGameObjectWithTag(T146.P269);
-        var b = border.GetComponent<T143>();
+        var b = border.GetComponent<ScoreLabel>();
 
         // The launcher is moved after the children are placed, so the row follows it from the
         // right border.
         this.transform.position = new Vector3
         (
-            x: b.P238 + this.Zombie.GetComponent<Renderer>().bounds.size.x / 2,
-            y: b.P239 - this.Zombie.GetComponent<Renderer>().bounds.size.y * 2.5f,
+            x: b.PositionX + this.Zombie.GetComponent<Renderer>().bounds.size.x / 2,
+            y: b.PositionY - this.Zombie.GetComponent<Renderer>().bounds.size.y * 2.5f,
             z: -5
         );
     }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 public class ZombieMovement : EventsController
 {
-    private T102 player;
+    private PlayerController player;
     private EnemyHitReceiver carrier;
     private MouseControl bounds;
     private Vector3 direction;
@@ -40,8 +40,8 @@ public class ZombieMovement : EventsController
     }
     protected override void OnStart()
     {
-        player = T106.P181.P191;
-        bounds = T106.P181.P192;
+        player = GameManager.Instance.PlayerController;
+        bounds = GameManager.Instance.CameraView;
         carrier = GetComponent<EnemyHitReceiver>();
         carrier.OnDamageTaken += HandleDamageTaken;
         // Attack is built in OnStart, so ResetAttack skips its work until then.
@@ -61,7 +61,7 @@ public class ZombieMovement : EventsController
 
     private void HandleDisable()
     {
-        // Leaving the player's chaser list first keeps F554's count accurate while disabled.
+        // Leaving the player's chaser list first keeps Chasers's count accurate while disabled.
         StopChasing();
         ResetAttack();
     }
@@ -134,7 +134,7 @@ public class ZombieMovement : EventsController
         {
             attack.AdvanceAttack();
         }
-        else if (carrier.MouthTriggered && player.F559 == 0)
+        else if (carrier.MouthTriggered && player.CurrentState == 0)
         {
             if (attack.CanAttack())
             {
@@ -143,8 +143,8 @@ public class ZombieMovement : EventsController
         }
         else if (dashing)
         {
-            // F554 caps chasers at 5; extras keep dashing or roaming instead.
-            if (carrier.IsVisible && player.F559 == 0 && player.F554.Count < 5)
+            // Chasers caps chasers at 5; extras keep dashing or roaming instead.
+            if (carrier.IsVisible && player.CurrentState == 0 && player.Chasers.Count < 5)
             {
                 StartChasing();
             }
@@ -152,7 +152,7 @@ public class ZombieMovement : EventsController
             {
                 Move();
             }
-        } else if (carrier.IsVisible && player.F559 == 0)
+        } else if (carrier.IsVisible && player.CurrentState == 0)
         {
             if (chasing)
             {
@@ -167,7 +167,7 @@ public class ZombieMovement : EventsController
             }
             else
             {
-                if (player.F554.Count < 5)
+                if (player.Chasers.Count < 5)
                 {
                     StartChasing();
                 }
@@ -226,14 +226,14 @@ public class ZombieMovement : EventsController
         dashing = false;
         chasing = true;
         // Registers as a chaser; StopChasing must remove it again or the count stays inflated.
-        player.F554.Add(this);
+        player.Chasers.Add(this);
     }
 
     public void StopChasing()
     {
         if (player != null)
         {
-            player.F554.Remove(this);
+            player.Chasers.Remove(this);
         }
         chasing = false;
     }

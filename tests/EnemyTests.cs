@@ -7,13 +7,13 @@ public class EnemyTests
 {
 	// The game level with its first wave started; the player is put straight into play (its countdown is not
 	// what these tests are about).
-	static T106 Game()
+	static GameManager Game()
 	{
 		Play.Game();
-		for (int i = 0; i < 10 && (T106.P181.P190 == null || T106.P181.P190.WaveCount < 1); i++) Program.Command("run 1");
-		Assert.Equal(1, T106.P181.P190.WaveCount);
-		T106.P181.P191.F559 = T102.T104.F609;
-		return T106.P181;
+		for (int i = 0; i < 10 && (GameManager.Instance.EnemiesManager == null || GameManager.Instance.EnemiesManager.WaveCount < 1); i++) Program.Command("run 1");
+		Assert.Equal(1, GameManager.Instance.EnemiesManager.WaveCount);
+		GameManager.Instance.PlayerController.CurrentState = PlayerController.GameState.Playing;
+		return GameManager.Instance;
 	}
 
 	static Vector3 Step(GameObject g)
@@ -32,27 +32,27 @@ public class EnemyTests
 	public void ZombiesTurnAtWallsChaseWhenVisibleAtMostFiveAndBiteInRange()
 	{
 		var g = Game();
-		var zombie = g.P182.P200.Spawn(new Vector3(3, 2, 0), Quaternion.identity);
+		var zombie = g.Pools.ZombieSpawner.Spawn(new Vector3(3, 2, 0), Quaternion.identity);
 		Program.Command("run 1");
 		var heading = Step(zombie);
-		g.P182.P200.Spawn(zombie.transform.position, Quaternion.identity);
+		g.Pools.ZombieSpawner.Spawn(zombie.transform.position, Quaternion.identity);
 		Program.Command("run 1");
 		Assert.True(Vector3.Distance(heading, Step(zombie)) > 0.01f);
 		Assert.True(zombie.GetComponent<EnemyHitReceiver>().IsJustCreated);
 		Assert.True(zombie.GetComponent<EnemyHitReceiver>().IsVisible);
 
-		for (int f = 0; f < 600 && g.P191.F554.Count < 5; f++)
+		for (int f = 0; f < 600 && g.PlayerController.Chasers.Count < 5; f++)
 		{
 			Program.Command("run 1");
-			Assert.True(g.P191.F554.Count <= 5);
+			Assert.True(g.PlayerController.Chasers.Count <= 5);
 		}
 		Program.Command("run 60");
-		Assert.Equal(5, g.P191.F554.Count);
+		Assert.Equal(5, g.PlayerController.Chasers.Count);
 		Assert.True(Object.FindObjectsOfType<EnemyHitReceiver>().Count(e => e.IsVisible) > 5);
 
-		g.P191.F554.OrderBy(c => c.transform.position.magnitude).First().transform.position = new Vector3(0.9f, 0, 0);
-		for (int f = 0; f < 60 && g.P191.F558 == 3; f++) Program.Command("run 1");
-		Assert.Equal(2, g.P191.F558);
+		g.PlayerController.Chasers.OrderBy(c => c.transform.position.magnitude).First().transform.position = new Vector3(0.9f, 0, 0);
+		for (int f = 0; f < 60 && g.PlayerController.Lives == 3; f++) Program.Command("run 1");
+		Assert.Equal(2, g.PlayerController.Lives);
 		Assert.Contains("text " + T146.P338 + ": " + T146.P326, Program.Show());
 	}
 
@@ -63,7 +63,7 @@ public class EnemyTests
 	public void ABigZombieBurstsIntoShardsAndARangedZombieFiresBothHurtingThePlayer()
 	{
 		var g = Game();
-		var big = g.P182.P201.Spawn(new Vector3(1.8f, 0, 0), Quaternion.identity);
+		var big = g.Pools.BigZombieSpawner.Spawn(new Vector3(1.8f, 0, 0), Quaternion.identity);
 		Program.Command("run 2");
 		big.GetComponent<EnemyHitReceiver>().Damage(40);
 		var spot = big.transform.position;
@@ -72,21 +72,21 @@ public class EnemyTests
 		Assert.True(Vector3.Distance(spot, big.transform.position) < 0.3f);
 		Program.Command("run 25");
 		Assert.False(big.activeSelf);
-		Assert.Equal(32, g.P191.P176.P228);
-		Assert.Equal(5, g.P182.P208.PooledObjects.Count(x => x.activeSelf && x.tag == T146.P347));
-		for (int f = 0; f < 60 && g.P191.F558 == 3; f++) Program.Command("run 1");
-		Assert.Equal(2, g.P191.F558);
-		Assert.True(Active(g.P182.P208) < 5);
+		Assert.Equal(32, g.PlayerController.Statistics.P228);
+		Assert.Equal(5, g.Pools.EnemyBulletSpawner.PooledObjects.Count(x => x.activeSelf && x.tag == T146.P347));
+		for (int f = 0; f < 60 && g.PlayerController.Lives == 3; f++) Program.Command("run 1");
+		Assert.Equal(2, g.PlayerController.Lives);
+		Assert.True(Active(g.Pools.EnemyBulletSpawner) < 5);
 
-		g.P191.F559 = T102.T104.F609;
-		var ranged = g.P182.P206.Spawn(new Vector3(3, -2, 0), Quaternion.identity);
+		g.PlayerController.CurrentState = PlayerController.GameState.Playing;
+		var ranged = g.Pools.RangedZombieSpawner.Spawn(new Vector3(3, -2, 0), Quaternion.identity);
 		Program.Command("run 62");
 		ranged.transform.position = new Vector3(0.9f, 0, 0);
-		for (int f = 0; f < 60 && g.P191.F558 == 2; f++) Program.Command("run 1");
-		Assert.Equal(1, g.P191.F558);
+		for (int f = 0; f < 60 && g.PlayerController.Lives == 2; f++) Program.Command("run 1");
+		Assert.Equal(1, g.PlayerController.Lives);
 		Assert.True(ranged.activeSelf);
 
-		var headings = Enumerable.Range(0, 20).Select(i => g.P182.P206.Spawn(new Vector3(20, 20, 0), Quaternion.identity).transform.rotation.eulerAngles.z).ToList();
+		var headings = Enumerable.Range(0, 20).Select(i => g.Pools.RangedZombieSpawner.Spawn(new Vector3(20, 20, 0), Quaternion.identity).transform.rotation.eulerAngles.z).ToList();
 		Assert.Contains(headings, z => z > 270);
 	}
 
@@ -97,21 +97,21 @@ public class EnemyTests
 	public void TheBossComesAtWaveTenFiresVolleysAndDies()
 	{
 		var g = Game();
-		for (int i = 0; i < 9; i++) g.M223();
-		Assert.Equal(10, g.P190.WaveCount);
-		g.P190.SetEnemiesLeft(1);
+		for (int i = 0; i < 9; i++) g.StartNextWave();
+		Assert.Equal(10, g.EnemiesManager.WaveCount);
+		g.EnemiesManager.SetEnemiesLeft(1);
 		Program.Command("run 300");
 		var boss = Object.FindObjectsOfType<Boss>().Single();
 		var bar = GameObject.Find(T99.HpPrefab.name + "(Clone)");
 		Assert.True(bar.activeSelf);
-		Assert.True(boss.transform.position.x > 0 && boss.transform.position.x < g.P192.RightEdge);
+		Assert.True(boss.transform.position.x > 0 && boss.transform.position.x < g.CameraView.RightEdge);
 
 		int side = 0, volley = 0;
 		for (int f = 0; f < 300 && (side < 2 || volley < 2); f++)
 		{
 			Program.Command("run 1");
-			side = System.Math.Max(side, Active(g.P182.P208));
-			volley = System.Math.Max(volley, Active(g.P182.P209));
+			side = System.Math.Max(side, Active(g.Pools.EnemyBulletSpawner));
+			volley = System.Math.Max(volley, Active(g.Pools.BossBulletSpawner));
 		}
 		Assert.True(side >= 2);
 		Assert.True(volley >= 2);
@@ -120,15 +120,15 @@ public class EnemyTests
 		float width = bar.transform.localScale.x;
 		hp.Damage(300);
 		Assert.Equal(width / 2, bar.transform.localScale.x, 3);
-		int score = g.P191.P176.P228;
+		int score = g.PlayerController.Statistics.P228;
 		hp.Damage(300);
 		Assert.False(bar.activeSelf);
 		Program.Command("run 125");
 		Assert.False(boss.gameObject.activeSelf);
-		Assert.Equal(score + 3000, g.P191.P176.P228);
-		Assert.True(Active(g.P182.P203) >= 10);
+		Assert.Equal(score + 3000, g.PlayerController.Statistics.P228);
+		Assert.True(Active(g.Pools.ScoreBarSpawner) >= 10);
 		Program.Command("run 60");
-		Assert.Equal(11, g.P190.WaveCount);
+		Assert.Equal(11, g.EnemiesManager.WaveCount);
 	}
 
 	// Job 5: a player bullet passes a freshly spawned (blinking) zombie, but kills it once that short time is over:
@@ -139,7 +139,7 @@ public class EnemyTests
 	public void PlayerBulletsKillEnemiesForPointsStreaksAndPraise()
 	{
 		var g = Game();
-		var zombie = g.P182.P200.Spawn(new Vector3(0, 2.5f, 0), Quaternion.identity);
+		var zombie = g.Pools.ZombieSpawner.Spawn(new Vector3(0, 2.5f, 0), Quaternion.identity);
 		Program.Command("run 30");
 		Program.Command("click " + zombie.name);
 		Program.Command("run 35");
@@ -148,13 +148,13 @@ public class EnemyTests
 		Program.Command("click " + zombie.name);
 		for (int f = 0; f < 40 && zombie.activeSelf; f++) Program.Command("run 1");
 
-		var stats = g.P191.P176;
+		var stats = g.PlayerController.Statistics;
 		Assert.False(zombie.activeSelf);
 		Assert.Equal(new[] { 7, 1, 1, 2, 50 }, new[] { stats.P228, stats.P231, stats.P233, stats.P232, (int)stats.P237 });
 		Assert.Contains("text " + T146.P269 + ": 7", Program.Show());
 
-		int needed = g.P190.CurrentWave.EnemyCount - (int)(g.P190.CurrentWave.EnemyCount * 0.15f);
-		var pack = Enumerable.Range(0, needed - 1).Select(i => g.P182.P200.Spawn(new Vector3(-5.5f + i % 23 * 0.5f, -3.5f + i / 23, 0), Quaternion.identity)).ToList();
+		int needed = g.EnemiesManager.CurrentWave.EnemyCount - (int)(g.EnemiesManager.CurrentWave.EnemyCount * 0.15f);
+		var pack = Enumerable.Range(0, needed - 1).Select(i => g.Pools.ZombieSpawner.Spawn(new Vector3(-5.5f + i % 23 * 0.5f, -3.5f + i / 23, 0), Quaternion.identity)).ToList();
 		Program.Command("run 70");
 		foreach (var z in pack.Take(21)) z.GetComponent<EnemyHitReceiver>().Damage(10);
 		Program.Command("run 1");
@@ -164,12 +164,12 @@ public class EnemyTests
 		Program.Command("run 1");
 		Assert.Contains("(Clone): Good!", Program.Show());
 		Assert.Equal(7 + 22 * 7 + 17 * 10, stats.P228);
-		Assert.True(Active(g.P182.P203) > 0);
+		Assert.True(Active(g.Pools.ScoreBarSpawner) > 0);
 
 		foreach (var z in pack.Skip(22).Take(pack.Count - 23)) z.GetComponent<EnemyHitReceiver>().Damage(10);
-		Assert.False(g.P190.IsWaveFinished);
+		Assert.False(g.EnemiesManager.IsWaveFinished);
 		pack.Last().GetComponent<EnemyHitReceiver>().Damage(10);
-		Assert.True(g.P190.IsWaveFinished);
+		Assert.True(g.EnemiesManager.IsWaveFinished);
 	}
 
 	// Job 6: when few enough of the first wave are left the next wave starts, with random extra enemies on top of
@@ -180,36 +180,36 @@ public class EnemyTests
 	public void AFastClearStartsTheNextWaveWithBonusBarsThatFlyToTheScore()
 	{
 		var g = Game();
-		for (int i = 0; i < g.P190.CurrentWave.EnemyCount - (int)(g.P190.CurrentWave.EnemyCount * 0.15f); i++) g.P190.EnemyKilled();
-		Assert.True(g.P190.IsWaveFinished);
+		for (int i = 0; i < g.EnemiesManager.CurrentWave.EnemyCount - (int)(g.EnemiesManager.CurrentWave.EnemyCount * 0.15f); i++) g.EnemiesManager.EnemyKilled();
+		Assert.True(g.EnemiesManager.IsWaveFinished);
 		Program.Command("run 60");
-		Assert.Equal(2, g.P190.WaveCount);
-		Assert.True(g.P190.CurrentWave.EnemyCount > g.P190.CurrentWave.BaseActions.Count);
-		Assert.Equal(12, Active(g.P182.P203));
+		Assert.Equal(2, g.EnemiesManager.WaveCount);
+		Assert.True(g.EnemiesManager.CurrentWave.EnemyCount > g.EnemiesManager.CurrentWave.BaseActions.Count);
+		Assert.Equal(12, Active(g.Pools.ScoreBarSpawner));
 
 		Program.Command("run 100");
-		var bars = g.P182.P203.PooledObjects.Where(x => x.activeSelf).ToList();
+		var bars = g.Pools.ScoreBarSpawner.PooledObjects.Where(x => x.activeSelf).ToList();
 		var bar = bars.OrderBy(b => -bars.Where(o => o != b).Min(o => Vector3.Distance(o.transform.position, b.transform.position))).First();
 		// The enemies hold still meanwhile (as SetPauseTicks holds a dying one), so none runs into the player for points.
 		foreach (var z in Object.FindObjectsOfType<ZombieMovement>()) z.SetPauseTicks(200);
-		g.P184.transform.position = bar.transform.position;
+		g.PlayerObject.transform.position = bar.transform.position;
 		for (int f = 0; f < 200 && bar.activeSelf; f++) Program.Command("run 1");
 		Assert.False(bar.activeSelf);
-		var off = bar.transform.position - g.P194.transform.position;
+		var off = bar.transform.position - g.ScoreLabel.transform.position;
 		Assert.True(new Vector3(off.x, off.y).magnitude < 1.5f);
-		Assert.Equal(34, g.P191.P176.P228);
+		Assert.Equal(34, g.PlayerController.Statistics.P228);
 		Assert.Contains("text " + T146.P269 + ": 34", Program.Show());
 
-		var pool = g.P182.P203;
+		var pool = g.Pools.ScoreBarSpawner;
 		while (Time.time % 0.5f > 0.05f) Program.Command("run 1");
 		var out1 = pool.PooledObjects.Where(x => x.activeSelf).ToList();
-		g.M225(1);
+		g.SpawnBonusBars(1);
 		var left = pool.PooledObjects.Single(x => x.activeSelf && !out1.Contains(x));
 		for (int f = 0; f < 700 && left.activeSelf; f++) Program.Command("run 1");
 		Assert.False(left.activeSelf);
 		Assert.True(Time.fixedTime % 0.5f < 0.2f); // it went in the blink's hidden phase
 		Assert.True(left.GetComponent<Renderer>().enabled);
-		g.M225(84);
+		g.SpawnBonusBars(84);
 		Program.Command("run 180");
 		Assert.Contains(pool.OverflowObjects, x => x.activeSelf);
 	}
@@ -220,17 +220,17 @@ public class EnemyTests
 	public void LaterWavesUpgradeEnemiesAndRepeatAfterTheTableEnds()
 	{
 		var g = Game();
-		for (int i = 0; i < 9; i++) g.M223();
+		for (int i = 0; i < 9; i++) g.StartNextWave();
 		Program.Command("run 200");
-		Assert.All(g.P182.P206.PooledObjects, z => Assert.Equal(0.7f, z.GetComponent<ZombieAttr>().BaseSpeed, 3));
+		Assert.All(g.Pools.RangedZombieSpawner.PooledObjects, z => Assert.Equal(0.7f, z.GetComponent<ZombieAttr>().BaseSpeed, 3));
 
 		var seen = new System.Collections.Generic.List<int>();
 		for (int i = 0; i < 30; i++)
 		{
-			g.M223();
-			seen.Add(g.P190.CurrentWave.WaveNumber);
+			g.StartNextWave();
+			seen.Add(g.EnemiesManager.CurrentWave.WaveNumber);
 		}
 		Assert.Equal(new[] { 59, 60, 61, 20, 21, 22, 20, 21, 22, 20 }, seen.Skip(15).Take(10));
-		Assert.Equal(40, g.P190.WaveCount);
+		Assert.Equal(40, g.EnemiesManager.WaveCount);
 	}
 }

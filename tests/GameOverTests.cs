@@ -20,8 +20,8 @@ public class GameOverTests : IDisposable
 	// An enemy's bite as MeleeAttack and PlayerHitReceiver deliver it; only a player in play is hit, so the player is put in play.
 	static void Hit()
 	{
-		T106.P181.P191.F559 = T102.T104.F609;
-		T106.P181.P191.M213();
+		GameManager.Instance.PlayerController.CurrentState = PlayerController.GameState.Playing;
+		GameManager.Instance.PlayerController.TakeHit();
 	}
 
 	// Holds fire aimed at the nearest enemy for ten frames (the camera shows 12 x 9 around the origin).
@@ -54,12 +54,12 @@ public class GameOverTests : IDisposable
 		Program.Command("run 10");
 		Program.Show();
 		var row = GameObject.FindWithTag(T146.P331).transform;
-		var explosions = T106.P181.P182.P204.PooledObjects;
+		var explosions = GameManager.Instance.Pools.ExplosionSpawner.PooledObjects;
 		Assert.Equal(3, Active(row));
 		int fired = explosions.Count(e => e.activeSelf);
 
 		Hit();
-		Assert.Equal(2, T106.P181.P191.F558);
+		Assert.Equal(2, GameManager.Instance.PlayerController.Lives);
 		Assert.Equal(2, Active(row));
 		Assert.Equal(fired + 6, explosions.Count(e => e.activeSelf));
 		Program.Command("run 170");
@@ -70,8 +70,8 @@ public class GameOverTests : IDisposable
 		Assert.Contains("ui " + T79.F376 + ": " + ach.P81, show);
 		Assert.Equal(1, T54.M87(T146.P358, T76.F304));
 
-		var stats = T106.P181.P191.P176;
-		T106.P181.P191.M217();
+		var stats = GameManager.Instance.PlayerController.Statistics;
+		GameManager.Instance.PlayerController.StartSpawnProtection();
 		for (int i = 0; i < 60 && stats.P228 == 0; i++) ShootNearest();
 		Engine.SetMouseButton(0, false);
 		Hit();
@@ -81,7 +81,7 @@ public class GameOverTests : IDisposable
 		show = Program.Show();
 		int best = T54.M87(T76.P75, T76.F304);
 		Assert.True(best > 0);
-		Assert.True(T106.P181.P195.transform.position.y < 1.4f);
+		Assert.True(GameManager.Instance.GameOverPanel.transform.position.y < 1.4f);
 		foreach (var text in new[] { T146.P314 + ": " + best, T146.P318 + ": " + T146.P322, T146.P315 + ": " + string.Format(T146.P312, stats.P230),
 			T146.P316 + ": " + string.Format(T146.P320, stats.P231), T146.P317 + ": " + string.Format(T146.P321, stats.P237) + "%" })
 			Assert.Contains("text " + text, show);
@@ -97,7 +97,7 @@ public class GameOverTests : IDisposable
 		Program.Command("click " + T146.P346 + "(Clone)");
 		Program.Command("run 2");
 		Assert.StartsWith("level: " + T146.P244, Program.Show());
-		Assert.Equal(3, T106.P181.P191.F558);
+		Assert.Equal(3, GameManager.Instance.PlayerController.Lives);
 		Hit();
 		Hit();
 		Hit();
@@ -152,7 +152,7 @@ public class GameOverTests : IDisposable
 			if (muted) Program.Command("click " + T146.P348);
 			Program.Command("click " + T146.P278);
 			Program.Command("run 2");
-			T106.P181.P191.M217();
+			GameManager.Instance.PlayerController.StartSpawnProtection();
 			Engine.SetMouseButton(0, true);
 			Program.Command("run 30");
 			Hit();

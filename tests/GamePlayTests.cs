@@ -6,13 +6,13 @@ using Xunit;
 // The game level (T146.P244) from the player's side: the start of play, moving and aiming, shooting.
 public class GamePlayTests
 {
-	static T106 Game { get { return T106.P181; } }
-	static T102 Player { get { return T106.P181.P191; } }
+	static GameManager Game { get { return GameManager.Instance; } }
+	static PlayerController Player { get { return GameManager.Instance.PlayerController; } }
 
 	// Runs frames until the countdown is over (the player may move and shoot from then on).
 	static void PastCountdown()
 	{
-		while (Player.F559 == T102.T104.F611) Program.Command("run 1");
+		while (Player.CurrentState == PlayerController.GameState.Countdown) Program.Command("run 1");
 	}
 
 	// One frame in which the enemies within reach of the player are shot down first (their own hit path), so that
@@ -26,7 +26,7 @@ public class GamePlayTests
 
 	// The start of play: pools built, the background tiled over the view, the lives row (in a line from its launcher,
 	// wherever the scene put that) beside the score label, the spawn protection blinking the weapon, then play;
-	// wave 1 shows no wave message (T106.M223 only times and announces a wave from the second on), so enemies are
+	// wave 1 shows no wave message (GameManager.StartNextWave only times and announces a wave from the second on), so enemies are
 	// killed until wave 2 starts and T147 shows its message.
 	[Fact]
 	public void StartOfPlayBuildsTheSceneBlinksAndAnnouncesTheNextWave()
@@ -35,20 +35,20 @@ public class GamePlayTests
 		Program.Command("click " + T146.P278);
 		GameObject.FindWithTag(T146.P331).transform.position = new Vector3(2, 1, 0); // placed off the origin
 		Program.Command("run 3");
-		Assert.True(Game.P182.M230());
+		Assert.True(Game.Pools.AreAllInitialized());
 
-		var view = Game.P192;
+		var view = Game.CameraView;
 		var tiles = Object.FindObjectsOfType<BackgroundTile>().Select(t => t.GetComponent<Renderer>().bounds).ToList();
 		foreach (var corner in new[] { new Vector3(view.LeftEdge, view.BottomEdge), new Vector3(view.RightEdge, view.TopEdge), new Vector3(view.LeftEdge, view.TopEdge), new Vector3(view.RightEdge, view.BottomEdge) })
 			Assert.Contains(tiles, b => b.Contains(corner));
 
-		var score = Game.P194.transform.position;
-		var row = Game.P182.P210.transform;
+		var score = Game.ScoreLabel.transform.position;
+		var row = Game.Pools.LivesRow.transform;
 		Assert.True(score.x < 0 && score.y > 0);
-		Assert.Equal(Player.F558, Enumerable.Range(0, row.childCount).Count(i => row.GetChild(i).gameObject.activeSelf));
+		Assert.Equal(Player.Lives, Enumerable.Range(0, row.childCount).Count(i => row.GetChild(i).gameObject.activeSelf));
 		Assert.InRange(row.position.x - score.x, 0f, 1f);
 		Assert.InRange(score.y - row.position.y, 0f, 3f);
-		for (int i = 0; i < Player.F558; i++)
+		for (int i = 0; i < Player.Lives; i++)
 			Assert.Equal(new Vector3(i * 0.45f, 0), row.GetChild(i).localPosition);
 
 		// From the end of the countdown the weapon blinks until play begins; meanwhile every enemy is shot down
@@ -56,17 +56,17 @@ public class GamePlayTests
 		PastCountdown();
 		var weapon = Player.transform.FindChild(T146.P332).GetComponent<Renderer>();
 		var blinks = new List<bool>();
-		for (int i = 0; i < 600 && Game.P190.WaveCount == 1; i++)
+		for (int i = 0; i < 600 && Game.EnemiesManager.WaveCount == 1; i++)
 		{
-			if (Player.F559 == T102.T104.F610) blinks.Add(weapon.enabled);
+			if (Player.CurrentState == PlayerController.GameState.SpawnProtection) blinks.Add(weapon.enabled);
 			foreach (var enemy in Object.FindObjectsOfType<EnemyHitReceiver>().Where(e => !e.IsJustCreated)) enemy.Damage(1000);
 			Program.Command("run 1");
 		}
 		Assert.InRange(blinks.Count, 200, 202);
 		Assert.InRange(blinks.Zip(blinks.Skip(1), (a, b) => a != b).Count(c => c), 10, 14);
-		Assert.Equal(T102.T104.F609, Player.F559);
+		Assert.Equal(PlayerController.GameState.Playing, Player.CurrentState);
 		Assert.True(weapon.enabled);
-		Assert.Equal(2, Game.P190.WaveCount);
+		Assert.Equal(2, Game.EnemiesManager.WaveCount);
 		var shows = new List<string>();
 		for (int i = 0; i < 20; i++)
 		{
@@ -97,7 +97,7 @@ public class GamePlayTests
 		Assert.Equal(12 * 1.5f / 60, Player.transform.position.x - start.x, 3);
 		Assert.Equal(start.y, Player.transform.position.y, 3);
 
-		while (Player.F559 != T102.T104.F609 || Player.transform.position.x < 6.15f) RunShootingNear();
+		while (Player.CurrentState != PlayerController.GameState.Playing || Player.transform.position.x < 6.15f) RunShootingNear();
 		// The view trigger is switched off and on, so that every enemy in view enters it now and the chase fills up.
 		var screen = GameObject.Find(T146.P246);
 		screen.SetActive(false);
@@ -105,20 +105,20 @@ public class GamePlayTests
 		screen.SetActive(true);
 		RunShootingNear();
 		RunShootingNear();
-		Assert.Equal(5, Player.F554.Count);
+		Assert.Equal(5, Player.Chasers.Count);
 
 		var moved = new List<bool>();
 		var chasers = new List<ZombieMovement>();
 		for (int i = 0; i < 100 && Player.transform.position.x > 0; i++)
 		{
-			chasers = Player.F554.ToList();
+			chasers = Player.Chasers.ToList();
 			var at = chasers.Select(c => c.transform.position).ToList();
 			RunShootingNear();
 			moved.Add(chasers.Where((c, k) => !c.transform.position.Equals(at[k])).Any());
 		}
-		Assert.Equal(chasers, Player.F554);
+		Assert.Equal(chasers, Player.Chasers);
 		Assert.Equal(new[] { true, false }, moved.Skip(moved.Count - 2));
-		Assert.Equal(Game.P192.LeftEdge - 0.2f, Player.transform.position.x, 3);
+		Assert.Equal(Game.CameraView.LeftEdge - 0.2f, Player.transform.position.x, 3);
 	}
 
 	// Mobile: a finger on the left half is the move stick (speed builds by 0.5 a frame, past the 1.6 cap once, and
@@ -137,7 +137,7 @@ public class GamePlayTests
 		{
 			Program.Command("touch 1 300 300 " + phase);
 			Program.Command("run 1");
-			speeds.Add(Player.F563);
+			speeds.Add(Player.TouchSpeed);
 		}
 		Assert.Equal(new[] { 1f, 1.5f, 2f, 2f, 2f }, speeds);
 		Assert.Equal((1 + 1.5f + 2 + 2 + 2) / 60, Player.transform.position.x - start.x, 3);
@@ -151,12 +151,12 @@ public class GamePlayTests
 		for (int i = 0; i < 6; i++)
 		{
 			Program.Command("run 1");
-			speeds.Add(Player.F563);
+			speeds.Add(Player.TouchSpeed);
 		}
 		Assert.Equal(new[] { 1.6f, 1.2f, 0.8f, 0.4f, 0f, 0f }, speeds.Select(v => (float)System.Math.Round(v, 3)));
 		Assert.Equal(180f, Player.transform.rotation.eulerAngles.z, 1);
 		Program.Command("run 30");
-		Assert.Equal(2, Player.P176.P232);
+		Assert.Equal(2, Player.Statistics.P232);
 	}
 
 	// Shooting (mouse held): pistols alternate sides and spend nothing; the cannon, machine gun and shotgun (given
@@ -172,19 +172,19 @@ public class GamePlayTests
 		var flashes = new[] { pistols.GetChild(0), pistols.FindChild(T146.P334) }
 			.Concat(new[] { T146.P335, T146.P336, T146.P337 }.Select(g => Player.transform.FindChild(g).FindChild(T146.P333)))
 			.Select(t => t.GetChild(0).GetComponent<ExplosionAnimation>()).ToList();
-		var pool = Game.P182.P198;
-		var shots = new List<(int frame, T102.T103 weapon, int count, int ammo, int flash, int bullets)>();
+		var pool = Game.Pools.PlayerBulletSpawner;
+		var shots = new List<(int frame, PlayerController.Weapon weapon, int count, int ammo, int flash, int bullets)>();
 		int frame = 0;
 		void Hold(int count)
 		{
 			for (int n = shots.Count + count; shots.Count < n && frame < 1000; frame++)
 			{
-				var weapon = Player.P178;
-				int before = Player.P176.P232;
+				var weapon = Player.CurrentWeapon;
+				int before = Player.Statistics.P232;
 				var flying = pool.PooledObjects.Concat(pool.OverflowObjects).Where(b => b.activeSelf).ToList();
 				RunShootingNear();
-				if (Player.P176.P232 > before)
-					shots.Add((frame, weapon, Player.P176.P232 - before, Player.P177,
+				if (Player.Statistics.P232 > before)
+					shots.Add((frame, weapon, Player.Statistics.P232 - before, Player.Ammo,
 						flashes.FindIndex(f => f.transform.localScale.x == flashes.Min(g => g.transform.localScale.x)),
 						pool.PooledObjects.Concat(pool.OverflowObjects).Count(b => b.activeSelf && !flying.Contains(b))));
 			}
@@ -192,25 +192,25 @@ public class GamePlayTests
 		Program.Show();
 		Program.Command("mouse 1024 384 down");
 		Hold(3);
-		Player.M216(T102.T103.F606, false, 2);
+		Player.ChangeWeapon(PlayerController.Weapon.Cannon, false, 2);
 		Hold(3);
-		Player.M216(T102.T103.F607, false, 3);
+		Player.ChangeWeapon(PlayerController.Weapon.Rifle, false, 3);
 		Hold(4);
-		Player.M216(T102.T103.F608, false, 10);
+		Player.ChangeWeapon(PlayerController.Weapon.Shotgun, false, 10);
 		Hold(2);
 		Assert.Equal(T100.M208(40), flashes[shots[^1].flash].SpriteRenderer.sprite);
 		Program.Command("mouse 1024 384 up");
 
-		T102.T103 P = T102.T103.F605, C = T102.T103.F606, M = T102.T103.F607, S = T102.T103.F608;
+		PlayerController.Weapon P = PlayerController.Weapon.Pistol, C = PlayerController.Weapon.Cannon, M = PlayerController.Weapon.Rifle, S = PlayerController.Weapon.Shotgun;
 		Assert.Equal(new[] { P, P, P, C, C, P, M, M, M, P, S, P }, shots.Select(s => s.weapon));
 		Assert.Equal(new[] { 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 10, 1 }, shots.Select(s => s.count));
 		Assert.Equal(new[] { 1, 1, 1, 0, 0, 1, 1, 1, 1, 1, 10, 1 }, shots.Select(s => s.bullets));
 		Assert.Equal(new[] { 0, 0, 0, 1, 0, 0, 2, 1, 0, 0, 0, 0 }, shots.Select(s => s.ammo));
 		Assert.Equal(new[] { 1, 0, 1, 2, 2, 0, 3, 3, 3, 1, 4, 0 }, shots.Select(s => s.flash));
-		var cooldown = new Dictionary<T102.T103, float> { { P, Player.F575 }, { C, Player.F582 }, { M, Player.F586 }, { S, Player.F590 } };
+		var cooldown = new Dictionary<PlayerController.Weapon, float> { { P, Player.PistolCooldown }, { C, Player.CannonCooldown }, { M, Player.RifleCooldown }, { S, Player.ShotgunCooldown } };
 		for (int i = 1; i < shots.Count; i++)
 			Assert.InRange(shots[i].frame - shots[i - 1].frame, cooldown[shots[i].weapon] * 60, cooldown[shots[i].weapon] * 60 + 1.5f);
-		Assert.Equal(21, Player.P176.P232);
+		Assert.Equal(21, Player.Statistics.P232);
 		var show = Program.Show();
 		foreach (var sound in new[] { "PistolSound", "BazookaSound", "RifleSound", "ShotgunSound" })
 			Assert.Contains("sound: " + sound, show);

@@ -215,7 +215,7 @@ public class MenuScreenTests
 	public void TheEmittersFireEveryFourthFrame()
 	{
 		Play.Game();
-		var pool = T106.P181.P182.P209;
+		var pool = GameManager.Instance.Pools.BossBulletSpawner;
 		var emitter = Place(T99.P133, new Vector3(-5, 3, 0), 90);
 		var fired = new List<int>();
 		for (int f = 1; f <= 12; f++)

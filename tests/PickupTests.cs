@@ -10,13 +10,13 @@ public class PickupTests
 {
 	static T[] Live<T>() where T : UnityEngine.Object { return UnityEngine.Object.FindObjectsOfType<T>(); }
 	static GameObject[] Clones(string path) { return Live<Transform>().Select(t => t.gameObject).Where(g => g.name == path + "(Clone)").ToArray(); }
-	static Vector3 PlayerAt { get { return T106.P181.P184.transform.position; } }
+	static Vector3 PlayerAt { get { return GameManager.Instance.PlayerObject.transform.position; } }
 
 	// From the menu to the game level, then on until the countdown is over and pickups can be taken.
 	static void GameUntilPlaying()
 	{
 		Play.Game();
-		while (T106.P181.P191.F559 == T102.T104.F611) Program.Command("run 1");
+		while (GameManager.Instance.PlayerController.CurrentState == PlayerController.GameState.Countdown) Program.Command("run 1");
 	}
 
 	// An editor-placed component: its fields are set before the object wakes.
@@ -41,8 +41,8 @@ public class PickupTests
 		Program.Command("run 2");
 		var first = Assert.Single(Live<GunBox>());
 		float spawned = Time.time;
-		while (T106.P181.P191.F559 == T102.T104.F611) Program.Command("run 1");
-		for (int i = 0; i < 5; i++) T106.P181.M226();
+		while (GameManager.Instance.PlayerController.CurrentState == PlayerController.GameState.Countdown) Program.Command("run 1");
+		for (int i = 0; i < 5; i++) GameManager.Instance.UpdateGunBoxes();
 		var boxes = Live<GunBox>();
 		Assert.Equal(4, boxes.Length);
 
@@ -51,10 +51,10 @@ public class PickupTests
 		taken.transform.position = PlayerAt;
 		Program.Command("run 2");
 		Assert.False(taken.gameObject.activeSelf);
-		var ammo = new Dictionary<T102.T103, int> { { T102.T103.F606, 11 }, { T102.T103.F607, 125 }, { T102.T103.F608, 90 } };
-		Assert.Equal(ammo[T106.P181.P191.P178], T106.P181.P191.P177);
+		var ammo = new Dictionary<PlayerController.Weapon, int> { { PlayerController.Weapon.Cannon, 11 }, { PlayerController.Weapon.Rifle, 125 }, { PlayerController.Weapon.Shotgun, 90 } };
+		Assert.Equal(ammo[GameManager.Instance.PlayerController.CurrentWeapon], GameManager.Instance.PlayerController.Ammo);
 		Assert.Contains("sound: Reload", Program.Show());
-		T106.P181.M226();
+		GameManager.Instance.UpdateGunBoxes();
 		Assert.Equal(4, Live<GunBox>().Length);
 
 		var shown = new List<(float, bool)>();
@@ -68,7 +68,7 @@ public class PickupTests
 		Assert.Contains(false, shown.Where(x => x.Item1 > 10.1f).Select(x => x.Item2));
 		Assert.Contains(true, shown.Where(x => x.Item1 > 10.1f).Select(x => x.Item2));
 		Assert.True(Time.fixedTime % 0.5f < 0.2f); // it went in the blink's hidden phase
-		T106.P181.M226();
+		GameManager.Instance.UpdateGunBoxes();
 		Assert.True(first.gameObject.activeSelf);
 		Assert.True(first.GetComponent<Renderer>().enabled);
 	}
@@ -83,7 +83,7 @@ public class PickupTests
 		var seen = new HashSet<string>();
 		for (int i = 0; i < 12 && seen.Count < 3; i++)
 		{
-			T106.P181.M227();
+			GameManager.Instance.UpdatePowerUps();
 			var power = Assert.Single(Live<PowerUp>());
 			int orbiters = Live<CirclingHelper>().Length, shooters = Live<ShootingHelper>().Length;
 			Program.Show();
@@ -131,12 +131,12 @@ public class PickupTests
 		Assert.Equal(3, seen.Count);
 
 		while (Time.time % 0.5f > 0.05f) Program.Command("run 1");
-		T106.P181.M227();
+		GameManager.Instance.UpdatePowerUps();
 		var left = Assert.Single(Live<PowerUp>());
 		for (int f = 0; f < 1300 && left.gameObject.activeSelf; f++) Program.Command("run 1");
 		Assert.False(left.gameObject.activeSelf);
 		Assert.True(Time.fixedTime % 0.5f < 0.2f); // it went in the blink's hidden phase
-		T106.P181.M227();
+		GameManager.Instance.UpdatePowerUps();
 		Assert.True(Assert.Single(Live<PowerUp>()).GetComponent<Renderer>().enabled);
 	}
 
@@ -200,34 +200,34 @@ public class PickupTests
 		GameUntilPlaying();
 		var lunge = Attach<LungeAttack>(new Vector3(-3, 0, 0), l => { l.CooldownSeconds = 1; l.WaitFrames = 3; l.LungeFrames = 20; l.MoveDuringLunge = true; l.GetComponent<EnemyHitReceiver>().MaxHealth = 100; l.GetComponent<BoxCollider2D>().isTrigger = true; },
 			typeof(SpriteRenderer), typeof(BoxCollider2D), typeof(EnemyHitReceiver), typeof(EventsControllerListener));
-		while (T106.P181.P191.F559 != T102.T104.F609) Program.Command("run 1");
+		while (GameManager.Instance.PlayerController.CurrentState != PlayerController.GameState.Playing) Program.Command("run 1");
 		lunge.transform.position = new Vector3(-0.9f, 0, 0);
 		Program.Command("run 1");
-		int lives = T106.P181.P191.F558;
+		int lives = GameManager.Instance.PlayerController.Lives;
 
-		lunge.Arm(T106.P181.P184);
+		lunge.Arm(GameManager.Instance.PlayerObject);
 		var xs = new List<float>();
 		while (lunge.IsArmed)
 		{
 			Program.Command("run 1");
 			xs.Add(lunge.transform.position.x);
 		}
-		Assert.Equal(lives - 1, T106.P181.P191.F558);
+		Assert.Equal(lives - 1, GameManager.Instance.PlayerController.Lives);
 		Assert.Equal(4 + 22, xs.Count);
 		Assert.InRange(xs.Max(), -0.35f, -0.25f);
 		Assert.Equal(-0.9f, xs.Min(), 3);
 		Assert.Equal(-0.9f, xs.Last(), 3);
-		lunge.Arm(T106.P181.P184);
+		lunge.Arm(GameManager.Instance.PlayerObject);
 		Assert.False(lunge.IsArmed);
 
-		while (T106.P181.P191.F559 != T102.T104.F609) Program.Command("run 1");
+		while (GameManager.Instance.PlayerController.CurrentState != PlayerController.GameState.Playing) Program.Command("run 1");
 		lunge.transform.position = new Vector3(-1.4f, 0, 0);
 		Program.Command("run 1");
 		Assert.False(lunge.GetComponent<EnemyHitReceiver>().MouthTriggered);
-		Assert.Equal(lives - 1, T106.P181.P191.F558);
-		lunge.Arm(T106.P181.P184);
+		Assert.Equal(lives - 1, GameManager.Instance.PlayerController.Lives);
+		lunge.Arm(GameManager.Instance.PlayerObject);
 		while (lunge.IsArmed) Program.Command("run 1");
-		Assert.Equal(lives - 2, T106.P181.P191.F558);
+		Assert.Equal(lives - 2, GameManager.Instance.PlayerController.Lives);
 	}
 
 	// WobblingChaser swims at the player; SetStopped(true) halts it; ForceDirection sends it along a given facing for a while, after
@@ -252,7 +252,7 @@ public class PickupTests
 		var chaser = Attach<WobblingChaser>(new Vector3(3, 0, 0), c => { c.MoveSpeed = 2; c.MaxWobbleAngle = -1; });
 		Program.Command("run 30");
 		Assert.InRange(chaser.transform.position.x, 1.8f, 2.3f);
-		Assert.Equal(T106.P181.P184, chaser.GetTarget());
+		Assert.Equal(GameManager.Instance.PlayerObject, chaser.GetTarget());
 
 		chaser.SetStopped(true);
 		var halted = chaser.transform.position;
@@ -269,7 +269,7 @@ public class PickupTests
 		Assert.True(Vector3.Distance(chaser.transform.position, PlayerAt) < Vector3.Distance(back, PlayerAt) - 0.2f);
 	}
 
-	// T140 turns by F746 degrees a frame; T116 and T115 tell the left and right halves of the screen apart.
+	// T140 turns by F746 degrees a frame; LeftScreenHalf and RightScreenHalf tell the left and right halves of the screen apart.
 	[Fact]
 	public void SpinnerTurnsAndScreenHalvesSplitTheView()
 	{
@@ -278,13 +278,13 @@ public class PickupTests
 		Program.Command("run 3");
 		Assert.Equal(15f, spinner.transform.rotation.eulerAngles.z, 3);
 
-		var left = new T116();
-		var right = new T115();
-		left.M249();
-		right.M247();
+		var left = new LeftScreenHalf();
+		var right = new RightScreenHalf();
+		left.CalculateCorners();
+		right.CalculateCorners();
 		var cam = UnityEngine.Camera.main;
 		Vector3 l = cam.ScreenToWorldPoint(new Vector3(Screen.width / 4, Screen.height / 2)), r = cam.ScreenToWorldPoint(new Vector3(Screen.width * 3 / 4, Screen.height / 2));
-		Assert.True(left.M250(l) && !left.M250(r));
-		Assert.True(right.M248(r) && !right.M248(l));
+		Assert.True(left.IsInside(l) && !left.IsInside(r));
+		Assert.True(right.IsInside(r) && !right.IsInside(l));
 	}
 }

@@ -21,7 +21,7 @@ public class StartTests
 		foreach (var n in new[] { "3", "2", "1" })
 			Assert.Contains(shows, s => s.Contains("text " + T146.P338 + ": " + n));
 		Assert.Contains(shows, s => s.Contains("sound: CountDown2Sound"));
-		Assert.Equal(1, T106.P181.P190.WaveCount);
+		Assert.Equal(1, GameManager.Instance.EnemiesManager.WaveCount);
 		Assert.NotEmpty(UnityEngine.Object.FindObjectsOfType<EnemyHitReceiver>());
 	}
 }

@@ -63,16 +63,16 @@ namespace Assets.Scripts.Shared.Enemies
             this.hitReceiver = this.GetComponent<EnemyHitReceiver>();
             this.GetComponent<EnemyHitReceiver>().OnDamageTaken += OnDamageTaken;
 
-            this.explosionSpawner = T106.P181.P182.P204;
+            this.explosionSpawner = GameManager.Instance.Pools.ExplosionSpawner;
 
-            this.transform.position = new Vector3(T106.P181.P192.RightEdge + 2f, 0);
+            this.transform.position = new Vector3(GameManager.Instance.CameraView.RightEdge + 2f, 0);
 
             this.spawnLocation = this.transform.FindChild(T146.P339);
             this.spawnLocationL = this.transform.FindChild(T146.P339 + 2);
             this.spawnLocationR = this.transform.FindChild(T146.P339 + 3);
             this.lastSpawnedLeft = true;
 
-            T106.P181.P187.M280(T146.P327, 120, true, true, T147.T148.P379.P382, T147.T148.P379.P383);
+            GameManager.Instance.Messages.M280(T146.P327, 120, true, true, T147.T148.P379.P382, T147.T148.P379.P383);
         }
 
         private void OnDamageTaken(int damageTaken)
@@ -82,7 +82,7 @@ namespace Assets.Scripts.Shared.Enemies
                 this.hpBar.gameObject.SetActive(false);
                 this.isDying = true;
                 defaultPosition = this.transform.position;
-                T106.P181.P191.P176.M251();
+                GameManager.Instance.PlayerController.Statistics.M251();
             }
             else
             {
@@ -100,9 +100,9 @@ namespace Assets.Scripts.Shared.Enemies
 
         public void HandleOwnPosition()
         {
-            if (T106.P181.P191.F559 == T102.T104.F609)
+            if (GameManager.Instance.PlayerController.CurrentState == PlayerController.GameState.Playing)
             {
-                var distance = Vector3.Distance(T106.P181.P184.transform.position, this.transform.position);
+                var distance = Vector3.Distance(GameManager.Instance.PlayerObject.transform.position, this.transform.position);
                 playerIsNear = distance < 4;
             }
         }
@@ -126,13 +126,13 @@ namespace Assets.Scripts.Shared.Enemies
             {
                 if (lastSpawnedLeft)
                 {
-                    T106.P181.P182.P208.Spawn(spawnLocationR.position, Quaternion.Euler(0, 0, 0));
-                    T106.P181.P182.P208.Spawn(spawnLocationL.position, Quaternion.Euler(0, 0, 180));
+                    GameManager.Instance.Pools.EnemyBulletSpawner.Spawn(spawnLocationR.position, Quaternion.Euler(0, 0, 0));
+                    GameManager.Instance.Pools.EnemyBulletSpawner.Spawn(spawnLocationL.position, Quaternion.Euler(0, 0, 180));
                 }
                 else
                 {
-                    T106.P181.P182.P208.Spawn(spawnLocationL.position, Quaternion.Euler(0, 0, 0));
-                    T106.P181.P182.P208.Spawn(spawnLocationR.position, Quaternion.Euler(0, 0, 180));
+                    GameManager.Instance.Pools.EnemyBulletSpawner.Spawn(spawnLocationL.position, Quaternion.Euler(0, 0, 0));
+                    GameManager.Instance.Pools.EnemyBulletSpawner.Spawn(spawnLocationR.position, Quaternion.Euler(0, 0, 180));
                 }
                 shootingStart = Time.time + 1f;
             }
@@ -167,7 +167,7 @@ namespace Assets.Scripts.Shared.Enemies
                 {
                     CreateNewExplosion(new Vector3(transform.position.x, transform.position.y));
                     T157.P392.M298();
-                    T106.P181.M225(10);
+                    GameManager.Instance.SpawnBonusBars(10);
                     this.gameObject.SetActive(false);
                 }
                 transform.position = new Vector3(defaultPosition.x + UnityEngine.Random.Range(-0.2f, 0.2f),
@@ -214,14 +214,14 @@ namespace Assets.Scripts.Shared.Enemies
                 else if (!hasFinishedFiring)
                 {
                     facesPlayer = false;
-                    var direction = (T106.P181.P184.transform.position - transform.position);
+                    var direction = (GameManager.Instance.PlayerObject.transform.position - transform.position);
                     transform.rotation = Quaternion.LookRotation(Vector3.forward, direction);
 
                     currentRotation = transform.rotation;
                     if (numberOfShotsFired > 60)
                     {
-                        T106.P181.P182.P209.Spawn(this.spawnLocation.position, currentRotation);
-                        T106.P181.P182.P209.Spawn(this.spawnLocation.position, Quaternion.Euler(0, 0, transform.rotation.eulerAngles.z + UnityEngine.Random.Range(-30f, 30f)));
+                        GameManager.Instance.Pools.BossBulletSpawner.Spawn(this.spawnLocation.position, currentRotation);
+                        GameManager.Instance.Pools.BossBulletSpawner.Spawn(this.spawnLocation.position, Quaternion.Euler(0, 0, transform.rotation.eulerAngles.z + UnityEngine.Random.Range(-30f, 30f)));
 
                         aimToTheRight = !aimToTheRight;
                         numberOfShotsFired = 0;
@@ -252,12 +252,12 @@ namespace Assets.Scripts.Shared.Enemies
                         {
                             if (this.lastSpawnedLeft == true)
                             {
-                                transform.position = new Vector3(T106.P181.P192.LeftEdge + 2f, transform.position.y, 0);
+                                transform.position = new Vector3(GameManager.Instance.CameraView.LeftEdge + 2f, transform.position.y, 0);
                                 this.lastSpawnedLeft = false;
                             }
                             else
                             {
-                                transform.position = new Vector3(T106.P181.P192.RightEdge - 2f, transform.position.y, 0);
+                                transform.position = new Vector3(GameManager.Instance.CameraView.RightEdge - 2f, transform.position.y, 0);
                                 this.lastSpawnedLeft = true;
                             }
                             this.playerIsNear = false;
@@ -267,7 +267,7 @@ namespace Assets.Scripts.Shared.Enemies
 
                 if (facesPlayer)
                 {
-                    var direction = (T106.P181.P184.transform.position - transform.position);
+                    var direction = (GameManager.Instance.PlayerObject.transform.position - transform.position);
                     transform.rotation = Quaternion.LookRotation(Vector3.forward, direction);
                 }
             }

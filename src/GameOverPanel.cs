@@ -1,10 +1,10 @@
 using UnityEngine;
 
 /// <summary>
-/// End-of-game score panel. It starts hidden and parked above the screen, then slides down once M3
-/// and M4 have been called.
+/// End-of-game score panel. It starts hidden and parked above the screen, then slides down once ShowResults
+/// and StartSlideIn have been called.
 /// </summary>
-public class T10 : EventsController
+public class GameOverPanel : EventsController
 {
 	private TextMesh bestScoreText;
 	private TextMesh scoreText;
@@ -51,7 +51,7 @@ public class T10 : EventsController
 		go4.transform.parent = this.transform;
 		go4.transform.position = new Vector3(-3.567f, -1.4f + this.transform.position.y, -6);
 
-		// The panel is parked at y = 10 and deactivated until M3 shows it. The children above were
+		// The panel is parked at y = 10 and deactivated until ShowResults shows it. The children above were
 		// placed against the starting y and move with the panel because they are parented to it.
 		this.transform.position = new Vector3(this.transform.position.x, 10, this.transform.position.z);
 		this.gameObject.SetActive(false);
@@ -73,7 +73,7 @@ public class T10 : EventsController
 		}
 	}
 	
-	public void M3(int bestScore, int score, int wave, int kills, float accuracy)
+	public void ShowResults(int bestScore, int score, int wave, int kills, float accuracy)
 	{
 		this.gameObject.SetActive(true);
 
@@ -91,10 +91,10 @@ public class T10 : EventsController
 	}
 	
 	/// <summary>
-	/// Call M3 first, because it activates the object; M4 only starts the slide and shows the
+	/// Call ShowResults first, because it activates the object; StartSlideIn only starts the slide and shows the
 	/// renderer.
 	/// </summary>
-	public void M4()
+	public void StartSlideIn()
 	{
 		isSliding = true;
 		this.GetComponent<Renderer>().enabled = true;

@@ -4,35 +4,35 @@ using UnityEngine;
 /// Two virtual sticks. Each claims the first touch that begins or moves in its own screen area,
 /// then follows that finger.
 /// </summary>
-public class T110
+public class TouchControl
 {
     /// <summary>
-    /// Aim finger id. It keeps its value after release; F649 says whether the finger is still held.
+    /// Aim finger id. It keeps its value after release; IsAimTouched says whether the finger is still held.
     /// </summary>
-    public int? F648;
-    public bool F649;
-    public Vector3 F650;
-    public Vector3 F651;
-    public int? F652;
-    public bool F653;
-    public Vector3 F654;
-    public Vector3 F655;
+    public int? AimFingerId;
+    public bool IsAimTouched;
+    public Vector3 AimStickOrigin;
+    public Vector3 AimTouchPoint;
+    public int? MoveFingerId;
+    public bool IsMoveTouched;
+    public Vector3 MoveStickOrigin;
+    public Vector3 MoveTouchPoint;
     private GamePadButton aimStick;
     private GamePadButton movementStick;
 
-    public T110(GameObject aimPrefab, GameObject movementPrefab)
+    public TouchControl(GameObject aimPrefab, GameObject movementPrefab)
     {
         aimStick = new GamePadButton(aimPrefab);
         movementStick = new GamePadButton(movementPrefab);
     }
 
-    public void M241()
+    public void PlaceSticks()
     {
         aimStick.FocusOn(GamePadButton.ControlSide.Right);
         movementStick.FocusOn(GamePadButton.ControlSide.Left);
     }
 
-    public void M242()
+    public void ReadTouches()
     {
         bool isAimFingerPresent = false;
         bool isMovementFingerPresent = false;
@@ -48,47 +48,47 @@ public class T110
                 // ignored.
                 if (touch.phase == TouchPhase.Began || touch.phase == TouchPhase.Moved || touch.phase == TouchPhase.Stationary)
                 {
-                    if (aimStick.IsRightPosition(touch.position.x) && !F649)
+                    if (aimStick.IsRightPosition(touch.position.x) && !IsAimTouched)
                     {
-                        F649 = true;
-                        F648 = touch.fingerId;
+                        IsAimTouched = true;
+                        AimFingerId = touch.fingerId;
                         aimStick.MoveToPosition(touchPosition);
                     }
 
-                    if (movementStick.IsRightPosition(touch.position.x) && !F653)
+                    if (movementStick.IsRightPosition(touch.position.x) && !IsMoveTouched)
                     {
-                        F653 = true;
-                        F652 = touch.fingerId;
+                        IsMoveTouched = true;
+                        MoveFingerId = touch.fingerId;
                         movementStick.MoveToPosition(touchPosition);
                     }
 
                     // Set present flag
-                    if (touch.fingerId == F648)
+                    if (touch.fingerId == AimFingerId)
                     {
                         isAimFingerPresent = true;
                     }
-                    if (touch.fingerId == F652)
+                    if (touch.fingerId == MoveFingerId)
                     {
                         isMovementFingerPresent = true;
                     }
                 }
 
-                if (F649)
+                if (IsAimTouched)
                 {
-                    if (touch.fingerId == F648)
+                    if (touch.fingerId == AimFingerId)
                     {
                         // Stick origin and current finger point, both in world coordinates.
-                        F650 = new Vector3(aimStick.RelativePosition.x, aimStick.RelativePosition.y);
-                        F651 = new Vector3(touchPosition.x, touchPosition.y);
+                        AimStickOrigin = new Vector3(aimStick.RelativePosition.x, aimStick.RelativePosition.y);
+                        AimTouchPoint = new Vector3(touchPosition.x, touchPosition.y);
                     }
                 }
 
-                if (F653)
+                if (IsMoveTouched)
                 {
-                    if (touch.fingerId == F652)
+                    if (touch.fingerId == MoveFingerId)
                     {
-                        F654 = new Vector3(movementStick.RelativePosition.x, movementStick.RelativePosition.y);
-                        F655 = new Vector3(touchPosition.x, touchPosition.y);
+                        MoveStickOrigin = new Vector3(movementStick.RelativePosition.x, movementStick.RelativePosition.y);
+                        MoveTouchPoint = new Vector3(touchPosition.x, touchPosition.y);
                     }
                 }
             }
@@ -97,7 +97,7 @@ public class T110
         // Reset aim if finger is no longer present
         if (!isAimFingerPresent)
         {
-            F649 = false;
+            IsAimTouched = false;
             if (aimStick.IsShowed)
             {
                 aimStick.MakeInvisible();
@@ -107,7 +107,7 @@ public class T110
         // Reset movement if finger is no longer present
         if (!isMovementFingerPresent)
         {
-            F653 = false;
+            IsMoveTouched = false;
             if (movementStick.IsShowed)
             {
                 movementStick.MakeInvisible();
@@ -118,7 +118,7 @@ public class T110
     /// <summary>
     /// Releases both sticks. It runs during game over so no input carries over.
     /// </summary>
-    public void M243()
+    public void ReleaseSticks()
     {
         // Ensure found touches for aim do not move to arena
         if (aimStick.IsShowed)

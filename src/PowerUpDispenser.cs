@@ -1,15 +1,15 @@
 using UnityEngine;
 
 /// <summary>
-/// Keeps at most one power-up out; M268 must be called once per spawned pickup or no new one
+/// Keeps at most one power-up out; RecoverCount must be called once per spawned pickup or no new one
 /// appears.
 /// </summary>
-public class T135 {
+public class PowerUpDispenser {
     const int maxActive = 1;
     ObjectPool spawner;
     int activeCount;
     MouseControl cameraHandler;
-    public T135(MouseControl cameraScript, ObjectPool powerUpHandler) {
+    public PowerUpDispenser(MouseControl cameraScript, ObjectPool powerUpHandler) {
         cameraHandler = cameraScript;
         spawner = powerUpHandler;
     }
@@ -22,7 +22,7 @@ public class T135 {
         }
     }
 
-    public void M268() {
+    public void RecoverCount() {
         activeCount--;
     }
 }

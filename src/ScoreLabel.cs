@@ -3,15 +3,15 @@ using UnityEngine;
 /// <summary>
 /// Text label for the score, placed in the upper left of the screen.
 /// </summary>
-public class T143 : EventsController {
+public class ScoreLabel : EventsController {
     UnityEngine.TextMesh textMesh;
-    public T143() {
+    public ScoreLabel() {
     }
 
     /// <summary>
     /// Current X position
     /// </summary>
-    public float P238 {
+    public float PositionX {
         get;
         private set;
     }
@@ -19,7 +19,7 @@ public class T143 : EventsController {
     /// <summary>
     /// Current Y position
     /// </summary>
-    public float P239 {
+    public float PositionY {
         get;
         private set;
     }
@@ -31,20 +31,20 @@ public class T143 : EventsController {
         }
     }
 
-    public void M273(int score) {
+    public void SetScore(int score) {
         textMesh.text = score.ToString();
     }
 
-    public void M274() {
+    public void PlaceInCorner() {
         // Placed 1/25 of the width from the left and 1/10 of the height from the top, 5 units in
         // front of the camera; needs a camera tagged MainCamera.
         transform.position = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width / 25, Screen.height - Screen.height / 10, 5));
         // Stores the resulting world position so others can read it.
-        P238 = transform.position.x;
-        P239 = transform.position.y;
+        PositionX = transform.position.x;
+        PositionY = transform.position.y;
     }
 
-    public void M275() {
+    public void ClearScore() {
         textMesh.text = string.Empty;
     }
 

@@ -1,9 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// Right half of the screen in world coordinates. M247 must run before M248.
+/// Right half of the screen in world coordinates. CalculateCorners must run before IsInside.
 /// </summary>
-public class T115
+public class RightScreenHalf
 {
     private Vector3 bottomLeft;
     private Vector3 bottomRight;
@@ -11,11 +11,11 @@ public class T115
     private Vector3 topRight;
     public Vector3 F679;
 
-    public T115()
+    public RightScreenHalf()
     {
     }
 
-    public void M247()
+    public void CalculateCorners()
     {
         // Calculate corners for right area
         bottomLeft = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width / 2, 0));
@@ -25,7 +25,7 @@ public class T115
         topRight = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width, Screen.height));
     }
 
-    public bool M248(Vector3 pos)
+    public bool IsInside(Vector3 pos)
     {
         // Comparisons are strict, so points on an edge, including the midline, are outside.
         return bottomLeft.x < pos.x && bottomLeft.y < pos.y &&

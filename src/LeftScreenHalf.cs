@@ -1,9 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// Left half of the screen in world coordinates. M249 must run before M250.
+/// Left half of the screen in world coordinates. CalculateCorners must run before IsInside.
 /// </summary>
-public class T116
+public class LeftScreenHalf
 {
     private Vector3 bottomLeft;
     private Vector3 bottomRight;
@@ -11,11 +11,11 @@ public class T116
     private Vector3 topRight;
     public Vector3 F684;
 
-    public T116()
+    public LeftScreenHalf()
     {
     }
 
-    public void M249()
+    public void CalculateCorners()
     {
         // Calculate corners for left area
         bottomLeft = Camera.main.ScreenToWorldPoint(new Vector3(0, 0));
@@ -24,9 +24,9 @@ public class T116
         topRight = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width / 2, Screen.height));
     }
 
-    public bool M250(Vector3 pos)
+    public bool IsInside(Vector3 pos)
     {
-        // Comparisons are strict, so the midline belongs to neither this area nor T115's.
+        // Comparisons are strict, so the midline belongs to neither this area nor RightScreenHalf's.
         return bottomLeft.x < pos.x && bottomLeft.y < pos.y &&
                bottomRight.x > pos.x && bottomRight.y < pos.y &&
                topLeft.x < pos.x && topLeft.y > pos.y &&

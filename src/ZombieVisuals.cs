@@ -4,22 +4,22 @@ using UnityEngine;
 /// <summary>
 /// Picks a random skin and spawns hit effects from the shared pool when damage is taken.
 /// </summary>
-public class T112 : EventsController
+public class ZombieVisuals : EventsController
 {
     private EnemyHitReceiver carrierScript;
     private ObjectPool damageEffectPool;
-    public Sprite F660;
-    public Sprite F661;
-    public Sprite F662;
-    public Sprite F663;
-    public Sprite F664;
-    public Sprite F665;
-    public Sprite F666;
-    public Sprite F667;
-    public Sprite F668;
-    public Sprite F669;
-    public Sprite F670;
-    public Sprite F671;
+    public Sprite Skin0;
+    public Sprite Skin1;
+    public Sprite Skin2;
+    public Sprite Skin3;
+    public Sprite Skin4;
+    public Sprite Skin5;
+    public Sprite Skin6;
+    public Sprite Skin7;
+    public Sprite Skin8;
+    public Sprite Skin9;
+    public Sprite Skin10;
+    public Sprite Skin11;
     private Sprite[] availableSprites;
     private int spriteCount;
     private SpriteRenderer spriteRenderer;
@@ -29,22 +29,22 @@ public class T112 : EventsController
         spriteRenderer = GetComponent<SpriteRenderer>();
         carrierScript = GetComponent<EnemyHitReceiver>();
         carrierScript.OnDamageTaken += HandleDamageTaken;
-        damageEffectPool = T106.P181.P182.P204;
+        damageEffectPool = GameManager.Instance.Pools.ExplosionSpawner;
 
         var sprites = new[]
         {
-            F660,
-            F661,
-            F662,
-            F663,
-            F664,
-            F665,
-            F666,
-            F667,
-            F668,
-            F669,
-            F670,
-            F671
+            Skin0,
+            Skin1,
+            Skin2,
+            Skin3,
+            Skin4,
+            Skin5,
+            Skin6,
+            Skin7,
+            Skin8,
+            Skin9,
+            Skin10,
+            Skin11
         }.ToList();
 
         // Empty slots are removed so only set sprites can be picked. At least one must remain, or
@@ -66,7 +66,7 @@ public class T112 : EventsController
         }
     }
 
-    public void M244(Vector3 position)
+    public void SpawnDamageEffect(Vector3 position)
     {
         damageEffectPool.Spawn(position, Quaternion.identity);
     }
@@ -77,15 +77,15 @@ public class T112 : EventsController
         // diagonals.
         if (carrierScript.CurrentHealth <= 0)
         {
-            M244(new Vector3(transform.position.x, transform.position.y));
-            M244(new Vector3(transform.position.x + 0.1f, transform.position.y + 0.1f));
-            M244(new Vector3(transform.position.x - 0.1f, transform.position.y - 0.1f));
-            M244(new Vector3(transform.position.x - 0.1f, transform.position.y + 0.1f));
-            M244(new Vector3(transform.position.x + 0.1f, transform.position.y - 0.1f));
+            SpawnDamageEffect(new Vector3(transform.position.x, transform.position.y));
+            SpawnDamageEffect(new Vector3(transform.position.x + 0.1f, transform.position.y + 0.1f));
+            SpawnDamageEffect(new Vector3(transform.position.x - 0.1f, transform.position.y - 0.1f));
+            SpawnDamageEffect(new Vector3(transform.position.x - 0.1f, transform.position.y + 0.1f));
+            SpawnDamageEffect(new Vector3(transform.position.x + 0.1f, transform.position.y - 0.1f));
         }
         else
         {
-            M244(new Vector3(transform.position.x, transform.position.y));
+            SpawnDamageEffect(new Vector3(transform.position.x, transform.position.y));
         }
     }
 

@@ -4,40 +4,40 @@ using System.Linq;
 using UnityEngine;
 
 /// <summary>
-/// Player controller. F559 holds the state: F611 is the countdown, F610 is the blinking spawn
-/// protection, and F609 is active play.
+/// Player controller. CurrentState holds the state: Countdown is the countdown, SpawnProtection is the blinking spawn
+/// protection, and Playing is active play.
 /// </summary>
-public class T102 : EventsController
+public class PlayerController : EventsController
 {
-    public enum T103
+    public enum Weapon
     {
-        F605 = 1,
-        F606,
-        F607,
-        F608,
+        Pistol = 1,
+        Cannon,
+        Rifle,
+        Shotgun,
     }
 
-    public enum T104
+    public enum GameState
     {
-        F609 = 0,
-        F610,
-        F611,
+        Playing = 0,
+        SpawnProtection,
+        Countdown,
         F612,
     }
 
     public GameObject F553;
 
-    public List<ZombieMovement> F554;
+    public List<ZombieMovement> Chasers;
 
     private T128 statistics;
 
     private GameObject levelObject;
 
-    private T110 touchInput;
+    private TouchControl touchInput;
 
-    public int F558;
+    public int Lives;
 
-    public T104 F559;
+    public GameState CurrentState;
 
     private float countdownTicks;
 
@@ -46,16 +46,16 @@ public class T102 : EventsController
     private int spawnProtectionTicks;
 
     /// <summary>
-    /// Touch speed builds by F565 per update while the stick is held and decays by F566 when it is
+    /// Touch speed builds by TouchAcceleration per update while the stick is held and decays by TouchDeceleration when it is
     /// released.
     /// </summary>
-    public float F563;
+    public float TouchSpeed;
 
-    public float F564;
+    public float MaxTouchSpeed;
 
-    public float F565;
+    public float TouchAcceleration;
 
-    public float F566;
+    public float TouchDeceleration;
 
     private float lastShotTime;
 
@@ -63,7 +63,7 @@ public class T102 : EventsController
 
     private GameObject activeWeaponObject;
 
-    private T103 activeWeapon;
+    private Weapon activeWeapon;
 
     private TextMesh messageText;
 
@@ -71,9 +71,9 @@ public class T102 : EventsController
 
     private MouseControl bounds;
 
-    public GameObject F574;
+    public GameObject BulletPrefab;
 
-    public float F575;
+    public float PistolCooldown;
 
     private GameObject pistols;
 
@@ -87,7 +87,7 @@ public class T102 : EventsController
 
     private bool fireLeftPistol;
 
-    public float F582;
+    public float CannonCooldown;
 
     private GameObject cannon;
 
@@ -95,7 +95,7 @@ public class T102 : EventsController
 
     private ExplosionAnimation cannonFlash;
 
-    public float F586;
+    public float RifleCooldown;
 
     private GameObject machineGun;
 
@@ -103,7 +103,7 @@ public class T102 : EventsController
 
     private ExplosionAnimation machineGunFlash;
 
-    public float F590;
+    public float ShotgunCooldown;
 
     private GameObject shotgun;
 
@@ -115,11 +115,11 @@ public class T102 : EventsController
 
     private ProjectilePool heavyBulletPool;
 
-    private ZombieLauncherAttr deathEffect;
+    private ZombieLauncherAttr livesRow;
 
     private ObjectPool explosionPool;
 
-    private GameObject powerUpShootParticle;
+    private GameObject shootingHelper;
 
     private bool isReady;
 
@@ -131,7 +131,7 @@ public class T102 : EventsController
 
     private bool countdownGoPlayed;
 
-    public T128 P176
+    public T128 Statistics
     {
         get
         {
@@ -143,7 +143,7 @@ public class T102 : EventsController
         }
     }
 
-    public int P177
+    public int Ammo
     {
         get
         {
@@ -151,7 +151,7 @@ public class T102 : EventsController
         }
     }
 
-    public T102.T103 P178
+    public PlayerController.Weapon CurrentWeapon
     {
         get
         {
@@ -159,7 +159,7 @@ public class T102 : EventsController
         }
     }
 
-    public bool P179
+    public bool IsDead
     {
         get;
         private set;
@@ -176,35 +176,35 @@ public class T102 : EventsController
 
     protected override void OnStart()
     {
-        F554 = new List<ZombieMovement>();
+        Chasers = new List<ZombieMovement>();
         pistols = base.transform.FindChild(T146.P332).gameObject;
         leftPistol = pistols.transform.GetChild(0).gameObject;
         rightPistol = pistols.transform.FindChild(T146.P334).gameObject;
-        leftPistolFlash = this.M209(leftPistol.transform.GetChild(0));
-        rightPistolFlash = this.M209(rightPistol.transform.GetChild(0));
+        leftPistolFlash = this.AddMuzzleFlash(leftPistol.transform.GetChild(0));
+        rightPistolFlash = this.AddMuzzleFlash(rightPistol.transform.GetChild(0));
         cannon = base.transform.FindChild(T146.P335).gameObject;
         cannonBarrel = cannon.transform.FindChild(T146.P333).gameObject;
-        cannonFlash = this.M209(cannonBarrel.transform.GetChild(0));
+        cannonFlash = this.AddMuzzleFlash(cannonBarrel.transform.GetChild(0));
         machineGun = base.transform.FindChild(T146.P336).gameObject;
         machineGunBarrel = machineGun.transform.FindChild(T146.P333).gameObject;
-        machineGunFlash = this.M209(machineGunBarrel.transform.GetChild(0));
+        machineGunFlash = this.AddMuzzleFlash(machineGunBarrel.transform.GetChild(0));
         shotgun = base.transform.FindChild(T146.P337).gameObject;
         shotgunBarrel = shotgun.transform.FindChild(T146.P333).gameObject;
-        shotgunFlash = this.M209(shotgunBarrel.transform.GetChild(0));
+        shotgunFlash = this.AddMuzzleFlash(shotgunBarrel.transform.GetChild(0));
         messageText = base.transform.FindChild(T146.P338).GetComponent<TextMesh>();
-        levelObject = T106.P181.P186;
-        touchInput = T106.P181.P193;
-        bounds = T106.P181.P192;
-        deathEffect = T106.P181.P182.P210;
-        explosionPool = T106.P181.P182.P204;
-        bulletPool = T106.P181.P182.P198;
-        heavyBulletPool = T106.P181.P182.P207;
+        levelObject = GameManager.Instance.P186;
+        touchInput = GameManager.Instance.TouchControl;
+        bounds = GameManager.Instance.CameraView;
+        livesRow = GameManager.Instance.Pools.LivesRow;
+        explosionPool = GameManager.Instance.Pools.ExplosionSpawner;
+        bulletPool = GameManager.Instance.Pools.PlayerBulletSpawner;
+        heavyBulletPool = GameManager.Instance.Pools.RocketSpawner;
         lastShotTime = UnityEngine.Time.time;
         activeWeaponObject = pistols;
-        activeWeapon = T102.T103.F605;
+        activeWeapon = PlayerController.Weapon.Pistol;
         messageTextPosition = messageText.transform.position;
         isReady = true;
-        F559 = T102.T104.F611;
+        CurrentState = PlayerController.GameState.Countdown;
         messageText.text = T146.P324;
         // The first countdown starts at -100, 100 ticks earlier than a respawn, which resets the
         // count to 0.
@@ -214,7 +214,7 @@ public class T102 : EventsController
     /// <summary>
     /// Each call adds a new ExplosionAnimation, so calling it twice on one transform leaves two.
     /// </summary>
-    public ExplosionAnimation M209(Transform trans)
+    public ExplosionAnimation AddMuzzleFlash(Transform trans)
     {
         ExplosionAnimation t = trans.gameObject.AddComponent<ExplosionAnimation>();
         t.ScaleStep = 0.1f;
@@ -233,18 +233,18 @@ public class T102 : EventsController
     }
 
     /// <summary>
-    /// Only the counters of the current state advance. M218 reads them, so this must be called
+    /// Only the counters of the current state advance. UpdatePlayer reads them, so this must be called
     /// steadily.
     /// </summary>
-    public void M210()
+    public void AdvanceTimers()
     {
-        if (F559 == T102.T104.F611)
+        if (CurrentState == PlayerController.GameState.Countdown)
         {
             countdownTicks++;
         }
         else
         {
-            if (F559 == T102.T104.F610)
+            if (CurrentState == PlayerController.GameState.SpawnProtection)
             {
                 blinkTicks++;
                 spawnProtectionTicks++;
@@ -252,12 +252,12 @@ public class T102 : EventsController
         }
     }
 
-    public void M211()
+    public void ClearMessage()
     {
         messageText.text = string.Empty;
     }
 
-    public void M212(string text)
+    public void SetMessage(string text)
     {
         messageText.text = text;
     }
@@ -266,26 +266,26 @@ public class T102 : EventsController
     /// Hits are ignored unless the player is active, so a hit during the countdown or spawn
     /// protection costs no life.
     /// </summary>
-    public void M213()
+    public void TakeHit()
     {
-        if (F559 != T102.T104.F609)
+        if (CurrentState != PlayerController.GameState.Playing)
         {
             return;
         }
-        F558--;
-        deathEffect.KillZombie();
+        Lives--;
+        livesRow.KillZombie();
         explosionPool.Spawn(base.transform.position, Quaternion.identity);
         explosionPool.Spawn(new Vector3(base.transform.position.x, base.transform.position.y), Quaternion.identity);
         explosionPool.Spawn(new Vector3(base.transform.position.x + 0.1f, base.transform.position.y + 0.1f), Quaternion.identity);
         explosionPool.Spawn(new Vector3(base.transform.position.x - 0.1f, base.transform.position.y - 0.1f), Quaternion.identity);
         explosionPool.Spawn(new Vector3(base.transform.position.x - 0.1f, base.transform.position.y + 0.1f), Quaternion.identity);
         explosionPool.Spawn(new Vector3(base.transform.position.x + 0.1f, base.transform.position.y - 0.1f), Quaternion.identity);
-        // With no lives left P179 is set, which makes M218 return at once, so no further countdown
+        // With no lives left IsDead is set, which makes UpdatePlayer return at once, so no further countdown
         // runs.
-        if (F558 < 1)
+        if (Lives < 1)
         {
             messageText.text = T146.P325;
-            this.P179 = true;
+            this.IsDead = true;
             pistols.GetComponent<Renderer>().enabled = false;
             shotgun.GetComponent<Renderer>().enabled = false;
             cannon.GetComponent<Renderer>().enabled = false;
@@ -302,13 +302,13 @@ public class T102 : EventsController
         // After a reset to 0, the message shows after 80 ticks, the digits change at 160, 190 and
         // 220, and play resumes after 250.
         countdownTicks = 0f;
-        // Ammo is cleared before switching back to pistols. Passing 0 to M216 adds nothing.
+        // Ammo is cleared before switching back to pistols. Passing 0 to ChangeWeapon adds nothing.
         ammo = 0;
-        this.M216(T102.T103.F605, false, 0);
-        F559 = T102.T104.F611;
+        this.ChangeWeapon(PlayerController.Weapon.Pistol, false, 0);
+        CurrentState = PlayerController.GameState.Countdown;
         base.transform.position = new Vector3(0f, 0f);
         base.transform.rotation = Quaternion.Euler(new Vector3(0f, 0f, 0f));
-        // The pistols are hidden again after M216 showed them, so no weapon is visible during the
+        // The pistols are hidden again after ChangeWeapon showed them, so no weapon is visible during the
         // countdown.
         pistols.GetComponent<Renderer>().enabled = false;
         T157.P392.M291();
@@ -318,13 +318,13 @@ public class T102 : EventsController
     /// flag stays true when nothing fires. The method returns true only when a shot fired, and only
     /// then does lastShotTime restart the cooldown, which all weapons share.
     /// </summary>
-    private bool Shoot(T103 wep, Quaternion quaternion)
+    private bool Shoot(Weapon wep, Quaternion quaternion)
     {
         bool flag = true;
         switch (wep)
         {
-            case T102.T103.F605:
-                if (UnityEngine.Time.time > lastShotTime + F575)
+            case PlayerController.Weapon.Pistol:
+                if (UnityEngine.Time.time > lastShotTime + PistolCooldown)
                 {
                     flag = false;
                     T157.P392.M286();
@@ -340,35 +340,35 @@ public class T102 : EventsController
                         bulletPool.SpawnProjectile(rightPistol.transform.position, Quaternion.Euler(0f, 0f, quaternion.eulerAngles.z + UnityEngine.Random.Range(-2, 2)), ProjectilePool.ProjectileOwner.Player);
                         rightPistolFlash.ResetAnimation();
                     }
-                    this.P176.M255(1);
+                    this.Statistics.M255(1);
                     // The pistols alternate sides and never spend ammo.
                     fireLeftPistol = !fireLeftPistol;
                 }
                 break;
-            case T102.T103.F606:
-                if (UnityEngine.Time.time > lastShotTime + F582)
+            case PlayerController.Weapon.Cannon:
+                if (UnityEngine.Time.time > lastShotTime + CannonCooldown)
                 {
                     flag = false;
                     T157.P392.M289();
                     heavyBulletPool.SpawnProjectile(cannonBarrel.transform.position, quaternion, ProjectilePool.ProjectileOwner.Player);
                     cannonFlash.ResetAnimation();
-                    this.P176.M255(1);
+                    this.Statistics.M255(1);
                     this.ConsumeAmmo(1);
                 }
                 break;
-            case T102.T103.F607:
-                if (UnityEngine.Time.time > lastShotTime + F586)
+            case PlayerController.Weapon.Rifle:
+                if (UnityEngine.Time.time > lastShotTime + RifleCooldown)
                 {
                     flag = false;
                     T157.P392.M288();
                     bulletPool.SpawnProjectile(machineGunBarrel.transform.position, Quaternion.Euler(0f, 0f, quaternion.eulerAngles.z + UnityEngine.Random.Range(-5, 5)), ProjectilePool.ProjectileOwner.Player);
                     machineGunFlash.ResetAnimation();
-                    this.P176.M255(1);
+                    this.Statistics.M255(1);
                     this.ConsumeAmmo(1);
                 }
                 break;
-            case T102.T103.F608:
-                if (UnityEngine.Time.time > lastShotTime + F590)
+            case PlayerController.Weapon.Shotgun:
+                if (UnityEngine.Time.time > lastShotTime + ShotgunCooldown)
                 {
                     flag = false;
                     T157.P392.M290();
@@ -381,7 +381,7 @@ public class T102 : EventsController
                         bulletPool.SpawnProjectile(shotgunBarrel.transform.position, Quaternion.Euler(0f, 0f, quaternion.eulerAngles.z + num2), ProjectilePool.ProjectileOwner.Player);
                     }
                     shotgunFlash.ResetAnimation();
-                    this.P176.M255(10);
+                    this.Statistics.M255(10);
                     this.ConsumeAmmo(10);
                 }
                 break;
@@ -402,7 +402,7 @@ public class T102 : EventsController
         this.ammo -= ammo;
         if (this.ammo <= 0)
         {
-            this.M216(T102.T103.F605, false, 0);
+            this.ChangeWeapon(PlayerController.Weapon.Pistol, false, 0);
         }
     }
 
@@ -410,17 +410,17 @@ public class T102 : EventsController
     /// The current weapon is hidden before switching. addAmmo replaces the count with a fixed base
     /// of 11, 125 or 90, and addNumberOfAmmo is then added on top. Pistols get no base amount.
     /// </summary>
-    public void M216(T103 weapon, bool addAmmo, int addNumberOfAmmo = 0)
+    public void ChangeWeapon(Weapon weapon, bool addAmmo, int addNumberOfAmmo = 0)
     {
         activeWeaponObject.GetComponent<Renderer>().enabled = false;
         activeWeapon = weapon;
         switch (weapon)
         {
-            case T102.T103.F605:
+            case PlayerController.Weapon.Pistol:
                 activeWeaponObject = pistols;
                 pistols.GetComponent<Renderer>().enabled = true;
                 break;
-            case T102.T103.F606:
+            case PlayerController.Weapon.Cannon:
                 activeWeaponObject = cannon;
                 cannon.GetComponent<Renderer>().enabled = true;
                 if (addAmmo)
@@ -428,7 +428,7 @@ public class T102 : EventsController
                     ammo = 11;
                 }
                 break;
-            case T102.T103.F607:
+            case PlayerController.Weapon.Rifle:
                 activeWeaponObject = machineGun;
                 machineGun.GetComponent<Renderer>().enabled = true;
                 if (addAmmo)
@@ -436,7 +436,7 @@ public class T102 : EventsController
                     ammo = 125;
                 }
                 break;
-            case T102.T103.F608:
+            case PlayerController.Weapon.Shotgun:
                 activeWeaponObject = shotgun;
                 shotgun.GetComponent<Renderer>().enabled = true;
                 if (addAmmo)
@@ -452,19 +452,19 @@ public class T102 : EventsController
     /// <summary>
     /// Starts spawn protection with a fresh blink cycle. spawnProtectionTicks keeps its value.
     /// </summary>
-    public void M217()
+    public void StartSpawnProtection()
     {
         blinkTicks = 0;
-        F559 = T102.T104.F610;
+        CurrentState = PlayerController.GameState.SpawnProtection;
     }
 
-    public void M218()
+    public void UpdatePlayer()
     {
-        if (this.P179)
+        if (this.IsDead)
         {
             return;
         }
-        if (F559 == T102.T104.F611)
+        if (CurrentState == PlayerController.GameState.Countdown)
         {
             // From tick 80 to 160 the message jitters by up to 0.05 around its stored position.
             if (countdownTicks > 80f)
@@ -506,7 +506,7 @@ public class T102 : EventsController
                                     T157.P392.M296();
                                 }
                                 messageText.text = string.Empty;
-                                F559 = T102.T104.F610;
+                                CurrentState = PlayerController.GameState.SpawnProtection;
                                 countdownTicks = 0f;
                             }
                         }
@@ -517,7 +517,7 @@ public class T102 : EventsController
             // shoots. During spawn protection it can do both.
             return;
         }
-        if (F559 == T102.T104.F610)
+        if (CurrentState == PlayerController.GameState.SpawnProtection)
         {
             // The weapon renderer toggles every 16 ticks. After 200 protection ticks it is forced
             // visible and the player becomes active.
@@ -530,7 +530,7 @@ public class T102 : EventsController
             {
                 spawnProtectionTicks = 0;
                 activeWeaponObject.GetComponent<Renderer>().enabled = true;
-                F559 = T102.T104.F609;
+                CurrentState = PlayerController.GameState.Playing;
             }
         }
         UnityEngine.Vector3 a = base.transform.position;
@@ -577,36 +577,36 @@ public class T102 : EventsController
         {
             if (T76.P69)
             {
-                if (touchInput.F653)
+                if (touchInput.IsMoveTouched)
                 {
-                    // The cap is checked before adding, so the speed can pass F564 by up to F565.
+                    // The cap is checked before adding, so the speed can pass MaxTouchSpeed by up to TouchAcceleration.
                     // With 1.6 and 0.5 the steps are 0, 0.5, 1.0, 1.5, 2.0.
-                    if (F563 <= F564)
+                    if (TouchSpeed <= MaxTouchSpeed)
                     {
-                        F563 += F565;
+                        TouchSpeed += TouchAcceleration;
                     }
                 }
                 else
                 {
-                    if (F563 > 0f)
+                    if (TouchSpeed > 0f)
                     {
-                        F563 -= F566;
-                        if (F563 < 0f)
+                        TouchSpeed -= TouchDeceleration;
+                        if (TouchSpeed < 0f)
                         {
-                            F563 = 0f;
+                            TouchSpeed = 0f;
                         }
                     }
                 }
-                base.transform.rotation = Quaternion.LookRotation(UnityEngine.Vector3.forward, touchInput.F651 - touchInput.F650);
-                if (touchInput.F649)
+                base.transform.rotation = Quaternion.LookRotation(UnityEngine.Vector3.forward, touchInput.AimTouchPoint - touchInput.AimStickOrigin);
+                if (touchInput.IsAimTouched)
                 {
                     b = true;
                 }
-                if (F563 > 0f)
+                if (TouchSpeed > 0f)
                 {
                     // The stick angle becomes a direction of (-sin z, cos z) with z converted to
-                    // radians by pi/180, so z = 0 points up. Its length is deltaTime times F563.
-                    UnityEngine.Vector3 v = new UnityEngine.Vector3(Mathf.Sin((float)(0.017453292519943295 * Quaternion.LookRotation(UnityEngine.Vector3.forward, touchInput.F655 - touchInput.F654).eulerAngles.z)) * -1f, Mathf.Cos((float)(0.017453292519943295 * Quaternion.LookRotation(UnityEngine.Vector3.forward, touchInput.F655 - touchInput.F654).eulerAngles.z)), 0f) * UnityEngine.Time.deltaTime * F563;
+                    // radians by pi/180, so z = 0 points up. Its length is deltaTime times TouchSpeed.
+                    UnityEngine.Vector3 v = new UnityEngine.Vector3(Mathf.Sin((float)(0.017453292519943295 * Quaternion.LookRotation(UnityEngine.Vector3.forward, touchInput.MoveTouchPoint - touchInput.MoveStickOrigin).eulerAngles.z)) * -1f, Mathf.Cos((float)(0.017453292519943295 * Quaternion.LookRotation(UnityEngine.Vector3.forward, touchInput.MoveTouchPoint - touchInput.MoveStickOrigin).eulerAngles.z)), 0f) * UnityEngine.Time.deltaTime * TouchSpeed;
                     a = (base.transform.position + v);
                 }
             }
@@ -617,20 +617,20 @@ public class T102 : EventsController
         }
         bool flag = false;
         // M150 applies the bounds to the new position and reports through flag. Only when flag is
-        // set are the F554 entries notified.
+        // set are the Chasers entries notified.
         base.transform.position = T75.M150(a, bounds, out flag);
         if (flag)
         {
-            for (int i = F554.Count(), j = 0; j < i; i--, j--, j++)
+            for (int i = Chasers.Count(), j = 0; j < i; i--, j--, j++)
             {
-                var player = F554[j];
+                var player = Chasers[j];
                 player.StopChasing();
                 player.StartDashing();
             }
         }
     }
 
-    public bool M219()
+    public bool IsReady()
     {
         return isReady;
     }
@@ -638,8 +638,8 @@ public class T102 : EventsController
     /// <summary>
     /// Only stores the reference.
     /// </summary>
-    public void M220(UnityEngine.GameObject powerUpShootParticle)
+    public void SetShootingHelper(UnityEngine.GameObject shootingHelper)
     {
-        this.powerUpShootParticle = powerUpShootParticle;
+        this.shootingHelper = shootingHelper;
     }
 }

@@ -1,0 +1,408 @@
+using PlayerIOClient;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Scene controller with a single instance exposed through Instance. It is driven by EventsControllerListener's update
+/// event, not by Unity's Update.
+/// </summary>
+public class GameManager : EventsController
+{
+    private static GameManager instance;
+    private bool isInitialized;
+    private int gameOverTicks;
+    private bool isGameOverHandled;
+    private bool hasStarted;
+    private float lastWaveTime;
+    private float startTime;
+    private float nextLongUpdateTime;
+    private float nextMediumUpdateTime;
+    private float nextShortUpdateTime;
+    private float nextWaveCheckTime;
+    private bool resultObjectsCreated;
+    /// <summary>
+    /// Cache for LastInterstitialGameCount. It stays null until the first read, so T54 is queried only once.
+    /// </summary>
+    private int? storedValue;
+
+    public static bool P180 { get; set; }
+    public static GameManager Instance => instance;
+
+    public GameManager.PoolSet Pools { get; private set; }
+    public bool IsGameStarted { get; private set; }
+    public GameObject PlayerObject { get; private set; }
+    public GameObject ScreenTrigger { get; private set; }
+    public GameObject P186 { get; private set; }
+    public T147 Messages { get; private set; }
+    public T90 GunBoxDispenser { get; private set; }
+    public T68 EnemyUpgrader { get; private set; }
+    public EnemiesManager EnemiesManager { get; private set; }
+    public PlayerController PlayerController { get; private set; }
+    public MouseControl CameraView { get; private set; }
+    public TouchControl TouchControl { get; private set; }
+    public ScoreLabel ScoreLabel { get; private set; }
+    public GameOverPanel GameOverPanel { get; private set; }
+    public PowerUpDispenser PowerUpDispenser { get; private set; }
+    public int LastInterstitialGameCount
+    {
+        get
+        {
+            // Falls back to 0 when T54 holds no entry under T76.F307.
+            if (storedValue == null)
+            {
+                storedValue = T54.M91(T76.F307) ? T54.M87(T76.F307, T76.F304, 0) : 0;
+            }
+
+            return storedValue.Value;
+        }
+        set
+        {
+            // Every assignment writes through to T54 straight away.
+            storedValue = value;
+            T54.M83(T76.F307, storedValue.Value, T76.F304);
+        }
+    }
+
+    protected override void InitEvents()
+    {
+        EventsControllerListener updateHandler = GetComponent<EventsControllerListener>();
+        if (updateHandler == null)
+        {
+            updateHandler = gameObject.AddComponent<EventsControllerListener>();
+        }
+        // HandleUpdate runs in phases: set up once, start, play until PlayerController.IsDead, then end the
+        // game.
+        updateHandler.OnUpdateExecuted += HandleUpdate;
+    }
+
+    protected override void OnStart()
+    {
+        instance = this;
+
+        // The end screen delay counts frames, so its length depends on this rate.
+        Application.targetFrameRate = 60;
+
+        startTime = Time.time;
+        PlayerObject = GameObject.FindWithTag(T146.P308);
+        PlayerController = PlayerObject.GetComponent<PlayerController>();
+        ScreenTrigger = GameObject.FindWithTag(T146.P246);
+        ScoreLabel = GameObject.FindWithTag(T146.P269).GetComponent<ScoreLabel>();
+        GameOverPanel = GameObject.FindWithTag(T146.P319).GetComponent<GameOverPanel>();
+
+        CameraView = new MouseControl(Camera.main);
+        CameraView.FitInView(12f, 4f, new Vector2(0, 0));
+
+        TouchControl = new TouchControl(T99.P115, T99.P115);
+
+        // PoolSet's constructor looks up the T146.P331 tag, so that object must already exist here.
+        Pools = new PoolSet();
+        Pools.TileSpawner = new ObjectPool(T99.P108, 100, true, T146.P248);
+        Pools.PlayerBulletSpawner = new ProjectilePool(T99.P113, 100);
+        Pools.RocketTrailSpawner = new ObjectPool(T99.P116, 50, true, string.Empty);
+        Pools.ZombieSpawner = new ObjectPool(T99.P102, 100, false, T146.P250);
+        Pools.BigZombieSpawner = new ObjectPool(T99.P103, 50, false, T146.P250);
+        Pools.BossSpawner = new ObjectPool(T99.P107, 1, false, T146.P250);
+        Pools.BossBulletSpawner = new ProjectilePool(T99.P123, 50);
+        Pools.ScoreBarSpawner = new ObjectPool(T99.P112, 80, true, T146.P250);
+        Pools.ExplosionSpawner = new ObjectPool(T99.P114, 100, true, string.Empty);
+        Pools.RocketExplosionSpawner = new ObjectPool(T99.P124, 50, true, string.Empty);
+        Pools.RocketSpawner = new ProjectilePool(T99.P125, 50);
+        Pools.EnemyBulletSpawner = new ProjectilePool(T99.P127, 50);
+        Pools.RangedZombieSpawner = new ObjectPool(T99.P106, 50, false, T146.P250);
+        Pools.HelperTrailSpawner = new ObjectPool(T99.P128, 100, true, string.Empty);
+        Pools.GunBoxSpawner = new ObjectPool(T99.P109, 20, true, T146.P250);
+        Pools.PowerUpSpawner = new ObjectPool(T99.P111, 10, false, string.Empty);
+        Pools.BurstBulletSpawner = new ProjectilePool(T99.P141, 30);
+        Pools.HelperBulletSpawner = new ProjectilePool(T99.P142, 50);
+        Pools.CirclingHelperSpawner = new ObjectPool(T99.P118, 10, true, string.Empty);
+        Pools.ShootingHelperSpawner = new ObjectPool(T99.P117, 10, true, string.Empty);
+        T38.P17.M43();
+    }
+
+    protected void HandleUpdate()
+    {
+        if (!isInitialized)
+        {
+            // These objects need the pools built in OnStart, which is why they wait for the first
+            // update.
+            T157.P392.M300();
+            EnemyUpgrader = new T68(Pools.ZombieSpawner, Pools.BigZombieSpawner, Pools.RangedZombieSpawner);
+            TouchControl.PlaceSticks();
+            ScoreLabel.PlaceInCorner();
+            Pools.LivesRow.ZombieInit();
+
+            EnemiesManager = new EnemiesManager(CameraView, Pools.ZombieSpawner, Pools.BigZombieSpawner, Pools.RangedZombieSpawner, Pools.BossSpawner);
+            GunBoxDispenser = new T90(CameraView.LeftEdge, CameraView.RightEdge, CameraView.BottomEdge, CameraView.TopEdge, Pools.GunBoxSpawner);
+            PowerUpDispenser = new PowerUpDispenser(CameraView, Pools.PowerUpSpawner);
+            Messages = new T147(T99.P139);
+
+            T75.M149(GameObject.Find(T146.P248), Pools.TileSpawner);
+
+            isInitialized = true;
+        }
+        else if (!IsGameStarted)
+        {
+            hasStarted = true;
+            BeginGame();
+        }
+        else if (!PlayerController.IsDead)
+        {
+            // The next times start at 0, so every timer fires on the first playing frame. After
+            // that they fire every 1, 25, 10 and 5 seconds.
+            if (nextWaveCheckTime < Time.time)
+            {
+                UpdateWave();
+                nextWaveCheckTime = Time.time + 1f;
+            }
+            if (nextLongUpdateTime < Time.time)
+            {
+                UpdatePowerUps();
+                nextLongUpdateTime = Time.time + 25f;
+            }
+            if (nextMediumUpdateTime < Time.time)
+            {
+                UpdateGunBoxes();
+                nextMediumUpdateTime = Time.time + 10f;
+            }
+            if (nextShortUpdateTime < Time.time)
+            {
+                CheckAchievements();
+                nextShortUpdateTime = Time.time + 5f;
+            }
+
+            TouchControl.ReadTouches();
+            PlayerController.AdvanceTimers();
+            PlayerController.UpdatePlayer();
+            EnemyUpgrader.M142();
+            Messages.Update();
+        }
+        else if (!isGameOverHandled)
+        {
+            TouchControl.ReleaseSticks();
+
+            // Counts update calls: 201 calls, about 3.4 s at 60 fps, pass before the result is
+            // shown.
+            if (gameOverTicks > 200)
+            {
+                // Set first so the result is saved and shown only once.
+                isGameOverHandled = true;
+                PlayerController.ClearMessage();
+                ScoreLabel.ClearScore();
+                GameOverPanel.ShowResults(T128.P224, PlayerController.Statistics.P228, PlayerController.Statistics.P230, PlayerController.Statistics.P231, PlayerController.Statistics.P237);
+                GameOverPanel.StartSlideIn();
+                PlayerController.Statistics.M258(true);
+                T128.M259();
+
+                if (T76.P68)
+                {
+                    if (!resultObjectsCreated)
+                    {
+                        Instantiate(Resources.Load(T145.P240.M278(181, false)));
+                        Instantiate(Resources.Load(T145.P240.M278(183, false)));
+                        resultObjectsCreated = true;
+                    }
+                }
+                else if (T76.P69)
+                {
+                    LastInterstitialGameCount = T38.P17.M31(T128.P226, LastInterstitialGameCount);
+                }
+
+                T54.M81();
+            }
+            else
+            {
+                gameOverTicks++;
+            }
+
+            // Keeps messages running during the game over pause.
+            Messages.Update();
+        }
+    }
+
+    private void BeginGame()
+    {
+        IsGameStarted = true;
+        StartNextWave();
+        T157.P392.M297();
+    }
+
+    public void StartNextWave()
+    {
+        // rank may stay null; then the bonus windows get no extra seconds.
+        EnemiesManager.EnemyWave rank = null;
+        int waveMultiplier = 0;
+        EnemiesManager.StartNextWave(out rank);
+        if (rank != null)
+        {
+            waveMultiplier = rank.BonusSeconds;
+        }
+
+        EnemyUpgrader.M141();
+        PlayerController.Statistics.M253(1);
+
+        // Wave 1 has no earlier wave to time against, so it never gives a bonus.
+        if (EnemiesManager.WaveCount > 1)
+        {
+            bool showNotification = false;
+            float secondsSinceLastWave = Time.time - lastWaveTime;
+
+            // A faster clear gives a bigger bonus. With waveMultiplier 2, a wave cleared in 7 s
+            // spawns 12 (7 < 8), one cleared in 27 s spawns 3 (27 < 30), and 30 s or more spawns
+            // none.
+            if (secondsSinceLastWave < 6 + waveMultiplier)
+            {
+                showNotification = true;
+                SpawnBonusBars(12);
+            }
+            else if (secondsSinceLastWave < 9 + waveMultiplier)
+            {
+                showNotification = true;
+                SpawnBonusBars(8);
+            }
+            else if (secondsSinceLastWave < 17 + waveMultiplier)
+            {
+                showNotification = true;
+                SpawnBonusBars(6);
+            }
+            else if (secondsSinceLastWave < 23 + waveMultiplier)
+            {
+                showNotification = true;
+                SpawnBonusBars(4);
+            }
+            else if (secondsSinceLastWave < 28 + waveMultiplier)
+            {
+                showNotification = true;
+                SpawnBonusBars(3);
+            }
+
+            if (showNotification)
+            {
+                Messages.M280(T146.P310, 60);
+                // The shown seconds include the multiplier and are cut to a whole number: 7.6 s
+                // plus 2 shows 9.
+                Messages.M280(string.Format(T146.P311, (int)(secondsSinceLastWave + waveMultiplier)), 60);
+            }
+
+            T157.P392.M297();
+            Messages.M280(string.Format(T146.P312, EnemiesManager.WaveCount), 120, true, true);
+        }
+
+        // Reset even for wave 1, so the next wave is timed from here.
+        lastWaveTime = Time.time;
+    }
+
+    public void UpdateWave()
+    {
+        // IsWaveFinished true starts the next wave; otherwise EnemiesManager advances the current one.
+        if (EnemiesManager.IsWaveFinished)
+        {
+            StartNextWave();
+        }
+        else
+        {
+            EnemiesManager.SpawnEnemies();
+        }
+    }
+
+    public void SpawnBonusBars(int count)
+    {
+        // Every bonus spawn starts at x 0 and half of CameraView.Width. FlyFromTo then gets a position from
+        // CameraView.GetRandomSpot.
+        Vector3 startPosition = new Vector3(0, CameraView.Width / 2);
+
+        for (int i = 0; i < count; i++)
+        {
+            Vector3 spawnPosition = CameraView.GetRandomSpot();
+            GameObject spawnedCarrierGameObject = Pools.ScoreBarSpawner.Spawn(startPosition, Quaternion.identity);
+            ScoreBar spawnedCarrier = spawnedCarrierGameObject.GetComponent<ScoreBar>();
+            spawnedCarrier.FlyFromTo(startPosition, spawnPosition);
+        }
+    }
+
+    public void UpdateGunBoxes()
+    {
+        GunBoxDispenser.Update();
+    }
+
+    public void UpdatePowerUps()
+    {
+        PowerUpDispenser.Update();
+    }
+
+    public void CheckAchievements()
+    {
+        PlayerController.Statistics.M260();
+    }
+
+    public GameObject SpawnFromPool(int poolSize, int maxLooseCount, ref GameObject[] pool, List<GameObject> loosePool, GameObject prefab, Vector3 position, Quaternion rotation)
+    {
+        // Reuses the first inactive pooled object, resetting position and rotation before
+        // activating it.
+        for (int i = 0; i < poolSize; i++)
+        {
+            GameObject gameObject = pool[i];
+            if (gameObject != null && !gameObject.activeSelf)
+            {
+                gameObject.transform.position = position;
+                gameObject.transform.rotation = rotation;
+                gameObject.SetActive(true);
+                return gameObject;
+            }
+        }
+
+        // With no free object, a new one is made and kept in loosePool until maxLooseCount is
+        // reached; then they join the caller's pool array.
+        GameObject newObject = (GameObject)Instantiate(prefab, position, rotation);
+
+        loosePool.Add(newObject);
+
+        if (loosePool.Count >= maxLooseCount)
+        {
+            List<GameObject> allObjects = pool.ToList();
+            allObjects.AddRange(loosePool);
+            pool = allObjects.ToArray();
+            loosePool.Clear();
+        }
+
+        return newObject;
+    }
+
+    public class PoolSet
+    {
+        public PoolSet()
+        {
+            LivesRow = GameObject.FindWithTag(T146.P331).GetComponent<ZombieLauncherAttr>();
+        }
+
+        public ProjectilePool PlayerBulletSpawner { get; internal set; }
+        public ObjectPool RocketTrailSpawner { get; internal set; }
+        public ObjectPool ZombieSpawner { get; internal set; }
+        public ObjectPool BigZombieSpawner { get; internal set; }
+        public ObjectPool BossSpawner { get; internal set; }
+        public ObjectPool ScoreBarSpawner { get; internal set; }
+        public ObjectPool ExplosionSpawner { get; internal set; }
+        public ObjectPool RocketExplosionSpawner { get; internal set; }
+        public ObjectPool RangedZombieSpawner { get; internal set; }
+        public ProjectilePool RocketSpawner { get; internal set; }
+        public ProjectilePool EnemyBulletSpawner { get; internal set; }
+        public ProjectilePool BossBulletSpawner { get; internal set; }
+        public ZombieLauncherAttr LivesRow { get; internal set; }
+        public ObjectPool HelperTrailSpawner { get; internal set; }
+        public ObjectPool GunBoxSpawner { get; internal set; }
+        public ObjectPool PowerUpSpawner { get; internal set; }
+        public ProjectilePool BurstBulletSpawner { get; internal set; }
+        public ProjectilePool HelperBulletSpawner { get; internal set; }
+        public ObjectPool TileSpawner { get; internal set; }
+        public ObjectPool CirclingHelperSpawner { get; internal set; }
+        public ObjectPool ShootingHelperSpawner { get; internal set; }
+
+        public bool AreAllInitialized()
+        {
+            // True only when every listed pool and LivesRow report ready. It stops at the first one
+            // that is not.
+            return PlayerBulletSpawner.IsInitialized() && RocketTrailSpawner.IsInitialized() && ZombieSpawner.IsInitialized() && BigZombieSpawner.IsInitialized() && ScoreBarSpawner.IsInitialized() && ExplosionSpawner.IsInitialized() && RocketExplosionSpawner.IsInitialized() && RocketSpawner.IsInitialized() && LivesRow.IsStarted() && RangedZombieSpawner.IsInitialized() && HelperTrailSpawner.IsInitialized() && GunBoxSpawner.IsInitialized() && BossSpawner.IsInitialized() && BossBulletSpawner.IsInitialized() && PowerUpSpawner.IsInitialized() && BurstBulletSpawner.IsInitialized() && HelperBulletSpawner.IsInitialized() && TileSpawner.IsInitialized() && CirclingHelperSpawner.IsInitialized() && ShootingHelperSpawner.IsInitialized();
+        }
+    }
+}
