@@ -78,7 +78,7 @@ public static class Scenes
 		foreach (var p in new[] { "GameAdTradingManager", "GameAdTradingBanner_Bottom", "GameAdTradingBanner_Left" }.Select((n, i) => (n, i)))
 			Engine.RegisterResource(K(181 + p.i), Prefab(p.n, null));
 
-		// T82's screens: every object it finds by name is active in the prefab.
+		// MenuManager's screens: every object it finds by name is active in the prefab.
 		Prefab(T146.P375, null, Img, UI(T79.F349, UI(T79.F351, Btn), UI(T79.F352, Btn), UI(T79.F353, Btn)),
 			UI(T79.F354, Btn, UI("label", Txt)), UI(K(156)), UI(K(159), Btn));
 		Prefab(K(157), null, Img, UI(K(160), UI("nr", Txt), UI("score", Txt), UI("name", Txt), UI("date", Txt)));
@@ -97,7 +97,7 @@ public static class Scenes
 			"RocketStation", "CrazyEscape", "Reload", "PowerUpSound" })
 			Engine.RegisterResource(c, new AudioClip { name = c });
 
-		// The score indexes T82 reads and T128's rows fill: all time, by year and month, by day; best score first.
+		// The score indexes MenuManager reads and GameStats's rows fill: all time, by year and month, by day; best score first.
 		BigDB.DefineIndex(T76.F293, T76.F300, (T76.F294, true));
 		BigDB.DefineIndex(T76.F293, T76.F301, (T76.F298, false), (T76.F297, false), (T76.F294, true));
 		BigDB.DefineIndex(T76.F293, T76.F299, (T76.F296, false), (T76.F294, true));
@@ -117,7 +117,7 @@ public static class Scenes
 		cam.tag = "MainCamera";
 		cam.transform.position = new Vector3(0, 0, -10);
 		cam.GetComponent<Camera>().orthographicSize = 4.5f;
-		if (level == T146.P241) // the menu: Vars, the background parent, the buttons (tagged to hide under T82's screens)
+		if (level == T146.P241) // the menu: Vars, the background parent, the buttons (tagged to hide under MenuManager's screens)
 		{
 			Place(T99.P110);
 			Node(T146.P248);

@@ -1,12 +1,12 @@
 using Assets.Scripts.Shared.Delegaters;
 
 /// <summary>
-/// Main menu achievements button; a click hands over to T82.P90.M162.
+/// Main menu achievements button; a click hands over to MenuManager.Instance.ShowAchievements.
 /// </summary>
 public class AchievementsButton : ButtonDelegater
 {
     public override void ButtonOnClick()
     {
-        T82.P90.M162();
+        MenuManager.Instance.ShowAchievements();
     }
 }

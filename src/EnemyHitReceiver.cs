@@ -162,15 +162,15 @@ public class EnemyHitReceiver : EventsController, IHitReceiver
                 gameObject.SetActive(false);
             }
 
-            GameManager.Instance.PlayerController.Statistics.M257(PointsForKilling);
-            scoreBoard.SetScore(GameManager.Instance.PlayerController.Statistics.P228);
+            GameManager.Instance.PlayerController.Statistics.AddPoints(PointsForKilling);
+            scoreBoard.SetScore(GameManager.Instance.PlayerController.Statistics.Points);
 
             if (UnityEngine.Random.Range(0, 5) == 4)
             {
                 itemSpawner.Spawn(transform.position, Quaternion.identity);
             }
 
-            GameManager.Instance.PlayerController.Statistics.M254(1);
+            GameManager.Instance.PlayerController.Statistics.AddKilledEnemies(1);
             enemiesManager.EnemyKilled();
         }
         if (OnDamageTaken != null)
@@ -204,7 +204,7 @@ public class EnemyHitReceiver : EventsController, IHitReceiver
                 bulletSettings.gameObject.SetActive(false);
             }
 
-            GameManager.Instance.PlayerController.Statistics.M256(1);
+            GameManager.Instance.PlayerController.Statistics.AddHits(1);
         }
         else if (col.tag == T146.P308)
         {

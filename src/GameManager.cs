@@ -35,9 +35,9 @@ public class GameManager : EventsController
     public GameObject PlayerObject { get; private set; }
     public GameObject ScreenTrigger { get; private set; }
     public GameObject P186 { get; private set; }
-    public T147 Messages { get; private set; }
+    public MessageDisplay Messages { get; private set; }
     public T90 GunBoxDispenser { get; private set; }
-    public T68 EnemyUpgrader { get; private set; }
+    public EnemyUpgrader EnemyUpgrader { get; private set; }
     public EnemiesManager EnemiesManager { get; private set; }
     public PlayerController PlayerController { get; private set; }
     public MouseControl CameraView { get; private set; }
@@ -128,7 +128,7 @@ public class GameManager : EventsController
             // These objects need the pools built in OnStart, which is why they wait for the first
             // update.
             T157.P392.M300();
-            EnemyUpgrader = new T68(Pools.ZombieSpawner, Pools.BigZombieSpawner, Pools.RangedZombieSpawner);
+            EnemyUpgrader = new EnemyUpgrader(Pools.ZombieSpawner, Pools.BigZombieSpawner, Pools.RangedZombieSpawner);
             TouchControl.PlaceSticks();
             ScoreLabel.PlaceInCorner();
             Pools.LivesRow.ZombieInit();
@@ -136,7 +136,7 @@ public class GameManager : EventsController
             EnemiesManager = new EnemiesManager(CameraView, Pools.ZombieSpawner, Pools.BigZombieSpawner, Pools.RangedZombieSpawner, Pools.BossSpawner);
             GunBoxDispenser = new T90(CameraView.LeftEdge, CameraView.RightEdge, CameraView.BottomEdge, CameraView.TopEdge, Pools.GunBoxSpawner);
             PowerUpDispenser = new PowerUpDispenser(CameraView, Pools.PowerUpSpawner);
-            Messages = new T147(T99.P139);
+            Messages = new MessageDisplay(T99.P139);
 
             T75.M149(GameObject.Find(T146.P248), Pools.TileSpawner);
 
@@ -175,7 +175,7 @@ public class GameManager : EventsController
             TouchControl.ReadTouches();
             PlayerController.AdvanceTimers();
             PlayerController.UpdatePlayer();
-            EnemyUpgrader.M142();
+            EnemyUpgrader.ApplyNext();
             Messages.Update();
         }
         else if (!isGameOverHandled)
@@ -190,10 +190,10 @@ public class GameManager : EventsController
                 isGameOverHandled = true;
                 PlayerController.ClearMessage();
                 ScoreLabel.ClearScore();
-                GameOverPanel.ShowResults(T128.P224, PlayerController.Statistics.P228, PlayerController.Statistics.P230, PlayerController.Statistics.P231, PlayerController.Statistics.P237);
+                GameOverPanel.ShowResults(GameStats.HighScore, PlayerController.Statistics.Points, PlayerController.Statistics.HighestWave, PlayerController.Statistics.KilledEnemies, PlayerController.Statistics.Accuracy);
                 GameOverPanel.StartSlideIn();
-                PlayerController.Statistics.M258(true);
-                T128.M259();
+                PlayerController.Statistics.SaveResults(true);
+                GameStats.PostHighScore();
 
                 if (T76.P68)
                 {
@@ -206,7 +206,7 @@ public class GameManager : EventsController
                 }
                 else if (T76.P69)
                 {
-                    LastInterstitialGameCount = T38.P17.M31(T128.P226, LastInterstitialGameCount);
+                    LastInterstitialGameCount = T38.P17.M31(GameStats.GamesPlayed, LastInterstitialGameCount);
                 }
 
                 T54.M81();
@@ -239,8 +239,8 @@ public class GameManager : EventsController
             waveMultiplier = rank.BonusSeconds;
         }
 
-        EnemyUpgrader.M141();
-        PlayerController.Statistics.M253(1);
+        EnemyUpgrader.NextWave();
+        PlayerController.Statistics.AddWaves(1);
 
         // Wave 1 has no earlier wave to time against, so it never gives a bonus.
         if (EnemiesManager.WaveCount > 1)
@@ -279,14 +279,14 @@ public class GameManager : EventsController
 
             if (showNotification)
             {
-                Messages.M280(T146.P310, 60);
+                Messages.ShowMessage(T146.P310, 60);
                 // The shown seconds include the multiplier and are cut to a whole number: 7.6 s
                 // plus 2 shows 9.
-                Messages.M280(string.Format(T146.P311, (int)(secondsSinceLastWave + waveMultiplier)), 60);
+                Messages.ShowMessage(string.Format(T146.P311, (int)(secondsSinceLastWave + waveMultiplier)), 60);
             }
 
             T157.P392.M297();
-            Messages.M280(string.Format(T146.P312, EnemiesManager.WaveCount), 120, true, true);
+            Messages.ShowMessage(string.Format(T146.P312, EnemiesManager.WaveCount), 120, true, true);
         }
 
         // Reset even for wave 1, so the next wave is timed from here.
@@ -333,7 +333,7 @@ public class GameManager : EventsController
 
     public void CheckAchievements()
     {
-        PlayerController.Statistics.M260();
+        PlayerController.Statistics.CheckAchievements();
     }
 
     public GameObject SpawnFromPool(int poolSize, int maxLooseCount, ref GameObject[] pool, List<GameObject> loosePool, GameObject prefab, Vector3 position, Quaternion rotation)

@@ -29,7 +29,7 @@ public class PlayerController : EventsController
 
     public List<ZombieMovement> Chasers;
 
-    private T128 statistics;
+    private GameStats statistics;
 
     private GameObject levelObject;
 
@@ -131,13 +131,13 @@ public class PlayerController : EventsController
 
     private bool countdownGoPlayed;
 
-    public T128 Statistics
+    public GameStats Statistics
     {
         get
         {
             if (statistics == null)
             {
-                statistics = new T128();
+                statistics = new GameStats();
             }
             return statistics;
         }
@@ -340,7 +340,7 @@ public class PlayerController : EventsController
                         bulletPool.SpawnProjectile(rightPistol.transform.position, Quaternion.Euler(0f, 0f, quaternion.eulerAngles.z + UnityEngine.Random.Range(-2, 2)), ProjectilePool.ProjectileOwner.Player);
                         rightPistolFlash.ResetAnimation();
                     }
-                    this.Statistics.M255(1);
+                    this.Statistics.AddShotsFired(1);
                     // The pistols alternate sides and never spend ammo.
                     fireLeftPistol = !fireLeftPistol;
                 }
@@ -352,7 +352,7 @@ public class PlayerController : EventsController
                     T157.P392.M289();
                     heavyBulletPool.SpawnProjectile(cannonBarrel.transform.position, quaternion, ProjectilePool.ProjectileOwner.Player);
                     cannonFlash.ResetAnimation();
-                    this.Statistics.M255(1);
+                    this.Statistics.AddShotsFired(1);
                     this.ConsumeAmmo(1);
                 }
                 break;
@@ -363,7 +363,7 @@ public class PlayerController : EventsController
                     T157.P392.M288();
                     bulletPool.SpawnProjectile(machineGunBarrel.transform.position, Quaternion.Euler(0f, 0f, quaternion.eulerAngles.z + UnityEngine.Random.Range(-5, 5)), ProjectilePool.ProjectileOwner.Player);
                     machineGunFlash.ResetAnimation();
-                    this.Statistics.M255(1);
+                    this.Statistics.AddShotsFired(1);
                     this.ConsumeAmmo(1);
                 }
                 break;
@@ -381,7 +381,7 @@ public class PlayerController : EventsController
                         bulletPool.SpawnProjectile(shotgunBarrel.transform.position, Quaternion.Euler(0f, 0f, quaternion.eulerAngles.z + num2), ProjectilePool.ProjectileOwner.Player);
                     }
                     shotgunFlash.ResetAnimation();
-                    this.Statistics.M255(10);
+                    this.Statistics.AddShotsFired(10);
                     this.ConsumeAmmo(10);
                 }
                 break;

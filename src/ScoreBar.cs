@@ -70,15 +70,15 @@ public class ScoreBar : EventsController
 			// The renderer is forced back on in case the pickup was caught in the off phase of a
 			// blink.
 			GetComponent<Renderer>().enabled = true;
-			GameManager.Instance.PlayerController.Statistics.M252(1);
+			GameManager.Instance.PlayerController.Statistics.AddScoreBars(1);
 			
 			T157.P392.M297();
 		}
 		else if (col.tag == T146.P269)
 		{
-			GameManager.Instance.PlayerController.Statistics.M257(34);
+			GameManager.Instance.PlayerController.Statistics.AddPoints(34);
 			
-			target.SetScore(GameManager.Instance.PlayerController.Statistics.P228);
+			target.SetScore(GameManager.Instance.PlayerController.Statistics.Points);
 			
 			this.gameObject.SetActive(false);
 		}

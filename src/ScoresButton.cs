@@ -5,6 +5,6 @@ public class ScoresButton : ButtonDelegater
 {
 	public override void ButtonOnClick()
 	{
-		T82.P90.M164();
+		MenuManager.Instance.ShowScores();
 	}
 }

@@ -118,7 +118,7 @@ public class Vars : EventsController
                 else
                 {
                     this.isNoRegister = true;
-                    T82.P90.M165();
+                    MenuManager.Instance.PlayerNamePopUp();
                 }
             }
         }

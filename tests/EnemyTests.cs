@@ -72,7 +72,7 @@ public class EnemyTests
 		Assert.True(Vector3.Distance(spot, big.transform.position) < 0.3f);
 		Program.Command("run 25");
 		Assert.False(big.activeSelf);
-		Assert.Equal(32, g.PlayerController.Statistics.P228);
+		Assert.Equal(32, g.PlayerController.Statistics.Points);
 		Assert.Equal(5, g.Pools.EnemyBulletSpawner.PooledObjects.Count(x => x.activeSelf && x.tag == T146.P347));
 		for (int f = 0; f < 60 && g.PlayerController.Lives == 3; f++) Program.Command("run 1");
 		Assert.Equal(2, g.PlayerController.Lives);
@@ -120,12 +120,12 @@ public class EnemyTests
 		float width = bar.transform.localScale.x;
 		hp.Damage(300);
 		Assert.Equal(width / 2, bar.transform.localScale.x, 3);
-		int score = g.PlayerController.Statistics.P228;
+		int score = g.PlayerController.Statistics.Points;
 		hp.Damage(300);
 		Assert.False(bar.activeSelf);
 		Program.Command("run 125");
 		Assert.False(boss.gameObject.activeSelf);
-		Assert.Equal(score + 3000, g.PlayerController.Statistics.P228);
+		Assert.Equal(score + 3000, g.PlayerController.Statistics.Points);
 		Assert.True(Active(g.Pools.ScoreBarSpawner) >= 10);
 		Program.Command("run 60");
 		Assert.Equal(11, g.EnemiesManager.WaveCount);
@@ -150,7 +150,7 @@ public class EnemyTests
 
 		var stats = g.PlayerController.Statistics;
 		Assert.False(zombie.activeSelf);
-		Assert.Equal(new[] { 7, 1, 1, 2, 50 }, new[] { stats.P228, stats.P231, stats.P233, stats.P232, (int)stats.P237 });
+		Assert.Equal(new[] { 7, 1, 1, 2, 50 }, new[] { stats.Points, stats.KilledEnemies, stats.Hits, stats.ShotsFired, (int)stats.Accuracy });
 		Assert.Contains("text " + T146.P269 + ": 7", Program.Show());
 
 		int needed = g.EnemiesManager.CurrentWave.EnemyCount - (int)(g.EnemiesManager.CurrentWave.EnemyCount * 0.15f);
@@ -163,7 +163,7 @@ public class EnemyTests
 		pack[21].GetComponent<EnemyHitReceiver>().Damage(10);
 		Program.Command("run 1");
 		Assert.Contains("(Clone): Good!", Program.Show());
-		Assert.Equal(7 + 22 * 7 + 17 * 10, stats.P228);
+		Assert.Equal(7 + 22 * 7 + 17 * 10, stats.Points);
 		Assert.True(Active(g.Pools.ScoreBarSpawner) > 0);
 
 		foreach (var z in pack.Skip(22).Take(pack.Count - 23)) z.GetComponent<EnemyHitReceiver>().Damage(10);
@@ -197,7 +197,7 @@ public class EnemyTests
 		Assert.False(bar.activeSelf);
 		var off = bar.transform.position - g.ScoreLabel.transform.position;
 		Assert.True(new Vector3(off.x, off.y).magnitude < 1.5f);
-		Assert.Equal(34, g.PlayerController.Statistics.P228);
+		Assert.Equal(34, g.PlayerController.Statistics.Points);
 		Assert.Contains("text " + T146.P269 + ": 34", Program.Show());
 
 		var pool = g.Pools.ScoreBarSpawner;

@@ -66,13 +66,13 @@ public class GameOverTests : IDisposable
 		var show = Program.Show();
 		Assert.Contains("text " + T146.P338 + ": 3", show);
 		Assert.True(Played(show, "Splash"));
-		var ach = T81.P87.F381.First(a => a.P80 == T146.P358);
-		Assert.Contains("ui " + T79.F376 + ": " + ach.P81, show);
+		var ach = AchievementRegistry.Instance.Achievements.First(a => a.Id == T146.P358);
+		Assert.Contains("ui " + T79.F376 + ": " + ach.Title, show);
 		Assert.Equal(1, T54.M87(T146.P358, T76.F304));
 
 		var stats = GameManager.Instance.PlayerController.Statistics;
 		GameManager.Instance.PlayerController.StartSpawnProtection();
-		for (int i = 0; i < 60 && stats.P228 == 0; i++) ShootNearest();
+		for (int i = 0; i < 60 && stats.Points == 0; i++) ShootNearest();
 		Engine.SetMouseButton(0, false);
 		Hit();
 		Hit();
@@ -82,14 +82,14 @@ public class GameOverTests : IDisposable
 		int best = T54.M87(T76.P75, T76.F304);
 		Assert.True(best > 0);
 		Assert.True(GameManager.Instance.GameOverPanel.transform.position.y < 1.4f);
-		foreach (var text in new[] { T146.P314 + ": " + best, T146.P318 + ": " + T146.P322, T146.P315 + ": " + string.Format(T146.P312, stats.P230),
-			T146.P316 + ": " + string.Format(T146.P320, stats.P231), T146.P317 + ": " + string.Format(T146.P321, stats.P237) + "%" })
+		foreach (var text in new[] { T146.P314 + ": " + best, T146.P318 + ": " + T146.P322, T146.P315 + ": " + string.Format(T146.P312, stats.HighestWave),
+			T146.P316 + ": " + string.Format(T146.P320, stats.KilledEnemies), T146.P317 + ": " + string.Format(T146.P321, stats.Accuracy) + "%" })
 			Assert.Contains("text " + text, show);
 		Assert.True(Played(show, "GameOverSound"));
 		Assert.Contains("ad: manager: start", show);
 		Assert.Contains("ad: adspace 0: show", show);
 		Assert.Equal(1, T54.M87(T76.P78, T76.F304));
-		Assert.Equal(stats.P230, T54.M87(T76.P74, T76.F304));
+		Assert.Equal(stats.HighestWave, T54.M87(T76.P74, T76.F304));
 		var post = Assert.Single(Leaderboard());
 		Assert.Equal(best, post.GetInt(T76.F294));
 		Assert.Equal("Tester", post.GetString(T76.F295));
@@ -102,7 +102,7 @@ public class GameOverTests : IDisposable
 		Hit();
 		Hit();
 		Program.Command("run 240");
-		Assert.Equal(T128.P224 > best ? 2 : 1, Leaderboard().Length);
+		Assert.Equal(GameStats.HighScore > best ? 2 : 1, Leaderboard().Length);
 	}
 
 	// On mobile the game over shows the banner, and the interstitial once more than eight games passed since
@@ -123,7 +123,7 @@ public class GameOverTests : IDisposable
 
 		Program.Command("click " + T146.P346 + "(Clone)");
 		Program.Command("run 2");
-		T128.P226 = 9; // as if nine games had ended since the last interstitial
+		GameStats.GamesPlayed = 9; // as if nine games had ended since the last interstitial
 		Hit();
 		Hit();
 		Hit();

@@ -27,7 +27,7 @@ public class GamePlayTests
 	// The start of play: pools built, the background tiled over the view, the lives row (in a line from its launcher,
 	// wherever the scene put that) beside the score label, the spawn protection blinking the weapon, then play;
 	// wave 1 shows no wave message (GameManager.StartNextWave only times and announces a wave from the second on), so enemies are
-	// killed until wave 2 starts and T147 shows its message.
+	// killed until wave 2 starts and MessageDisplay shows its message.
 	[Fact]
 	public void StartOfPlayBuildsTheSceneBlinksAndAnnouncesTheNextWave()
 	{
@@ -156,7 +156,7 @@ public class GamePlayTests
 		Assert.Equal(new[] { 1.6f, 1.2f, 0.8f, 0.4f, 0f, 0f }, speeds.Select(v => (float)System.Math.Round(v, 3)));
 		Assert.Equal(180f, Player.transform.rotation.eulerAngles.z, 1);
 		Program.Command("run 30");
-		Assert.Equal(2, Player.Statistics.P232);
+		Assert.Equal(2, Player.Statistics.ShotsFired);
 	}
 
 	// Shooting (mouse held): pistols alternate sides and spend nothing; the cannon, machine gun and shotgun (given
@@ -180,11 +180,11 @@ public class GamePlayTests
 			for (int n = shots.Count + count; shots.Count < n && frame < 1000; frame++)
 			{
 				var weapon = Player.CurrentWeapon;
-				int before = Player.Statistics.P232;
+				int before = Player.Statistics.ShotsFired;
 				var flying = pool.PooledObjects.Concat(pool.OverflowObjects).Where(b => b.activeSelf).ToList();
 				RunShootingNear();
-				if (Player.Statistics.P232 > before)
-					shots.Add((frame, weapon, Player.Statistics.P232 - before, Player.Ammo,
+				if (Player.Statistics.ShotsFired > before)
+					shots.Add((frame, weapon, Player.Statistics.ShotsFired - before, Player.Ammo,
 						flashes.FindIndex(f => f.transform.localScale.x == flashes.Min(g => g.transform.localScale.x)),
 						pool.PooledObjects.Concat(pool.OverflowObjects).Count(b => b.activeSelf && !flying.Contains(b))));
 			}
@@ -210,7 +210,7 @@ public class GamePlayTests
 		var cooldown = new Dictionary<PlayerController.Weapon, float> { { P, Player.PistolCooldown }, { C, Player.CannonCooldown }, { M, Player.RifleCooldown }, { S, Player.ShotgunCooldown } };
 		for (int i = 1; i < shots.Count; i++)
 			Assert.InRange(shots[i].frame - shots[i - 1].frame, cooldown[shots[i].weapon] * 60, cooldown[shots[i].weapon] * 60 + 1.5f);
-		Assert.Equal(21, Player.Statistics.P232);
+		Assert.Equal(21, Player.Statistics.ShotsFired);
 		var show = Program.Show();
 		foreach (var sound in new[] { "PistolSound", "BazookaSound", "RifleSound", "ShotgunSound" })
 			Assert.Contains("sound: " + sound, show);

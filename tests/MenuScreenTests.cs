@@ -17,20 +17,20 @@ public class MenuScreenTests
 	public void AchievementsListEveryAchievementWithLockedOnesFadedAndCloseShowsTheButtons()
 	{
 		Play.Menu();
-		T81.P87.M158(T146.P358);
+		AchievementRegistry.Instance.Unlock(T146.P358);
 		Program.Command("click " + T146.P374);
 		Program.Command("run 2");
 
-		var all = T81.P87.F381;
-		Assert.Equal(all.Count(a => a.P84) + " / 7", C<Text>(T79.F374).text);
+		var all = AchievementRegistry.Instance.Achievements;
+		Assert.Equal(all.Count(a => a.IsUnlocked) + " / 7", C<Text>(T79.F374).text);
 		Assert.Null(GameObject.Find(T146.P374));
 		var rows = Enumerable.Range(0, 7).Select(i => GameObject.Find(T79.F370).transform.GetChild(i)).ToArray();
 		Assert.Equal(new[] { "117", "111", "112", "113", "114", "115", "116" }, rows.Select(r => r.GetChild(0).GetComponent<Image>().sprite.name));
-		Assert.Equal(all.Select(a => a.P81 + "|" + a.P82), rows.Select(r => r.GetChild(1).GetComponent<Text>().text + "|" + r.GetChild(2).GetComponent<Text>().text));
+		Assert.Equal(all.Select(a => a.Title + "|" + a.Description), rows.Select(r => r.GetChild(1).GetComponent<Text>().text + "|" + r.GetChild(2).GetComponent<Text>().text));
 		Assert.Equal(1f, rows[0].GetChild(0).GetComponent<Image>().color.a);
 		Assert.Equal("", rows[0].GetChild(3).GetComponent<Text>().text);
 		Assert.Equal(100 / 255f, rows[1].GetChild(0).GetComponent<Image>().color.a, 3);
-		Assert.Equal("(" + all[1].P85 + " / 100000)", rows[1].GetChild(3).GetComponent<Text>().text);
+		Assert.Equal("(" + all[1].Progress + " / 100000)", rows[1].GetChild(3).GetComponent<Text>().text);
 
 		Program.Command("click " + T79.F369);
 		Assert.Null(GameObject.Find(T79.F368));
@@ -98,12 +98,12 @@ public class MenuScreenTests
 	public void ScoresShowTheSiteMonthAndDayViewsCachedAndAFailedConnectionShowsTheError()
 	{
 		BigDB.Reset();
-		T82.M159();
+		MenuManager.ClearScoreCache();
 		Play.Menu();
 		new Client().BigDB.CreateObject(T76.F293, null, Score("Ann", 900, DateTime.Now.AddMonths(-1)), null);
-		T128.P224 = 500;
-		T128.M259(); // the game's own post: the player's row, its key kept as the player's
-		T128.P224 = 0;
+		GameStats.HighScore = 500;
+		GameStats.PostHighScore(); // the game's own post: the player's row, its key kept as the player's
+		GameStats.HighScore = 0;
 		string head = T79.F360 + " " + T79.F361 + " " + T79.F362, me = "2* 500* " + T76.P70 + "*";
 
 		Program.Command("click " + T146.P280);

@@ -269,12 +269,12 @@ public class PickupTests
 		Assert.True(Vector3.Distance(chaser.transform.position, PlayerAt) < Vector3.Distance(back, PlayerAt) - 0.2f);
 	}
 
-	// T140 turns by F746 degrees a frame; LeftScreenHalf and RightScreenHalf tell the left and right halves of the screen apart.
+	// Spinner turns by DegreesPerFrame degrees a frame; LeftScreenHalf and RightScreenHalf tell the left and right halves of the screen apart.
 	[Fact]
 	public void SpinnerTurnsAndScreenHalvesSplitTheView()
 	{
 		Play.Game();
-		var spinner = Attach<T140>(Vector3.zero, s => s.F746 = 5);
+		var spinner = Attach<Spinner>(Vector3.zero, s => s.DegreesPerFrame = 5);
 		Program.Command("run 3");
 		Assert.Equal(15f, spinner.transform.rotation.eulerAngles.z, 3);
 

@@ -72,7 +72,7 @@ namespace Assets.Scripts.Shared.Enemies
             this.spawnLocationR = this.transform.FindChild(T146.P339 + 3);
             this.lastSpawnedLeft = true;
 
-            GameManager.Instance.Messages.M280(T146.P327, 120, true, true, T147.T148.P379.P382, T147.T148.P379.P383);
+            GameManager.Instance.Messages.ShowMessage(T146.P327, 120, true, true, MessageDisplay.Palette.Default.Red, MessageDisplay.Palette.Default.DarkRed);
         }
 
         private void OnDamageTaken(int damageTaken)
@@ -82,7 +82,7 @@ namespace Assets.Scripts.Shared.Enemies
                 this.hpBar.gameObject.SetActive(false);
                 this.isDying = true;
                 defaultPosition = this.transform.position;
-                GameManager.Instance.PlayerController.Statistics.M251();
+                GameManager.Instance.PlayerController.Statistics.AddBossKill();
             }
             else
             {

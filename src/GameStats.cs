@@ -7,7 +7,7 @@ using UnityEngine;
 /// Holds one game's stats; the best score, total kills and games played are static and cached so
 /// every instance shares one stored copy.
 /// </summary>
-public class T128 {
+public class GameStats {
     /// <summary>
     /// Highest score
     /// </summary>    
@@ -22,15 +22,15 @@ public class T128 {
     static int reservedValue5;
     Color32 highlightColor;
 
-    public T128() {
+    public GameStats() {
         highlightColor = new Color32(255, 113, 133, 255);
     }
 
     /// <summary>
     /// Best score, read from storage on first use; setting it stores the value and resets the
-    /// stored flag P76 to 0 so M259 will post it again.
+    /// stored flag P76 to 0 so PostHighScore will post it again.
     /// </summary>
-    public static int P224 {
+    public static int HighScore {
         get {
             if (!highScoreCache.HasValue) {
                 highScoreCache = T54.M87(T76.P75, T76.F304, 0);
@@ -44,7 +44,7 @@ public class T128 {
         }
     }
 
-    public static int P225 {
+    public static int TotalKills {
         get {
             if (!totalKillsCache.HasValue) {
                 totalKillsCache = T54.M87(T76.P79, T76.F304, 0);
@@ -57,7 +57,7 @@ public class T128 {
         }
     }
 
-    public static int P226 {
+    public static int GamesPlayed {
         get {
             if (!gamesPlayedCache.HasValue) {
                 gamesPlayedCache = T54.M87(T76.P78, T76.F304, 0);
@@ -73,13 +73,13 @@ public class T128 {
     /// <summary>
     /// Average accuracy per game
     /// </summary>
-    public float P237 {
+    public float Accuracy {
         // Hits over shots as a whole percent, truncated: 7 hits of 9 shots gives 77. Zero shots or
         // zero hits gives 0.
-        get { return P232 <= 0 || P233 <= 0 ? 0 : (int)((float)P233 / (float)P232 * 100f); }
+        get { return ShotsFired <= 0 || Hits <= 0 ? 0 : (int)((float)Hits / (float)ShotsFired * 100f); }
     }
 
-    public bool P227 {
+    public bool BossKilled {
         get;
         private set;
     }
@@ -87,12 +87,12 @@ public class T128 {
     /// <summary>
     /// Current Score
     /// </summary>
-    public int P228 {
+    public int Points {
         get;
         private set;
     }
 
-    public int P229 {
+    public int ScoreBarsCollected {
         get;
         private set;
     }
@@ -100,7 +100,7 @@ public class T128 {
     /// <summary>
     /// Current Highest wave
     /// </summary>
-    public int P230 {
+    public int HighestWave {
         get;
         private set;
     }
@@ -108,7 +108,7 @@ public class T128 {
     /// <summary>
     /// Current Total enemies killed
     /// </summary>
-    public int P231 {
+    public int KilledEnemies {
         get;
         private set;
     }
@@ -116,7 +116,7 @@ public class T128 {
     /// <summary>
     /// Current Shoots fired
     /// </summary>
-    public int P232 {
+    public int ShotsFired {
         get;
         private set;
     }
@@ -124,7 +124,7 @@ public class T128 {
     /// <summary>
     /// Current Shoots hit target
     /// </summary>
-    public int P233 {
+    public int Hits {
         get;
         private set;
     }
@@ -132,7 +132,7 @@ public class T128 {
     /// <summary>
     /// Current kill streak
     /// </summary>
-    public int P234 {
+    public int KillStreak {
         get;
         private set;
     }
@@ -140,7 +140,7 @@ public class T128 {
     /// <summary>
     /// Current Highest kill streak
     /// </summary>
-    public int P235 {
+    public int HighestKillStreak {
         get;
         private set;
     }
@@ -148,110 +148,110 @@ public class T128 {
     /// <summary>
     /// Current Last kill time
     /// </summary>
-    public float P236 {
+    public float LastKillTime {
         get;
         private set;
     }
 
-    public void M251() {
-        P227 = true;
+    public void AddBossKill() {
+        BossKilled = true;
     }
 
-    public void M252(int scoreBarsCollected) {
-        P229 += scoreBarsCollected;
+    public void AddScoreBars(int scoreBarsCollected) {
+        ScoreBarsCollected += scoreBarsCollected;
     }
 
-    public void M253(int highestWave) {
-        P230 += highestWave;
+    public void AddWaves(int highestWave) {
+        HighestWave += highestWave;
     }
 
-    public void M254(int kills) {
-        P231 += kills;
+    public void AddKilledEnemies(int kills) {
+        KilledEnemies += kills;
         // Kills less than one second after the previous kill extend the streak; past 4 each such
         // kill adds 10 score and shows the streak count.
-        if (Time.time - P236 < 1) {
-            P234 += kills;
-            if (P234 > 4) {
-                M257(10);
-                GameManager.Instance.Messages.M280(string.Format("Streak {0}", P234), 120, false, true, T147.T148.P379.P382, T147.T148.P379.P383);
+        if (Time.time - LastKillTime < 1) {
+            KillStreak += kills;
+            if (KillStreak > 4) {
+                AddPoints(10);
+                GameManager.Instance.Messages.ShowMessage(string.Format("Streak {0}", KillStreak), 120, false, true, MessageDisplay.Palette.Default.Red, MessageDisplay.Palette.Default.DarkRed);
             }
         }
         else {
             // The streak ended: praise is picked from the highest band it passed, then the new
             // streak starts at this call's kill count.
-            if (P234 > 60) {
-                GameManager.Instance.Messages.M280("HOLY S**T", 120, false, true, T147.T148.P379.P384, T147.T148.P379.P385);
+            if (KillStreak > 60) {
+                GameManager.Instance.Messages.ShowMessage("HOLY S**T", 120, false, true, MessageDisplay.Palette.Default.Yellow, MessageDisplay.Palette.Default.DarkYellow);
             }
-            else if (P234 > 40) {
-                GameManager.Instance.Messages.M280("Excellent!", 120, false, true, T147.T148.P379.P384, T147.T148.P379.P385);
+            else if (KillStreak > 40) {
+                GameManager.Instance.Messages.ShowMessage("Excellent!", 120, false, true, MessageDisplay.Palette.Default.Yellow, MessageDisplay.Palette.Default.DarkYellow);
             }
-            else if (P234 > 30) {
-                GameManager.Instance.Messages.M280("Nice!", 120, false, true, T147.T148.P379.P384, T147.T148.P379.P385);
+            else if (KillStreak > 30) {
+                GameManager.Instance.Messages.ShowMessage("Nice!", 120, false, true, MessageDisplay.Palette.Default.Yellow, MessageDisplay.Palette.Default.DarkYellow);
             }
-            else if (P234 > 20) {
-                GameManager.Instance.Messages.M280("Good!", 120, false, true, T147.T148.P379.P384, T147.T148.P379.P385);
+            else if (KillStreak > 20) {
+                GameManager.Instance.Messages.ShowMessage("Good!", 120, false, true, MessageDisplay.Palette.Default.Yellow, MessageDisplay.Palette.Default.DarkYellow);
             }
-            P234 = kills;
+            KillStreak = kills;
         }
-        if (P234 > P235) {
-            P235 = P234;
+        if (KillStreak > HighestKillStreak) {
+            HighestKillStreak = KillStreak;
         }
         // Stamped after the checks so the next call measures its gap from this kill.
-        P236 = Time.time;
+        LastKillTime = Time.time;
     }
 
-    public void M255(int shootsFired) {
-        P232 += shootsFired;
+    public void AddShotsFired(int shootsFired) {
+        ShotsFired += shootsFired;
     }
 
-    public void M256(int hits) {
-        P233 += hits;
+    public void AddHits(int hits) {
+        Hits += hits;
     }
 
-    public void M257(int score) {
-        P228 += score;
+    public void AddPoints(int score) {
+        Points += score;
     }
 
     /// <summary>
     /// Ends a game: stores accuracy, kills and wave only when they beat the stored bests, then
     /// raises the best score and adds this game's kills to the lifetime total.
     /// </summary>
-    public void M258(bool addGamesPlayed) {
+    public void SaveResults(bool addGamesPlayed) {
         float best = T54.M88(T76.P72, T76.F304, 0); // accuracy
         int best1 = T54.M87(T76.P73, T76.F304, 0); // total kills
         int best2 = T54.M87(T76.P74, T76.F304, 0); // highest wave
-        if (best < P237) {
-            T54.M82(T76.P72, P237, T76.F304);
+        if (best < Accuracy) {
+            T54.M82(T76.P72, Accuracy, T76.F304);
         }
-        if (best1 < P231) {
-            T54.M83(T76.P73, P231, T76.F304);
+        if (best1 < KilledEnemies) {
+            T54.M83(T76.P73, KilledEnemies, T76.F304);
         }
-        if (best2 < P230) {
-            T54.M83(T76.P74, P230, T76.F304);
+        if (best2 < HighestWave) {
+            T54.M83(T76.P74, HighestWave, T76.F304);
         }
-        if (P224 < P228) {
-            P224 = P228;
+        if (HighScore < Points) {
+            HighScore = Points;
         }
         if (addGamesPlayed) {
-            P226++;
+            GamesPlayed++;
         }
         // Adds the whole session count, so calling this twice in one game counts those kills
         // twice.
-        P225 += P231;
+        TotalKills += KilledEnemies;
         // Mirrors lifetime kills and games played into the matching achievement entries so their
         // progress shows the new totals.
-        T80 k = T81.P87.F381.FirstOrDefault(n => n.P80 == T146.P357);
+        Achievement k = AchievementRegistry.Instance.Achievements.FirstOrDefault(n => n.Id == T146.P357);
         if (k != null) {
-            k.P85 = P225;
+            k.Progress = TotalKills;
         }
-        T80 k1 = T81.P87.F381.FirstOrDefault(n => n.P80 == T146.P359);
+        Achievement k1 = AchievementRegistry.Instance.Achievements.FirstOrDefault(n => n.Id == T146.P359);
         if (k1 != null) {
-            k1.P85 = P226;
+            k1.Progress = GamesPlayed;
         }
         T54.M81();
     }
 
-    public static void M259() {
+    public static void PostHighScore() {
         // Posts only when the stored flag is not 1 (not yet posted since the last new best) and
         // P70 has text.
         if (T54.M87(T76.P76, T76.F304, 0) != 1 && !String.IsNullOrEmpty(T76.P70)) {
@@ -263,7 +263,7 @@ public class T128 {
                 null,
                 delegate(Client client) {
                     DatabaseObject obj = new DatabaseObject();
-                    obj.Set(T76.F294, P224);
+                    obj.Set(T76.F294, HighScore);
                     obj.Set(T76.F295, T76.P70);
                     // Stores the date with the time of day cut off, plus year and month as
                     // separate fields.
@@ -276,7 +276,7 @@ public class T128 {
                         // tried again on a later call.
                         T54.M83(T76.P76, 1, T76.F304);
                         T54.M84(T76.P77, obje.Key, T76.F304);
-                        T82.M159();
+                        MenuManager.ClearScoreCache();
                     }
                     );
                 }
@@ -288,35 +288,35 @@ public class T128 {
     /// Grants each achievement not yet held whose goal is met; storage is written once at the end
     /// and only if something changed.
     /// </summary>
-    public void M260() {
+    public void CheckAchievements() {
         bool save = false;
         // No condition: this one is granted on the first call.
-        if (!T81.P87.M157(T146.P358)) {
-            T81.P87.M158(T146.P358);
+        if (!AchievementRegistry.Instance.IsUnlocked(T146.P358)) {
+            AchievementRegistry.Instance.Unlock(T146.P358);
             save = true;
         }
-        if (!T81.P87.M157(T146.P357) && P225 > 100000) {
-            T81.P87.M158(T146.P357);
+        if (!AchievementRegistry.Instance.IsUnlocked(T146.P357) && TotalKills > 100000) {
+            AchievementRegistry.Instance.Unlock(T146.P357);
             save = true;
         }
-        if (!T81.P87.M157(T146.P363) && P230 >= 30) {
-            T81.P87.M158(T146.P363);
+        if (!AchievementRegistry.Instance.IsUnlocked(T146.P363) && HighestWave >= 30) {
+            AchievementRegistry.Instance.Unlock(T146.P363);
             save = true;
         }
-        if (!T81.P87.M157(T146.P360) && P227) {
-            T81.P87.M158(T146.P360);
+        if (!AchievementRegistry.Instance.IsUnlocked(T146.P360) && BossKilled) {
+            AchievementRegistry.Instance.Unlock(T146.P360);
             save = true;
         }
-        if (!T81.P87.M157(T146.P356) && P235 >= 70) {
-            T81.P87.M158(T146.P356);
+        if (!AchievementRegistry.Instance.IsUnlocked(T146.P356) && HighestKillStreak >= 70) {
+            AchievementRegistry.Instance.Unlock(T146.P356);
             save = true;
         }
-        if (!T81.P87.M157(T146.P368) && P229 >= 100) {
-            T81.P87.M158(T146.P368);
+        if (!AchievementRegistry.Instance.IsUnlocked(T146.P368) && ScoreBarsCollected >= 100) {
+            AchievementRegistry.Instance.Unlock(T146.P368);
             save = true;
         }
-        if (!T81.P87.M157(T146.P359) && P226 >= 50) {
-            T81.P87.M158(T146.P359);
+        if (!AchievementRegistry.Instance.IsUnlocked(T146.P359) && GamesPlayed >= 50) {
+            AchievementRegistry.Instance.Unlock(T146.P359);
             save = true;
         }
         if (save) {

@@ -11,18 +11,18 @@ using PlayerIOError = PlayerIOClient.PlayerIOError;
 /// Lazily created singleton that owns the menu GameObjects; each Show method replaces any existing
 /// menu of the same kind and each Close method destroys it again.
 /// </summary>
-public class T82 {
+public class MenuManager {
     private GameObject settings;
     private GameObject web;
     private GameObject playerDefinition;
     private GameObject main;
     private List<GameObject> objectsToHide;
-    private static T82 instance;
+    private static MenuManager instance;
 
-    public static T82 P90 {
+    public static MenuManager Instance {
         get {
             if (instance == null) {
-                instance = new T82();
+                instance = new MenuManager();
             }
 
             return instance;
@@ -32,7 +32,7 @@ public class T82 {
     /// <summary>
     /// Reset in game state
     /// </summary>
-    public static void M159() {
+    public static void ClearScoreCache() {
         ScoreBoard.ResetState();
     }
 
@@ -67,7 +67,7 @@ public class T82 {
     /// <summary>
     /// Show main menu
     /// </summary>
-    public void M162() {
+    public void ShowAchievements() {
         // Any previous copy is destroyed first, so repeated calls leave a single main menu in the
         // scene.
         main = GameObject.Find(T79.F368);
@@ -80,7 +80,7 @@ public class T82 {
         HideObjects();
         
         main = GameObject.Instantiate(T99.P167);
-        // Renamed so the next GameObject.Find in M162 can locate and replace this instance.
+        // Renamed so the next GameObject.Find in ShowAchievements can locate and replace this instance.
         main.name = T79.F368;
 
         AchievementsMenu menu = main.AddComponent<AchievementsMenu>();
@@ -90,7 +90,7 @@ public class T82 {
     /// <summary>
     /// Show settings menu
     /// </summary>
-    public void M163() {
+    public void ShowSettings() {
         settings = GameObject.Find(T79.F337);
         if (settings != null) {
             GameObject.Destroy(settings);
@@ -108,7 +108,7 @@ public class T82 {
     /// <summary>
     /// Show score menu
     /// </summary>
-    public void M164() {
+    public void ShowScores() {
         // The lookup name differs from the name assigned a few lines below, so this lookup only
         // finds the board if those two names hold the same text.
         web = GameObject.Find(T79.F336);
@@ -131,7 +131,7 @@ public class T82 {
     /// <summary>
     /// Show pop up menu which defines a player name
     /// </summary>
-    public void M165() {
+    public void PlayerNamePopUp() {
         playerDefinition = GameObject.Find(T79.F338);
         if (playerDefinition != null) {
             GameObject.Destroy(playerDefinition);
@@ -150,7 +150,7 @@ public class T82 {
     /// Show popup info (for archievements)
     /// </summary>
     /// <param name="achievement">achievement</param>
-    public void M166(T80 achievement) {
+    public void PopUpInfo(Achievement achievement) {
         // Pop-ups are not tracked in a field and never hide other objects; each one destroys
         // itself when its animation ends.
         GameObject popUpInfo = (GameObject)GameObject.Instantiate(Resources.Load(T79.F375));
@@ -233,7 +233,7 @@ public class T82 {
         /// The text, image and position objects are found by global name, so two pop-ups open at
         /// the same time would share the same objects.
         /// </summary>
-        public void Initialize(T80 achivement) {
+        public void Initialize(Achievement achivement) {
             titleText = GameObject.Find(T79.F376).GetComponent<Text>();
             descriptionText = GameObject.Find(T79.F379).GetComponent<Text>();
             positionRt = GameObject.Find(T79.F377).GetComponent<RectTransform>();
@@ -245,11 +245,11 @@ public class T82 {
             y = 75;
             position = positionRt.anchoredPosition;
 
-            titleText.text = achivement.P81;
-            descriptionText.text = achivement.P82;
+            titleText.text = achivement.Title;
+            descriptionText.text = achivement.Description;
             descriptionText.gameObject.SetActive(false);
             titleText.gameObject.SetActive(false);
-            image.sprite = achivement.P83;
+            image.sprite = achivement.Icon;
             // Width starts at 0 and grows by 10 per update up to 300, which takes 30 updates.
             rt.sizeDelta = new Vector2(0, 75);
 
@@ -327,7 +327,7 @@ public class T82 {
     /// </summary>
     public class AchievementsMenu : EventsController {
         private Transform container;
-        private Text siteScore;
+        private Text unlockedCountText;
         private bool initContainer;
 
         protected override void InitEvents() {
@@ -345,11 +345,11 @@ public class T82 {
         public void Initialize() {
             Transform close = GameObject.Find(T79.F369).transform;
             close.GetComponent<Button>().onClick.AddListener(() => {
-                T82.P90.CloseMain();
+                MenuManager.Instance.CloseMain();
             });
 
-            siteScore = GameObject.Find(T79.F374).GetComponent<Text>();
-            siteScore.text = string.Format("{0} / {1}", T81.P87.P89, T81.P87.P88);
+            unlockedCountText = GameObject.Find(T79.F374).GetComponent<Text>();
+            unlockedCountText.text = string.Format("{0} / {1}", AchievementRegistry.Instance.UnlockedCount, AchievementRegistry.Instance.TotalCount);
             
             container = GameObject.Find(T79.F370).transform;
         }
@@ -359,26 +359,26 @@ public class T82 {
             // menu instance.
             if (!initContainer) {
                 initContainer = true;
-                foreach (var achievement in T81.P87.F381) {
+                foreach (var achievement in AchievementRegistry.Instance.Achievements) {
                     GameObject @object = (GameObject) GameObject.Instantiate(Resources.Load(T79.F371));
                     // SetParent is called without a worldPositionStays argument, so it keeps world
                     // position, as the default does.
                     @object.transform.SetParent(container.transform);
                     Image image = @object.transform.GetChild(0).GetComponent<Image>();
-                    image.sprite = achievement.P83;
+                    image.sprite = achievement.Icon;
 
-                    @object.transform.GetChild(1).GetComponent<Text>().text = achievement.P81;
-                    @object.transform.GetChild(2).GetComponent<Text>().text = achievement.P82;
+                    @object.transform.GetChild(1).GetComponent<Text>().text = achievement.Title;
+                    @object.transform.GetChild(2).GetComponent<Text>().text = achievement.Description;
 
                     Text levelText = @object.transform.GetChild(3).GetComponent<Text>();
                     levelText.text = string.Empty;
-                    if (!achievement.P84) {
+                    if (!achievement.IsUnlocked) {
                         // An alpha of 100 out of 255 marks an achievement as not yet unlocked.
                         image.color = new Color32(255, 255, 255, 100);
-                        // Progress is shown only when a target exists; P85.Value is read without a
-                        // check and must be set whenever P86 is.
-                        levelText.text = achievement.P86.HasValue
-                            ? string.Format("({0} / {1})", achievement.P85.Value, achievement.P86.Value)
+                        // Progress is shown only when a target exists; Progress.Value is read without a
+                        // check and must be set whenever Target is.
+                        levelText.text = achievement.Target.HasValue
+                            ? string.Format("({0} / {1})", achievement.Progress.Value, achievement.Target.Value)
                             : string.Empty;
                     }
                 }
@@ -432,7 +432,7 @@ public class T82 {
                 }
 
                 T76.M153(playerName);
-                T82.P90.ClosePlayerDefinition();
+                MenuManager.Instance.ClosePlayerDefinition();
             });
         }
 
@@ -473,7 +473,7 @@ public class T82 {
             
             Transform back = GameObject.Find(T79.F341).transform;
             back.GetComponent<Button>().onClick.AddListener(() => {
-                T82.P90.CloseSettings();
+                MenuManager.Instance.CloseSettings();
             });
 
             fullScreenTransform = GameObject.Find(T79.F342).transform;
@@ -582,7 +582,7 @@ public class T82 {
         private bool exit;
         private bool main;
         private bool init;
-        private bool tryCreateGuest;
+        private bool connectionFailed;
         
         private Client client;
 
@@ -595,7 +595,7 @@ public class T82 {
         private Color32 background2;
         private Color32 background3;
 
-        private string hQuery;
+        private string playerRecordKey;
         private ScoreType type;
         // The ranking the running load asks for; the selection may change before it answers.
         private ScoreType loadingType;
@@ -658,14 +658,14 @@ public class T82 {
             }), new PlayerIOClient.Callback<PlayerIOError>(delegate(PlayerIOError error) {
                 // On failure client stays null, so the update handler never loads, and only the
                 // error row is shown.
-                this.tryCreateGuest = true;
+                this.connectionFailed = true;
                 this.errorLoading.gameObject.SetActive(true);
             }));
 
             // ButtonConfig
             back = GameObject.Find(T145.P240.M278(159, false)).transform;
             back.GetComponent<Button>().onClick.AddListener(() => {
-                T82.P90.CloseScores();
+                MenuManager.Instance.CloseScores();
             });
 
             monthly = GameObject.Find(T79.F351).transform;
@@ -703,7 +703,7 @@ public class T82 {
             
             // Key of the current user's record, compared against row keys to highlight their
             // entry.
-            this.hQuery = T54.M89(T76.P77, T76.F304);
+            this.playerRecordKey = T54.M89(T76.P77, T76.F304);
 
             init = true;
         }
@@ -757,7 +757,7 @@ public class T82 {
             if (!exit && !main && client != null) {
                 main = true;
 
-                if (tryCreateGuest) {
+                if (connectionFailed) {
                     errorLoading.gameObject.SetActive(true);
                 } else {
                     LoadResults();
@@ -784,7 +784,7 @@ public class T82 {
                     string username = r.GetString(T76.F295);
                     int score = r.GetInt(T76.F294);
                     DateTime date = r.GetDateTime(T76.F296);
-                    bool isUser = r.Key == this.hQuery;
+                    bool isUser = r.Key == this.playerRecordKey;
                     this.AddRowToContainer(isUser, (i + 1).ToString(), score.ToString(), username, date.ToShortDateString(),
                         i % 2 == 1 ? this.background : this.background2);
                 } catch (Exception) {

@@ -6,7 +6,7 @@ using System.Linq;
 /// just below it. This is not a MonoBehaviour, so the owner must call Update once per frame, and
 /// the timeouts are counted in those calls.
 /// </summary>
-public class T147
+public class MessageDisplay
 {
     private TextMesh textMesh;
     private TextMesh shadowTextMesh;
@@ -22,31 +22,31 @@ public class T147
     private int shakeTime;
     /// <summary>
     /// Set only when Update finds the timeout expired and the queue empty, meaning the display is
-    /// idle. It is cleared by every M280 call.
+    /// idle. It is cleared by every ShowMessage call.
     /// </summary>
     private bool lastJob;
     private Color defaultShadowColor;
     private Color defaultColor;
-    public class T148 {
-        private static T148  instance;
+    public class Palette {
+        private static Palette  instance;
         /// <summary>
         /// Created on first use and then shared by every caller.
         /// </summary>
-        public static T148 P379 { get { return instance ?? (instance = new T148()); } }
-        public Color P380 { get; private set; }
-        public Color P381 { get; private set; }
-        public Color P382 { get; private set; }
-        public Color P383 { get; private set; }
-        public Color P384 { get; private set; }
-        public Color P385 { get; private set; }
-        public T148()
+        public static Palette Default { get { return instance ?? (instance = new Palette()); } }
+        public Color Green { get; private set; }
+        public Color DarkGreen { get; private set; }
+        public Color Red { get; private set; }
+        public Color DarkRed { get; private set; }
+        public Color Yellow { get; private set; }
+        public Color DarkYellow { get; private set; }
+        public Palette()
         {
-            P382 = new Color32(255, 64, 64, 255);
-            P383 = new Color32(197, 000, 000, 255);
-            P380 = new Color32(60, 255, 110, 255);
-            P381 = new Color32(20, 120, 1, 255);
-            P384 = new Color32(255, 248, 0, 255);
-            P385 = new Color32(107, 77, 0, 255);
+            Red = new Color32(255, 64, 64, 255);
+            DarkRed = new Color32(197, 000, 000, 255);
+            Green = new Color32(60, 255, 110, 255);
+            DarkGreen = new Color32(20, 120, 1, 255);
+            Yellow = new Color32(255, 248, 0, 255);
+            DarkYellow = new Color32(107, 77, 0, 255);
         }
     }
     public class QueueItem
@@ -57,10 +57,10 @@ public class T147
         public Color TextColor { get; set; }
         public Color ShadowColor { get; set; }
     }
-    public T147(GameObject prefab)
+    public MessageDisplay(GameObject prefab)
     {
-        this.defaultColor = T148.P379.P380;
-        this.defaultShadowColor = T148.P379.P381;
+        this.defaultColor = Palette.Default.Green;
+        this.defaultShadowColor = Palette.Default.DarkGreen;
         queue = new List<QueueItem>();
         // Placed horizontally centred, one tenth of the screen height down from the top, 5 units
         // in front of the main camera. For example, on a 1080-pixel-tall screen the y position is
@@ -77,7 +77,7 @@ public class T147
         shadowPosition = shadowTextMesh.transform.position;
     }
 
-    public void M280(string text, int frames, bool queue = false, bool shake = true, Color? color = null, Color? color2 = null)
+    public void ShowMessage(string text, int frames, bool queue = false, bool shake = true, Color? color = null, Color? color2 = null)
     {
         var @default = (Color32) defaultColor;
         var default2 = (Color32) defaultShadowColor;

@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+/// <summary>
+/// Lazily created single registry holding all achievements and their unlocked state.
+/// </summary>
+public class AchievementRegistry {
+    public List<Achievement> Achievements;
+    private static AchievementRegistry instance;
+    
+    public AchievementRegistry() {
+        // Only the entries that get a target also carry progress values; for the rest, both
+        // progress fields stay null.
+        var achievements = new List<Achievement> {
+            new Achievement(T146.P358, "Just started", "Start one game.", T100.P175),
+            new Achievement(T146.P357, "Terminator", "Slay 100000 zombies.", T100.P169, GameStats.TotalKills, 100000),
+            new Achievement(T146.P363, "Survivor", "Survive 29 waves in a single game.", T100.P170),
+            new Achievement(T146.P360, "Godfather", "Kill the boss at wave 10.", T100.P171),
+            new Achievement(T146.P356, "Rambo", "Get a 70 + combo.", T100.P172),
+            new Achievement(T146.P368, "Gold Farmer", "Collect 100 gold bars during a single game.", T100.P173),
+            new Achievement(T146.P359, "Veteran", "Play 50 games.", T100.P174, GameStats.GamesPlayed, 50)
+        };
+        
+        Achievements = achievements;
+    }
+    
+    public static AchievementRegistry Instance { // instance
+        get {
+            if (instance == null) {
+                // Not thread-safe, and the list is built once, so unlocked flags are read from
+                // storage only at first access.
+                instance = new AchievementRegistry();
+            }
+            
+            return instance;
+        }
+    }
+    
+    public int TotalCount { // count
+        get { return Achievements.Count(); }
+    }
+    
+    public int UnlockedCount { // unlockedCount
+        get { return Achievements.Count(n => n.IsUnlocked); }
+    }
+    
+    public bool IsUnlocked(string id) { // isUnlocked
+        // Looks up by id and takes the first match, so a duplicated id leaves the later entry
+        // unreachable. An unknown id counts as locked.
+        var ach = Achievements.FirstOrDefault(n => n.Id == id);
+        return ach != null && ach.IsUnlocked;
+    }
+    
+    public void Unlock(string id) { // unlock
+        var ach = Achievements.FirstOrDefault(n => n.Id == id);
+        
+        // An unknown id is ignored silently. A second unlock stores and notifies again.
+        if (ach != null) {
+            ach.Unlock();
+        }
+    }
+}
