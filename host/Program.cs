@@ -89,7 +89,7 @@ public static class Program
 		var mouse = Input.mousePosition;
 		Engine.SetMouse(point);
 		Engine.SetMouseButton(0, true);
-		if (T76.P69) Engine.SetTouches(touches.Values.Append(new Touch { fingerId = 99, position = point, phase = TouchPhase.Began }).ToArray());
+		if (Config.IsTouchSupported) Engine.SetTouches(touches.Values.Append(new Touch { fingerId = 99, position = point, phase = TouchPhase.Began }).ToArray());
 		Step();
 		Engine.SetMouseButton(0, false);
 		Engine.SetMouse(mouse);

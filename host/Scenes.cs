@@ -98,9 +98,9 @@ public static class Scenes
 			Engine.RegisterResource(c, new AudioClip { name = c });
 
 		// The score indexes MenuManager reads and GameStats's rows fill: all time, by year and month, by day; best score first.
-		BigDB.DefineIndex(T76.F293, T76.F300, (T76.F294, true));
-		BigDB.DefineIndex(T76.F293, T76.F301, (T76.F298, false), (T76.F297, false), (T76.F294, true));
-		BigDB.DefineIndex(T76.F293, T76.F299, (T76.F296, false), (T76.F294, true));
+		BigDB.DefineIndex(Config.ScoresTable, Config.AllTimeIndex, (Config.ScoreField, true));
+		BigDB.DefineIndex(Config.ScoresTable, Config.MonthIndex, (Config.YearField, false), (Config.MonthField, false), (Config.ScoreField, true));
+		BigDB.DefineIndex(Config.ScoresTable, Config.DayIndex, (Config.DateField, false), (Config.ScoreField, true));
 	}
 
 	// A scene object made from a prefab: no "(Clone)", as the editor places it.

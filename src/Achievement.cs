@@ -17,7 +17,7 @@ public class Achievement {
         Icon = image;
         // Stored value 1 means unlocked; any other value, including the default 0 when nothing is
         // stored, means locked.
-        IsUnlocked = T54.M87(Id, T76.F304, 0) == 1;
+        IsUnlocked = Saver.GetIntFromFile(Id, Config.PrefsPassword, 0) == 1;
     }
     
     public string Id { get; private set; }
@@ -37,7 +37,7 @@ public class Achievement {
     public void Unlock() {
         // Persists first, then updates the in-memory flag and notifies, so a listener reading the
         // flag already sees it unlocked.
-        T54.M83(Id, 1, T76.F304);
+        Saver.SaveToFile(Id, 1, Config.PrefsPassword);
         IsUnlocked = true;
         MenuManager.Instance.PopUpInfo(this);
     }

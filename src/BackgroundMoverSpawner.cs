@@ -98,11 +98,11 @@ public class BackgroundMoverSpawner : EventsController
 	protected override void OnStart()
 	{
 		// In any other mode maxActive stays 0 and nothing spawns.
-		if (T76.P69)
+		if (Config.IsTouchSupported)
 		{
 			maxActive = 7;
 		}
-		else if (T76.P68)
+		else if (Config.IsMouseSupported)
 		{
 			maxActive = 12;
 		}

@@ -125,7 +125,7 @@ public class BigZombie : EventsController
 					shardPool.SpawnProjectile(transform.position, Quaternion.Euler(0, 0, transform.rotation.eulerAngles.z + 72 * i), ProjectilePool.ProjectileOwner.Enemy);
 				}
 				
-				T157.P392.M298();
+				SoundManager.Instance.PlayZombieExplosion();
 				
 				gameObject.SetActive(false);
 			}

@@ -42,8 +42,8 @@ public class BulletSettings : EventsController {
             transform.position = new Vector3(transform.position.x, transform.position.y, 0);
         }
         else {
-            // With SkipScreenWrap false the position goes through T75.M151 with the camera.
-            transform.position = T75.M151(new Vector3(transform.position.x, transform.position.y, 0), cameraHandler);
+            // With SkipScreenWrap false the position goes through ScreenHelper.WrapPosition with the camera.
+            transform.position = ScreenHelper.WrapPosition(new Vector3(transform.position.x, transform.position.y, 0), cameraHandler);
         }
         frameCount++;
     }

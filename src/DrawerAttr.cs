@@ -28,7 +28,7 @@ public class DrawerAttr : EventsController
         // Starts hidden, so an object stays invisible when neither IsSd nor IsMobile is set.
         this.GetComponent<Renderer>().enabled = false;
 
-        if (T76.P68)
+        if (Config.IsMouseSupported)
         {
             if (this.IsShow)
             {
@@ -39,7 +39,7 @@ public class DrawerAttr : EventsController
                 this.GetComponent<Renderer>().enabled = false;
             }
         }
-        else if (T76.P69)
+        else if (Config.IsTouchSupported)
         {
             // On mobile the IsHide flag is what makes the object visible.
             if (this.IsHide)

@@ -142,17 +142,17 @@ public class EnemyHitReceiver : EventsController, IHitReceiver
             {
                 case 0:
                     {
-                        T157.P392.M291();
+                        SoundManager.Instance.PlaySplash();
                         break;
                     }
                 case 1:
                     {
-                        T157.P392.M292();
+                        SoundManager.Instance.PlaySplash2();
                         break;
                     }
                 case 2:
                     {
-                        T157.P392.M293();
+                        SoundManager.Instance.PlaySplash3();
                         break;
                     }
             }

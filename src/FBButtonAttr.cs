@@ -18,13 +18,13 @@ public class FBButtonAttr : ButtonDelegater
 
     public override void ButtonOnClick()
     {
-        if (T76.P68)
+        if (Config.IsMouseSupported)
         {
             // Url is placed inside a single-quoted JS string, so a quote in it would break the
             // script.
             Application.ExternalEval(String.Concat("var win = window.open('", this.Url, "', '_blank');win.focus();"));
         }
-        else if (T76.P69)
+        else if (Config.IsTouchSupported)
         {
             Application.OpenURL(this.Url);
         }

@@ -23,7 +23,7 @@ public class GameManager : EventsController
     private float nextWaveCheckTime;
     private bool resultObjectsCreated;
     /// <summary>
-    /// Cache for LastInterstitialGameCount. It stays null until the first read, so T54 is queried only once.
+    /// Cache for LastInterstitialGameCount. It stays null until the first read, so Saver is queried only once.
     /// </summary>
     private int? storedValue;
 
@@ -36,7 +36,7 @@ public class GameManager : EventsController
     public GameObject ScreenTrigger { get; private set; }
     public GameObject P186 { get; private set; }
     public MessageDisplay Messages { get; private set; }
-    public T90 GunBoxDispenser { get; private set; }
+    public GunBoxDispenser GunBoxDispenser { get; private set; }
     public EnemyUpgrader EnemyUpgrader { get; private set; }
     public EnemiesManager EnemiesManager { get; private set; }
     public PlayerController PlayerController { get; private set; }
@@ -49,19 +49,19 @@ public class GameManager : EventsController
     {
         get
         {
-            // Falls back to 0 when T54 holds no entry under T76.F307.
+            // Falls back to 0 when Saver holds no entry under Config.LastInterstitialGameKey.
             if (storedValue == null)
             {
-                storedValue = T54.M91(T76.F307) ? T54.M87(T76.F307, T76.F304, 0) : 0;
+                storedValue = Saver.HasKey(Config.LastInterstitialGameKey) ? Saver.GetIntFromFile(Config.LastInterstitialGameKey, Config.PrefsPassword, 0) : 0;
             }
 
             return storedValue.Value;
         }
         set
         {
-            // Every assignment writes through to T54 straight away.
+            // Every assignment writes through to Saver straight away.
             storedValue = value;
-            T54.M83(T76.F307, storedValue.Value, T76.F304);
+            Saver.SaveToFile(Config.LastInterstitialGameKey, storedValue.Value, Config.PrefsPassword);
         }
     }
 
@@ -118,7 +118,7 @@ public class GameManager : EventsController
         Pools.HelperBulletSpawner = new ProjectilePool(T99.P142, 50);
         Pools.CirclingHelperSpawner = new ObjectPool(T99.P118, 10, true, string.Empty);
         Pools.ShootingHelperSpawner = new ObjectPool(T99.P117, 10, true, string.Empty);
-        T38.P17.M43();
+        AdsManager.Instance.HideBanner();
     }
 
     protected void HandleUpdate()
@@ -127,18 +127,18 @@ public class GameManager : EventsController
         {
             // These objects need the pools built in OnStart, which is why they wait for the first
             // update.
-            T157.P392.M300();
+            SoundManager.Instance.PlayCrazyEscape();
             EnemyUpgrader = new EnemyUpgrader(Pools.ZombieSpawner, Pools.BigZombieSpawner, Pools.RangedZombieSpawner);
             TouchControl.PlaceSticks();
             ScoreLabel.PlaceInCorner();
             Pools.LivesRow.ZombieInit();
 
             EnemiesManager = new EnemiesManager(CameraView, Pools.ZombieSpawner, Pools.BigZombieSpawner, Pools.RangedZombieSpawner, Pools.BossSpawner);
-            GunBoxDispenser = new T90(CameraView.LeftEdge, CameraView.RightEdge, CameraView.BottomEdge, CameraView.TopEdge, Pools.GunBoxSpawner);
+            GunBoxDispenser = new GunBoxDispenser(CameraView.LeftEdge, CameraView.RightEdge, CameraView.BottomEdge, CameraView.TopEdge, Pools.GunBoxSpawner);
             PowerUpDispenser = new PowerUpDispenser(CameraView, Pools.PowerUpSpawner);
             Messages = new MessageDisplay(T99.P139);
 
-            T75.M149(GameObject.Find(T146.P248), Pools.TileSpawner);
+            ScreenHelper.SetupPlatform(GameObject.Find(T146.P248), Pools.TileSpawner);
 
             isInitialized = true;
         }
@@ -195,7 +195,7 @@ public class GameManager : EventsController
                 PlayerController.Statistics.SaveResults(true);
                 GameStats.PostHighScore();
 
-                if (T76.P68)
+                if (Config.IsMouseSupported)
                 {
                     if (!resultObjectsCreated)
                     {
@@ -204,12 +204,12 @@ public class GameManager : EventsController
                         resultObjectsCreated = true;
                     }
                 }
-                else if (T76.P69)
+                else if (Config.IsTouchSupported)
                 {
-                    LastInterstitialGameCount = T38.P17.M31(GameStats.GamesPlayed, LastInterstitialGameCount);
+                    LastInterstitialGameCount = AdsManager.Instance.ShowGameOverAd(GameStats.GamesPlayed, LastInterstitialGameCount);
                 }
 
-                T54.M81();
+                Saver.Save();
             }
             else
             {
@@ -225,7 +225,7 @@ public class GameManager : EventsController
     {
         IsGameStarted = true;
         StartNextWave();
-        T157.P392.M297();
+        SoundManager.Instance.PlayScoreBar();
     }
 
     public void StartNextWave()
@@ -285,7 +285,7 @@ public class GameManager : EventsController
                 Messages.ShowMessage(string.Format(T146.P311, (int)(secondsSinceLastWave + waveMultiplier)), 60);
             }
 
-            T157.P392.M297();
+            SoundManager.Instance.PlayScoreBar();
             Messages.ShowMessage(string.Format(T146.P312, EnemiesManager.WaveCount), 120, true, true);
         }
 

@@ -68,7 +68,7 @@ public class GameOverPanel : EventsController
 			else
 			{
 				isSliding = false;
-				T157.P392.M299();
+				SoundManager.Instance.PlayGameOver();
 			}
 		}
 	}

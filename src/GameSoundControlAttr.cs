@@ -17,7 +17,7 @@ public class GameSoundControlAttr : ButtonDelegater
 
     public override void ButtonOnStart()
     {
-        this.serverSoundOn = T54.M87(T76.F313, T76.F304, 0) == 1;
+        this.serverSoundOn = Saver.GetIntFromFile(Config.SoundMutedKey, Config.PrefsPassword, 0) == 1;
         // Expects child 0 to be the "on" icon and child 1 the "off" icon.
         this.soundOn = this.transform.GetChild(0).gameObject;
         this.soundOff = this.transform.GetChild(1).gameObject;
@@ -28,7 +28,7 @@ public class GameSoundControlAttr : ButtonDelegater
     {
         // Re-reads the pref on enable so the icon matches changes made while the button was
         // inactive.
-        this.serverSoundOn = T54.M87(T76.F313, T76.F304, 0) == 1;
+        this.serverSoundOn = Saver.GetIntFromFile(Config.SoundMutedKey, Config.PrefsPassword, 0) == 1;
         this.ChangeSound();
     }
 
@@ -36,7 +36,7 @@ public class GameSoundControlAttr : ButtonDelegater
     {
         this.serverSoundOn = !this.serverSoundOn;
         this.ChangeSound();
-        T157.P392.M282(this.serverSoundOn);
+        SoundManager.Instance.SoundControl(this.serverSoundOn);
     }
     
     private void ChangeSound()

@@ -28,45 +28,45 @@ public class GameStats {
 
     /// <summary>
     /// Best score, read from storage on first use; setting it stores the value and resets the
-    /// stored flag P76 to 0 so PostHighScore will post it again.
+    /// stored flag ScorePostedKey to 0 so PostHighScore will post it again.
     /// </summary>
     public static int HighScore {
         get {
             if (!highScoreCache.HasValue) {
-                highScoreCache = T54.M87(T76.P75, T76.F304, 0);
+                highScoreCache = Saver.GetIntFromFile(Config.HighScoreKey, Config.PrefsPassword, 0);
             }
             return highScoreCache.Value;
         }
         set {
             highScoreCache = value;
-            T54.M83(T76.P75, value, T76.F304);
-            T54.M83(T76.P76, 0, T76.F304);
+            Saver.SaveToFile(Config.HighScoreKey, value, Config.PrefsPassword);
+            Saver.SaveToFile(Config.ScorePostedKey, 0, Config.PrefsPassword);
         }
     }
 
     public static int TotalKills {
         get {
             if (!totalKillsCache.HasValue) {
-                totalKillsCache = T54.M87(T76.P79, T76.F304, 0);
+                totalKillsCache = Saver.GetIntFromFile(Config.TotalKillsKey, Config.PrefsPassword, 0);
             }
             return totalKillsCache.Value;
         }
         set {
             totalKillsCache = value;
-            T54.M83(T76.P79, totalKillsCache.Value, T76.F304);
+            Saver.SaveToFile(Config.TotalKillsKey, totalKillsCache.Value, Config.PrefsPassword);
         }
     }
 
     public static int GamesPlayed {
         get {
             if (!gamesPlayedCache.HasValue) {
-                gamesPlayedCache = T54.M87(T76.P78, T76.F304, 0);
+                gamesPlayedCache = Saver.GetIntFromFile(Config.GamesPlayedKey, Config.PrefsPassword, 0);
             }
             return gamesPlayedCache.Value;
         }
         set {
             gamesPlayedCache = value;
-            T54.M83(T76.P78, gamesPlayedCache.Value, T76.F304);
+            Saver.SaveToFile(Config.GamesPlayedKey, gamesPlayedCache.Value, Config.PrefsPassword);
         }
     }
 
@@ -217,17 +217,17 @@ public class GameStats {
     /// raises the best score and adds this game's kills to the lifetime total.
     /// </summary>
     public void SaveResults(bool addGamesPlayed) {
-        float best = T54.M88(T76.P72, T76.F304, 0); // accuracy
-        int best1 = T54.M87(T76.P73, T76.F304, 0); // total kills
-        int best2 = T54.M87(T76.P74, T76.F304, 0); // highest wave
+        float best = Saver.GetFloatFromFile(Config.BestAccuracyKey, Config.PrefsPassword, 0); // accuracy
+        int best1 = Saver.GetIntFromFile(Config.BestKillsKey, Config.PrefsPassword, 0); // total kills
+        int best2 = Saver.GetIntFromFile(Config.BestWaveKey, Config.PrefsPassword, 0); // highest wave
         if (best < Accuracy) {
-            T54.M82(T76.P72, Accuracy, T76.F304);
+            Saver.SaveToFile(Config.BestAccuracyKey, Accuracy, Config.PrefsPassword);
         }
         if (best1 < KilledEnemies) {
-            T54.M83(T76.P73, KilledEnemies, T76.F304);
+            Saver.SaveToFile(Config.BestKillsKey, KilledEnemies, Config.PrefsPassword);
         }
         if (best2 < HighestWave) {
-            T54.M83(T76.P74, HighestWave, T76.F304);
+            Saver.SaveToFile(Config.BestWaveKey, HighestWave, Config.PrefsPassword);
         }
         if (HighScore < Points) {
             HighScore = Points;
@@ -248,34 +248,34 @@ public class GameStats {
         if (k1 != null) {
             k1.Progress = GamesPlayed;
         }
-        T54.M81();
+        Saver.Save();
     }
 
     public static void PostHighScore() {
         // Posts only when the stored flag is not 1 (not yet posted since the last new best) and
-        // P70 has text.
-        if (T54.M87(T76.P76, T76.F304, 0) != 1 && !String.IsNullOrEmpty(T76.P70)) {
+        // PlayerName has text.
+        if (Saver.GetIntFromFile(Config.ScorePostedKey, Config.PrefsPassword, 0) != 1 && !String.IsNullOrEmpty(Config.PlayerName)) {
             PlayerIO.Connect(
-                T76.F291, // Game id
-                T76.F292, // Connection id
+                Config.GameId, // Game id
+                Config.ConnectionId, // Connection id
                 "user-id", // Username
                 null,
                 null,
                 delegate(Client client) {
                     DatabaseObject obj = new DatabaseObject();
-                    obj.Set(T76.F294, HighScore);
-                    obj.Set(T76.F295, T76.P70);
+                    obj.Set(Config.ScoreField, HighScore);
+                    obj.Set(Config.UsernameField, Config.PlayerName);
                     // Stores the date with the time of day cut off, plus year and month as
                     // separate fields.
-                    obj.Set(T76.F296, new DateTime(DateTime.Now.Date.Year, DateTime.Now.Date.Month, DateTime.Now.Date.Day));
-                    obj.Set(T76.F298, DateTime.Now.Year);
-                    obj.Set(T76.F297, DateTime.Now.Month);
-                    client.BigDB.CreateObject(T76.F293, null, obj,
+                    obj.Set(Config.DateField, new DateTime(DateTime.Now.Date.Year, DateTime.Now.Date.Month, DateTime.Now.Date.Day));
+                    obj.Set(Config.YearField, DateTime.Now.Year);
+                    obj.Set(Config.MonthField, DateTime.Now.Month);
+                    client.BigDB.CreateObject(Config.ScoresTable, null, obj,
                         delegate (DatabaseObject obje) {
                         // The flag is set only once the object is created, so a failed post is
                         // tried again on a later call.
-                        T54.M83(T76.P76, 1, T76.F304);
-                        T54.M84(T76.P77, obje.Key, T76.F304);
+                        Saver.SaveToFile(Config.ScorePostedKey, 1, Config.PrefsPassword);
+                        Saver.SaveToFile(Config.ScoreRecordKey, obje.Key, Config.PrefsPassword);
                         MenuManager.ClearScoreCache();
                     }
                     );
@@ -320,7 +320,7 @@ public class GameStats {
             save = true;
         }
         if (save) {
-            T54.M81();
+            Saver.Save();
         }
     }
 }

@@ -9,7 +9,7 @@ public class GunBox : EventsController {
     float blinkStart;
     float startTime;
     public float Lifetime;
-    T90 disableHandler;
+    GunBoxDispenser disableHandler;
     public GunBox() {
     }
 
@@ -31,7 +31,7 @@ public class GunBox : EventsController {
 
     void HandleDisable() {
         if (disableHandler != null) {
-            disableHandler.M198();
+            disableHandler.RecoverCount();
         }
         elapsed = 0;
     }
@@ -39,7 +39,7 @@ public class GunBox : EventsController {
     void HandleTriggerEnter(Collider2D col) {
         // Ignored while the player is in state Countdown.
         if (col.tag == T146.P308 && GameManager.Instance.PlayerController.CurrentState != PlayerController.GameState.Countdown) {
-            T157.P392.M287();
+            SoundManager.Instance.PlayReload();
             // Renderer is turned back on before deactivating so a pooled reuse does not start
             // hidden mid-blink.
             GetComponent<Renderer>().enabled = true;

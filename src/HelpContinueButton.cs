@@ -8,10 +8,10 @@ public class HelpContinueButton : ButtonDelegater
 	public override void ButtonOnClick ()
 	{
 		
-		if (T76.P71)
+		if (Config.ContinueToGame)
 		{
 			// The flag is cleared before loading, so a later click takes the other branch.
-			T76.M154(false);
+			Config.SetContinueToGame(false);
 			
 			Application.LoadLevel(T146.P244);
 		}

@@ -431,7 +431,7 @@ public class MenuManager {
                     return;
                 }
 
-                T76.M153(playerName);
+                Config.SavePlayerName(playerName);
                 MenuManager.Instance.ClosePlayerDefinition();
             });
         }
@@ -469,7 +469,7 @@ public class MenuManager {
         public void Initialize() {
             // The stored value 1 means fullscreen, and any other value, including the default 0,
             // means windowed.
-            fullscreen = T54.M87(T76.F313, T76.F304, 0) == 1;
+            fullscreen = Saver.GetIntFromFile(Config.SoundMutedKey, Config.PrefsPassword, 0) == 1;
             
             Transform back = GameObject.Find(T79.F341).transform;
             back.GetComponent<Button>().onClick.AddListener(() => {
@@ -484,11 +484,11 @@ public class MenuManager {
             fullScreenTransform.GetComponent<Text>().text = string.Format(T79.F343, fullscreen ? T79.F345 : T79.F346);
 
             Transform name = GameObject.Find(T79.F344).transform;
-            name.GetComponent<InputField>().text = string.IsNullOrEmpty(T76.P70) ? T79.F347 : T76.P70;
+            name.GetComponent<InputField>().text = string.IsNullOrEmpty(Config.PlayerName) ? T79.F347 : Config.PlayerName;
             // The name is saved on every keystroke, including an empty value; CloseSettings
             // flushes PlayerPrefs.
             name.GetComponent<InputField>().onValueChange.AddListener(val => {
-                T76.M153(val);
+                Config.SavePlayerName(val);
             });
 
             Transform changeUsername = GameObject.Find(T79.F348).transform;
@@ -499,7 +499,7 @@ public class MenuManager {
 
         private void ToggleFullScreen() {
             fullscreen = !fullscreen;
-            T157.P392.M282(fullscreen);
+            SoundManager.Instance.SoundControl(fullscreen);
             fullScreenTransform.GetComponent<Text>().text = string.Format(T79.F343, fullscreen ? T79.F345 : T79.F346);
         }
 
@@ -653,7 +653,7 @@ public class MenuManager {
             this.ScoreBoardBuildBaseObjects();
             
             // ScoreBoardAuthConnection
-            PlayerIOClient.PlayerIO.Connect(T76.F291, T76.F292, T79.F350, null, null, new PlayerIOClient.Callback<Client>(delegate(Client playerClient) {
+            PlayerIOClient.PlayerIO.Connect(Config.GameId, Config.ConnectionId, T79.F350, null, null, new PlayerIOClient.Callback<Client>(delegate(Client playerClient) {
                 this.client = playerClient;
             }), new PlayerIOClient.Callback<PlayerIOError>(delegate(PlayerIOError error) {
                 // On failure client stays null, so the update handler never loads, and only the
@@ -703,7 +703,7 @@ public class MenuManager {
             
             // Key of the current user's record, compared against row keys to highlight their
             // entry.
-            this.playerRecordKey = T54.M89(T76.P77, T76.F304);
+            this.playerRecordKey = Saver.GetFromFile(Config.ScoreRecordKey, Config.PrefsPassword);
 
             init = true;
         }
@@ -781,9 +781,9 @@ public class MenuManager {
             for (int i = 0; i < rows.Length; i++) {
                 try {
                     DatabaseObject r = rows[i];
-                    string username = r.GetString(T76.F295);
-                    int score = r.GetInt(T76.F294);
-                    DateTime date = r.GetDateTime(T76.F296);
+                    string username = r.GetString(Config.UsernameField);
+                    int score = r.GetInt(Config.ScoreField);
+                    DateTime date = r.GetDateTime(Config.DateField);
                     bool isUser = r.Key == this.playerRecordKey;
                     this.AddRowToContainer(isUser, (i + 1).ToString(), score.ToString(), username, date.ToShortDateString(),
                         i % 2 == 1 ? this.background : this.background2);
@@ -887,7 +887,7 @@ public class MenuManager {
             } else {
                 switch (type) {
                     case ScoreType.Site:
-                        client.BigDB.LoadRange(T76.F293, T76.F300, null, null, null, MaxScoreShow, delegate(DatabaseObject[] rows) {
+                        client.BigDB.LoadRange(Config.ScoresTable, Config.AllTimeIndex, null, null, null, MaxScoreShow, delegate(DatabaseObject[] rows) {
                             this.QueryComplete(rows);
                             // Rows are cached only after a successful load; after an error the next
                             // selection queries again.
@@ -899,7 +899,7 @@ public class MenuManager {
                     case ScoreType.Month:
                         // The monthly index is queried by a year and month prefix taken from local
                         // time.
-                        client.BigDB.LoadRange(T76.F293, T76.F301, new object[] { DateTime.Now.Year, DateTime.Now.Month }, null, null, MaxScoreShow, delegate(DatabaseObject[] rows) {
+                        client.BigDB.LoadRange(Config.ScoresTable, Config.MonthIndex, new object[] { DateTime.Now.Year, DateTime.Now.Month }, null, null, MaxScoreShow, delegate(DatabaseObject[] rows) {
                             this.QueryComplete(rows);
                             this.SaveResultToCache(rows);
                         }, delegate(PlayerIOClient.PlayerIOError error) {
@@ -908,7 +908,7 @@ public class MenuManager {
                         break;
                     case ScoreType.Date:
                         // Daily range runs from local midnight today up to midnight tomorrow.
-                        client.BigDB.LoadRange(T76.F293, T76.F299, null,
+                        client.BigDB.LoadRange(Config.ScoresTable, Config.DayIndex, null,
                             new DateTime(DateTime.Now.Date.Year, DateTime.Now.Date.Month, DateTime.Now.Date.Day),
                             DateTime.Now.Date.AddDays(1), MaxScoreShow,
                             delegate(DatabaseObject[] rows) {

@@ -79,7 +79,7 @@ public class MenuRoamer : EventsController
         Vector3 newPos = transform.position;
         newPos += direction * speed * Time.deltaTime;
         // Clamped move with no wall flag; reversal at walls relies on the trigger above.
-        newPos = T75.M151(newPos, bounds);
+        newPos = ScreenHelper.WrapPosition(newPos, bounds);
         transform.position = newPos;
 
         //extra roatation

@@ -14,22 +14,22 @@ public class PlayButton : ButtonDelegater
 	
 	public override void ButtonOnClick()
 	{
-		if (T76.P68)
+		if (Config.IsMouseSupported)
 		{
 			Application.LoadLevel(T146.P244);
 			return;
 		}
 			
-		if (T76.P69)
+		if (Config.IsTouchSupported)
 		{
 			
 			// Only the first play in this mode, and only from a button whose name lacks that
 			// marker, sets the flag, saves it and goes to the other level.
-			if (!T54.M91(T76.F306) && !name.Contains(T146.P346))
+			if (!Saver.HasKey(Config.FirstPlayKey) && !name.Contains(T146.P346))
 			{
-				T76.M154(true);
-				T54.M83(T76.F306, 1, T76.F304);
-				T54.M81();
+				Config.SetContinueToGame(true);
+				Saver.SaveToFile(Config.FirstPlayKey, 1, Config.PrefsPassword);
+				Saver.Save();
 				
 				Application.LoadLevel(T146.P243);
 				return;

@@ -311,7 +311,7 @@ public class PlayerController : EventsController
         // The pistols are hidden again after ChangeWeapon showed them, so no weapon is visible during the
         // countdown.
         pistols.GetComponent<Renderer>().enabled = false;
-        T157.P392.M291();
+        SoundManager.Instance.PlaySplash();
     }
 
     /// <summary>
@@ -327,7 +327,7 @@ public class PlayerController : EventsController
                 if (UnityEngine.Time.time > lastShotTime + PistolCooldown)
                 {
                     flag = false;
-                    T157.P392.M286();
+                    SoundManager.Instance.PlayPistol();
                     if (fireLeftPistol)
                     {
                         // Integer Random.Range excludes its maximum, so the spread is -2 to 1
@@ -349,7 +349,7 @@ public class PlayerController : EventsController
                 if (UnityEngine.Time.time > lastShotTime + CannonCooldown)
                 {
                     flag = false;
-                    T157.P392.M289();
+                    SoundManager.Instance.PlayBazooka();
                     heavyBulletPool.SpawnProjectile(cannonBarrel.transform.position, quaternion, ProjectilePool.ProjectileOwner.Player);
                     cannonFlash.ResetAnimation();
                     this.Statistics.AddShotsFired(1);
@@ -360,7 +360,7 @@ public class PlayerController : EventsController
                 if (UnityEngine.Time.time > lastShotTime + RifleCooldown)
                 {
                     flag = false;
-                    T157.P392.M288();
+                    SoundManager.Instance.PlayRifle();
                     bulletPool.SpawnProjectile(machineGunBarrel.transform.position, Quaternion.Euler(0f, 0f, quaternion.eulerAngles.z + UnityEngine.Random.Range(-5, 5)), ProjectilePool.ProjectileOwner.Player);
                     machineGunFlash.ResetAnimation();
                     this.Statistics.AddShotsFired(1);
@@ -371,7 +371,7 @@ public class PlayerController : EventsController
                 if (UnityEngine.Time.time > lastShotTime + ShotgunCooldown)
                 {
                     flag = false;
-                    T157.P392.M290();
+                    SoundManager.Instance.PlayShotgun();
                     // Ten pellets are spread from -25 to +20 degrees in 5-degree steps, since -25
                     // + 5 * 9 = 20. They count as 10 shots and spend 10 ammo.
                     float num = -25f;
@@ -480,7 +480,7 @@ public class PlayerController : EventsController
                     if (!countdownThreePlayed)
                     {
                         countdownThreePlayed = true;
-                        T157.P392.M295();
+                        SoundManager.Instance.PlayCountDown();
                     }
                     if (countdownTicks > 190f)
                     {
@@ -488,7 +488,7 @@ public class PlayerController : EventsController
                         if (!countdownTwoPlayed)
                         {
                             countdownTwoPlayed = true;
-                            T157.P392.M295();
+                            SoundManager.Instance.PlayCountDown();
                         }
                         if (countdownTicks > 220f)
                         {
@@ -496,14 +496,14 @@ public class PlayerController : EventsController
                             if (!countdownOnePlayed)
                             {
                                 countdownOnePlayed = true;
-                                T157.P392.M295();
+                                SoundManager.Instance.PlayCountDown();
                             }
                             if (countdownTicks > 250f)
                             {
                                 if (!countdownGoPlayed)
                                 {
                                     countdownGoPlayed = true;
-                                    T157.P392.M296();
+                                    SoundManager.Instance.PlayCountDown2();
                                 }
                                 messageText.text = string.Empty;
                                 CurrentState = PlayerController.GameState.SpawnProtection;
@@ -535,7 +535,7 @@ public class PlayerController : EventsController
         }
         UnityEngine.Vector3 a = base.transform.position;
         bool b = false;
-        if (T76.P68)
+        if (Config.IsMouseSupported)
         {
             UnityEngine.Vector3 b2 = UnityEngine.Camera.main.ScreenToWorldPoint(UnityEngine.Input.mousePosition);
             base.transform.rotation = Quaternion.LookRotation(UnityEngine.Vector3.forward, b2 - base.transform.position);
@@ -575,7 +575,7 @@ public class PlayerController : EventsController
         }
         else
         {
-            if (T76.P69)
+            if (Config.IsTouchSupported)
             {
                 if (touchInput.IsMoveTouched)
                 {
@@ -616,9 +616,9 @@ public class PlayerController : EventsController
             this.Shoot(activeWeapon, base.transform.rotation);
         }
         bool flag = false;
-        // M150 applies the bounds to the new position and reports through flag. Only when flag is
+        // WrapAndReport applies the bounds to the new position and reports through flag. Only when flag is
         // set are the Chasers entries notified.
-        base.transform.position = T75.M150(a, bounds, out flag);
+        base.transform.position = ScreenHelper.WrapAndReport(a, bounds, out flag);
         if (flag)
         {
             for (int i = Chasers.Count(), j = 0; j < i; i--, j--, j++)

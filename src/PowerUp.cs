@@ -37,18 +37,18 @@ public class PowerUp : EventsController {
             // Int range 1 to 3 inclusive, one branch each.
             int rand = Random.Range(1, 4);
             if (rand == 1) {
-                T157.P392.M294();
+                SoundManager.Instance.PlayExplosion();
                 for (int i = 0; i < 8; i++) {
                     // Eight shots 45 degrees apart make a full ring around the pickup.
                     burstSpawner.SpawnProjectile(transform.position, Quaternion.Euler(0, 0, transform.rotation.eulerAngles.z + (45 * i)), ProjectilePool.ProjectileOwner.Player);
                 }
             }
             else if (rand == 2) {
-                T157.P392.M302();
+                SoundManager.Instance.PlayPowerUp();
                 circlingHelperSpawner.Spawn(GameManager.Instance.PlayerObject.transform.position, Quaternion.identity);
             }
             else if (rand == 3) {
-                T157.P392.M302();
+                SoundManager.Instance.PlayPowerUp();
                 player.SetShootingHelper(shootingHelperSpawner.Spawn(GameManager.Instance.PlayerObject.transform.position, Quaternion.identity));
             }
             GameManager.Instance.PowerUpDispenser.RecoverCount();

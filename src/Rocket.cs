@@ -33,7 +33,7 @@ public class Rocket : EventsController {
     void OnDisable() {
         // The first disable is skipped, so no explosion plays on that one.
         if (disableCount > 0) {
-            T157.P392.M294();
+            SoundManager.Instance.PlayExplosion();
             explosionSpawner.Spawn(transform.position, Quaternion.identity);
         }
         disableCount++;

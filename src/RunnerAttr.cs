@@ -77,7 +77,7 @@ public class RunnerAttr : EventsController
         
         var position = this.transform.position;
         
-        if (T76.P68)
+        if (Config.IsMouseSupported)
         {
             var angleOfCursor = Camera.main.ScreenToWorldPoint(Input.mousePosition);
             this.transform.rotation = Quaternion.LookRotation(Vector3.forward, angleOfCursor - this.transform.position);
@@ -109,7 +109,7 @@ public class RunnerAttr : EventsController
                 position = new Vector3(position.x, position.y - 0.05f, 0);
             }
         }
-        else if (T76.P69)
+        else if (Config.IsTouchSupported)
         {
             // While touching, speed rises 0.5 per frame up to the 1.6 cap; for example 0, 0.5,
             // 1.0, 1.5, 2.0, so it can overshoot once.
@@ -155,7 +155,7 @@ public class RunnerAttr : EventsController
         }
         
         // Every path ends with a clamp to the bounds set by FitInView.
-        this.transform.position = T75.M151(position, this.mouseControll);
+        this.transform.position = ScreenHelper.WrapPosition(position, this.mouseControll);
     }
     
     private void Shoot(Quaternion quaternion)

@@ -4,38 +4,38 @@ using System.Text;
 using System.IO;
 using System.Security.Cryptography;
 
-public class T54
+public class Saver
 {
     /// <summary>
     /// method just to save all date
     /// </summary>
-    public static void M81()
+    public static void Save()
     {
         PlayerPrefs.Save();
     }
 
 
-    public static void M82(string key, float value, string password)
+    public static void SaveToFile(string key, float value, string password)
     {
         if (PlayerPrefs.HasKey(key))
         {
             PlayerPrefs.DeleteKey(key);
             PlayerPrefs.Save();
         }
-        M84(key, value.ToString(), password);
+        SaveToFile(key, value.ToString(), password);
     }
 
-    public static void M83(string key, int value, string password)
+    public static void SaveToFile(string key, int value, string password)
     {
         if (PlayerPrefs.HasKey(key))
         {
             PlayerPrefs.DeleteKey(key);
             PlayerPrefs.Save();
         }
-        M84(key, value.ToString(), password);
+        SaveToFile(key, value.ToString(), password);
     }
 
-    public static void M84(string key, string value, string password)
+    public static void SaveToFile(string key, string value, string password)
     {
         var securityHelper = new SecurityHelper();
 
@@ -52,63 +52,63 @@ public class T54
             PlayerPrefs.DeleteKey(key);
             PlayerPrefs.Save();
         }
-        M84(key, value.ToString(), password);
+        SaveToFile(key, value.ToString(), password);
     }
 
     public static DateTime? GetDateTimeFromFile(string key, string password)
     {
-        var value = M89(key, password);
+        var value = GetFromFile(key, password);
         if (!string.IsNullOrEmpty(value))
             return DateTime.Parse(value);
         else
             return null;
     }
 
-    public static int M87(string key, string password, int defaultvalue = 0)
+    public static int GetIntFromFile(string key, string password, int defaultvalue = 0)
     {
         if (PlayerPrefs.HasKey(key))
         {
             var returningValue = PlayerPrefs.GetInt(key);
             PlayerPrefs.DeleteKey(key);
-            M84(key, returningValue.ToString(), password);
+            SaveToFile(key, returningValue.ToString(), password);
             PlayerPrefs.Save();
             return returningValue;
         }
 
-        var encryptedPassword = M89(key, password);
+        var storedText = GetFromFile(key, password);
         int result;
-        if (!string.IsNullOrEmpty(encryptedPassword) && int.TryParse(encryptedPassword, out result))
+        if (!string.IsNullOrEmpty(storedText) && int.TryParse(storedText, out result))
             return result;
 
         return defaultvalue;
     }
 
-    public static float M88(string key, string password, float defaultvalue = 0f)
+    public static float GetFloatFromFile(string key, string password, float defaultvalue = 0f)
     {
         if (PlayerPrefs.HasKey(key))
         {
             var returningValue = PlayerPrefs.GetFloat(key);
             PlayerPrefs.DeleteKey(key);
-            M84(key, returningValue.ToString(), password);
+            SaveToFile(key, returningValue.ToString(), password);
             PlayerPrefs.Save();
             return returningValue;
         }
 
-        var encryptedPassword = M89(key, password);
+        var storedText = GetFromFile(key, password);
         float result;
-        if (!string.IsNullOrEmpty(encryptedPassword) && float.TryParse(encryptedPassword, out result))
+        if (!string.IsNullOrEmpty(storedText) && float.TryParse(storedText, out result))
             return result;
 
         return defaultvalue;
     }
 
-    public static string M89(string key, string password)
+    public static string GetFromFile(string key, string password)
     {
         if (PlayerPrefs.HasKey(key))
         {
             var returningValue = PlayerPrefs.GetString(key, string.Empty);
             PlayerPrefs.DeleteKey(key);
-            M84(key, returningValue, password);
+            SaveToFile(key, returningValue, password);
             PlayerPrefs.Save();
             return returningValue;
         }
@@ -130,13 +130,13 @@ public class T54
 
     public static string GetFromFile(string key, string defaultValue, string password)
     {
-        if (M91(key))
-            return M89(key, password);
+        if (HasKey(key))
+            return GetFromFile(key, password);
         else
             return defaultValue;
     }
 
-    public static bool M91(string key)
+    public static bool HasKey(string key)
     {
         var hashedKey = GetHash(key); // All the player's preferences are stored hashed. This added protection allows us to see what data is being hijacked
         return PlayerPrefs.HasKey(hashedKey);

@@ -72,7 +72,7 @@ public class ScoreBar : EventsController
 			GetComponent<Renderer>().enabled = true;
 			GameManager.Instance.PlayerController.Statistics.AddScoreBars(1);
 			
-			T157.P392.M297();
+			SoundManager.Instance.PlayScoreBar();
 		}
 		else if (col.tag == T146.P269)
 		{
@@ -94,7 +94,7 @@ public class ScoreBar : EventsController
 			transform.position += direction * 8f * Time.deltaTime;
 			
 			// The 0.5 tolerance stops the pickup from overshooting at 8 units per second.
-			if (T75.M152(transform.position, targetPosition, 0.5F))
+			if (ScreenHelper.IsWithinSquare(transform.position, targetPosition, 0.5F))
 			{
 				isMovingToPosition = false;
 			}

@@ -1,38 +1,38 @@
 using System.Linq;
 
 /// <summary>
-/// Fourth of the four parts joined by T121.P221.
+/// Fourth of the four parts joined by SplitSecret.Combined.
 /// </summary>
-public class T120
+public class SecretPart4
 {
-    public const string F688 = "YOUR_SECRET_PART_4";
+    public const string Part = "YOUR_SECRET_PART_4";
 
-    public T120()
+    public SecretPart4()
     {
     }
 }
 
-public class T121
+public class SplitSecret
 {
     private static string combinedSecret;
 
-    public T121()
+    public SplitSecret()
     {
     }
 
-    public static string P221
+    public static string Combined
     {
         get
         {
             if (combinedSecret == null)
             {
-                // Joined in the order T117, T118, T119, T120, built once on first read.
+                // Joined in the order SecretPart1, SecretPart2, SecretPart3, SecretPart4, built once on first read.
                 combinedSecret = new[]
                 {
-                    T117.F685,
-                    T118.F686,
-                    T119.F687,
-                    T120.F688,
+                    SecretPart1.Part,
+                    SecretPart2.Part,
+                    SecretPart3.Part,
+                    SecretPart4.Part,
                 }.Aggregate((a, b) => a + b);
             }
 
@@ -42,53 +42,53 @@ public class T121
 }
 
 /// <summary>
-/// T122 to T125 hold the parts joined in order by T126.P222.
+/// KeyPart1 to KeyPart4 hold the parts joined in order by SplitKey.Combined.
 /// </summary>
-public class T122
+public class KeyPart1
 {
-    public const string F690 = "YOUR_KEY_PART_1";
+    public const string Part = "YOUR_KEY_PART_1";
 
-    public T122()
+    public KeyPart1()
     {
     }
 }
 
-public class T123
+public class KeyPart2
 {
-    public const string F691 = "YOUR_KEY_PART_2";
+    public const string Part = "YOUR_KEY_PART_2";
 
-    public T123()
+    public KeyPart2()
     {
     }
 }
 
-public class T124
+public class KeyPart3
 {
-    public const string F692 = "YOUR_KEY_PART_3";
+    public const string Part = "YOUR_KEY_PART_3";
 
-    public T124()
+    public KeyPart3()
     {
     }
 }
 
-public class T125
+public class KeyPart4
 {
-    public const string F693 = "YOUR_KEY_PART_4";
+    public const string Part = "YOUR_KEY_PART_4";
 
-    public T125()
+    public KeyPart4()
     {
     }
 }
 
-public class T126
+public class SplitKey
 {
     private static string combinedKey;
 
-    public T126()
+    public SplitKey()
     {
     }
 
-    public static string P222
+    public static string Combined
     {
         get
         {
@@ -97,10 +97,10 @@ public class T126
                 // Built once; later reads return the cached string.
                 combinedKey = new[]
                 {
-                    T122.F690,
-                    T123.F691,
-                    T124.F692,
-                    T125.F693
+                    KeyPart1.Part,
+                    KeyPart2.Part,
+                    KeyPart3.Part,
+                    KeyPart4.Part
                 }.Aggregate((a, b) => a + b);
             }
 
@@ -109,19 +109,19 @@ public class T126
     }
 }
 
-public class T127
+public class SecretKeyHolder
 {
     private static string secretKey;
 
-    public T127()
+    public SecretKeyHolder()
     {
     }
 
-    public static string P223
+    public static string SecretKey
     {
         get
         {
-            // Cached on first read, like P221 and P222.
+            // Cached on first read, like Combined and Combined.
             if (secretKey == null)
             {
                 secretKey = "YOUR_SECRET_KEY";

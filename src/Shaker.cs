@@ -27,7 +27,7 @@ public class Shaker : MonoBehaviour
     /// </summary>
     public void Burst()
     {
-        T157.P392.M291();
+        SoundManager.Instance.PlaySplash();
         GameManager.Instance.Pools.ExplosionSpawner.Spawn(new Vector3(basePosition.x + .1f, basePosition.y + .1f, basePosition.z), Quaternion.identity);
         GameManager.Instance.Pools.ExplosionSpawner.Spawn(new Vector3(basePosition.x - .1f, basePosition.y + .1f, basePosition.z), Quaternion.identity);
         GameManager.Instance.Pools.ExplosionSpawner.Spawn(new Vector3(basePosition.x + .1f, basePosition.y - .1f, basePosition.z), Quaternion.identity);

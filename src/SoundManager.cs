@@ -5,7 +5,7 @@ using UnityEngine;
 /// Lazy singleton that loads every clip from Resources once and plays them through one shared
 /// AudioSource.
 /// </summary>
-public class T157
+public class SoundManager
 {
     public AudioClip Splash;
     public AudioClip Splash2;
@@ -26,14 +26,14 @@ public class T157
     public AudioClip Powerup_s;
     
     private AudioSource audio;
-    private static T157 sound;
+    private static SoundManager sound;
     private bool soundOff;
 
-    public T157()
+    public SoundManager()
     {
-        // A stored value of 1 means muted; the pref name reads as the opposite, but M282
+        // A stored value of 1 means muted; the pref name reads as the opposite, but SoundControl
         // writes 1 when it mutes.
-        this.soundOff = T54.M87(T76.F313, T76.F304, 0) == 1;
+        this.soundOff = Saver.GetIntFromFile(Config.SoundMutedKey, Config.PrefsPassword, 0) == 1;
         this.Splash = (AudioClip)Resources.Load("Splash", typeof(AudioClip));
         this.Splash2 = (AudioClip)Resources.Load("Splash2", typeof(AudioClip));
         this.Splash3 = (AudioClip)Resources.Load("Splash3", typeof(AudioClip));
@@ -76,14 +76,14 @@ public class T157
         }
     }
 
-    public static T157 P392
+    public static SoundManager Instance
     {
         get
         {
             // Not thread-safe; Unity calls this from the main thread only.
             if (sound == null)
             {
-                sound = new T157();
+                sound = new SoundManager();
             }
 
             return sound;
@@ -94,10 +94,10 @@ public class T157
     /// True mutes, stops the current sound and stores 1; false stores 0 and restarts the source's
     /// current clip.
     /// </summary>
-    public void M282(bool muteSound)
+    public void SoundControl(bool muteSound)
     {
         this.soundOff = muteSound;
-        T54.M83(T76.F313, !muteSound ? 0 : 1, T76.F304);
+        Saver.SaveToFile(Config.SoundMutedKey, !muteSound ? 0 : 1, Config.PrefsPassword);
         if (muteSound)
         {
             if (this.Source.isPlaying)
@@ -133,7 +133,7 @@ public class T157
     }
 
     /// <summary>
-    /// Clip, volume and loop are set even when muted, so unmuting through M282 starts this
+    /// Clip, volume and loop are set even when muted, so unmuting through SoundControl starts this
     /// loop.
     /// </summary>
     private void PlayLoop(AudioClip sound, float vol)
@@ -149,87 +149,87 @@ public class T157
         }
     }
 
-    public void M286()
+    public void PlayPistol()
     {
         this.PlaySound(this.PistolSound);
     }
 
-    public void M287()
+    public void PlayReload()
     {
         this.PlaySound(this.Reload, 1.3f);
     }
 
-    public void M288()
+    public void PlayRifle()
     {
         this.PlaySound(this.RifleSound);
     }
 
-    public void M289()
+    public void PlayBazooka()
     {
         this.PlaySound(this.BazookaSound, 1.5f);
     }
 
-    public void M290()
+    public void PlayShotgun()
     {
         this.PlaySound(this.ShotgunSound);
     }
 
-    public void M291()
+    public void PlaySplash()
     {
         this.PlaySound(this.Splash, 3f);
     }
 
-    public void M292()
+    public void PlaySplash2()
     {
         this.PlaySound(this.Splash2, 3f);
     }
 
-    public void M293()
+    public void PlaySplash3()
     {
         this.PlaySound(this.Splash3, 3f);
     }
 
-    public void M294()
+    public void PlayExplosion()
     {
         this.PlaySound(this.ExplosionSound, 2f);
     }
 
-    public void M295()
+    public void PlayCountDown()
     {
         this.PlaySound(this.CountDownSound, 2f);
     }
 
-    public void M296()
+    public void PlayCountDown2()
     {
         this.PlaySound(this.CountDownSound2, 2f);
     }
 
-    public void M297()
+    public void PlayScoreBar()
     {
         this.PlaySound(this.ScoreBarSound, 3f);
     }
 
-    public void M298()
+    public void PlayZombieExplosion()
     {
         this.PlaySound(this.ZombieExplosionSound, 2.5f);
     }
 
-    public void M299()
+    public void PlayGameOver()
     {
         this.PlaySound(this.GameOverSound, 2f);
     }
 
-    public void M300()
+    public void PlayCrazyEscape()
     {
         this.PlayLoop(this.CrazyEscape, 1.2f);
     }
 
-    public void M301()
+    public void PlayRocketStation()
     {
         this.PlayLoop(this.RocketStation, 1.2f);
     }
 
-    public void M302()
+    public void PlayPowerUp()
     {
         this.PlaySound(this.Powerup_s, 3f);
     }

@@ -69,7 +69,7 @@ public class Vars : EventsController
         Instance = this;
         Application.targetFrameRate = 60;
         // A non-empty player token at start means multiplayer mode.
-        this.isMultiplayer = !string.IsNullOrEmpty(T76.P70);
+        this.isMultiplayer = !string.IsNullOrEmpty(Config.PlayerName);
 
         this.Bullet = new ObjectPool(T99.P104, 30, true,
             string.Empty);
@@ -79,16 +79,16 @@ public class Vars : EventsController
         this.DeadPosition = new ObjectPool(T99.P108, 100, true,
             string.Empty);
 
-        // The pools must exist before this call and before M149, which receives
+        // The pools must exist before this call and before SetupPlatform, which receives
         // DeadPosition.
-        T38.P17.M33();
+        AdsManager.Instance.LoadInterstitial();
 
-        T75.M149(GameObject.Find(T146.P248), this.DeadPosition);
+        ScreenHelper.SetupPlatform(GameObject.Find(T146.P248), this.DeadPosition);
     }
 
     private void OnUpdateExecuted()
     {
-        if (T76.P68)
+        if (Config.IsMouseSupported)
         {
             if (!this.isReady)
             {
@@ -98,21 +98,21 @@ public class Vars : EventsController
                 this.isReady = true;
             }
         }
-        else if (T76.P69)
+        else if (Config.IsTouchSupported)
         {
             // Called every frame on mobile, not once.
-            T38.P17.M34();
+            AdsManager.Instance.ShowBanner();
         }
 
-        if (!this.isMultiplayer && !T76.F303)
+        if (!this.isMultiplayer && !Config.IsPlayerNameSaved)
         {
             if (!this.isNoRegister)
             {
                 // While a token is present the frame returns here, so later steps wait until login
                 // changes the state.
-                if (!string.IsNullOrEmpty(T76.P70))
+                if (!string.IsNullOrEmpty(Config.PlayerName))
                 {
-                    T76.M153(T76.P70);
+                    Config.SavePlayerName(Config.PlayerName);
                     return;
                 }
                 else
@@ -125,7 +125,7 @@ public class Vars : EventsController
         else if (this.howManyLaunchOnStart == 20)
         {
             this.howManyLaunchOnStart++;
-            T157.P392.M301();
+            SoundManager.Instance.PlayRocketStation();
         }
         else if (this.howManyLaunchOnStart < 21)
         {

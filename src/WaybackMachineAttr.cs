@@ -16,7 +16,7 @@ public class WaybackMachineAttr : ButtonDelegater
 
     public override void ButtonOnClick()
     {
-        if (T76.P68)
+        if (Config.IsMouseSupported)
         {
             // The URL is inserted into a quoted JS string, so it must not contain a single quote.
             Application.ExternalEval(String.Concat("var win = window.open('", T146.P350, "', '_blank');win.focus();"));

@@ -155,13 +155,13 @@ public class ZombieAttr : EventsController
 
     /// <summary>
     /// Moves along fireVector3 scaled by the per-spawn speed and clamps the position through
-    /// T75.
+    /// ScreenHelper.
     /// </summary>
     private void TakeStep()
     {
         Vector3 tempPosition = this.transform.position;
         tempPosition += this.fireVector3 * this.speed * Time.deltaTime;
-        tempPosition = T75.M151(tempPosition, this.bounds);
+        tempPosition = ScreenHelper.WrapPosition(tempPosition, this.bounds);
         this.transform.position = tempPosition;
         // Every 11 calls the angle offset steps 0, 3, 6, 9, then resets and flips direction,
         // giving a side-to-side wobble.

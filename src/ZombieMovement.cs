@@ -161,7 +161,7 @@ public class ZombieMovement : EventsController
                 Vector3 newPos = transform.position + direction * chaseSpeed * Time.deltaTime;
                 // Chase moves are clamped to bounds without the wall flag, so a chase never ends
                 // at a wall.
-                newPos = T75.M151(newPos, bounds);
+                newPos = ScreenHelper.WrapPosition(newPos, bounds);
                 transform.position = newPos;
                 transform.rotation = Quaternion.LookRotation(Vector3.forward, direction);
             }
@@ -244,7 +244,7 @@ public class ZombieMovement : EventsController
         newPos += direction * (!dashing ? speed : chaseSpeed) * Time.deltaTime;
         bool hitWall = false;
         // Hitting a wall ends a dash, dropping back to roaming speed.
-        newPos = T75.M150(newPos, bounds, out hitWall);
+        newPos = ScreenHelper.WrapAndReport(newPos, bounds, out hitWall);
         if (hitWall && dashing)
         {
             dashing = false;

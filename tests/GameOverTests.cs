@@ -40,7 +40,7 @@ public class GameOverTests : IDisposable
 	static DatabaseObject[] Leaderboard()
 	{
 		DatabaseObject[] rows = null;
-		new BigDB().LoadRange(T76.F293, T76.F300, null, null, null, 10, r => rows = r, e => throw e);
+		new BigDB().LoadRange(Config.ScoresTable, Config.AllTimeIndex, null, null, null, 10, r => rows = r, e => throw e);
 		return rows;
 	}
 
@@ -68,7 +68,7 @@ public class GameOverTests : IDisposable
 		Assert.True(Played(show, "Splash"));
 		var ach = AchievementRegistry.Instance.Achievements.First(a => a.Id == T146.P358);
 		Assert.Contains("ui " + T79.F376 + ": " + ach.Title, show);
-		Assert.Equal(1, T54.M87(T146.P358, T76.F304));
+		Assert.Equal(1, Saver.GetIntFromFile(T146.P358, Config.PrefsPassword));
 
 		var stats = GameManager.Instance.PlayerController.Statistics;
 		GameManager.Instance.PlayerController.StartSpawnProtection();
@@ -79,7 +79,7 @@ public class GameOverTests : IDisposable
 		Assert.Equal(0, Active(row));
 		Program.Command("run 240");
 		show = Program.Show();
-		int best = T54.M87(T76.P75, T76.F304);
+		int best = Saver.GetIntFromFile(Config.HighScoreKey, Config.PrefsPassword);
 		Assert.True(best > 0);
 		Assert.True(GameManager.Instance.GameOverPanel.transform.position.y < 1.4f);
 		foreach (var text in new[] { T146.P314 + ": " + best, T146.P318 + ": " + T146.P322, T146.P315 + ": " + string.Format(T146.P312, stats.HighestWave),
@@ -88,11 +88,11 @@ public class GameOverTests : IDisposable
 		Assert.True(Played(show, "GameOverSound"));
 		Assert.Contains("ad: manager: start", show);
 		Assert.Contains("ad: adspace 0: show", show);
-		Assert.Equal(1, T54.M87(T76.P78, T76.F304));
-		Assert.Equal(stats.HighestWave, T54.M87(T76.P74, T76.F304));
+		Assert.Equal(1, Saver.GetIntFromFile(Config.GamesPlayedKey, Config.PrefsPassword));
+		Assert.Equal(stats.HighestWave, Saver.GetIntFromFile(Config.BestWaveKey, Config.PrefsPassword));
 		var post = Assert.Single(Leaderboard());
-		Assert.Equal(best, post.GetInt(T76.F294));
-		Assert.Equal("Tester", post.GetString(T76.F295));
+		Assert.Equal(best, post.GetInt(Config.ScoreField));
+		Assert.Equal("Tester", post.GetString(Config.UsernameField));
 
 		Program.Command("click " + T146.P346 + "(Clone)");
 		Program.Command("run 2");
@@ -129,7 +129,7 @@ public class GameOverTests : IDisposable
 		Hit();
 		Program.Command("run 240");
 		Assert.Contains("ad: interstitial: show", Program.Show());
-		Assert.Equal(10, T54.M87(T76.F307, T76.F304));
+		Assert.Equal(10, Saver.GetIntFromFile(Config.LastInterstitialGameKey, Config.PrefsPassword));
 
 		Program.Command("click " + T146.P346 + "(Clone)");
 		Program.Command("run 2");
@@ -162,6 +162,6 @@ public class GameOverTests : IDisposable
 				Assert.Equal(!muted, Played(show, clip));
 			Assert.Equal(!muted, show.Contains("sound:"));
 		}
-		Assert.Equal(1, T54.M87(T76.F313, T76.F304));
+		Assert.Equal(1, Saver.GetIntFromFile(Config.SoundMutedKey, Config.PrefsPassword));
 	}
 }

@@ -77,7 +77,7 @@ public class GamePlayTests
 	}
 
 	// Desktop: the mouse aims, W A S D move (two keys slower per axis); past the right edge the player comes back
-	// in on the left (T75.M150), and the enemies chasing it are let go and take it up again in that frame (no step).
+	// in on the left (ScreenHelper.WrapAndReport), and the enemies chasing it are let go and take it up again in that frame (no step).
 	[Fact]
 	public void DesktopKeysMoveTheMouseAimsAndTheEdgeWrapsReleasingChasers()
 	{

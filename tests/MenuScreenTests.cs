@@ -50,18 +50,18 @@ public class MenuScreenTests
 
 		Program.Command("click " + T79.F342);
 		Assert.Equal(string.Format(T79.F343, T79.F345), sound.text);
-		Assert.Equal(1, T54.M87(T76.F313, T76.F304));
-		T157.P392.M286();
+		Assert.Equal(1, Saver.GetIntFromFile(Config.SoundMutedKey, Config.PrefsPassword));
+		SoundManager.Instance.PlayPistol();
 		Assert.DoesNotContain("sound:", Program.Show());
 		Program.Command("click " + T79.F342);
 		Assert.Equal(string.Format(T79.F343, T79.F346), sound.text);
-		Assert.Equal(0, T54.M87(T76.F313, T76.F304));
+		Assert.Equal(0, Saver.GetIntFromFile(Config.SoundMutedKey, Config.PrefsPassword));
 		Assert.Contains("sound: RocketStation", Program.Show());
 
 		Program.Command("type " + T79.F344 + " Bob");
-		Assert.Equal("Bob", T54.M89(T146.P376, T76.F304));
+		Assert.Equal("Bob", Saver.GetFromFile(T146.P376, Config.PrefsPassword));
 		Program.Command("type " + T79.F344 + " Tester");
-		Assert.Equal("Tester", T76.P70);
+		Assert.Equal("Tester", Config.PlayerName);
 		Engine.PrefsPath = Path.GetTempFileName();
 		try
 		{
@@ -80,7 +80,7 @@ public class MenuScreenTests
 
 	static DatabaseObject Score(string name, int score, DateTime date)
 	{
-		return new DatabaseObject().Set(T76.F294, score).Set(T76.F295, name).Set(T76.F296, date.Date).Set(T76.F298, date.Year).Set(T76.F297, date.Month);
+		return new DatabaseObject().Set(Config.ScoreField, score).Set(Config.UsernameField, name).Set(Config.DateField, date.Date).Set(Config.YearField, date.Year).Set(Config.MonthField, date.Month);
 	}
 
 	// Shown rows: number, score and name of each (a status row: its message); the player's own row is marked "*".
@@ -100,11 +100,11 @@ public class MenuScreenTests
 		BigDB.Reset();
 		MenuManager.ClearScoreCache();
 		Play.Menu();
-		new Client().BigDB.CreateObject(T76.F293, null, Score("Ann", 900, DateTime.Now.AddMonths(-1)), null);
+		new Client().BigDB.CreateObject(Config.ScoresTable, null, Score("Ann", 900, DateTime.Now.AddMonths(-1)), null);
 		GameStats.HighScore = 500;
 		GameStats.PostHighScore(); // the game's own post: the player's row, its key kept as the player's
 		GameStats.HighScore = 0;
-		string head = T79.F360 + " " + T79.F361 + " " + T79.F362, me = "2* 500* " + T76.P70 + "*";
+		string head = T79.F360 + " " + T79.F361 + " " + T79.F362, me = "2* 500* " + Config.PlayerName + "*";
 
 		Program.Command("click " + T146.P280);
 		PlayerIO.Offline = true; // connected: the first query fails
@@ -124,7 +124,7 @@ public class MenuScreenTests
 			Assert.Equal(new[] { head, me.Replace("2*", "1*") }, Rows());
 		}
 
-		new Client().BigDB.CreateObject(T76.F293, null, Score("Cid", 700, DateTime.Now), null);
+		new Client().BigDB.CreateObject(Config.ScoresTable, null, Score("Cid", 700, DateTime.Now), null);
 		Program.Command("click " + K(159));
 		Assert.NotNull(GameObject.Find(T146.P280));
 		Program.Command("run 31");

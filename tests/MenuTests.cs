@@ -44,7 +44,7 @@ public class MenuTests
 			Program.Boot(false);
 			Run("run 30");
 			Assert.Null(GameObject.Find(T79.F338));
-			Assert.Equal("Tester", T76.P70);
+			Assert.Equal("Tester", Config.PlayerName);
 			Assert.Contains("sound: RocketStation", Program.Show());
 		}
 		finally
@@ -66,10 +66,10 @@ public class MenuTests
 		Play.Menu(true);
 		Run("click " + T146.P278, "run 1");
 		Assert.Equal(T146.P243, Application.loadedLevelName);
-		Assert.True(T76.P71);
+		Assert.True(Config.ContinueToGame);
 		Run("run 40", "click " + nameof(HelpContinueButton), "run 1");
 		Assert.Equal(T146.P244, Application.loadedLevelName);
-		Assert.False(T76.P71);
+		Assert.False(Config.ContinueToGame);
 		Run("level " + T146.P243, "run 1");
 		var next = new GameObject(nameof(ContinueButton));
 		next.transform.position = new Vector3(2, -3, -1);
@@ -110,12 +110,12 @@ public class MenuTests
 		var at = field.anchoredPosition;
 		Run("type " + input, "click " + enter, "run 5");
 		Assert.NotEqual(at, field.anchoredPosition);
-		Assert.Equal("", T54.M89(T146.P376, T76.F304));
+		Assert.Equal("", Saver.GetFromFile(T146.P376, Config.PrefsPassword));
 		Assert.NotNull(GameObject.Find(T79.F338));
 		Assert.Null(GameObject.Find(T146.P278));
 
 		Run("type " + input + " Tester", "click " + enter);
-		Assert.Equal("Tester", T54.M89(T146.P376, T76.F304));
+		Assert.Equal("Tester", Saver.GetFromFile(T146.P376, Config.PrefsPassword));
 		Assert.Null(GameObject.Find(T79.F338));
 		Run("run 40");
 		var menu = Program.Show();
@@ -157,8 +157,8 @@ public class MenuTests
 		Assert.True(Shown(on) && !Shown(off));
 		Run("click " + T146.P348);
 		Assert.True(!Shown(on) && Shown(off));
-		Assert.False(T157.P392.Source.isPlaying);
-		Assert.Equal(1, T54.M87(T76.F313, T76.F304));
+		Assert.False(SoundManager.Instance.Source.isPlaying);
+		Assert.Equal(1, Saver.GetIntFromFile(Config.SoundMutedKey, Config.PrefsPassword));
 
 		Run("level " + T146.P241, "run 40");
 		button = GameObject.Find(T146.P348).transform;

@@ -13,15 +13,15 @@ public class SaverTests
 	[Fact]
 	public void ValuesAreSavedEncryptedUnderAHashedKeyAndReadBack()
 	{
-		T54.M83("best", 42, "pw");
-		T54.M84("name", "Bob", "pw");
+		Saver.SaveToFile("best", 42, "pw");
+		Saver.SaveToFile("name", "Bob", "pw");
 
 		Assert.False(PlayerPrefs.HasKey("best"));
-		Assert.True(T54.M91("best"));
+		Assert.True(Saver.HasKey("best"));
 		Assert.NotEqual("42", PlayerPrefs.GetString(Hash("best")));
-		Assert.Equal(42, T54.M87("best", "pw"));
-		Assert.Equal("Bob", T54.M89("name", "pw"));
-		Assert.Equal(7, T54.M87("missing", "pw", 7));
+		Assert.Equal(42, Saver.GetIntFromFile("best", "pw"));
+		Assert.Equal("Bob", Saver.GetFromFile("name", "pw"));
+		Assert.Equal(7, Saver.GetIntFromFile("missing", "pw", 7));
 	}
 
 	[Fact]
@@ -31,27 +31,27 @@ public class SaverTests
 		PlayerPrefs.SetString("player", "Ann");
 		PlayerPrefs.SetFloat("accuracy", 0.75f);
 
-		Assert.Equal(9, T54.M87("kills", "pw"));
-		Assert.Equal("Ann", T54.M89("player", "pw"));
-		Assert.Equal(0.75f, T54.M88("accuracy", "pw"));
+		Assert.Equal(9, Saver.GetIntFromFile("kills", "pw"));
+		Assert.Equal("Ann", Saver.GetFromFile("player", "pw"));
+		Assert.Equal(0.75f, Saver.GetFloatFromFile("accuracy", "pw"));
 
 		Assert.False(PlayerPrefs.HasKey("kills"));
 		Assert.False(PlayerPrefs.HasKey("player"));
 		Assert.False(PlayerPrefs.HasKey("accuracy"));
-		Assert.Equal(9, T54.M87("kills", "pw"));
-		Assert.Equal("Ann", T54.M89("player", "pw"));
-		Assert.Equal(0.75f, T54.M88("accuracy", "pw"));
+		Assert.Equal(9, Saver.GetIntFromFile("kills", "pw"));
+		Assert.Equal("Ann", Saver.GetFromFile("player", "pw"));
+		Assert.Equal(0.75f, Saver.GetFloatFromFile("accuracy", "pw"));
 	}
 
 	[Fact]
 	public void AWrongPasswordOrADamagedValueIsNotReadBack()
 	{
-		T54.M84("name", "Bob", "pw");
-		Assert.NotEqual("Bob", T54.M89("name", "other"));
+		Saver.SaveToFile("name", "Bob", "pw");
+		Assert.NotEqual("Bob", Saver.GetFromFile("name", "other"));
 
 		PlayerPrefs.SetString(Hash("name"), "not a saved value");
-		Assert.Equal(string.Empty, T54.M89("name", "pw"));
-		Assert.Equal(3, T54.M87("name", "pw", 3));
+		Assert.Equal(string.Empty, Saver.GetFromFile("name", "pw"));
+		Assert.Equal(3, Saver.GetIntFromFile("name", "pw", 3));
 	}
 
 	private static string Hash(string key)

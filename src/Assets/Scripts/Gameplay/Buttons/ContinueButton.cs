@@ -13,9 +13,9 @@ namespace Assets.Scripts.Gameplay.Buttons
             }
             else if (Application.loadedLevelName == T146.P243)
             {
-                if (T76.P71)
+                if (Config.ContinueToGame)
                 {
-                    T76.M154(false);
+                    Config.SetContinueToGame(false);
                     Application.LoadLevel(T146.P244);
                 }
                 else

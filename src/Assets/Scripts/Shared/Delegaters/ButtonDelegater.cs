@@ -49,7 +49,7 @@ namespace Assets.Scripts.Shared.Delegaters
             {
                 var clickedPosition = new List<Vector3>();
                 // On touch platforms
-                if (T76.P69)
+                if (Config.IsTouchSupported)
                 {
                     for (int i = 0; i < Input.touchCount; i++)
                     {
@@ -58,7 +58,7 @@ namespace Assets.Scripts.Shared.Delegaters
                     }
                 }
                 // On mouse platforms
-                else if (T76.P68)
+                else if (Config.IsMouseSupported)
                 {
                     clickedPosition.Add(UnityEngine.Camera.main.ScreenToWorldPoint(Input.mousePosition));
                 }

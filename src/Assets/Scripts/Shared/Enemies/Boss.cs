@@ -166,7 +166,7 @@ namespace Assets.Scripts.Shared.Enemies
                 else if (dyingStep == 120)
                 {
                     CreateNewExplosion(new Vector3(transform.position.x, transform.position.y));
-                    T157.P392.M298();
+                    SoundManager.Instance.PlayZombieExplosion();
                     GameManager.Instance.SpawnBonusBars(10);
                     this.gameObject.SetActive(false);
                 }

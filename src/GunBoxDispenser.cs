@@ -4,7 +4,7 @@ using UnityEngine;
 /// Keeps at most four gun boxes alive, spawning one per Update call at a random point within the
 /// given bounds.
 /// </summary>
-public class T90 {
+public class GunBoxDispenser {
     private const int MaxGunBox = 4;
     private readonly ObjectPool gunBoxHandler;
     private int gunBoxCount;
@@ -13,7 +13,7 @@ public class T90 {
     private float topY;
     private float bottomY;
 
-    public T90(float leftX, float rightX, float topY, float bottomY, ObjectPool gunBoxHandler) {
+    public GunBoxDispenser(float leftX, float rightX, float topY, float bottomY, ObjectPool gunBoxHandler) {
         this.leftX = leftX;
         this.rightX = rightX;
         this.topY = topY;
@@ -22,7 +22,7 @@ public class T90 {
     }
 
     public void Update() {
-        // gunBoxCount tracks live boxes; M198 must be called once per removed box, or
+        // gunBoxCount tracks live boxes; RecoverCount must be called once per removed box, or
         // spawning stops at the cap.
         if (gunBoxCount < MaxGunBox) {
             gunBoxCount += 1;
@@ -36,7 +36,7 @@ public class T90 {
         return new Vector3(Random.Range(leftX, rightX), Random.Range(topY, bottomY), 0);
     }
 
-    public void M198() {
+    public void RecoverCount() {
         gunBoxCount -= 1;
     }
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 using GameAdTrading;
 
-public class T74 : Registrator {
+public class GameAdTradingRegistrator : Registrator {
 	private const int BottomAdSpaceId = 0; // placeholder
 	private const int LeftAdSpaceId = 0; // placeholder
 

@@ -1,11 +1,11 @@
 using UnityEngine;
 
-public class T75 {
+public class ScreenHelper {
 	/// <summary>
 	/// Lays tiles from handler over the screen, starting at the screen's world-space origin and
 	/// moving the object found by T146.P248 there.
 	/// </summary>
-	public static void M149(GameObject parent, ObjectPool handler) {
+	public static void SetupPlatform(GameObject parent, ObjectPool handler) {
 		// Screen point (0, 0) is the bottom-left corner in Unity screen coordinates.
 		Vector3 backgroundUL = Camera.main.ScreenToWorldPoint(new Vector3(0, 0));
 		Vector3 backgroundDR = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width, Screen.height));
@@ -33,7 +33,7 @@ public class T75 {
 	/// and RightEdge at 5, x of -5.3 becomes 5.2, and the tolerance keeps it from wrapping back on the
 	/// next check.
 	/// </summary>
-	public static Vector3 M150(Vector3 newPos, MouseControl cameraScript, out bool movedOutsideCam) {
+	public static Vector3 WrapAndReport(Vector3 newPos, MouseControl cameraScript, out bool movedOutsideCam) {
 		movedOutsideCam = false;
 
 		float newX = newPos.x;
@@ -64,16 +64,16 @@ public class T75 {
 		return newPos;
 	}
 
-	public static Vector3 M151(Vector3 newPos, MouseControl cameraScript) {
+	public static Vector3 WrapPosition(Vector3 newPos, MouseControl cameraScript) {
 		bool show = false;
-		return M150(newPos, cameraScript, out show);
+		return WrapAndReport(newPos, cameraScript, out show);
 	}
 
 	/// <summary>
 	/// True only when pos lies strictly inside the square of half-width area around pos2. Edge
 	/// points, and any area of zero or less, give false.
 	/// </summary>
-	public static bool M152(Vector2 pos, Vector2 pos2, float area) {
+	public static bool IsWithinSquare(Vector2 pos, Vector2 pos2, float area) {
 		return pos.x < pos2.x + area && pos.x > pos2.x - area && pos.y < pos2.y + area && pos.y > pos2.y - area;
 	}
 }
