@@ -79,17 +79,17 @@ public static class Scenes
 			Engine.RegisterResource(K(181 + p.i), Prefab(p.n, null));
 
 		// MenuManager's screens: every object it finds by name is active in the prefab.
-		Prefab(T146.P375, null, Img, UI(T79.F349, UI(T79.F351, Btn), UI(T79.F352, Btn), UI(T79.F353, Btn)),
-			UI(T79.F354, Btn, UI("label", Txt)), UI(K(156)), UI(K(159), Btn));
+		Prefab(T146.P375, null, Img, UI(MenuStrings.ScoreTypeMenuName, UI(MenuStrings.MonthlyButtonName, Btn), UI(MenuStrings.DailyButtonName, Btn), UI(MenuStrings.AllTimeButtonName, Btn)),
+			UI(MenuStrings.ScoreTypeButtonName, Btn, UI("label", Txt)), UI(K(156)), UI(K(159), Btn));
 		Prefab(K(157), null, Img, UI(K(160), UI("nr", Txt), UI("score", Txt), UI("name", Txt), UI("date", Txt)));
 		Prefab(K(178), null, Img, UI(K(160), UI("message", Txt)));
-		Prefab(K(161), null, UI(T79.F341, Btn), UI(T79.F342, Btn, Txt), UI(T79.F344, In), UI(T79.F348, Btn));
-		Prefab(K(163), null, UI(T79.F339, In), UI(T79.F340, Btn));
-		Prefab(K(180), null, UI(T79.F369, Btn), UI(T79.F374, Txt), UI(T79.F370));
-		Prefab(T79.F371, null, UI("image", Img), UI("title", Txt), UI("description", Txt), UI("level", Txt));
-		Prefab(T79.F375, null, UI(T79.F377, UI(T79.F378, Img)), UI("bar", UI("fill")), UI(T79.F376, Txt), UI(T79.F379, Txt));
+		Prefab(K(161), null, UI(MenuStrings.SettingsBackButtonName, Btn), UI(MenuStrings.SettingsSoundButtonName, Btn, Txt), UI(MenuStrings.SettingsNameInputName, In), UI(MenuStrings.ChangeNameButtonName, Btn));
+		Prefab(K(163), null, UI(MenuStrings.PlayerDefinitionInputName, In), UI(MenuStrings.PlayerDefinitionEnterButtonName, Btn));
+		Prefab(K(180), null, UI(MenuStrings.AchievementsCloseButtonName, Btn), UI(MenuStrings.AchievementsCountName, Txt), UI(MenuStrings.AchievementsListName));
+		Prefab(MenuStrings.AchievementRowPath, null, UI("image", Img), UI("title", Txt), UI("description", Txt), UI("level", Txt));
+		Prefab(MenuStrings.AchievementPopUpPath, null, UI(MenuStrings.PopUpIconHolderName, UI(MenuStrings.PopUpIconName, Img)), UI("bar", UI("fill")), UI(MenuStrings.PopUpTitleName, Txt), UI(MenuStrings.PopUpDescriptionName, Txt));
 
-		// The sprite sheet T100 loads (blank sprites named as T100.M208 looks them up), the single sprites and the clips.
+		// The sprite sheet SpritesRepository loads (blank sprites named as SpritesRepository.GetSprite looks them up), the single sprites and the clips.
 		for (int n = 0; n < 76; n++) Engine.RegisterResource(T146.P303, new Sprite { name = T146.P369 + n });
 		for (int n = 111; n <= 117; n++) Engine.RegisterResource(n.ToString(), new Sprite { name = n.ToString() });
 		foreach (var c in new[] { "Splash", "Splash2", "Splash3", "PistolSound", "RifleSound", "ShotgunSound", "BazookaSound",
@@ -119,37 +119,37 @@ public static class Scenes
 		cam.GetComponent<Camera>().orthographicSize = 4.5f;
 		if (level == T146.P241) // the menu: Vars, the background parent, the buttons (tagged to hide under MenuManager's screens)
 		{
-			Place(T99.P110);
+			Place(PrefabResources.VarsPrefab);
 			Node(T146.P248);
-			Place(T99.P130, 0, 1.5f);
-			Place(T99.P132, 0, 0);
-			Place(T99.P163, 0, -1.5f);
-			Place(T99.P158, 0, -3);
-			Place(T99.P153, 4.2f, -3.8f);
-			Place(T99.P149, 5.3f, 3.8f);
-			Place(T99.P131, -5.3f, -3.8f);
-			Place(T99.P129, -4.2f, -3.8f);
-			Place(T99.P148, -5.3f, 3.8f);
-			Place(T99.P156, 5.3f, -3.8f);
-			Place(T99.MenuEvent);
-			Place(T99.Opponents);
+			Place(PrefabResources.PlayButtonPrefab, 0, 1.5f);
+			Place(PrefabResources.ScoresButtonPrefab, 0, 0);
+			Place(PrefabResources.SettingsButtonPrefab, 0, -1.5f);
+			Place(PrefabResources.AchievementsButtonPrefab, 0, -3);
+			Place(PrefabResources.HelpButtonPrefab, 4.2f, -3.8f);
+			Place(PrefabResources.SoundButtonPrefab, 5.3f, 3.8f);
+			Place(PrefabResources.OpenButton1Prefab, -5.3f, -3.8f);
+			Place(PrefabResources.OpenButtonPrefab, -4.2f, -3.8f);
+			Place(PrefabResources.DrawerWrapperPrefab, -5.3f, 3.8f);
+			Place(PrefabResources.WaybackMachineButtonPrefab, 5.3f, -3.8f);
+			Place(PrefabResources.MenuEvent);
+			Place(PrefabResources.Opponents);
 		}
 		else if (level == T146.P244) // the game: GameManager first (it starts before the player and the end panel), then what it finds
 		{
-			Place(T99.P147);
+			Place(PrefabResources.GameManagerPrefab);
 			Node(T146.P248);
 			Node(T146.P250);
-			Place(T99.P143);
-			Place(T99.P121);
-			Place(T99.P140);
-			Place(T99.P145);
-			Place(T99.P157).transform.position = Vector3.zero;
+			Place(PrefabResources.PlayerPrefab);
+			Place(PrefabResources.ScoreLabelPrefab);
+			Place(PrefabResources.GameOverPanelPrefab);
+			Place(PrefabResources.ZombieLauncherPrefab);
+			Place(PrefabResources.ScreenTriggerPrefab).transform.position = Vector3.zero;
 		}
 		else if (level == T146.P243 || level == T146.P242) // the help levels: a HelpContinueButton button on a tiled background
 		{
 			Node(nameof(HelpContinueButton), SR, Box, typeof(HelpContinueButton)).transform.position = new Vector3(0, -3, -1);
 			Node(T146.P248);
-			Place(T99.P152);
+			Place(PrefabResources.PoolHostPrefab);
 		}
 	}
 }

@@ -8,7 +8,7 @@ public class AchievementsButtonRegistrator : Registrator
 	
 	public override void Registrate()
 	{
-		var currentGO = T99.P158;
+		var currentGO = PrefabResources.AchievementsButtonPrefab;
 		var button = currentGO.GetComponent<AchievementsButton>();		
 		
 		if (button == null) {

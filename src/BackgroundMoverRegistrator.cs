@@ -6,7 +6,7 @@ public class BackgroundMoverRegistrator : Registrator
 	
 	public override void Registrate()
 	{
-		var currentGO = T99.P101;
+		var currentGO = PrefabResources.BackgroundMoverPrefab;
 		var movementLogic = currentGO.GetComponent<BackgroundMover>();		
 		
 		if (movementLogic == null) {

@@ -49,7 +49,7 @@ public class BackgroundMoverSpawner : EventsController
 		{
 			if (trailPool == null)
 			{
-				trailPool = new ObjectPool(T99.P159, 100, true, string.Empty);
+				trailPool = new ObjectPool(PrefabResources.MoverTrailPrefab, 100, true, string.Empty);
 			}
 			return trailPool;
 		}
@@ -76,7 +76,7 @@ public class BackgroundMoverSpawner : EventsController
 		{
 			if (moverPool == null)
 			{
-				moverPool = new ObjectPool(T99.P101, 100, true, string.Empty);
+				moverPool = new ObjectPool(PrefabResources.BackgroundMoverPrefab, 100, true, string.Empty);
 			}
 			return moverPool;
 		}

@@ -6,7 +6,7 @@ public class BackgroundTileRegistrator : Registrator
 	
 	public override void Registrate()
 	{
-		var currentGO = T99.P108;
+		var currentGO = PrefabResources.BackgroundTilePrefab;
 		var logic = currentGO.GetComponent<BackgroundTile>();		
 		
 		if (logic == null) {

@@ -6,7 +6,7 @@ public class BigZombieRegistrator : Registrator
 	
 	public override void Registrate()
 	{
-		var currentGO = T99.P103;
+		var currentGO = PrefabResources.BigZombiePrefab;
 		var logic = currentGO.GetComponent<BigZombie>();		
 		
 		if (logic == null) {
@@ -14,18 +14,18 @@ public class BigZombieRegistrator : Registrator
 		}
 		
 		// Set sprites
-		logic.Skin0 = T100.M208(9);
-		logic.Skin1 = T100.M208(10);
-		logic.Skin2 = T100.M208(11);
-		logic.Skin3 = T100.M208(12);
-		logic.Skin4 = T100.M208(62);
-		logic.Skin5 = T100.M208(63);
-		logic.Skin6 = T100.M208(64);
-		logic.Skin7 = T100.M208(65);
-		logic.Skin8 = T100.M208(66);
-		logic.Skin9 = T100.M208(67);
-		logic.Skin10 = T100.M208(68);
-		logic.Skin11 = T100.M208(69);
+		logic.Skin0 = SpritesRepository.GetSprite(9);
+		logic.Skin1 = SpritesRepository.GetSprite(10);
+		logic.Skin2 = SpritesRepository.GetSprite(11);
+		logic.Skin3 = SpritesRepository.GetSprite(12);
+		logic.Skin4 = SpritesRepository.GetSprite(62);
+		logic.Skin5 = SpritesRepository.GetSprite(63);
+		logic.Skin6 = SpritesRepository.GetSprite(64);
+		logic.Skin7 = SpritesRepository.GetSprite(65);
+		logic.Skin8 = SpritesRepository.GetSprite(66);
+		logic.Skin9 = SpritesRepository.GetSprite(67);
+		logic.Skin10 = SpritesRepository.GetSprite(68);
+		logic.Skin11 = SpritesRepository.GetSprite(69);
 	}
 	
 	

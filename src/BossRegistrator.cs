@@ -7,7 +7,7 @@ public class BossRegistrator : Registrator
 	
 	public override void Registrate()
 	{
-		var currentGO = T99.P107;
+		var currentGO = PrefabResources.BossPrefab;
 		var boss = currentGO.GetComponent<Boss>();		
 		
 		if (boss == null) {

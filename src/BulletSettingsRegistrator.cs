@@ -9,7 +9,7 @@ public class BulletSettingsRegistrator : Registrator {
     /// lifetime LifetimeFrames in frames.
     /// </summary>
     public override void Registrate() {
-        GameObject go = T99.P123;
+        GameObject go = PrefabResources.BossBulletPrefab;
         BulletSettings projectileSettings = go.GetComponent<BulletSettings>();
         if (projectileSettings == null) {
             projectileSettings = go.AddComponent<BulletSettings>();
@@ -19,7 +19,7 @@ public class BulletSettingsRegistrator : Registrator {
         projectileSettings.MoveSpeed = 4;
         projectileSettings.LifetimeFrames = 120;
         projectileSettings.SkipScreenWrap = false;
-        go = T99.P113;
+        go = PrefabResources.PlayerBulletPrefab;
         projectileSettings = go.GetComponent<BulletSettings>();
         if (projectileSettings == null) {
             projectileSettings = go.AddComponent<BulletSettings>();
@@ -29,7 +29,7 @@ public class BulletSettingsRegistrator : Registrator {
         projectileSettings.MoveSpeed = 7;
         projectileSettings.LifetimeFrames = 45;
         projectileSettings.SkipScreenWrap = false;
-        go = T99.P119;
+        go = PrefabResources.P119;
         projectileSettings = go.GetComponent<BulletSettings>();
         if (projectileSettings == null) {
             projectileSettings = go.AddComponent<BulletSettings>();
@@ -39,7 +39,7 @@ public class BulletSettingsRegistrator : Registrator {
         projectileSettings.MoveSpeed = 3;
         projectileSettings.LifetimeFrames = 60;
         projectileSettings.SkipScreenWrap = false;
-        go = T99.P120;
+        go = PrefabResources.P120;
         projectileSettings = go.GetComponent<BulletSettings>();
         if (projectileSettings == null) {
             projectileSettings = go.AddComponent<BulletSettings>();
@@ -49,7 +49,7 @@ public class BulletSettingsRegistrator : Registrator {
         projectileSettings.MoveSpeed = 5;
         projectileSettings.LifetimeFrames = 60;
         projectileSettings.SkipScreenWrap = false;
-        go = T99.P125;
+        go = PrefabResources.RocketPrefab;
         projectileSettings = go.GetComponent<BulletSettings>();
         if (projectileSettings == null) {
             projectileSettings = go.AddComponent<BulletSettings>();
@@ -60,7 +60,7 @@ public class BulletSettingsRegistrator : Registrator {
         projectileSettings.MoveSpeed = 11;
         projectileSettings.LifetimeFrames = 30;
         projectileSettings.SkipScreenWrap = false;
-        go = T99.P127;
+        go = PrefabResources.EnemyBulletPrefab;
         projectileSettings = go.GetComponent<BulletSettings>();
         if (projectileSettings == null) {
             projectileSettings = go.AddComponent<BulletSettings>();

@@ -8,7 +8,7 @@ public class CirclingHelperRegistrator : Registrator {
     /// Attaches CirclingHelper with a lifetime of 10 seconds.
     /// </summary>
     public override void Registrate() {
-        GameObject go = T99.P118;
+        GameObject go = PrefabResources.CirclingHelperPrefab;
         CirclingHelper circlingHelper = go.GetComponent<CirclingHelper>();
         if (circlingHelper == null) {
             circlingHelper = go.AddComponent<CirclingHelper>();

@@ -15,7 +15,7 @@ public class Drawer : Registrator
     {
         // The open buttons are marked IsShow, so DrawerAttr makes them visible when
         // ExecuteState.IsSd is set.
-        foreach (var item in new[] {T99.P129, T99.P131})
+        foreach (var item in new[] {PrefabResources.OpenButtonPrefab, PrefabResources.OpenButton1Prefab})
         {
             var component = item.GetComponent<DrawerAttr>();
 
@@ -28,7 +28,7 @@ public class Drawer : Registrator
             component.IsHide = false;
         }
         
-        var menuDrawer = T99.P148;
+        var menuDrawer = PrefabResources.DrawerWrapperPrefab;
         // Relies on child order: indexes 0 to 3 must be the close button, the dim close button and
         // the two dims, or the flags land on the wrong objects.
         var btnClose = menuDrawer.transform.GetChild(0);

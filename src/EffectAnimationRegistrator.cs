@@ -6,7 +6,7 @@ public class EffectAnimationRegistrator : Registrator {
 	/// length, and the sprite slots fill in order.
 	/// </summary>
 	public override void Registrate() {
-		var explosionPrefab = T99.P114;
+		var explosionPrefab = PrefabResources.ExplosionPrefab;
 		var ef = explosionPrefab.GetComponent<EffectAnimation>();
 		if(ef == null) {
 			ef = explosionPrefab.AddComponent<EffectAnimation>();
@@ -16,28 +16,28 @@ public class EffectAnimationRegistrator : Registrator {
 		// its counter exceeds FramesPerSprite.
 		ef.ScaleStep = 0.2f;
 		ef.FramesPerSprite = 1;
-		ef.Frame0 = T100.M208(20);
-		ef.Frame1 = T100.M208(21);
-		ef.Frame2 = T100.M208(22);
-		ef.Frame3 = T100.M208(23);
-		ef.Frame4 = T100.M208(24);
-		ef.Frame5 = T100.M208(25);
-		ef.Frame6 = T100.M208(26);
-		ef.Frame7 = T100.M208(27);
-		ef.Frame8 = T100.M208(28);
-		ef.Frame9 = T100.M208(29);
-		ef.Frame10 = T100.M208(30);
-		ef.Frame11 = T100.M208(31);
-		ef.Frame12 = T100.M208(32);
-		ef.Frame13 = T100.M208(33);
-		ef.Frame14 = T100.M208(34);
-		ef.Frame15 = T100.M208(35);
-		ef.Frame16 = T100.M208(36);
-		ef.Frame17 = T100.M208(37);
-		ef.Frame18 = T100.M208(38);
-		ef.Frame19 = T100.M208(39);
+		ef.Frame0 = SpritesRepository.GetSprite(20);
+		ef.Frame1 = SpritesRepository.GetSprite(21);
+		ef.Frame2 = SpritesRepository.GetSprite(22);
+		ef.Frame3 = SpritesRepository.GetSprite(23);
+		ef.Frame4 = SpritesRepository.GetSprite(24);
+		ef.Frame5 = SpritesRepository.GetSprite(25);
+		ef.Frame6 = SpritesRepository.GetSprite(26);
+		ef.Frame7 = SpritesRepository.GetSprite(27);
+		ef.Frame8 = SpritesRepository.GetSprite(28);
+		ef.Frame9 = SpritesRepository.GetSprite(29);
+		ef.Frame10 = SpritesRepository.GetSprite(30);
+		ef.Frame11 = SpritesRepository.GetSprite(31);
+		ef.Frame12 = SpritesRepository.GetSprite(32);
+		ef.Frame13 = SpritesRepository.GetSprite(33);
+		ef.Frame14 = SpritesRepository.GetSprite(34);
+		ef.Frame15 = SpritesRepository.GetSprite(35);
+		ef.Frame16 = SpritesRepository.GetSprite(36);
+		ef.Frame17 = SpritesRepository.GetSprite(37);
+		ef.Frame18 = SpritesRepository.GetSprite(38);
+		ef.Frame19 = SpritesRepository.GetSprite(39);
 
-		var key = T99.P144;
+		var key = PrefabResources.P144;
 		ef = key.GetComponent<EffectAnimation>();
 		if(ef == null) {
 			ef = key.AddComponent<EffectAnimation>();
@@ -45,28 +45,28 @@ public class EffectAnimationRegistrator : Registrator {
 
 		ef.ScaleStep = 0.2f;
 		ef.FramesPerSprite = 1;
-		ef.Frame0 = T100.M208(40);
-		ef.Frame1 = T100.M208(41);
-		ef.Frame2 = T100.M208(42);
-		ef.Frame3 = T100.M208(43);
-		ef.Frame4 = T100.M208(44);
-		ef.Frame5 = T100.M208(45);
-		ef.Frame6 = T100.M208(46);
-		ef.Frame7 = T100.M208(47);
-		ef.Frame8 = T100.M208(48);
-		ef.Frame9 = T100.M208(49);
-		ef.Frame10 = T100.M208(50);
-		ef.Frame11 = T100.M208(51);
-		ef.Frame12 = T100.M208(52);
-		ef.Frame13 = T100.M208(53);
-		ef.Frame14 = T100.M208(54);
-		ef.Frame15 = T100.M208(55);
-		ef.Frame16 = T100.M208(56);
-		ef.Frame17 = T100.M208(57);
-		ef.Frame18 = T100.M208(58);
-		ef.Frame19 = T100.M208(59);
+		ef.Frame0 = SpritesRepository.GetSprite(40);
+		ef.Frame1 = SpritesRepository.GetSprite(41);
+		ef.Frame2 = SpritesRepository.GetSprite(42);
+		ef.Frame3 = SpritesRepository.GetSprite(43);
+		ef.Frame4 = SpritesRepository.GetSprite(44);
+		ef.Frame5 = SpritesRepository.GetSprite(45);
+		ef.Frame6 = SpritesRepository.GetSprite(46);
+		ef.Frame7 = SpritesRepository.GetSprite(47);
+		ef.Frame8 = SpritesRepository.GetSprite(48);
+		ef.Frame9 = SpritesRepository.GetSprite(49);
+		ef.Frame10 = SpritesRepository.GetSprite(50);
+		ef.Frame11 = SpritesRepository.GetSprite(51);
+		ef.Frame12 = SpritesRepository.GetSprite(52);
+		ef.Frame13 = SpritesRepository.GetSprite(53);
+		ef.Frame14 = SpritesRepository.GetSprite(54);
+		ef.Frame15 = SpritesRepository.GetSprite(55);
+		ef.Frame16 = SpritesRepository.GetSprite(56);
+		ef.Frame17 = SpritesRepository.GetSprite(57);
+		ef.Frame18 = SpritesRepository.GetSprite(58);
+		ef.Frame19 = SpritesRepository.GetSprite(59);
 
-		var helperTrailPrefab = T99.P128;
+		var helperTrailPrefab = PrefabResources.HelperTrailPrefab;
 		ef = helperTrailPrefab.GetComponent<EffectAnimation>();
 		if(ef == null) {
 			ef = helperTrailPrefab.AddComponent<EffectAnimation>();
@@ -76,19 +76,19 @@ public class EffectAnimationRegistrator : Registrator {
 		// shows eleven frames. ScaleStep of 0 keeps its size fixed.
 		ef.ScaleStep = 0f;
 		ef.FramesPerSprite = 1;
-		ef.Frame0 = T100.M208(40);
-		ef.Frame1 = T100.M208(42);
-		ef.Frame2 = T100.M208(44);
-		ef.Frame3 = T100.M208(46);
-		ef.Frame4 = T100.M208(48);
-		ef.Frame5 = T100.M208(50);
-		ef.Frame6 = T100.M208(52);
-		ef.Frame7 = T100.M208(54);
-		ef.Frame8 = T100.M208(56);
-		ef.Frame9 = T100.M208(58);
-		ef.Frame10 = T100.M208(59);
+		ef.Frame0 = SpritesRepository.GetSprite(40);
+		ef.Frame1 = SpritesRepository.GetSprite(42);
+		ef.Frame2 = SpritesRepository.GetSprite(44);
+		ef.Frame3 = SpritesRepository.GetSprite(46);
+		ef.Frame4 = SpritesRepository.GetSprite(48);
+		ef.Frame5 = SpritesRepository.GetSprite(50);
+		ef.Frame6 = SpritesRepository.GetSprite(52);
+		ef.Frame7 = SpritesRepository.GetSprite(54);
+		ef.Frame8 = SpritesRepository.GetSprite(56);
+		ef.Frame9 = SpritesRepository.GetSprite(58);
+		ef.Frame10 = SpritesRepository.GetSprite(59);
 
-		var moverTrailPrefab = T99.P159;
+		var moverTrailPrefab = PrefabResources.MoverTrailPrefab;
 		ef = moverTrailPrefab.GetComponent<EffectAnimation>();
 		if(ef == null) {
 			ef = moverTrailPrefab.AddComponent<EffectAnimation>();
@@ -96,19 +96,19 @@ public class EffectAnimationRegistrator : Registrator {
 
 		ef.ScaleStep = 0f;
 		ef.FramesPerSprite = 1;
-		ef.Frame0 = T100.M208(20);
-		ef.Frame1 = T100.M208(22);
-		ef.Frame2 = T100.M208(24);
-		ef.Frame3 = T100.M208(26);
-		ef.Frame4 = T100.M208(28);
-		ef.Frame5 = T100.M208(30);
-		ef.Frame6 = T100.M208(32);
-		ef.Frame7 = T100.M208(34);
-		ef.Frame8 = T100.M208(35);
-		ef.Frame9 = T100.M208(36);
-		ef.Frame10 = T100.M208(38);
+		ef.Frame0 = SpritesRepository.GetSprite(20);
+		ef.Frame1 = SpritesRepository.GetSprite(22);
+		ef.Frame2 = SpritesRepository.GetSprite(24);
+		ef.Frame3 = SpritesRepository.GetSprite(26);
+		ef.Frame4 = SpritesRepository.GetSprite(28);
+		ef.Frame5 = SpritesRepository.GetSprite(30);
+		ef.Frame6 = SpritesRepository.GetSprite(32);
+		ef.Frame7 = SpritesRepository.GetSprite(34);
+		ef.Frame8 = SpritesRepository.GetSprite(35);
+		ef.Frame9 = SpritesRepository.GetSprite(36);
+		ef.Frame10 = SpritesRepository.GetSprite(38);
 
-		var rocketTrailPrefab = T99.P116;
+		var rocketTrailPrefab = PrefabResources.RocketTrailPrefab;
 		ef = rocketTrailPrefab.GetComponent<EffectAnimation>();
 		if(ef == null) {
 			ef = rocketTrailPrefab.AddComponent<EffectAnimation>();
@@ -118,14 +118,14 @@ public class EffectAnimationRegistrator : Registrator {
 		// per update.
 		ef.ScaleStep = 0.07f;
 		ef.FramesPerSprite = 5;
-		ef.Frame0 = T100.M208(0);
-		ef.Frame1 = T100.M208(1);
-		ef.Frame2 = T100.M208(2);
-		ef.Frame3 = T100.M208(3);
-		ef.Frame4 = T100.M208(4);
-		ef.Frame5 = T100.M208(5);
-		ef.Frame6 = T100.M208(6);
-		ef.Frame7 = T100.M208(7);
-		ef.Frame8 = T100.M208(8);
+		ef.Frame0 = SpritesRepository.GetSprite(0);
+		ef.Frame1 = SpritesRepository.GetSprite(1);
+		ef.Frame2 = SpritesRepository.GetSprite(2);
+		ef.Frame3 = SpritesRepository.GetSprite(3);
+		ef.Frame4 = SpritesRepository.GetSprite(4);
+		ef.Frame5 = SpritesRepository.GetSprite(5);
+		ef.Frame6 = SpritesRepository.GetSprite(6);
+		ef.Frame7 = SpritesRepository.GetSprite(7);
+		ef.Frame8 = SpritesRepository.GetSprite(8);
 	}
 }

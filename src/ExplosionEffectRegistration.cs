@@ -6,7 +6,7 @@ public class ExplosionEffectRegistration : Registrator {
     public ExplosionEffectRegistration() {
     }
     public override void Registrate() {
-        UnityEngine.GameObject prefab = T99.P146;
+        UnityEngine.GameObject prefab = PrefabResources.ExplosionEffectPrefab;
         ExplosionAnimation animation = prefab.GetComponent<ExplosionAnimation>();
         // The component is added only when it is missing, so running registration twice still
         // leaves a single ExplosionAnimation.
@@ -18,15 +18,15 @@ public class ExplosionEffectRegistration : Registrator {
         // updates, which is 3 here.
         animation.FramesPerSprite = 1;
         // Ten frames fill the slots Frame0 to Frame9, which OnStart packs into the sprite array.
-        animation.Frame0 = T100.M208(40);
-        animation.Frame1 = T100.M208(42);
-        animation.Frame2 = T100.M208(44);
-        animation.Frame3 = T100.M208(46);
-        animation.Frame4 = T100.M208(48);
-        animation.Frame5 = T100.M208(50);
-        animation.Frame6 = T100.M208(52);
-        animation.Frame7 = T100.M208(54);
-        animation.Frame8 = T100.M208(56);
-        animation.Frame9 = T100.M208(58);
+        animation.Frame0 = SpritesRepository.GetSprite(40);
+        animation.Frame1 = SpritesRepository.GetSprite(42);
+        animation.Frame2 = SpritesRepository.GetSprite(44);
+        animation.Frame3 = SpritesRepository.GetSprite(46);
+        animation.Frame4 = SpritesRepository.GetSprite(48);
+        animation.Frame5 = SpritesRepository.GetSprite(50);
+        animation.Frame6 = SpritesRepository.GetSprite(52);
+        animation.Frame7 = SpritesRepository.GetSprite(54);
+        animation.Frame8 = SpritesRepository.GetSprite(56);
+        animation.Frame9 = SpritesRepository.GetSprite(58);
     }
 }

@@ -13,7 +13,7 @@ public class FBButton : Registrator
 
     public override void Registrate()
     {
-        var obj = T99.P131;
+        var obj = PrefabResources.OpenButton1Prefab;
         var com = obj.GetComponent<FBButtonAttr>();
 
         if (com == null)
@@ -23,7 +23,7 @@ public class FBButton : Registrator
 
         com.Url = T146.P343;
 
-        obj = T99.P129;
+        obj = PrefabResources.OpenButtonPrefab;
         com = obj.GetComponent<FBButtonAttr>();
 
         if (com == null)

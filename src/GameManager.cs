@@ -94,30 +94,30 @@ public class GameManager : EventsController
         CameraView = new MouseControl(Camera.main);
         CameraView.FitInView(12f, 4f, new Vector2(0, 0));
 
-        TouchControl = new TouchControl(T99.P115, T99.P115);
+        TouchControl = new TouchControl(PrefabResources.GamePadButtonPrefab, PrefabResources.GamePadButtonPrefab);
 
         // PoolSet's constructor looks up the T146.P331 tag, so that object must already exist here.
         Pools = new PoolSet();
-        Pools.TileSpawner = new ObjectPool(T99.P108, 100, true, T146.P248);
-        Pools.PlayerBulletSpawner = new ProjectilePool(T99.P113, 100);
-        Pools.RocketTrailSpawner = new ObjectPool(T99.P116, 50, true, string.Empty);
-        Pools.ZombieSpawner = new ObjectPool(T99.P102, 100, false, T146.P250);
-        Pools.BigZombieSpawner = new ObjectPool(T99.P103, 50, false, T146.P250);
-        Pools.BossSpawner = new ObjectPool(T99.P107, 1, false, T146.P250);
-        Pools.BossBulletSpawner = new ProjectilePool(T99.P123, 50);
-        Pools.ScoreBarSpawner = new ObjectPool(T99.P112, 80, true, T146.P250);
-        Pools.ExplosionSpawner = new ObjectPool(T99.P114, 100, true, string.Empty);
-        Pools.RocketExplosionSpawner = new ObjectPool(T99.P124, 50, true, string.Empty);
-        Pools.RocketSpawner = new ProjectilePool(T99.P125, 50);
-        Pools.EnemyBulletSpawner = new ProjectilePool(T99.P127, 50);
-        Pools.RangedZombieSpawner = new ObjectPool(T99.P106, 50, false, T146.P250);
-        Pools.HelperTrailSpawner = new ObjectPool(T99.P128, 100, true, string.Empty);
-        Pools.GunBoxSpawner = new ObjectPool(T99.P109, 20, true, T146.P250);
-        Pools.PowerUpSpawner = new ObjectPool(T99.P111, 10, false, string.Empty);
-        Pools.BurstBulletSpawner = new ProjectilePool(T99.P141, 30);
-        Pools.HelperBulletSpawner = new ProjectilePool(T99.P142, 50);
-        Pools.CirclingHelperSpawner = new ObjectPool(T99.P118, 10, true, string.Empty);
-        Pools.ShootingHelperSpawner = new ObjectPool(T99.P117, 10, true, string.Empty);
+        Pools.TileSpawner = new ObjectPool(PrefabResources.BackgroundTilePrefab, 100, true, T146.P248);
+        Pools.PlayerBulletSpawner = new ProjectilePool(PrefabResources.PlayerBulletPrefab, 100);
+        Pools.RocketTrailSpawner = new ObjectPool(PrefabResources.RocketTrailPrefab, 50, true, string.Empty);
+        Pools.ZombieSpawner = new ObjectPool(PrefabResources.ZombiePrefab, 100, false, T146.P250);
+        Pools.BigZombieSpawner = new ObjectPool(PrefabResources.BigZombiePrefab, 50, false, T146.P250);
+        Pools.BossSpawner = new ObjectPool(PrefabResources.BossPrefab, 1, false, T146.P250);
+        Pools.BossBulletSpawner = new ProjectilePool(PrefabResources.BossBulletPrefab, 50);
+        Pools.ScoreBarSpawner = new ObjectPool(PrefabResources.ScoreBarPrefab, 80, true, T146.P250);
+        Pools.ExplosionSpawner = new ObjectPool(PrefabResources.ExplosionPrefab, 100, true, string.Empty);
+        Pools.RocketExplosionSpawner = new ObjectPool(PrefabResources.RocketExplosionPrefab, 50, true, string.Empty);
+        Pools.RocketSpawner = new ProjectilePool(PrefabResources.RocketPrefab, 50);
+        Pools.EnemyBulletSpawner = new ProjectilePool(PrefabResources.EnemyBulletPrefab, 50);
+        Pools.RangedZombieSpawner = new ObjectPool(PrefabResources.RangedZombiePrefab, 50, false, T146.P250);
+        Pools.HelperTrailSpawner = new ObjectPool(PrefabResources.HelperTrailPrefab, 100, true, string.Empty);
+        Pools.GunBoxSpawner = new ObjectPool(PrefabResources.GunBoxPrefab, 20, true, T146.P250);
+        Pools.PowerUpSpawner = new ObjectPool(PrefabResources.PowerUpPrefab, 10, false, string.Empty);
+        Pools.BurstBulletSpawner = new ProjectilePool(PrefabResources.RingShotPrefab, 30);
+        Pools.HelperBulletSpawner = new ProjectilePool(PrefabResources.HelperShotPrefab, 50);
+        Pools.CirclingHelperSpawner = new ObjectPool(PrefabResources.CirclingHelperPrefab, 10, true, string.Empty);
+        Pools.ShootingHelperSpawner = new ObjectPool(PrefabResources.ShootingHelperPrefab, 10, true, string.Empty);
         AdsManager.Instance.HideBanner();
     }
 
@@ -136,7 +136,7 @@ public class GameManager : EventsController
             EnemiesManager = new EnemiesManager(CameraView, Pools.ZombieSpawner, Pools.BigZombieSpawner, Pools.RangedZombieSpawner, Pools.BossSpawner);
             GunBoxDispenser = new GunBoxDispenser(CameraView.LeftEdge, CameraView.RightEdge, CameraView.BottomEdge, CameraView.TopEdge, Pools.GunBoxSpawner);
             PowerUpDispenser = new PowerUpDispenser(CameraView, Pools.PowerUpSpawner);
-            Messages = new MessageDisplay(T99.P139);
+            Messages = new MessageDisplay(PrefabResources.MessageTextPrefab);
 
             ScreenHelper.SetupPlatform(GameObject.Find(T146.P248), Pools.TileSpawner);
 

@@ -7,11 +7,11 @@ public class GameManagerRegistrator : Registrator
     }
 
     /// <summary>
-    /// Makes sure a GameManager exists on T99.P147 and adds one only when none is present.
+    /// Makes sure a GameManager exists on PrefabResources.GameManagerPrefab and adds one only when none is present.
     /// </summary>
     public override void Registrate()
     {
-        var managerObject = T99.P147;
+        var managerObject = PrefabResources.GameManagerPrefab;
         var manager = managerObject.GetComponent<GameManager>();
 
         if (manager == null)

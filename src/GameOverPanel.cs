@@ -35,19 +35,19 @@ public class GameOverPanel : EventsController
 		killsText = transform.transform.FindChild(T146.P316).gameObject.GetComponent<TextMesh>();
 		accuracyText = transform.transform.FindChild(T146.P317).gameObject.GetComponent<TextMesh>();
 
-		GameObject go = Instantiate(T99.P138, new Vector3(0, 0), T99.P137.transform.rotation) as GameObject;
+		GameObject go = Instantiate(PrefabResources.GameOverPanelRightPrefab, new Vector3(0, 0), PrefabResources.GameOverPanelLeftPrefab.transform.rotation) as GameObject;
 		go.transform.parent = this.transform;
 		go.transform.position = new Vector3(3.05f, -1.4f + this.transform.position.y, -6);
 		
-		GameObject go2 = Instantiate(T99.P154, new Vector3(0, 0), Quaternion.identity) as GameObject;
+		GameObject go2 = Instantiate(PrefabResources.PlayAgainButtonPrefab, new Vector3(0, 0), Quaternion.identity) as GameObject;
 		go2.transform.parent = this.transform;
 		go2.transform.localPosition = new Vector3(-0.4723825f, -0.86f, -1);
 		
-		GameObject go3 = Instantiate(T99.P155, new Vector3(0, 0), Quaternion.identity) as GameObject;
+		GameObject go3 = Instantiate(PrefabResources.GameOverScoresButtonPrefab, new Vector3(0, 0), Quaternion.identity) as GameObject;
 		go3.transform.parent = this.transform;
 		go3.transform.localPosition = new Vector3(0.47f, -0.86f, -1);
 		
-		GameObject go4 = Instantiate(T99.P137, new Vector3(0, 0), T99.P137.transform.rotation) as GameObject;
+		GameObject go4 = Instantiate(PrefabResources.GameOverPanelLeftPrefab, new Vector3(0, 0), PrefabResources.GameOverPanelLeftPrefab.transform.rotation) as GameObject;
 		go4.transform.parent = this.transform;
 		go4.transform.position = new Vector3(-3.567f, -1.4f + this.transform.position.y, -6);
 

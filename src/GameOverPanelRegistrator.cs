@@ -5,7 +5,7 @@ public class GameOverPanelRegistrator : Registrator {
     /// Makes sure the audio controller object carries a GameOverPanel component without adding a second one.
     /// </summary>
     public override void Registrate() {
-        GameObject panelObject = T99.P140;
+        GameObject panelObject = PrefabResources.GameOverPanelPrefab;
         GameOverPanel panel = panelObject.GetComponent<GameOverPanel>();
         if (panel == null) {
             panel = panelObject.AddComponent<GameOverPanel>();

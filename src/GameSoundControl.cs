@@ -12,7 +12,7 @@ public class GameSoundControl : Registrator
 
     public override void Registrate()
     {
-        var resourceObj = T99.P149;
+        var resourceObj = PrefabResources.SoundButtonPrefab;
         var com = resourceObj.GetComponent<GameSoundControlAttr>();
 
         if (com == null)

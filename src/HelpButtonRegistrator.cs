@@ -8,7 +8,7 @@ public class HelpButtonRegistrator : Registrator  {
     /// Attaches HelpButton to its object if missing.
     /// </summary>
     public override void Registrate() {
-        GameObject go = T99.P153;
+        GameObject go = PrefabResources.HelpButtonPrefab;
         HelpButton button = go.GetComponent<HelpButton>();
         if (button == null) {
             button = go.AddComponent<HelpButton>();

@@ -12,7 +12,7 @@ public class MenuButton : Registrator
 
     public override void Registrate()
     {
-        var resourceObj = T99.P151;
+        var resourceObj = PrefabResources.MenuButtonPrefab;
         var com = resourceObj.GetComponent<MenuButtonAttr>();
 
         if (com == null)

@@ -70,7 +70,7 @@ public class MenuManager {
     public void ShowAchievements() {
         // Any previous copy is destroyed first, so repeated calls leave a single main menu in the
         // scene.
-        main = GameObject.Find(T79.F368);
+        main = GameObject.Find(MenuStrings.AchievementsMenuName);
         if (main != null) {
             GameObject.Destroy(main);
         }
@@ -79,9 +79,9 @@ public class MenuManager {
         // the tag search and hidden.
         HideObjects();
         
-        main = GameObject.Instantiate(T99.P167);
+        main = GameObject.Instantiate(PrefabResources.AchievementsMenuPrefab);
         // Renamed so the next GameObject.Find in ShowAchievements can locate and replace this instance.
-        main.name = T79.F368;
+        main.name = MenuStrings.AchievementsMenuName;
 
         AchievementsMenu menu = main.AddComponent<AchievementsMenu>();
         menu.Initialize();
@@ -91,15 +91,15 @@ public class MenuManager {
     /// Show settings menu
     /// </summary>
     public void ShowSettings() {
-        settings = GameObject.Find(T79.F337);
+        settings = GameObject.Find(MenuStrings.SettingsMenuName);
         if (settings != null) {
             GameObject.Destroy(settings);
         }
 
         HideObjects();
         
-        settings = GameObject.Instantiate(T99.P164);
-        settings.name = T79.F337;
+        settings = GameObject.Instantiate(PrefabResources.SettingsMenuPrefab);
+        settings.name = MenuStrings.SettingsMenuName;
 
         SettingsMenu menu = settings.AddComponent<SettingsMenu>();
         menu.Initialize();
@@ -111,14 +111,14 @@ public class MenuManager {
     public void ShowScores() {
         // The lookup name differs from the name assigned a few lines below, so this lookup only
         // finds the board if those two names hold the same text.
-        web = GameObject.Find(T79.F336);
+        web = GameObject.Find(MenuStrings.ScoresMenuName);
         if (web != null) {
             GameObject.Destroy(web);
         }
 
         HideObjects();
 
-        web = GameObject.Instantiate(T99.P160);
+        web = GameObject.Instantiate(PrefabResources.ScoresMenuPrefab);
         web.name = T146.P375;
 
         ScoreBoard menu = web.AddComponent<ScoreBoard>();
@@ -132,15 +132,15 @@ public class MenuManager {
     /// Show pop up menu which defines a player name
     /// </summary>
     public void PlayerNamePopUp() {
-        playerDefinition = GameObject.Find(T79.F338);
+        playerDefinition = GameObject.Find(MenuStrings.PlayerDefinitionMenuName);
         if (playerDefinition != null) {
             GameObject.Destroy(playerDefinition);
         }
 
         HideObjects();
         
-        playerDefinition = GameObject.Instantiate(T99.P165);
-        playerDefinition.name = T79.F338;
+        playerDefinition = GameObject.Instantiate(PrefabResources.PlayerDefinitionMenuPrefab);
+        playerDefinition.name = MenuStrings.PlayerDefinitionMenuName;
 
         PlayerDefinitionMenu menu = playerDefinition.AddComponent<PlayerDefinitionMenu>();
         menu.Initialize();
@@ -153,7 +153,7 @@ public class MenuManager {
     public void PopUpInfo(Achievement achievement) {
         // Pop-ups are not tracked in a field and never hide other objects; each one destroys
         // itself when its animation ends.
-        GameObject popUpInfo = (GameObject)GameObject.Instantiate(Resources.Load(T79.F375));
+        GameObject popUpInfo = (GameObject)GameObject.Instantiate(Resources.Load(MenuStrings.AchievementPopUpPath));
         AchievementPopUp popup = popUpInfo.AddComponent<AchievementPopUp>();
         popup.Initialize(achievement);
     }
@@ -234,10 +234,10 @@ public class MenuManager {
         /// the same time would share the same objects.
         /// </summary>
         public void Initialize(Achievement achivement) {
-            titleText = GameObject.Find(T79.F376).GetComponent<Text>();
-            descriptionText = GameObject.Find(T79.F379).GetComponent<Text>();
-            positionRt = GameObject.Find(T79.F377).GetComponent<RectTransform>();
-            image = GameObject.Find(T79.F378).GetComponent<Image>();
+            titleText = GameObject.Find(MenuStrings.PopUpTitleName).GetComponent<Text>();
+            descriptionText = GameObject.Find(MenuStrings.PopUpDescriptionName).GetComponent<Text>();
+            positionRt = GameObject.Find(MenuStrings.PopUpIconHolderName).GetComponent<RectTransform>();
+            image = GameObject.Find(MenuStrings.PopUpIconName).GetComponent<Image>();
             innerRt = image.GetComponent<RectTransform>();
             rt = transform.GetChild(1).GetChild(0).GetComponent<RectTransform>();
 
@@ -343,15 +343,15 @@ public class MenuManager {
         }
 
         public void Initialize() {
-            Transform close = GameObject.Find(T79.F369).transform;
+            Transform close = GameObject.Find(MenuStrings.AchievementsCloseButtonName).transform;
             close.GetComponent<Button>().onClick.AddListener(() => {
                 MenuManager.Instance.CloseMain();
             });
 
-            unlockedCountText = GameObject.Find(T79.F374).GetComponent<Text>();
+            unlockedCountText = GameObject.Find(MenuStrings.AchievementsCountName).GetComponent<Text>();
             unlockedCountText.text = string.Format("{0} / {1}", AchievementRegistry.Instance.UnlockedCount, AchievementRegistry.Instance.TotalCount);
             
-            container = GameObject.Find(T79.F370).transform;
+            container = GameObject.Find(MenuStrings.AchievementsListName).transform;
         }
 
         private void OnScoreUpdateExecuted() {
@@ -360,7 +360,7 @@ public class MenuManager {
             if (!initContainer) {
                 initContainer = true;
                 foreach (var achievement in AchievementRegistry.Instance.Achievements) {
-                    GameObject @object = (GameObject) GameObject.Instantiate(Resources.Load(T79.F371));
+                    GameObject @object = (GameObject) GameObject.Instantiate(Resources.Load(MenuStrings.AchievementRowPath));
                     // SetParent is called without a worldPositionStays argument, so it keeps world
                     // position, as the default does.
                     @object.transform.SetParent(container.transform);
@@ -413,7 +413,7 @@ public class MenuManager {
         }
 
         public void Initialize() {
-            inputFieldRt = GameObject.Find(T79.F339).GetComponent<RectTransform>();
+            inputFieldRt = GameObject.Find(MenuStrings.PlayerDefinitionInputName).GetComponent<RectTransform>();
             InputField inputField = inputFieldRt.GetComponent<InputField>();
             inputField.text = string.Empty;
             inputField.onValueChange.AddListener(val => {
@@ -422,7 +422,7 @@ public class MenuManager {
 
             inputFieldRtInitPosition = inputFieldRt.GetComponent<RectTransform>().anchoredPosition;
 
-            Transform enter = GameObject.Find(T79.F340).transform;
+            Transform enter = GameObject.Find(MenuStrings.PlayerDefinitionEnterButtonName).transform;
             enter.GetComponent<Button>().onClick.AddListener(() => {
                 // playerName is only set by the change listener, so it stays null until the user
                 // types.
@@ -471,27 +471,27 @@ public class MenuManager {
             // means windowed.
             fullscreen = Saver.GetIntFromFile(Config.SoundMutedKey, Config.PrefsPassword, 0) == 1;
             
-            Transform back = GameObject.Find(T79.F341).transform;
+            Transform back = GameObject.Find(MenuStrings.SettingsBackButtonName).transform;
             back.GetComponent<Button>().onClick.AddListener(() => {
                 MenuManager.Instance.CloseSettings();
             });
 
-            fullScreenTransform = GameObject.Find(T79.F342).transform;
+            fullScreenTransform = GameObject.Find(MenuStrings.SettingsSoundButtonName).transform;
             fullScreenTransform.GetComponent<Button>().onClick.AddListener(() => {
                 ToggleFullScreen();
             });
 
-            fullScreenTransform.GetComponent<Text>().text = string.Format(T79.F343, fullscreen ? T79.F345 : T79.F346);
+            fullScreenTransform.GetComponent<Text>().text = string.Format(MenuStrings.SoundLabelFormat, fullscreen ? MenuStrings.SoundOffText : MenuStrings.SoundOnText);
 
-            Transform name = GameObject.Find(T79.F344).transform;
-            name.GetComponent<InputField>().text = string.IsNullOrEmpty(Config.PlayerName) ? T79.F347 : Config.PlayerName;
+            Transform name = GameObject.Find(MenuStrings.SettingsNameInputName).transform;
+            name.GetComponent<InputField>().text = string.IsNullOrEmpty(Config.PlayerName) ? MenuStrings.NamePlaceholderText : Config.PlayerName;
             // The name is saved on every keystroke, including an empty value; CloseSettings
             // flushes PlayerPrefs.
             name.GetComponent<InputField>().onValueChange.AddListener(val => {
                 Config.SavePlayerName(val);
             });
 
-            Transform changeUsername = GameObject.Find(T79.F348).transform;
+            Transform changeUsername = GameObject.Find(MenuStrings.ChangeNameButtonName).transform;
             changeUsername.GetComponent<Button>().onClick.AddListener(() => {
                 Application.LoadLevel(T146.P242);
             });
@@ -500,7 +500,7 @@ public class MenuManager {
         private void ToggleFullScreen() {
             fullscreen = !fullscreen;
             SoundManager.Instance.SoundControl(fullscreen);
-            fullScreenTransform.GetComponent<Text>().text = string.Format(T79.F343, fullscreen ? T79.F345 : T79.F346);
+            fullScreenTransform.GetComponent<Text>().text = string.Format(MenuStrings.SoundLabelFormat, fullscreen ? MenuStrings.SoundOffText : MenuStrings.SoundOnText);
         }
 
         private void OnSettingsUpdateExecuted() {
@@ -646,14 +646,14 @@ public class MenuManager {
             }
 
             type = ScoreType.Site;
-            menuContainer = GameObject.Find(T79.F349).transform;
+            menuContainer = GameObject.Find(MenuStrings.ScoreTypeMenuName).transform;
             container = GameObject.Find(T145.P240.M278(156, false)).transform;
 
             // ScoreBoardBuildBaseObjects
             this.ScoreBoardBuildBaseObjects();
             
             // ScoreBoardAuthConnection
-            PlayerIOClient.PlayerIO.Connect(Config.GameId, Config.ConnectionId, T79.F350, null, null, new PlayerIOClient.Callback<Client>(delegate(Client playerClient) {
+            PlayerIOClient.PlayerIO.Connect(Config.GameId, Config.ConnectionId, MenuStrings.ScoreBoardUserId, null, null, new PlayerIOClient.Callback<Client>(delegate(Client playerClient) {
                 this.client = playerClient;
             }), new PlayerIOClient.Callback<PlayerIOError>(delegate(PlayerIOError error) {
                 // On failure client stays null, so the update handler never loads, and only the
@@ -668,25 +668,25 @@ public class MenuManager {
                 MenuManager.Instance.CloseScores();
             });
 
-            monthly = GameObject.Find(T79.F351).transform;
+            monthly = GameObject.Find(MenuStrings.MonthlyButtonName).transform;
             monthly.GetComponent<Button>().onClick.AddListener(() => {
                 this.ToggleMenu();
                 this.ChangeMenuAndLoadQuery(ScoreType.Month);
             });
 
-            daily = GameObject.Find(T79.F352).transform;
+            daily = GameObject.Find(MenuStrings.DailyButtonName).transform;
             daily.GetComponent<Button>().onClick.AddListener(() => {
                 this.ToggleMenu();
                 this.ChangeMenuAndLoadQuery(ScoreType.Date);
             });
 
-            siteRanking = GameObject.Find(T79.F353).transform;
+            siteRanking = GameObject.Find(MenuStrings.AllTimeButtonName).transform;
             siteRanking.GetComponent<Button>().onClick.AddListener(() => {
                 this.ToggleMenu();
                 this.ChangeMenuAndLoadQuery(ScoreType.Site);
             });
 
-            currentUser = GameObject.Find(T79.F354).transform;
+            currentUser = GameObject.Find(MenuStrings.ScoreTypeButtonName).transform;
             currentUser.GetComponent<Button>().onClick.AddListener(() => {
                 this.ToggleMenu();
             });
@@ -709,13 +709,13 @@ public class MenuManager {
         }
 
         private void ScoreBoardBuildBaseObjects() {
-            loading = this.CommonLoadRow(T79.F357, background);
+            loading = this.CommonLoadRow(MenuStrings.LoadErrorText, background);
             loading.gameObject.SetActive(false);
 
-            errorLoading = this.CommonLoadRow(T79.F358, background);
+            errorLoading = this.CommonLoadRow(MenuStrings.ConnectErrorText, background);
             errorLoading.gameObject.SetActive(false);
 
-            containerLoadingRows = this.CommonLoadRow(T79.F359, background);
+            containerLoadingRows = this.CommonLoadRow(MenuStrings.LoadingText, background);
             containerLoadingRows.gameObject.SetActive(false);
         }
 
@@ -730,13 +730,13 @@ public class MenuManager {
 
             switch (type) {
                 case ScoreType.Site:
-                    currentUser.GetChild(0).GetComponent<Text>().text = T79.F364;
+                    currentUser.GetChild(0).GetComponent<Text>().text = MenuStrings.AllTimeText;
                     break;
                 case ScoreType.Month:
-                    currentUser.GetChild(0).GetComponent<Text>().text = T79.F365;
+                    currentUser.GetChild(0).GetComponent<Text>().text = MenuStrings.MonthlyText;
                     break;
                 case ScoreType.Date:
-                    currentUser.GetChild(0).GetComponent<Text>().text = T79.F366;
+                    currentUser.GetChild(0).GetComponent<Text>().text = MenuStrings.DailyText;
                     break;
             }
         }
@@ -793,7 +793,7 @@ public class MenuManager {
         }
 
         private Transform CommonLoadRow(string message, Color32 color) {
-            GameObject rowPrefab = GameObject.Instantiate(T99.P162);
+            GameObject rowPrefab = GameObject.Instantiate(PrefabResources.MessageRowPrefab);
             rowPrefab.transform.SetParent(container.transform);
             rowPrefab.GetComponent<Image>().color = color;
             Transform rowContainer = rowPrefab.transform.Find(T145.P240.M278(160, false));
@@ -803,7 +803,7 @@ public class MenuManager {
         }
 
         private void AddRowToContainer(bool mark, string nr, string score, string username, string date, Color32 color) {
-            GameObject rowPrefab = GameObject.Instantiate(T99.P161);
+            GameObject rowPrefab = GameObject.Instantiate(PrefabResources.ScoreRowPrefab);
             rowPrefab.transform.SetParent(container.transform);
             rowPrefab.GetComponent<Image>().color = color;
             Transform rowContainer = rowPrefab.transform.Find(T145.P240.M278(160, false));
@@ -860,7 +860,7 @@ public class MenuManager {
         }
 
         private void QueryComplete(DatabaseObject[] rows) {
-            this.AddRowToContainer(false, T79.F360, T79.F361, T79.F362, T79.F363, background);
+            this.AddRowToContainer(false, MenuStrings.RankHeaderText, MenuStrings.ScoreHeaderText, MenuStrings.UsernameHeaderText, MenuStrings.DateHeaderText, background);
             this.BuildResults(rows);
             containerLoadingRows.gameObject.SetActive(false);
             main = false;

@@ -11,7 +11,7 @@ public class ObjectDestroyController : Registrator
 
     public override void Registrate()
     {
-        var obj = T99.ObjectDestroy;
+        var obj = PrefabResources.ObjectDestroy;
         var com = obj.GetComponent<ObjectDestroyControllerAttr>();
 
         if (com == null)

@@ -12,7 +12,7 @@ public class Opponents : Registrator
 
     public override void Registrate()
     {
-        var obj = T99.Opponents;
+        var obj = PrefabResources.Opponents;
         var com = obj.GetComponent<OpponentsAttr>();
         if (com == null)
         {

@@ -4,7 +4,7 @@ public class PlayButtonRegistrator : Registrator
 {
 	public override void Registrate()
 	{
-		var gm = T99.P130;
+		var gm = PrefabResources.PlayButtonPrefab;
 		// Compared with ==, as ?? would miss Unity's null for a missing or destroyed component.
 		var first = gm.GetComponent<PlayButton>();
 		if (first == null)
@@ -12,7 +12,7 @@ public class PlayButtonRegistrator : Registrator
 			first = gm.AddComponent<PlayButton>();
 		}
 		
-		gm = T99.P154;
+		gm = PrefabResources.PlayAgainButtonPrefab;
 		var second = gm.GetComponent<PlayButton>();
 		if (second == null)
 		{

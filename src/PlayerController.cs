@@ -219,16 +219,16 @@ public class PlayerController : EventsController
         ExplosionAnimation t = trans.gameObject.AddComponent<ExplosionAnimation>();
         t.ScaleStep = 0.1f;
         t.FramesPerSprite = 1;
-        t.Frame0 = T100.M208(40);
-        t.Frame1 = T100.M208(42);
-        t.Frame2 = T100.M208(44);
-        t.Frame3 = T100.M208(46);
-        t.Frame4 = T100.M208(48);
-        t.Frame5 = T100.M208(50);
-        t.Frame6 = T100.M208(52);
-        t.Frame7 = T100.M208(54);
-        t.Frame8 = T100.M208(56);
-        t.Frame9 = T100.M208(58);
+        t.Frame0 = SpritesRepository.GetSprite(40);
+        t.Frame1 = SpritesRepository.GetSprite(42);
+        t.Frame2 = SpritesRepository.GetSprite(44);
+        t.Frame3 = SpritesRepository.GetSprite(46);
+        t.Frame4 = SpritesRepository.GetSprite(48);
+        t.Frame5 = SpritesRepository.GetSprite(50);
+        t.Frame6 = SpritesRepository.GetSprite(52);
+        t.Frame7 = SpritesRepository.GetSprite(54);
+        t.Frame8 = SpritesRepository.GetSprite(56);
+        t.Frame9 = SpritesRepository.GetSprite(58);
         return t;
     }
 

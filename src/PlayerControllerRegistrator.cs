@@ -12,7 +12,7 @@ public class PlayerControllerRegistrator : Registrator
     /// </summary>
     public override void Registrate()
     {
-        var playerGO = T99.P143;
+        var playerGO = PrefabResources.PlayerPrefab;
         var player = playerGO.GetComponent<PlayerController>();
 
         if (player == null)
@@ -25,7 +25,7 @@ public class PlayerControllerRegistrator : Registrator
         player.MaxTouchSpeed = 1.6f;
         player.TouchAcceleration = 0.5f;
         player.TouchDeceleration = 0.4f;
-        player.BulletPrefab = T99.P113;
+        player.BulletPrefab = PrefabResources.PlayerBulletPrefab;
         player.PistolCooldown = 0.44f;
         player.CannonCooldown = 0.5f;
         player.RifleCooldown = 0.08f;

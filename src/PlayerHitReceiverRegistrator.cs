@@ -6,14 +6,14 @@ public class PlayerHitReceiverRegistrator : Registrator
 	
 	public override void Registrate()
 	{
-		var currentGO = T99.P150;
+		var currentGO = PrefabResources.MouthTriggerPrefab;
 		var receiver = currentGO.GetComponent<PlayerHitReceiver>();		
 		
 		if (receiver == null) {
 			receiver = currentGO.AddComponent<PlayerHitReceiver>();	
 		}
 		
-		GameObject parent = T99.P143;
+		GameObject parent = PrefabResources.PlayerPrefab;
 		// Find searches only direct children by name, and it returns null if the child is missing
 		// or renamed.
 		Transform child = parent.transform.Find(T146.P349);

@@ -8,7 +8,7 @@ public class PowerUpRegistrator : Registrator {
     /// Attaches PowerUp to its object if missing and sets its lifetime to 20 seconds.
     /// </summary>
     public override void Registrate() {
-        GameObject go = T99.P111;
+        GameObject go = PrefabResources.PowerUpPrefab;
         PowerUp powerUp = go.GetComponent<PowerUp>();
         if (powerUp == null) {
             powerUp = go.AddComponent<PowerUp>();

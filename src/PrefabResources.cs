@@ -3,149 +3,149 @@
 /// the same asset without loading again. Resources.Load must run on the Unity main thread, so read
 /// these only from there.
 /// </summary>
-public class T99 {
-    private static UnityEngine.GameObject bgtPrefab;
-    private static UnityEngine.GameObject prefab02;
-    private static UnityEngine.GameObject prefab03;
-    private static UnityEngine.GameObject prefab04;
-    private static UnityEngine.GameObject prefab05;
-    private static UnityEngine.GameObject prefab06;
-    private static UnityEngine.GameObject prefab07;
-    private static UnityEngine.GameObject pooledPrefab;
-    private static UnityEngine.GameObject prefab09;
-    private static UnityEngine.GameObject prefab10;
-    private static UnityEngine.GameObject prefab11;
-    private static UnityEngine.GameObject prefab12;
-    private static UnityEngine.GameObject prefab13;
-    private static UnityEngine.GameObject prefab14;
-    private static UnityEngine.GameObject prefab15;
-    private static UnityEngine.GameObject prefab16;
-    private static UnityEngine.GameObject prefab17;
-    private static UnityEngine.GameObject prefab18;
+public class PrefabResources {
+    private static UnityEngine.GameObject backgroundMoverPrefab;
+    private static UnityEngine.GameObject zombiePrefab;
+    private static UnityEngine.GameObject bigZombiePrefab;
+    private static UnityEngine.GameObject menuRoamerPrefab;
+    private static UnityEngine.GameObject menuRoamer2Prefab;
+    private static UnityEngine.GameObject rangedZombiePrefab;
+    private static UnityEngine.GameObject bossPrefab;
+    private static UnityEngine.GameObject backgroundTilePrefab;
+    private static UnityEngine.GameObject gunBoxPrefab;
+    private static UnityEngine.GameObject varsPrefab;
+    private static UnityEngine.GameObject powerUpPrefab;
+    private static UnityEngine.GameObject scoreBarPrefab;
+    private static UnityEngine.GameObject playerBulletPrefab;
+    private static UnityEngine.GameObject explosionPrefab;
+    private static UnityEngine.GameObject gamePadButtonPrefab;
+    private static UnityEngine.GameObject rocketTrailPrefab;
+    private static UnityEngine.GameObject shootingHelperPrefab;
+    private static UnityEngine.GameObject circlingHelperPrefab;
     private static UnityEngine.GameObject prefab19;
     private static UnityEngine.GameObject prefab20;
-    private static UnityEngine.GameObject prefab21;
-    private static UnityEngine.GameObject prefab22;
-    private static UnityEngine.GameObject prefab23;
-    private static UnityEngine.GameObject prefab24;
-    private static UnityEngine.GameObject prefab25;
-    private static UnityEngine.GameObject prefab26;
-    private static UnityEngine.GameObject prefab27;
-    private static UnityEngine.GameObject prefab28;
-    private static UnityEngine.GameObject prefab29;
-    private static UnityEngine.GameObject prefab30;
-    private static UnityEngine.GameObject prefab31;
-    private static UnityEngine.GameObject prefab32;
-    private static UnityEngine.GameObject prefab33;
-    private static UnityEngine.GameObject prefab34;
-    private static UnityEngine.GameObject prefab35;
-    private static UnityEngine.GameObject prefab36;
-    private static UnityEngine.GameObject prefab37;
-    private static UnityEngine.GameObject prefab38;
-    private static UnityEngine.GameObject prefab39;
-    private static UnityEngine.GameObject prefab40;
+    private static UnityEngine.GameObject scoreLabelPrefab;
+    private static UnityEngine.GameObject runnerPrefab;
+    private static UnityEngine.GameObject bossBulletPrefab;
+    private static UnityEngine.GameObject rocketExplosionPrefab;
+    private static UnityEngine.GameObject rocketPrefab;
+    private static UnityEngine.GameObject livesZombiePrefab;
+    private static UnityEngine.GameObject enemyBulletPrefab;
+    private static UnityEngine.GameObject helperTrailPrefab;
+    private static UnityEngine.GameObject openButtonPrefab;
+    private static UnityEngine.GameObject playButtonPrefab;
+    private static UnityEngine.GameObject openButton1Prefab;
+    private static UnityEngine.GameObject scoresButtonPrefab;
+    private static UnityEngine.GameObject emitter1Prefab;
+    private static UnityEngine.GameObject emitter2Prefab;
+    private static UnityEngine.GameObject emitter3Prefab;
+    private static UnityEngine.GameObject emitter4Prefab;
+    private static UnityEngine.GameObject gameOverPanelLeftPrefab;
+    private static UnityEngine.GameObject gameOverPanelRightPrefab;
+    private static UnityEngine.GameObject messageTextPrefab;
+    private static UnityEngine.GameObject gameOverPanelPrefab;
     /// <summary>
     /// These caches are public. Assigning one replaces what its property returns, and setting it to
     /// null makes the next read load again.
     /// </summary>
-    public static UnityEngine.GameObject CachedPrefab41;
-    public static UnityEngine.GameObject CachedPrefab42;
-    public static UnityEngine.GameObject CachedPrefab43;
+    public static UnityEngine.GameObject CachedRingShotPrefab;
+    public static UnityEngine.GameObject CachedHelperShotPrefab;
+    public static UnityEngine.GameObject CachedPlayerPrefab;
     public static UnityEngine.GameObject CachedPrefab44;
-    public static UnityEngine.GameObject CachedPrefab45;
+    public static UnityEngine.GameObject CachedZombieLauncherPrefab;
     public static UnityEngine.GameObject CachedExplosionPrefab;
-    public static UnityEngine.GameObject CachedPrefab47;
-    public static UnityEngine.GameObject CachedPrefab48;
-    public static UnityEngine.GameObject CachedPrefab49;
-    public static UnityEngine.GameObject CachedPrefab50;
-    public static UnityEngine.GameObject CachedPrefab51;
+    public static UnityEngine.GameObject CachedGameManagerPrefab;
+    public static UnityEngine.GameObject CachedDrawerWrapperPrefab;
+    public static UnityEngine.GameObject CachedSoundButtonPrefab;
+    public static UnityEngine.GameObject CachedMouthTriggerPrefab;
+    public static UnityEngine.GameObject CachedMenuButtonPrefab;
     public static UnityEngine.GameObject CachedPoolHostPrefab;
-    private static UnityEngine.GameObject prefab53;
-    private static UnityEngine.GameObject prefab54;
-    private static UnityEngine.GameObject prefab55;
-    private static UnityEngine.GameObject prefab56;
-    private static UnityEngine.GameObject prefab57;
-    private static UnityEngine.GameObject prefab58;
-    private static UnityEngine.GameObject prefab59;
-    private static UnityEngine.GameObject prefab60;
-    private static UnityEngine.GameObject prefab61;
-    private static UnityEngine.GameObject prefab62;
-    private static UnityEngine.GameObject prefab63;
-    private static UnityEngine.GameObject prefab64;
-    private static UnityEngine.GameObject prefab65;
+    private static UnityEngine.GameObject helpButtonPrefab;
+    private static UnityEngine.GameObject playAgainButtonPrefab;
+    private static UnityEngine.GameObject gameOverScoresButtonPrefab;
+    private static UnityEngine.GameObject waybackMachineButtonPrefab;
+    private static UnityEngine.GameObject screenTriggerPrefab;
+    private static UnityEngine.GameObject achievementsButtonPrefab;
+    private static UnityEngine.GameObject moverTrailPrefab;
+    private static UnityEngine.GameObject scoresMenuPrefab;
+    private static UnityEngine.GameObject scoreRowPrefab;
+    private static UnityEngine.GameObject messageRowPrefab;
+    private static UnityEngine.GameObject settingsButtonPrefab;
+    private static UnityEngine.GameObject settingsMenuPrefab;
+    private static UnityEngine.GameObject playerDefinitionMenuPrefab;
     private static UnityEngine.GameObject prefab66;
-    private static UnityEngine.GameObject prefab67;
+    private static UnityEngine.GameObject achievementsMenuPrefab;
     private static UnityEngine.GameObject objectDestroy;
     private static UnityEngine.GameObject opponents;
     private static UnityEngine.GameObject menuEvent;
     private static UnityEngine.GameObject hpPrefab;
-    public T99() {
+    public PrefabResources() {
     }
-    public static UnityEngine.GameObject P101 {
+    public static UnityEngine.GameObject BackgroundMoverPrefab {
         get {
             UnityEngine.GameObject prefab;
             // Unity's == treats a destroyed object as null, so a destroyed cached asset is loaded
             // again on the next read rather than returned.
-            if ((prefab = bgtPrefab) == null) {
+            if ((prefab = backgroundMoverPrefab) == null) {
                 // Resources.Load returns null when no asset under a Resources folder has this
                 // path. Nothing usable is then cached, so every read retries the load.
-                prefab = bgtPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>("Bgt");
+                prefab = backgroundMoverPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>("Bgt");
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P102 {
+    public static UnityEngine.GameObject ZombiePrefab {
         get {
             UnityEngine.GameObject prefab;
             // Each property has its own backing field, so clearing one cache never forces another
             // property to reload.
-            if ((prefab = prefab02) == null) {
-                prefab = prefab02 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P250);
+            if ((prefab = zombiePrefab) == null) {
+                prefab = zombiePrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P250);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P103 {
+    public static UnityEngine.GameObject BigZombiePrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab03) == null) {
-                prefab = prefab03 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P251);
+            if ((prefab = bigZombiePrefab) == null) {
+                prefab = bigZombiePrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P251);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P104 {
+    public static UnityEngine.GameObject MenuRoamerPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab04) == null) {
-                prefab = prefab04 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P252);
+            if ((prefab = menuRoamerPrefab) == null) {
+                prefab = menuRoamerPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P252);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P105 {
+    public static UnityEngine.GameObject MenuRoamer2Prefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab05) == null) {
-                prefab = prefab05 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P253);
+            if ((prefab = menuRoamer2Prefab) == null) {
+                prefab = menuRoamer2Prefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P253);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P106 {
+    public static UnityEngine.GameObject RangedZombiePrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab06) == null) {
-                prefab = prefab06 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P254);
+            if ((prefab = rangedZombiePrefab) == null) {
+                prefab = rangedZombiePrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P254);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P107 {
+    public static UnityEngine.GameObject BossPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab07) == null) {
-                prefab = prefab07 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P255);
+            if ((prefab = bossPrefab) == null) {
+                prefab = bossPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P255);
             }
             return prefab;
         }
@@ -154,101 +154,101 @@ public class T99 {
     /// PoolSetup instantiates 100 copies of this asset, so changes made to the asset reach all of
     /// them.
     /// </summary>
-    public static UnityEngine.GameObject P108 {
+    public static UnityEngine.GameObject BackgroundTilePrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = pooledPrefab) == null) {
-                prefab = pooledPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P256);
+            if ((prefab = backgroundTilePrefab) == null) {
+                prefab = backgroundTilePrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P256);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P109 {
+    public static UnityEngine.GameObject GunBoxPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab09) == null) {
-                prefab = prefab09 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P257);
+            if ((prefab = gunBoxPrefab) == null) {
+                prefab = gunBoxPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P257);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P110 {
+    public static UnityEngine.GameObject VarsPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab10) == null) {
-                prefab = prefab10 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P258);
+            if ((prefab = varsPrefab) == null) {
+                prefab = varsPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P258);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P111 {
+    public static UnityEngine.GameObject PowerUpPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab11) == null) {
-                prefab = prefab11 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P259);
+            if ((prefab = powerUpPrefab) == null) {
+                prefab = powerUpPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P259);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P112 {
+    public static UnityEngine.GameObject ScoreBarPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab12) == null) {
-                prefab = prefab12 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P260);
+            if ((prefab = scoreBarPrefab) == null) {
+                prefab = scoreBarPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P260);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P113 {
+    public static UnityEngine.GameObject PlayerBulletPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab13) == null) {
-                prefab = prefab13 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P261);
+            if ((prefab = playerBulletPrefab) == null) {
+                prefab = playerBulletPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P261);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P114 {
+    public static UnityEngine.GameObject ExplosionPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab14) == null) {
-                prefab = prefab14 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P262);
+            if ((prefab = explosionPrefab) == null) {
+                prefab = explosionPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P262);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P115 {
+    public static UnityEngine.GameObject GamePadButtonPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab15) == null) {
-                prefab = prefab15 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P263);
+            if ((prefab = gamePadButtonPrefab) == null) {
+                prefab = gamePadButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P263);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P116 {
+    public static UnityEngine.GameObject RocketTrailPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab16) == null) {
-                prefab = prefab16 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P264);
+            if ((prefab = rocketTrailPrefab) == null) {
+                prefab = rocketTrailPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P264);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P117 {
+    public static UnityEngine.GameObject ShootingHelperPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab17) == null) {
-                prefab = prefab17 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P265);
+            if ((prefab = shootingHelperPrefab) == null) {
+                prefab = shootingHelperPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P265);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P118 {
+    public static UnityEngine.GameObject CirclingHelperPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab18) == null) {
-                prefab = prefab18 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P266);
+            if ((prefab = circlingHelperPrefab) == null) {
+                prefab = circlingHelperPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P266);
             }
             return prefab;
         }
@@ -271,209 +271,209 @@ public class T99 {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P121 {
+    public static UnityEngine.GameObject ScoreLabelPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab21) == null) {
-                prefab = prefab21 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P269);
+            if ((prefab = scoreLabelPrefab) == null) {
+                prefab = scoreLabelPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P269);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P122 {
+    public static UnityEngine.GameObject RunnerPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab22) == null) {
-                prefab = prefab22 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P270);
+            if ((prefab = runnerPrefab) == null) {
+                prefab = runnerPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P270);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P123 {
+    public static UnityEngine.GameObject BossBulletPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab23) == null) {
-                prefab = prefab23 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P271);
+            if ((prefab = bossBulletPrefab) == null) {
+                prefab = bossBulletPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P271);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P124 {
+    public static UnityEngine.GameObject RocketExplosionPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab24) == null) {
-                prefab = prefab24 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P272);
+            if ((prefab = rocketExplosionPrefab) == null) {
+                prefab = rocketExplosionPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P272);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P125 {
+    public static UnityEngine.GameObject RocketPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab25) == null) {
-                prefab = prefab25 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P273);
+            if ((prefab = rocketPrefab) == null) {
+                prefab = rocketPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P273);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P126 {
+    public static UnityEngine.GameObject LivesZombiePrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab26) == null) {
-                prefab = prefab26 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P274);
+            if ((prefab = livesZombiePrefab) == null) {
+                prefab = livesZombiePrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P274);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P127 {
+    public static UnityEngine.GameObject EnemyBulletPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab27) == null) {
-                prefab = prefab27 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P275);
+            if ((prefab = enemyBulletPrefab) == null) {
+                prefab = enemyBulletPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P275);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P128 {
+    public static UnityEngine.GameObject HelperTrailPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab28) == null) {
-                prefab = prefab28 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P276);
+            if ((prefab = helperTrailPrefab) == null) {
+                prefab = helperTrailPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P276);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P129 {
+    public static UnityEngine.GameObject OpenButtonPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab29) == null) {
-                prefab = prefab29 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P277);
+            if ((prefab = openButtonPrefab) == null) {
+                prefab = openButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P277);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P130 {
+    public static UnityEngine.GameObject PlayButtonPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab30) == null) {
-                prefab = prefab30 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P278);
+            if ((prefab = playButtonPrefab) == null) {
+                prefab = playButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P278);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P131 {
+    public static UnityEngine.GameObject OpenButton1Prefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab31) == null) {
-                prefab = prefab31 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P279);
+            if ((prefab = openButton1Prefab) == null) {
+                prefab = openButton1Prefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P279);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P132 {
+    public static UnityEngine.GameObject ScoresButtonPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab32) == null) {
-                prefab = prefab32 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P280);
+            if ((prefab = scoresButtonPrefab) == null) {
+                prefab = scoresButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P280);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P133 {
+    public static UnityEngine.GameObject Emitter1Prefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab33) == null) {
-                prefab = prefab33 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P281);
+            if ((prefab = emitter1Prefab) == null) {
+                prefab = emitter1Prefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P281);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P134 {
+    public static UnityEngine.GameObject Emitter2Prefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab34) == null) {
-                prefab = prefab34 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P282);
+            if ((prefab = emitter2Prefab) == null) {
+                prefab = emitter2Prefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P282);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P135 {
+    public static UnityEngine.GameObject Emitter3Prefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab35) == null) {
-                prefab = prefab35 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P283);
+            if ((prefab = emitter3Prefab) == null) {
+                prefab = emitter3Prefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P283);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P136 {
+    public static UnityEngine.GameObject Emitter4Prefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab36) == null) {
-                prefab = prefab36 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P284);
+            if ((prefab = emitter4Prefab) == null) {
+                prefab = emitter4Prefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P284);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P137 {
+    public static UnityEngine.GameObject GameOverPanelLeftPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab37) == null) {
-                prefab = prefab37 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P288);
+            if ((prefab = gameOverPanelLeftPrefab) == null) {
+                prefab = gameOverPanelLeftPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P288);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P138 {
+    public static UnityEngine.GameObject GameOverPanelRightPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab38) == null) {
-                prefab = prefab38 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P289);
+            if ((prefab = gameOverPanelRightPrefab) == null) {
+                prefab = gameOverPanelRightPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P289);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P139 {
+    public static UnityEngine.GameObject MessageTextPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab39) == null) {
-                prefab = prefab39 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P307);
+            if ((prefab = messageTextPrefab) == null) {
+                prefab = messageTextPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P307);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P140 {
+    public static UnityEngine.GameObject GameOverPanelPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab40) == null) {
-                prefab = prefab40 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P319);
+            if ((prefab = gameOverPanelPrefab) == null) {
+                prefab = gameOverPanelPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P319);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P141 {
+    public static UnityEngine.GameObject RingShotPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = CachedPrefab41) == null) {
-                prefab = CachedPrefab41 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P328);
+            if ((prefab = CachedRingShotPrefab) == null) {
+                prefab = CachedRingShotPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P328);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P142 {
+    public static UnityEngine.GameObject HelperShotPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = CachedPrefab42) == null) {
-                prefab = CachedPrefab42 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P329);
+            if ((prefab = CachedHelperShotPrefab) == null) {
+                prefab = CachedHelperShotPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P329);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P143 {
+    public static UnityEngine.GameObject PlayerPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = CachedPrefab43) == null) {
-                prefab = CachedPrefab43 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P308);
+            if ((prefab = CachedPlayerPrefab) == null) {
+                prefab = CachedPlayerPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P308);
             }
             return prefab;
         }
@@ -487,11 +487,11 @@ public class T99 {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P145 {
+    public static UnityEngine.GameObject ZombieLauncherPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = CachedPrefab45) == null) {
-                prefab = CachedPrefab45 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P331);
+            if ((prefab = CachedZombieLauncherPrefab) == null) {
+                prefab = CachedZombieLauncherPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P331);
             }
             return prefab;
         }
@@ -500,7 +500,7 @@ public class T99 {
     /// Returns the shared asset. ExplosionEffectRegistration adds and configures components on it,
     /// which affects every instance created from it later.
     /// </summary>
-    public static UnityEngine.GameObject P146 {
+    public static UnityEngine.GameObject ExplosionEffectPrefab {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = CachedExplosionPrefab) == null) {
@@ -509,47 +509,47 @@ public class T99 {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P147 {
+    public static UnityEngine.GameObject GameManagerPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = CachedPrefab47) == null) {
-                prefab = CachedPrefab47 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P342);
+            if ((prefab = CachedGameManagerPrefab) == null) {
+                prefab = CachedGameManagerPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P342);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P148 {
+    public static UnityEngine.GameObject DrawerWrapperPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = CachedPrefab48) == null) {
-                prefab = CachedPrefab48 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P344);
+            if ((prefab = CachedDrawerWrapperPrefab) == null) {
+                prefab = CachedDrawerWrapperPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P344);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P149 {
+    public static UnityEngine.GameObject SoundButtonPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = CachedPrefab49) == null) {
-                prefab = CachedPrefab49 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P348);
+            if ((prefab = CachedSoundButtonPrefab) == null) {
+                prefab = CachedSoundButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P348);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P150 {
+    public static UnityEngine.GameObject MouthTriggerPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = CachedPrefab50) == null) {
-                prefab = CachedPrefab50 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P349);
+            if ((prefab = CachedMouthTriggerPrefab) == null) {
+                prefab = CachedMouthTriggerPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P349);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P151 {
+    public static UnityEngine.GameObject MenuButtonPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = CachedPrefab51) == null) {
-                prefab = CachedPrefab51 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P370);
+            if ((prefab = CachedMenuButtonPrefab) == null) {
+                prefab = CachedMenuButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P370);
             }
             return prefab;
         }
@@ -558,7 +558,7 @@ public class T99 {
     /// PoolSetupRegistration adds PoolSetup to this asset, so every instance made from it creates
     /// its own 100-object pool on start.
     /// </summary>
-    public static UnityEngine.GameObject P152 {
+    public static UnityEngine.GameObject PoolHostPrefab {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = CachedPoolHostPrefab) == null) {
@@ -567,121 +567,121 @@ public class T99 {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P153 {
+    public static UnityEngine.GameObject HelpButtonPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab53) == null) {
-                prefab = prefab53 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P372);
+            if ((prefab = helpButtonPrefab) == null) {
+                prefab = helpButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P372);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P154 {
+    public static UnityEngine.GameObject PlayAgainButtonPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab54) == null) {
-                prefab = prefab54 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P346);
+            if ((prefab = playAgainButtonPrefab) == null) {
+                prefab = playAgainButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P346);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P155 {
+    public static UnityEngine.GameObject GameOverScoresButtonPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab55) == null) {
+            if ((prefab = gameOverScoresButtonPrefab) == null) {
                 // The path comes from a call rather than a T146 constant. The call runs only on
                 // the first load or after the cache has been cleared.
-                prefab = prefab55 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(179, false));
+                prefab = gameOverScoresButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(179, false));
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P156 {
+    public static UnityEngine.GameObject WaybackMachineButtonPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab56) == null) {
-                prefab = prefab56 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P373);
+            if ((prefab = waybackMachineButtonPrefab) == null) {
+                prefab = waybackMachineButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P373);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P157 {
+    public static UnityEngine.GameObject ScreenTriggerPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab57) == null) {
-                prefab = prefab57 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P246);
+            if ((prefab = screenTriggerPrefab) == null) {
+                prefab = screenTriggerPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P246);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P158 {
+    public static UnityEngine.GameObject AchievementsButtonPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab58) == null) {
-                prefab = prefab58 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P374);
+            if ((prefab = achievementsButtonPrefab) == null) {
+                prefab = achievementsButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P374);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P159 {
+    public static UnityEngine.GameObject MoverTrailPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab59) == null) {
-                prefab = prefab59 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(177, false));
+            if ((prefab = moverTrailPrefab) == null) {
+                prefab = moverTrailPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(177, false));
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P160 {
+    public static UnityEngine.GameObject ScoresMenuPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab60) == null) {
-                prefab = prefab60 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P375);
+            if ((prefab = scoresMenuPrefab) == null) {
+                prefab = scoresMenuPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P375);
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P161 {
+    public static UnityEngine.GameObject ScoreRowPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab61) == null) {
-                prefab = prefab61 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(157, false));
+            if ((prefab = scoreRowPrefab) == null) {
+                prefab = scoreRowPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(157, false));
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P162 {
+    public static UnityEngine.GameObject MessageRowPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab62) == null) {
-                prefab = prefab62 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(178, false));
+            if ((prefab = messageRowPrefab) == null) {
+                prefab = messageRowPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(178, false));
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P163 {
+    public static UnityEngine.GameObject SettingsButtonPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab63) == null) {
-                prefab = prefab63 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(162, false));
+            if ((prefab = settingsButtonPrefab) == null) {
+                prefab = settingsButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(162, false));
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P164 {
+    public static UnityEngine.GameObject SettingsMenuPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab64) == null) {
-                prefab = prefab64 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(161, false));
+            if ((prefab = settingsMenuPrefab) == null) {
+                prefab = settingsMenuPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(161, false));
             }
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P165 {
+    public static UnityEngine.GameObject PlayerDefinitionMenuPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab65) == null) {
-                prefab = prefab65 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(163, false));
+            if ((prefab = playerDefinitionMenuPrefab) == null) {
+                prefab = playerDefinitionMenuPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(163, false));
             }
             return prefab;
         }
@@ -695,11 +695,11 @@ public class T99 {
             return prefab;
         }
     }
-    public static UnityEngine.GameObject P167 {
+    public static UnityEngine.GameObject AchievementsMenuPrefab {
         get {
             UnityEngine.GameObject prefab;
-            if ((prefab = prefab67) == null) {
-                prefab = prefab67 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(180, false));
+            if ((prefab = achievementsMenuPrefab) == null) {
+                prefab = achievementsMenuPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(180, false));
             }
             return prefab;
         }

@@ -26,29 +26,29 @@ public class RocketExplosion : EventsController {
         component.ScaleStep = 0.2f;
         component.FramesPerSprite = 1;
         
-        // Each field gets its own consecutive index into T100, from 40 to 59, so these indices
+        // Each field gets its own consecutive index into SpritesRepository, from 40 to 59, so these indices
         // must stay in this order.
-        component.Frame0 = T100.M208(40);
-        component.Frame1 = T100.M208(41);
-        component.Frame2 = T100.M208(42);
-        component.Frame3 = T100.M208(43);
-        component.Frame4 = T100.M208(44);
-        component.Frame5 = T100.M208(45);
-        component.Frame6 = T100.M208(46);
-        component.Frame7 = T100.M208(47);
-        component.Frame8 = T100.M208(48);
-        component.Frame9 = T100.M208(49);
-        component.Frame10 = T100.M208(50);
-        component.Frame11 = T100.M208(51);
-        component.Frame12 = T100.M208(52);
-        component.Frame13 = T100.M208(53);
+        component.Frame0 = SpritesRepository.GetSprite(40);
+        component.Frame1 = SpritesRepository.GetSprite(41);
+        component.Frame2 = SpritesRepository.GetSprite(42);
+        component.Frame3 = SpritesRepository.GetSprite(43);
+        component.Frame4 = SpritesRepository.GetSprite(44);
+        component.Frame5 = SpritesRepository.GetSprite(45);
+        component.Frame6 = SpritesRepository.GetSprite(46);
+        component.Frame7 = SpritesRepository.GetSprite(47);
+        component.Frame8 = SpritesRepository.GetSprite(48);
+        component.Frame9 = SpritesRepository.GetSprite(49);
+        component.Frame10 = SpritesRepository.GetSprite(50);
+        component.Frame11 = SpritesRepository.GetSprite(51);
+        component.Frame12 = SpritesRepository.GetSprite(52);
+        component.Frame13 = SpritesRepository.GetSprite(53);
         
-        component.Frame14 = T100.M208(54);
-        component.Frame15 = T100.M208(55);
-        component.Frame16 = T100.M208(56);
-        component.Frame17 = T100.M208(57);
-        component.Frame18 = T100.M208(58);
-        component.Frame19 = T100.M208(59);
+        component.Frame14 = SpritesRepository.GetSprite(54);
+        component.Frame15 = SpritesRepository.GetSprite(55);
+        component.Frame16 = SpritesRepository.GetSprite(56);
+        component.Frame17 = SpritesRepository.GetSprite(57);
+        component.Frame18 = SpritesRepository.GetSprite(58);
+        component.Frame19 = SpritesRepository.GetSprite(59);
         return component;
     }
 }

@@ -5,7 +5,7 @@ public class RocketExplosionRegistrator : Registrator {
 	/// Adds RocketExplosion only when the object lacks one, so repeated calls do not stack components.
 	/// </summary>
 	public override void Registrate() {
-		var g = T99.P124;
+		var g = PrefabResources.RocketExplosionPrefab;
 		var comp = g.GetComponent<RocketExplosion>();
 		if(comp == null) {
 			comp = g.AddComponent<RocketExplosion>();

@@ -8,7 +8,7 @@ public class RocketRegistrator : Registrator {
     /// Attaches Rocket to the same object that BulletSettingsRegistrator sets up.
     /// </summary>
     public override void Registrate() {
-        GameObject go = T99.P125;
+        GameObject go = PrefabResources.RocketPrefab;
         Rocket rocket = go.GetComponent<Rocket>();
         if (rocket == null) {
             rocket = go.AddComponent<Rocket>();

@@ -11,7 +11,7 @@ public class Runner : Registrator
 
     public override void Registrate()
     {
-        var resourceObj = T99.P122;
+        var resourceObj = PrefabResources.RunnerPrefab;
         var com = resourceObj.GetComponent<RunnerAttr>();
 
         if (com == null)

@@ -52,15 +52,15 @@ public class RunnerAttr : EventsController
         this.MachineGun.SetActive(false);
 
         // Pool of 100 bullets for the player.
-        this.bullet = new ProjectilePool(T99.P113, 100);
+        this.bullet = new ProjectilePool(PrefabResources.PlayerBulletPrefab, 100);
 
         this.mouseControll = new MouseControl(Camera.main);
         // These bounds feed the screen clamp applied to the player each frame.
         this.mouseControll.FitInView(12.0f, 6.8f, new Vector2(0.0f, 1f));
 
         this._damageTaken = new TouchControl(
-                T99.P115,
-                T99.P115
+                PrefabResources.GamePadButtonPrefab,
+                PrefabResources.GamePadButtonPrefab
             );
     }
 

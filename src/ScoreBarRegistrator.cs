@@ -6,7 +6,7 @@ public class ScoreBarRegistrator : Registrator
 	
 	public override void Registrate()
 	{
-		var currentGO = T99.P112;
+		var currentGO = PrefabResources.ScoreBarPrefab;
 		var logic = currentGO.GetComponent<ScoreBar>();		
 		
 		if (logic == null) {

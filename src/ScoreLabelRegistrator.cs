@@ -8,7 +8,7 @@ public class ScoreLabelRegistrator : Registrator {
     /// Attaches ScoreLabel to its object if missing.
     /// </summary>
     public override void Registrate() {
-        GameObject go = T99.P121;
+        GameObject go = PrefabResources.ScoreLabelPrefab;
         ScoreLabel hopin = go.GetComponent<ScoreLabel>();
         if (hopin == null) {
             hopin = go.AddComponent<ScoreLabel>();

@@ -5,14 +5,14 @@ public class ScoresButtonRegistrator : Registrator
 	public override void Registrate()
 	{
 		
-		var gm = T99.P132;
+		var gm = PrefabResources.ScoresButtonPrefab;
 		var first = gm.GetComponent<ScoresButton>();
 		if (first == null)
 		{
 			first = gm.AddComponent<ScoresButton>();
 		}
 		
-		gm = T99.P155;
+		gm = PrefabResources.GameOverScoresButtonPrefab;
 		var second = gm.GetComponent<ScoresButton>();
 		if (second == null)
 		{

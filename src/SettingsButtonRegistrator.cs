@@ -8,7 +8,7 @@ public class SettingsButtonRegistrator : Registrator
 {
     public override void Registrate()
     {
-        var button = T99.P163;
+        var button = PrefabResources.SettingsButtonPrefab;
 
         var script = button.GetComponent<SettingsButton>();
         if (script == null)

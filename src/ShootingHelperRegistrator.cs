@@ -8,7 +8,7 @@ public class ShootingHelperRegistrator : Registrator {
     /// Attaches ShootingHelper with a lifetime of 20 seconds.
     /// </summary>
     public override void Registrate() {
-        GameObject go = T99.P117;
+        GameObject go = PrefabResources.ShootingHelperPrefab;
         ShootingHelper shootingHelper = go.GetComponent<ShootingHelper>();
         if (shootingHelper == null) {
             shootingHelper = go.AddComponent<ShootingHelper>();

@@ -11,7 +11,7 @@ public class SplashScreen : Registrator
 
     public override void Registrate()
     {
-        var obj = T99.MenuEvent;
+        var obj = PrefabResources.MenuEvent;
         var com = obj.GetComponent<SplashScreenAttr>();
         if (com == null)
         {

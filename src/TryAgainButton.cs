@@ -15,7 +15,7 @@ public class TryAgainButton : Registrator
     {
         // Each object is checked separately so a component already placed in the scene is reused
         // instead of duplicated.
-        var resourceObj = T99.P133;
+        var resourceObj = PrefabResources.Emitter1Prefab;
         var com = resourceObj.GetComponent<TryAgainButtonAttr>();
 
         if (com == null)
@@ -23,7 +23,7 @@ public class TryAgainButton : Registrator
             com = resourceObj.AddComponent<TryAgainButtonAttr>();
         }
 
-        resourceObj = T99.P134;
+        resourceObj = PrefabResources.Emitter2Prefab;
         com = resourceObj.GetComponent<TryAgainButtonAttr>();
 
         if (com == null)
@@ -31,7 +31,7 @@ public class TryAgainButton : Registrator
             com = resourceObj.AddComponent<TryAgainButtonAttr>();
         }
 
-        resourceObj = T99.P135;
+        resourceObj = PrefabResources.Emitter3Prefab;
         com = resourceObj.GetComponent<TryAgainButtonAttr>();
 
         if (com == null)
@@ -39,7 +39,7 @@ public class TryAgainButton : Registrator
             com = resourceObj.AddComponent<TryAgainButtonAttr>();
         }
 
-        resourceObj = T99.P136;
+        resourceObj = PrefabResources.Emitter4Prefab;
         com = resourceObj.GetComponent<TryAgainButtonAttr>();
 
         if (com == null)

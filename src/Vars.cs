@@ -71,12 +71,12 @@ public class Vars : EventsController
         // A non-empty player token at start means multiplayer mode.
         this.isMultiplayer = !string.IsNullOrEmpty(Config.PlayerName);
 
-        this.Bullet = new ObjectPool(T99.P104, 30, true,
+        this.Bullet = new ObjectPool(PrefabResources.MenuRoamerPrefab, 30, true,
             string.Empty);
 
-        this.Dead = new ObjectPool(T99.P105, 10,
+        this.Dead = new ObjectPool(PrefabResources.MenuRoamer2Prefab, 10,
             true, string.Empty);
-        this.DeadPosition = new ObjectPool(T99.P108, 100, true,
+        this.DeadPosition = new ObjectPool(PrefabResources.BackgroundTilePrefab, 100, true,
             string.Empty);
 
         // The pools must exist before this call and before SetupPlatform, which receives

@@ -11,7 +11,7 @@ public class VarsController : Registrator
 
     public override void Registrate()
     {
-        var resourceObj = T99.P110;
+        var resourceObj = PrefabResources.VarsPrefab;
         var com = resourceObj.GetComponent<Vars>();
 
         if (com == null)

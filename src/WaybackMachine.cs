@@ -12,11 +12,11 @@ public class WaybackMachine : Registrator
 
     public override void Registrate()
     {
-        var com = T99.P156.GetComponent<WaybackMachineAttr>();
+        var com = PrefabResources.WaybackMachineButtonPrefab.GetComponent<WaybackMachineAttr>();
 
         if (com == null)
         {
-            com = T99.P156.AddComponent<WaybackMachineAttr>();
+            com = PrefabResources.WaybackMachineButtonPrefab.AddComponent<WaybackMachineAttr>();
         }
     }
 }

@@ -11,7 +11,7 @@ public class ZombieLauncher : Registrator
 
     public override void Registrate()
     {
-        var resourceObj = T99.P145;
+        var resourceObj = PrefabResources.ZombieLauncherPrefab;
         var com = resourceObj.GetComponent<ZombieLauncherAttr>();
 
         if (com == null)
@@ -19,7 +19,7 @@ public class ZombieLauncher : Registrator
             com = resourceObj.AddComponent<ZombieLauncherAttr>();
         }
 
-        com.Zombie = T99.P126;
+        com.Zombie = PrefabResources.LivesZombiePrefab;
         com.HowManyZombiesStart = 10;
     }
 }

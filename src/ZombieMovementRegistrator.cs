@@ -7,7 +7,7 @@ public class ZombieMovementRegistrator : Registrator
     /// </summary>
     public override void Registrate()
     {
-        GameObject[] objects = new GameObject[] { T99.P102, T99.P103 };
+        GameObject[] objects = new GameObject[] { PrefabResources.ZombiePrefab, PrefabResources.BigZombiePrefab };
         foreach (GameObject obj in objects)
         {
             ZombieMovement script = obj.GetComponent<ZombieMovement>();

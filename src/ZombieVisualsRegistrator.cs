@@ -9,8 +9,8 @@ public class ZombieVisualsRegistrator : Registrator
     {
         GameObject[] zombies = new[]
         {
-            T99.P102,
-            T99.P106
+            PrefabResources.ZombiePrefab,
+            PrefabResources.RangedZombiePrefab
         };
 
         foreach (GameObject zombie in zombies)
@@ -21,20 +21,20 @@ public class ZombieVisualsRegistrator : Registrator
                 visuals = zombie.AddComponent<ZombieVisuals>();
             }
 
-            // Slots come from T100.M208 with indices 9 to 12 and 62 to 69. ZombieVisuals drops any null
+            // Slots come from SpritesRepository.GetSprite with indices 9 to 12 and 62 to 69. ZombieVisuals drops any null
             // result later.
-            visuals.Skin0 = T100.M208(9);
-            visuals.Skin1 = T100.M208(10);
-            visuals.Skin2 = T100.M208(11);
-            visuals.Skin3 = T100.M208(12);
-            visuals.Skin4 = T100.M208(62);
-            visuals.Skin5 = T100.M208(63);
-            visuals.Skin6 = T100.M208(64);
-            visuals.Skin7 = T100.M208(65);
-            visuals.Skin8 = T100.M208(66);
-            visuals.Skin9 = T100.M208(67);
-            visuals.Skin10 = T100.M208(68);
-            visuals.Skin11 = T100.M208(69);
+            visuals.Skin0 = SpritesRepository.GetSprite(9);
+            visuals.Skin1 = SpritesRepository.GetSprite(10);
+            visuals.Skin2 = SpritesRepository.GetSprite(11);
+            visuals.Skin3 = SpritesRepository.GetSprite(12);
+            visuals.Skin4 = SpritesRepository.GetSprite(62);
+            visuals.Skin5 = SpritesRepository.GetSprite(63);
+            visuals.Skin6 = SpritesRepository.GetSprite(64);
+            visuals.Skin7 = SpritesRepository.GetSprite(65);
+            visuals.Skin8 = SpritesRepository.GetSprite(66);
+            visuals.Skin9 = SpritesRepository.GetSprite(67);
+            visuals.Skin10 = SpritesRepository.GetSprite(68);
+            visuals.Skin11 = SpritesRepository.GetSprite(69);
         }
     }
 }

@@ -102,7 +102,7 @@ public class EnemyTests
 		g.EnemiesManager.SetEnemiesLeft(1);
 		Program.Command("run 300");
 		var boss = Object.FindObjectsOfType<Boss>().Single();
-		var bar = GameObject.Find(T99.HpPrefab.name + "(Clone)");
+		var bar = GameObject.Find(PrefabResources.HpPrefab.name + "(Clone)");
 		Assert.True(bar.activeSelf);
 		Assert.True(boss.transform.position.x > 0 && boss.transform.position.x < g.CameraView.RightEdge);
 

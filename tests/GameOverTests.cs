@@ -67,7 +67,7 @@ public class GameOverTests : IDisposable
 		Assert.Contains("text " + T146.P338 + ": 3", show);
 		Assert.True(Played(show, "Splash"));
 		var ach = AchievementRegistry.Instance.Achievements.First(a => a.Id == T146.P358);
-		Assert.Contains("ui " + T79.F376 + ": " + ach.Title, show);
+		Assert.Contains("ui " + MenuStrings.PopUpTitleName + ": " + ach.Title, show);
 		Assert.Equal(1, Saver.GetIntFromFile(T146.P358, Config.PrefsPassword));
 
 		var stats = GameManager.Instance.PlayerController.Statistics;

@@ -73,7 +73,7 @@ public class GamePlayTests
 			Program.Command("run 10");
 			shows.Add(Program.Show());
 		}
-		Assert.Contains(shows, s => s.Contains("text " + T99.P139.name + "(Clone): " + string.Format(T146.P312, 2)));
+		Assert.Contains(shows, s => s.Contains("text " + PrefabResources.MessageTextPrefab.name + "(Clone): " + string.Format(T146.P312, 2)));
 	}
 
 	// Desktop: the mouse aims, W A S D move (two keys slower per axis); past the right edge the player comes back
@@ -198,7 +198,7 @@ public class GamePlayTests
 		Hold(4);
 		Player.ChangeWeapon(PlayerController.Weapon.Shotgun, false, 10);
 		Hold(2);
-		Assert.Equal(T100.M208(40), flashes[shots[^1].flash].SpriteRenderer.sprite);
+		Assert.Equal(SpritesRepository.GetSprite(40), flashes[shots[^1].flash].SpriteRenderer.sprite);
 		Program.Command("mouse 1024 384 up");
 
 		PlayerController.Weapon P = PlayerController.Weapon.Pistol, C = PlayerController.Weapon.Cannon, M = PlayerController.Weapon.Rifle, S = PlayerController.Weapon.Shotgun;

@@ -22,9 +22,9 @@ public class MenuScreenTests
 		Program.Command("run 2");
 
 		var all = AchievementRegistry.Instance.Achievements;
-		Assert.Equal(all.Count(a => a.IsUnlocked) + " / 7", C<Text>(T79.F374).text);
+		Assert.Equal(all.Count(a => a.IsUnlocked) + " / 7", C<Text>(MenuStrings.AchievementsCountName).text);
 		Assert.Null(GameObject.Find(T146.P374));
-		var rows = Enumerable.Range(0, 7).Select(i => GameObject.Find(T79.F370).transform.GetChild(i)).ToArray();
+		var rows = Enumerable.Range(0, 7).Select(i => GameObject.Find(MenuStrings.AchievementsListName).transform.GetChild(i)).ToArray();
 		Assert.Equal(new[] { "117", "111", "112", "113", "114", "115", "116" }, rows.Select(r => r.GetChild(0).GetComponent<Image>().sprite.name));
 		Assert.Equal(all.Select(a => a.Title + "|" + a.Description), rows.Select(r => r.GetChild(1).GetComponent<Text>().text + "|" + r.GetChild(2).GetComponent<Text>().text));
 		Assert.Equal(1f, rows[0].GetChild(0).GetComponent<Image>().color.a);
@@ -32,8 +32,8 @@ public class MenuScreenTests
 		Assert.Equal(100 / 255f, rows[1].GetChild(0).GetComponent<Image>().color.a, 3);
 		Assert.Equal("(" + all[1].Progress + " / 100000)", rows[1].GetChild(3).GetComponent<Text>().text);
 
-		Program.Command("click " + T79.F369);
-		Assert.Null(GameObject.Find(T79.F368));
+		Program.Command("click " + MenuStrings.AchievementsCloseButtonName);
+		Assert.Null(GameObject.Find(MenuStrings.AchievementsMenuName));
 		Assert.NotNull(GameObject.Find(T146.P374));
 	}
 
@@ -44,29 +44,29 @@ public class MenuScreenTests
 		Play.Menu();
 		Program.Command("click " + K(162));
 		Program.Command("run 2");
-		var sound = C<Text>(T79.F342);
-		Assert.Equal(string.Format(T79.F343, T79.F346), sound.text);
+		var sound = C<Text>(MenuStrings.SettingsSoundButtonName);
+		Assert.Equal(string.Format(MenuStrings.SoundLabelFormat, MenuStrings.SoundOnText), sound.text);
 		Program.Show();
 
-		Program.Command("click " + T79.F342);
-		Assert.Equal(string.Format(T79.F343, T79.F345), sound.text);
+		Program.Command("click " + MenuStrings.SettingsSoundButtonName);
+		Assert.Equal(string.Format(MenuStrings.SoundLabelFormat, MenuStrings.SoundOffText), sound.text);
 		Assert.Equal(1, Saver.GetIntFromFile(Config.SoundMutedKey, Config.PrefsPassword));
 		SoundManager.Instance.PlayPistol();
 		Assert.DoesNotContain("sound:", Program.Show());
-		Program.Command("click " + T79.F342);
-		Assert.Equal(string.Format(T79.F343, T79.F346), sound.text);
+		Program.Command("click " + MenuStrings.SettingsSoundButtonName);
+		Assert.Equal(string.Format(MenuStrings.SoundLabelFormat, MenuStrings.SoundOnText), sound.text);
 		Assert.Equal(0, Saver.GetIntFromFile(Config.SoundMutedKey, Config.PrefsPassword));
 		Assert.Contains("sound: RocketStation", Program.Show());
 
-		Program.Command("type " + T79.F344 + " Bob");
+		Program.Command("type " + MenuStrings.SettingsNameInputName + " Bob");
 		Assert.Equal("Bob", Saver.GetFromFile(T146.P376, Config.PrefsPassword));
-		Program.Command("type " + T79.F344 + " Tester");
+		Program.Command("type " + MenuStrings.SettingsNameInputName + " Tester");
 		Assert.Equal("Tester", Config.PlayerName);
 		Engine.PrefsPath = Path.GetTempFileName();
 		try
 		{
 			File.Delete(Engine.PrefsPath);
-			Program.Command("click " + T79.F341);
+			Program.Command("click " + MenuStrings.SettingsBackButtonName);
 			Assert.True(File.Exists(Engine.PrefsPath));
 		}
 		finally
@@ -74,7 +74,7 @@ public class MenuScreenTests
 			File.Delete(Engine.PrefsPath);
 			Engine.PrefsPath = null;
 		}
-		Assert.Null(GameObject.Find(T79.F337));
+		Assert.Null(GameObject.Find(MenuStrings.SettingsMenuName));
 		Assert.NotNull(GameObject.Find(K(162)));
 	}
 
@@ -104,23 +104,23 @@ public class MenuScreenTests
 		GameStats.HighScore = 500;
 		GameStats.PostHighScore(); // the game's own post: the player's row, its key kept as the player's
 		GameStats.HighScore = 0;
-		string head = T79.F360 + " " + T79.F361 + " " + T79.F362, me = "2* 500* " + Config.PlayerName + "*";
+		string head = MenuStrings.RankHeaderText + " " + MenuStrings.ScoreHeaderText + " " + MenuStrings.UsernameHeaderText, me = "2* 500* " + Config.PlayerName + "*";
 
 		Program.Command("click " + T146.P280);
 		PlayerIO.Offline = true; // connected: the first query fails
 		try { Program.Command("run 1"); }
 		finally { PlayerIO.Offline = false; }
-		Assert.Equal(new[] { T79.F357 }, Rows());
-		Program.Command("click " + T79.F354);
-		Program.Command("click " + T79.F353);
+		Assert.Equal(new[] { MenuStrings.LoadErrorText }, Rows());
+		Program.Command("click " + MenuStrings.ScoreTypeButtonName);
+		Program.Command("click " + MenuStrings.AllTimeButtonName);
 		Program.Command("run 1");
 		Assert.Equal(new[] { head, "1 900 Ann", me }, Rows());
-		foreach (var (tab, label) in new[] { (T79.F351, T79.F365), (T79.F352, T79.F366) })
+		foreach (var (tab, label) in new[] { (MenuStrings.MonthlyButtonName, MenuStrings.MonthlyText), (MenuStrings.DailyButtonName, MenuStrings.DailyText) })
 		{
-			Program.Command("click " + T79.F354);
+			Program.Command("click " + MenuStrings.ScoreTypeButtonName);
 			Program.Command("click " + tab);
 			Program.Command("run 1");
-			Assert.Equal(label, GameObject.Find(T79.F354).transform.GetChild(0).GetComponent<Text>().text);
+			Assert.Equal(label, GameObject.Find(MenuStrings.ScoreTypeButtonName).transform.GetChild(0).GetComponent<Text>().text);
 			Assert.Equal(new[] { head, me.Replace("2*", "1*") }, Rows());
 		}
 
@@ -139,7 +139,7 @@ public class MenuScreenTests
 		{
 			Program.Command("click " + T146.P280);
 			Program.Command("run 1");
-			Assert.Equal(new[] { T79.F358 }, Rows());
+			Assert.Equal(new[] { MenuStrings.ConnectErrorText }, Rows());
 		}
 		finally { PlayerIO.Offline = false; }
 	}
@@ -172,7 +172,7 @@ public class MenuScreenTests
 	public void TheRunnerMovesAimsAndFiresFromItsBarrelsInTurn()
 	{
 		Play.Menu();
-		var runner = Place(T99.P122, Vector3.zero);
+		var runner = Place(PrefabResources.RunnerPrefab, Vector3.zero);
 		var gun = runner.transform.Find(T146.P336).gameObject;
 		Assert.False(gun.activeSelf);
 
@@ -193,7 +193,7 @@ public class MenuScreenTests
 		Assert.False(runner.transform.Find(T146.P340).GetComponent<Renderer>().enabled);
 
 		Play.Menu(true);
-		runner = Place(T99.P122, Vector3.zero);
+		runner = Place(PrefabResources.RunnerPrefab, Vector3.zero);
 		Program.Command("touch 1 200 300 began");
 		Program.Command("run 1");
 		Program.Command("touch 1 200 400 moved");
@@ -216,7 +216,7 @@ public class MenuScreenTests
 	{
 		Play.Game();
 		var pool = GameManager.Instance.Pools.BossBulletSpawner;
-		var emitter = Place(T99.P133, new Vector3(-5, 3, 0), 90);
+		var emitter = Place(PrefabResources.Emitter1Prefab, new Vector3(-5, 3, 0), 90);
 		var fired = new List<int>();
 		for (int f = 1; f <= 12; f++)
 		{
@@ -233,7 +233,7 @@ public class MenuScreenTests
 		Program.Boot(false);
 		Program.Command("level " + T146.P242);
 		Program.Command("run 1");
-		var fading = Place(T99.ObjectDestroy, Vector3.zero);
+		var fading = Place(PrefabResources.ObjectDestroy, Vector3.zero);
 		var material = fading.GetComponent<Renderer>().material;
 		var alpha = new List<float> { material.color.a };
 		for (int f = 0; f < 300 && fading != null; f++)

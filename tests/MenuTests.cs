@@ -27,7 +27,7 @@ public class MenuTests
 			var vars = Vars.Instance;
 			Assert.Equal(60, Application.targetFrameRate);
 			Assert.True(Active(vars.DeadPosition).Length >= 100);
-			var skins = new[] { 9, 10, 11, 12, 62, 63, 64, 65, 66, 67, 68, 69 }.Select(T100.M208).ToArray();
+			var skins = new[] { 9, 10, 11, 12, 62, 63, 64, 65, 66, 67, 68, 69 }.Select(SpritesRepository.GetSprite).ToArray();
 			foreach (var (pool, n) in new[] { (vars.Bullet, 10), (vars.Dead, 2) })
 			{
 				var roamers = Active(pool);
@@ -37,13 +37,13 @@ public class MenuTests
 				Assert.All(roamers, r => Assert.InRange(r.transform.position.x, vars.CameraBounds.LeftEdge - 0.3f, vars.CameraBounds.RightEdge + 0.3f));
 				Assert.All(roamers, r => Assert.InRange(r.transform.position.y, vars.CameraBounds.BottomEdge - 0.3f, vars.CameraBounds.TopEdge + 0.3f));
 			}
-			Assert.NotNull(GameObject.Find(T79.F338));
+			Assert.NotNull(GameObject.Find(MenuStrings.PlayerDefinitionMenuName));
 			Assert.DoesNotContain("sound:", Program.Show());
 
-			Run("type " + T79.F339 + " Tester", "click " + T79.F340);
+			Run("type " + MenuStrings.PlayerDefinitionInputName + " Tester", "click " + MenuStrings.PlayerDefinitionEnterButtonName);
 			Program.Boot(false);
 			Run("run 30");
-			Assert.Null(GameObject.Find(T79.F338));
+			Assert.Null(GameObject.Find(MenuStrings.PlayerDefinitionMenuName));
 			Assert.Equal("Tester", Config.PlayerName);
 			Assert.Contains("sound: RocketStation", Program.Show());
 		}
@@ -87,12 +87,12 @@ public class MenuTests
 		Run("click " + T146.P372, "run 1");
 		Assert.Equal(T146.P243, Application.loadedLevelName);
 		Play.Menu();
-		var menuButton = Object.Instantiate(T99.P151, new Vector3(2, 0, -1), Quaternion.identity);
-		menuButton.name = T99.P151.name;
+		var menuButton = Object.Instantiate(PrefabResources.MenuButtonPrefab, new Vector3(2, 0, -1), Quaternion.identity);
+		menuButton.name = PrefabResources.MenuButtonPrefab.name;
 		Run("run 40", "click " + menuButton.name, "run 1");
 		Assert.Equal(T146.P244, Application.loadedLevelName);
 		Play.Menu();
-		Run("click " + T145.P240.M278(162, false), "run 1", "click " + T79.F348, "run 1");
+		Run("click " + T145.P240.M278(162, false), "run 1", "click " + MenuStrings.ChangeNameButtonName, "run 1");
 		Assert.Equal(T146.P242, Application.loadedLevelName);
 	}
 
@@ -111,12 +111,12 @@ public class MenuTests
 		Run("type " + input, "click " + enter, "run 5");
 		Assert.NotEqual(at, field.anchoredPosition);
 		Assert.Equal("", Saver.GetFromFile(T146.P376, Config.PrefsPassword));
-		Assert.NotNull(GameObject.Find(T79.F338));
+		Assert.NotNull(GameObject.Find(MenuStrings.PlayerDefinitionMenuName));
 		Assert.Null(GameObject.Find(T146.P278));
 
 		Run("type " + input + " Tester", "click " + enter);
 		Assert.Equal("Tester", Saver.GetFromFile(T146.P376, Config.PrefsPassword));
-		Assert.Null(GameObject.Find(T79.F338));
+		Assert.Null(GameObject.Find(MenuStrings.PlayerDefinitionMenuName));
 		Run("run 40");
 		var menu = Program.Show();
 		Assert.Contains("world button " + T146.P278, menu);

@@ -6,8 +6,8 @@ public static class Play
 	{
 		Program.Boot(mobile);
 		Program.Command("run 1");
-		Program.Command("type " + T79.F339 + " Tester");
-		Program.Command("click " + T79.F340);
+		Program.Command("type " + MenuStrings.PlayerDefinitionInputName + " Tester");
+		Program.Command("click " + MenuStrings.PlayerDefinitionEnterButtonName);
 		Program.Command("run 60");
 	}
 

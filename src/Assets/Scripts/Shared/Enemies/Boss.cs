@@ -54,10 +54,10 @@ namespace Assets.Scripts.Shared.Enemies
         protected override void OnStart()
         {
             spriteRenderer = GetComponent<SpriteRenderer>();
-            this.spriteOne = T100.M208(74);
-            this.spriteTwo = T100.M208(75);
+            this.spriteOne = SpritesRepository.GetSprite(74);
+            this.spriteTwo = SpritesRepository.GetSprite(75);
 
-            this.hpBar = (GameObject)Instantiate(T99.HpPrefab, this.transform.position, Quaternion.identity);
+            this.hpBar = (GameObject)Instantiate(PrefabResources.HpPrefab, this.transform.position, Quaternion.identity);
             this.originalHpScale = this.hpBar.transform.localScale.x;
 
             this.hitReceiver = this.GetComponent<EnemyHitReceiver>();

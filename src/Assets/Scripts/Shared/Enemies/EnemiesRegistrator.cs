@@ -6,10 +6,10 @@ namespace Assets.Scripts.Shared.Enemies
     {
         public override void Registrate()
         {
-            Register(T99.P102, false, 7, 10);
-            Register(T99.P103, true, 32, 40);
-            Register(T99.P106, false, 14, 10);
-            Register(T99.P107, true, 3000, 600);
+            Register(PrefabResources.ZombiePrefab, false, 7, 10);
+            Register(PrefabResources.BigZombiePrefab, true, 32, 40);
+            Register(PrefabResources.RangedZombiePrefab, false, 14, 10);
+            Register(PrefabResources.BossPrefab, true, 3000, 600);
         }
 
         private static void Register(GameObject go, bool keepActiveAfterDeath, int pointsForKilling, int maxHealth)

@@ -1,60 +1,60 @@
 using UnityEngine;
 using System.Linq;
 
-public class T100
+public class SpritesRepository
 {
     private static Sprite[] sprites;
 
     /// <summary>
     /// The sprite set is loaded on first access and cached, so later calls reuse the same array.
     /// </summary>
-    public static Sprite[] P168 {
+    public static Sprite[] SpriteSheet {
         get { return sprites ?? (sprites = Resources.LoadAll<Sprite>(T146.P303)); }
     }
 
     /// <summary>
     /// These getters call Resources.Load on every access and keep no cache.
     /// </summary>
-    public static Sprite P169 {
+    public static Sprite TerminatorSprite {
         get { return Resources.Load<Sprite>(111.ToString()); }
     }
 
-    public static Sprite P170 {
+    public static Sprite SurvivorSprite {
         get { return Resources.Load<Sprite>(112.ToString()); }
     }
 
-    public static Sprite P171 {
+    public static Sprite GodfatherSprite {
         get { return Resources.Load<Sprite>(113.ToString()); }
     }
 
-    public static Sprite P172 {
+    public static Sprite RamboSprite {
         get { return Resources.Load<Sprite>(114.ToString()); }
     }
 
-    public static Sprite P173 {
+    public static Sprite GoldFarmerSprite {
         get { return Resources.Load<Sprite>(115.ToString()); }
     }
 
-    public static Sprite P174 {
+    public static Sprite VeteranSprite {
         get { return Resources.Load<Sprite>(116.ToString()); }
     }
 
-    public static Sprite P175 {
+    public static Sprite JustStartedSprite {
         get { return Resources.Load<Sprite>(117.ToString()); }
     }
 
-    public static Sprite M207(string name)
+    public static Sprite GetSpriteByName(string name)
     {
-        return P168.FirstOrDefault(n => n.name == name);
+        return SpriteSheet.FirstOrDefault(n => n.name == name);
     }
 
     /// <summary>
     /// The name is the T146.P369 prefix followed by the number. The result is null when no sprite
     /// has that name.
     /// </summary>
-    public static Sprite M208(int nr)
+    public static Sprite GetSprite(int nr)
     {
         var name = T146.P369 + nr;
-        return P168.FirstOrDefault(n => n.name == name);
+        return SpriteSheet.FirstOrDefault(n => n.name == name);
     }
 }
