@@ -31,7 +31,7 @@ public static class Program
 		Scenes.Register();
 		Engine.LevelLoader = Scenes.Layout;
 		new GameObject(nameof(GameStart)).AddComponent<GameStart>();
-		Application.LoadLevel(T146.P241);
+		Application.LoadLevel(GameStrings.MenuLevel);
 		Engine.Frame();
 	}
 

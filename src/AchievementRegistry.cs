@@ -13,13 +13,13 @@ public class AchievementRegistry {
         // Only the entries that get a target also carry progress values; for the rest, both
         // progress fields stay null.
         var achievements = new List<Achievement> {
-            new Achievement(T146.P358, "Just started", "Start one game.", SpritesRepository.JustStartedSprite),
-            new Achievement(T146.P357, "Terminator", "Slay 100000 zombies.", SpritesRepository.TerminatorSprite, GameStats.TotalKills, 100000),
-            new Achievement(T146.P363, "Survivor", "Survive 29 waves in a single game.", SpritesRepository.SurvivorSprite),
-            new Achievement(T146.P360, "Godfather", "Kill the boss at wave 10.", SpritesRepository.GodfatherSprite),
-            new Achievement(T146.P356, "Rambo", "Get a 70 + combo.", SpritesRepository.RamboSprite),
-            new Achievement(T146.P368, "Gold Farmer", "Collect 100 gold bars during a single game.", SpritesRepository.GoldFarmerSprite),
-            new Achievement(T146.P359, "Veteran", "Play 50 games.", SpritesRepository.VeteranSprite, GameStats.GamesPlayed, 50)
+            new Achievement(GameStrings.JustStartedAchievementId, "Just started", "Start one game.", SpritesRepository.JustStartedSprite),
+            new Achievement(GameStrings.TerminatorAchievementId, "Terminator", "Slay 100000 zombies.", SpritesRepository.TerminatorSprite, GameStats.TotalKills, 100000),
+            new Achievement(GameStrings.SurvivorAchievementId, "Survivor", "Survive 29 waves in a single game.", SpritesRepository.SurvivorSprite),
+            new Achievement(GameStrings.GodfatherAchievementId, "Godfather", "Kill the boss at wave 10.", SpritesRepository.GodfatherSprite),
+            new Achievement(GameStrings.RamboAchievementId, "Rambo", "Get a 70 + combo.", SpritesRepository.RamboSprite),
+            new Achievement(GameStrings.GoldFarmerAchievementId, "Gold Farmer", "Collect 100 gold bars during a single game.", SpritesRepository.GoldFarmerSprite),
+            new Achievement(GameStrings.VeteranAchievementId, "Veteran", "Play 50 games.", SpritesRepository.VeteranSprite, GameStats.GamesPlayed, 50)
         };
         
         Achievements = achievements;

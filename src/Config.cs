@@ -4,34 +4,34 @@ using UnityEngine;
 /// Settings keys and the player name, kept in statics.
 /// </summary>
 public class Config {
-	public static string GameId = T146.P377;
+	public static string GameId = GameStrings.GameId;
 	private static string cachedUsername;
 
-	public static string ConnectionId = T146.P378;
+	public static string ConnectionId = GameStrings.ConnectionId;
 	/// <summary>
-	/// Static initializers run once, when Config is first used, so T145.P240 must be ready by then.
-	/// The properties below call M278 on every read instead.
+	/// Static initializers run once, when Config is first used, so StringTable.Instance must be ready by then.
+	/// The properties below call GetEntry on every read instead.
 	/// </summary>
-	public static string ScoresTable = T145.P240.M278(176, false);
-	public static string ScoreField = T145.P240.M278(168, false);
-	public static string UsernameField = T145.P240.M278(169, false);
-	public static string DateField = T145.P240.M278(170, false);
-	public static string MonthField = T145.P240.M278(171, false);
-	public static string YearField = T145.P240.M278(172, false);
-	public static string DayIndex = T145.P240.M278(173, false);
-	public static string AllTimeIndex = T145.P240.M278(174, false);
-	public static string MonthIndex = T145.P240.M278(175, false);
+	public static string ScoresTable = StringTable.Instance.GetEntry(176, false);
+	public static string ScoreField = StringTable.Instance.GetEntry(168, false);
+	public static string UsernameField = StringTable.Instance.GetEntry(169, false);
+	public static string DateField = StringTable.Instance.GetEntry(170, false);
+	public static string MonthField = StringTable.Instance.GetEntry(171, false);
+	public static string YearField = StringTable.Instance.GetEntry(172, false);
+	public static string DayIndex = StringTable.Instance.GetEntry(173, false);
+	public static string AllTimeIndex = StringTable.Instance.GetEntry(174, false);
+	public static string MonthIndex = StringTable.Instance.GetEntry(175, false);
 	public static bool IsPlayerNameSaved;
-	public static string PrefsPassword = T146.P351;
-	public static string F305 = T145.P240.M278(113, false);
-	public static string FirstPlayKey = T145.P240.M278(114, false);
-	public static string LastInterstitialGameKey = T145.P240.M278(115, false);
-	public static string F308 = T145.P240.M278(116, false);
-	public static string AndroidBannerId = T145.P240.M278(118, false);
-	public static string IPhoneBannerId = T145.P240.M278(119, false);
-	public static string AndroidInterstitialId = T145.P240.M278(120, false);
-	public static string IPhoneInterstitialId = T145.P240.M278(121, false);
-	public static string SoundMutedKey = T145.P240.M278(122, false);
+	public static string PrefsPassword = GameStrings.PrefsPassword;
+	public static string F305 = StringTable.Instance.GetEntry(113, false);
+	public static string FirstPlayKey = StringTable.Instance.GetEntry(114, false);
+	public static string LastInterstitialGameKey = StringTable.Instance.GetEntry(115, false);
+	public static string F308 = StringTable.Instance.GetEntry(116, false);
+	public static string AndroidBannerId = StringTable.Instance.GetEntry(118, false);
+	public static string IPhoneBannerId = StringTable.Instance.GetEntry(119, false);
+	public static string AndroidInterstitialId = StringTable.Instance.GetEntry(120, false);
+	public static string IPhoneInterstitialId = StringTable.Instance.GetEntry(121, false);
+	public static string SoundMutedKey = StringTable.Instance.GetEntry(122, false);
 
 	public static bool IsMouseSupported {
 		get {
@@ -51,7 +51,7 @@ public class Config {
 			// Only a non-empty name stays cached, so an empty stored name is loaded again on every
 			// read.
 			if(string.IsNullOrEmpty(cachedUsername)) {
-				cachedUsername = Saver.GetFromFile(T146.P376, PrefsPassword);
+				cachedUsername = Saver.GetFromFile(GameStrings.UsernameKey, PrefsPassword);
 			}
 			return cachedUsername;
 		}
@@ -63,73 +63,73 @@ public class Config {
 
 	public static string BestAccuracyKey {
 		get {
-			return T145.P240.M278(123, false);
+			return StringTable.Instance.GetEntry(123, false);
 		}
 	}
 
 	public static string BestKillsKey {
 		get {
-			return T145.P240.M278(124, false);
+			return StringTable.Instance.GetEntry(124, false);
 		}
 	}
 
 	public static string BestWaveKey {
 		get {
-			return T145.P240.M278(125, false);
+			return StringTable.Instance.GetEntry(125, false);
 		}
 	}
 
 	public static string HighScoreKey {
 		get {
-			return T145.P240.M278(126, false);
+			return StringTable.Instance.GetEntry(126, false);
 		}
 	}
 
 	public static string ScorePostedKey {
 		get {
-			return T145.P240.M278(127, false);
+			return StringTable.Instance.GetEntry(127, false);
 		}
 	}
 
 	/// <summary>
-	/// Built from the same M278 entry as ScorePostedKey with "_ID" appended, which keeps the two strings
+	/// Built from the same GetEntry entry as ScorePostedKey with "_ID" appended, which keeps the two strings
 	/// distinct.
 	/// </summary>
 	public static string ScoreRecordKey {
 		get {
-			return T145.P240.M278(127, false) + "_ID";
+			return StringTable.Instance.GetEntry(127, false) + "_ID";
 		}
 	}
 
 	public static string GamesPlayedKey {
 		get {
-			return T145.P240.M278(128, false);
+			return StringTable.Instance.GetEntry(128, false);
 		}
 	}
 
 	public static string TotalKillsKey {
 		get {
-			return T145.P240.M278(131, false);
+			return StringTable.Instance.GetEntry(131, false);
 		}
 	}
 
 	public class AchievementIds {
-		public static string F314 = T146.P353;
-		public static string F315 = T146.P354;
-		public static string F316 = T146.P355;
-		public static string RamboId = T146.P356;
-		public static string TerminatorId = T146.P357;
-		public static string JustStartedId = T146.P358;
-		public static string VeteranId = T146.P359;
-		public static string GodfatherId = T146.P360;
-		public static string F322 = T146.P361;
-		public static string F323 = T146.P362;
-		public static string SurvivorId = T146.P363;
-		public static string F325 = T146.P364;
-		public static string F326 = T146.P365;
-		public static string F327 = T146.P366;
-		public static string F328 = T146.P367;
-		public static string GoldFarmerId = T146.P368;
+		public static string F314 = GameStrings.P353;
+		public static string F315 = GameStrings.P354;
+		public static string F316 = GameStrings.P355;
+		public static string RamboId = GameStrings.RamboAchievementId;
+		public static string TerminatorId = GameStrings.TerminatorAchievementId;
+		public static string JustStartedId = GameStrings.JustStartedAchievementId;
+		public static string VeteranId = GameStrings.VeteranAchievementId;
+		public static string GodfatherId = GameStrings.GodfatherAchievementId;
+		public static string F322 = GameStrings.P361;
+		public static string F323 = GameStrings.P362;
+		public static string SurvivorId = GameStrings.SurvivorAchievementId;
+		public static string F325 = GameStrings.P364;
+		public static string F326 = GameStrings.P365;
+		public static string F327 = GameStrings.P366;
+		public static string F328 = GameStrings.P367;
+		public static string GoldFarmerId = GameStrings.GoldFarmerAchievementId;
 	}
 
 	/// <summary>
@@ -137,7 +137,7 @@ public class Config {
 	/// reloading. IsPlayerNameSaved stays true afterwards, since nothing here clears it.
 	/// </summary>
 	public static void SavePlayerName(string username) {
-		Saver.SaveToFile(T146.P376, username, PrefsPassword);
+		Saver.SaveToFile(GameStrings.UsernameKey, username, PrefsPassword);
 		cachedUsername = username;
 		IsPlayerNameSaved = true;
 	}

@@ -250,7 +250,7 @@ public class EnemiesManager
             finishThreshold = 0;
         }
 
-        Debug.Log(T146.P312 + WaveCount);
+        Debug.Log(GameStrings.WaveFormat + WaveCount);
     }
 
     /// <summary>

@@ -80,15 +80,15 @@ public class EnemyHitReceiver : EventsController, IHitReceiver
         scoreBoard = GameManager.Instance.ScoreLabel;
         enemiesManager = GameManager.Instance.EnemiesManager;
 
-        if (this.gameObject.name == T146.P250 + "(Clone)")
+        if (this.gameObject.name == GameStrings.ZombiePrefabPath + "(Clone)")
         {
             CapsuleType = EnemiesManager.EnemyType.NormalZombie;
         }
-        else if (this.gameObject.name == T146.P251 + "(Clone)")
+        else if (this.gameObject.name == GameStrings.BigZombiePrefabPath + "(Clone)")
         {
             CapsuleType = EnemiesManager.EnemyType.BigZombie;
         }
-        else if (this.gameObject.name == T146.P254 + "(Clone)")
+        else if (this.gameObject.name == GameStrings.RangedZombiePrefabPath + "(Clone)")
         {
             CapsuleType = EnemiesManager.EnemyType.RangedZombie;
         }
@@ -182,11 +182,11 @@ public class EnemyHitReceiver : EventsController, IHitReceiver
     private void OnTriggerEntered(Collider2D col)
     {
         // The triggers are noted even while it blinks; only the hits wait until it is over.
-        if (col.name == T146.P349)
+        if (col.name == GameStrings.MouthTrigger)
         {
             MouthTriggered = true;
         }
-        if (col.name == T146.P246)
+        if (col.name == GameStrings.ScreenTrigger)
         {
             IsVisible = true;
         }
@@ -194,7 +194,7 @@ public class EnemyHitReceiver : EventsController, IHitReceiver
         if (IsJustCreated)
             return;
 
-        if (col.tag == T146.P304)
+        if (col.tag == GameStrings.PlayerBulletTag)
         {
             BulletSettings bulletSettings = col.GetComponent<BulletSettings>();
             Damage(bulletSettings.DamageAmount);
@@ -206,11 +206,11 @@ public class EnemyHitReceiver : EventsController, IHitReceiver
 
             GameManager.Instance.PlayerController.Statistics.AddHits(1);
         }
-        else if (col.tag == T146.P308)
+        else if (col.tag == GameStrings.PlayerTag)
         {
             Damage(5);
         }
-        else if (col.tag == T146.P266 && preventMultipleCollisionsSeconds + 1f < Time.time)
+        else if (col.tag == GameStrings.CirclingHelperTag && preventMultipleCollisionsSeconds + 1f < Time.time)
         {
             preventMultipleCollisionsSeconds = Time.time;
             Damage(40);
@@ -219,11 +219,11 @@ public class EnemyHitReceiver : EventsController, IHitReceiver
 
     private void OnTriggerExited(Collider2D col)
     {
-        if (col.name == T146.P349)
+        if (col.name == GameStrings.MouthTrigger)
         {
             MouthTriggered = false;
         }
-        if (col.name == T146.P246)
+        if (col.name == GameStrings.ScreenTrigger)
         {
             IsVisible = false;
         }

@@ -21,7 +21,7 @@ public class FBButton : Registrator
             com = obj.AddComponent<FBButtonAttr>();
         }
 
-        com.Url = T146.P343;
+        com.Url = GameStrings.FBUrl;
 
         obj = PrefabResources.OpenButtonPrefab;
         com = obj.GetComponent<FBButtonAttr>();
@@ -31,6 +31,6 @@ public class FBButton : Registrator
             com = obj.AddComponent<FBButtonAttr>();
         }
 
-        com.Url = T146.P345;
+        com.Url = GameStrings.FBUrl2;
     }
 }

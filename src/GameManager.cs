@@ -85,34 +85,34 @@ public class GameManager : EventsController
         Application.targetFrameRate = 60;
 
         startTime = Time.time;
-        PlayerObject = GameObject.FindWithTag(T146.P308);
+        PlayerObject = GameObject.FindWithTag(GameStrings.PlayerTag);
         PlayerController = PlayerObject.GetComponent<PlayerController>();
-        ScreenTrigger = GameObject.FindWithTag(T146.P246);
-        ScoreLabel = GameObject.FindWithTag(T146.P269).GetComponent<ScoreLabel>();
-        GameOverPanel = GameObject.FindWithTag(T146.P319).GetComponent<GameOverPanel>();
+        ScreenTrigger = GameObject.FindWithTag(GameStrings.ScreenTrigger);
+        ScoreLabel = GameObject.FindWithTag(GameStrings.BorderTag).GetComponent<ScoreLabel>();
+        GameOverPanel = GameObject.FindWithTag(GameStrings.GameOverPanelTag).GetComponent<GameOverPanel>();
 
         CameraView = new MouseControl(Camera.main);
         CameraView.FitInView(12f, 4f, new Vector2(0, 0));
 
         TouchControl = new TouchControl(PrefabResources.GamePadButtonPrefab, PrefabResources.GamePadButtonPrefab);
 
-        // PoolSet's constructor looks up the T146.P331 tag, so that object must already exist here.
+        // PoolSet's constructor looks up the GameStrings.ZombieLauncherTag tag, so that object must already exist here.
         Pools = new PoolSet();
-        Pools.TileSpawner = new ObjectPool(PrefabResources.BackgroundTilePrefab, 100, true, T146.P248);
+        Pools.TileSpawner = new ObjectPool(PrefabResources.BackgroundTilePrefab, 100, true, GameStrings.BackgroundParentName);
         Pools.PlayerBulletSpawner = new ProjectilePool(PrefabResources.PlayerBulletPrefab, 100);
         Pools.RocketTrailSpawner = new ObjectPool(PrefabResources.RocketTrailPrefab, 50, true, string.Empty);
-        Pools.ZombieSpawner = new ObjectPool(PrefabResources.ZombiePrefab, 100, false, T146.P250);
-        Pools.BigZombieSpawner = new ObjectPool(PrefabResources.BigZombiePrefab, 50, false, T146.P250);
-        Pools.BossSpawner = new ObjectPool(PrefabResources.BossPrefab, 1, false, T146.P250);
+        Pools.ZombieSpawner = new ObjectPool(PrefabResources.ZombiePrefab, 100, false, GameStrings.ZombiePrefabPath);
+        Pools.BigZombieSpawner = new ObjectPool(PrefabResources.BigZombiePrefab, 50, false, GameStrings.ZombiePrefabPath);
+        Pools.BossSpawner = new ObjectPool(PrefabResources.BossPrefab, 1, false, GameStrings.ZombiePrefabPath);
         Pools.BossBulletSpawner = new ProjectilePool(PrefabResources.BossBulletPrefab, 50);
-        Pools.ScoreBarSpawner = new ObjectPool(PrefabResources.ScoreBarPrefab, 80, true, T146.P250);
+        Pools.ScoreBarSpawner = new ObjectPool(PrefabResources.ScoreBarPrefab, 80, true, GameStrings.ZombiePrefabPath);
         Pools.ExplosionSpawner = new ObjectPool(PrefabResources.ExplosionPrefab, 100, true, string.Empty);
         Pools.RocketExplosionSpawner = new ObjectPool(PrefabResources.RocketExplosionPrefab, 50, true, string.Empty);
         Pools.RocketSpawner = new ProjectilePool(PrefabResources.RocketPrefab, 50);
         Pools.EnemyBulletSpawner = new ProjectilePool(PrefabResources.EnemyBulletPrefab, 50);
-        Pools.RangedZombieSpawner = new ObjectPool(PrefabResources.RangedZombiePrefab, 50, false, T146.P250);
+        Pools.RangedZombieSpawner = new ObjectPool(PrefabResources.RangedZombiePrefab, 50, false, GameStrings.ZombiePrefabPath);
         Pools.HelperTrailSpawner = new ObjectPool(PrefabResources.HelperTrailPrefab, 100, true, string.Empty);
-        Pools.GunBoxSpawner = new ObjectPool(PrefabResources.GunBoxPrefab, 20, true, T146.P250);
+        Pools.GunBoxSpawner = new ObjectPool(PrefabResources.GunBoxPrefab, 20, true, GameStrings.ZombiePrefabPath);
         Pools.PowerUpSpawner = new ObjectPool(PrefabResources.PowerUpPrefab, 10, false, string.Empty);
         Pools.BurstBulletSpawner = new ProjectilePool(PrefabResources.RingShotPrefab, 30);
         Pools.HelperBulletSpawner = new ProjectilePool(PrefabResources.HelperShotPrefab, 50);
@@ -138,7 +138,7 @@ public class GameManager : EventsController
             PowerUpDispenser = new PowerUpDispenser(CameraView, Pools.PowerUpSpawner);
             Messages = new MessageDisplay(PrefabResources.MessageTextPrefab);
 
-            ScreenHelper.SetupPlatform(GameObject.Find(T146.P248), Pools.TileSpawner);
+            ScreenHelper.SetupPlatform(GameObject.Find(GameStrings.BackgroundParentName), Pools.TileSpawner);
 
             isInitialized = true;
         }
@@ -199,8 +199,8 @@ public class GameManager : EventsController
                 {
                     if (!resultObjectsCreated)
                     {
-                        Instantiate(Resources.Load(T145.P240.M278(181, false)));
-                        Instantiate(Resources.Load(T145.P240.M278(183, false)));
+                        Instantiate(Resources.Load(StringTable.Instance.GetEntry(181, false)));
+                        Instantiate(Resources.Load(StringTable.Instance.GetEntry(183, false)));
                         resultObjectsCreated = true;
                     }
                 }
@@ -279,14 +279,14 @@ public class GameManager : EventsController
 
             if (showNotification)
             {
-                Messages.ShowMessage(T146.P310, 60);
+                Messages.ShowMessage(GameStrings.WaveBonusText, 60);
                 // The shown seconds include the multiplier and are cut to a whole number: 7.6 s
                 // plus 2 shows 9.
-                Messages.ShowMessage(string.Format(T146.P311, (int)(secondsSinceLastWave + waveMultiplier)), 60);
+                Messages.ShowMessage(string.Format(GameStrings.ClearTimeFormat, (int)(secondsSinceLastWave + waveMultiplier)), 60);
             }
 
             SoundManager.Instance.PlayScoreBar();
-            Messages.ShowMessage(string.Format(T146.P312, EnemiesManager.WaveCount), 120, true, true);
+            Messages.ShowMessage(string.Format(GameStrings.WaveFormat, EnemiesManager.WaveCount), 120, true, true);
         }
 
         // Reset even for wave 1, so the next wave is timed from here.
@@ -373,7 +373,7 @@ public class GameManager : EventsController
     {
         public PoolSet()
         {
-            LivesRow = GameObject.FindWithTag(T146.P331).GetComponent<ZombieLauncherAttr>();
+            LivesRow = GameObject.FindWithTag(GameStrings.ZombieLauncherTag).GetComponent<ZombieLauncherAttr>();
         }
 
         public ProjectilePool PlayerBulletSpawner { get; internal set; }

@@ -28,12 +28,12 @@ public class GameOverPanel : EventsController
 	
 	protected override void OnStart()
 	{
-		Transform transform = this.transform.FindChild(T146.P313);
-		scoreText = transform.transform.FindChild(T146.P314).gameObject.GetComponent<TextMesh>(); 
-		bestScoreText = transform.transform.FindChild(T146.P318).gameObject.GetComponent<TextMesh>();
-		waveText = transform.transform.FindChild(T146.P315).gameObject.GetComponent<TextMesh>();
-		killsText = transform.transform.FindChild(T146.P316).gameObject.GetComponent<TextMesh>();
-		accuracyText = transform.transform.FindChild(T146.P317).gameObject.GetComponent<TextMesh>();
+		Transform transform = this.transform.FindChild(GameStrings.GameOverPanelTextsName);
+		scoreText = transform.transform.FindChild(GameStrings.ScoreTextName).gameObject.GetComponent<TextMesh>(); 
+		bestScoreText = transform.transform.FindChild(GameStrings.BestScoreTextName).gameObject.GetComponent<TextMesh>();
+		waveText = transform.transform.FindChild(GameStrings.WaveTextName).gameObject.GetComponent<TextMesh>();
+		killsText = transform.transform.FindChild(GameStrings.KillsTextName).gameObject.GetComponent<TextMesh>();
+		accuracyText = transform.transform.FindChild(GameStrings.AccuracyTextName).gameObject.GetComponent<TextMesh>();
 
 		GameObject go = Instantiate(PrefabResources.GameOverPanelRightPrefab, new Vector3(0, 0), PrefabResources.GameOverPanelLeftPrefab.transform.rotation) as GameObject;
 		go.transform.parent = this.transform;
@@ -78,16 +78,16 @@ public class GameOverPanel : EventsController
 		this.gameObject.SetActive(true);
 
 		scoreText.text = score.ToString();
-		waveText.text = string.Format(T146.P312, wave);
-		killsText.text = string.Format(T146.P320, kills);
-		accuracyText.text = string.Format(T146.P321, accuracy) + "%";
+		waveText.text = string.Format(GameStrings.WaveFormat, wave);
+		killsText.text = string.Format(GameStrings.KillsFormat, kills);
+		accuracyText.text = string.Format(GameStrings.AccuracyFormat, accuracy) + "%";
 
 		// The new-best text shows only when the score strictly beats the best. A tie shows the old
 		// best.
 		if(bestScore < score)
-			bestScoreText.text = T146.P322;
+			bestScoreText.text = GameStrings.NewBestScoreText;
 		else
-			bestScoreText.text = string.Format(T146.P323, bestScore);
+			bestScoreText.text = string.Format(GameStrings.BestScoreFormat, bestScore);
 	}
 	
 	/// <summary>

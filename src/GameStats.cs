@@ -240,11 +240,11 @@ public class GameStats {
         TotalKills += KilledEnemies;
         // Mirrors lifetime kills and games played into the matching achievement entries so their
         // progress shows the new totals.
-        Achievement k = AchievementRegistry.Instance.Achievements.FirstOrDefault(n => n.Id == T146.P357);
+        Achievement k = AchievementRegistry.Instance.Achievements.FirstOrDefault(n => n.Id == GameStrings.TerminatorAchievementId);
         if (k != null) {
             k.Progress = TotalKills;
         }
-        Achievement k1 = AchievementRegistry.Instance.Achievements.FirstOrDefault(n => n.Id == T146.P359);
+        Achievement k1 = AchievementRegistry.Instance.Achievements.FirstOrDefault(n => n.Id == GameStrings.VeteranAchievementId);
         if (k1 != null) {
             k1.Progress = GamesPlayed;
         }
@@ -291,32 +291,32 @@ public class GameStats {
     public void CheckAchievements() {
         bool save = false;
         // No condition: this one is granted on the first call.
-        if (!AchievementRegistry.Instance.IsUnlocked(T146.P358)) {
-            AchievementRegistry.Instance.Unlock(T146.P358);
+        if (!AchievementRegistry.Instance.IsUnlocked(GameStrings.JustStartedAchievementId)) {
+            AchievementRegistry.Instance.Unlock(GameStrings.JustStartedAchievementId);
             save = true;
         }
-        if (!AchievementRegistry.Instance.IsUnlocked(T146.P357) && TotalKills > 100000) {
-            AchievementRegistry.Instance.Unlock(T146.P357);
+        if (!AchievementRegistry.Instance.IsUnlocked(GameStrings.TerminatorAchievementId) && TotalKills > 100000) {
+            AchievementRegistry.Instance.Unlock(GameStrings.TerminatorAchievementId);
             save = true;
         }
-        if (!AchievementRegistry.Instance.IsUnlocked(T146.P363) && HighestWave >= 30) {
-            AchievementRegistry.Instance.Unlock(T146.P363);
+        if (!AchievementRegistry.Instance.IsUnlocked(GameStrings.SurvivorAchievementId) && HighestWave >= 30) {
+            AchievementRegistry.Instance.Unlock(GameStrings.SurvivorAchievementId);
             save = true;
         }
-        if (!AchievementRegistry.Instance.IsUnlocked(T146.P360) && BossKilled) {
-            AchievementRegistry.Instance.Unlock(T146.P360);
+        if (!AchievementRegistry.Instance.IsUnlocked(GameStrings.GodfatherAchievementId) && BossKilled) {
+            AchievementRegistry.Instance.Unlock(GameStrings.GodfatherAchievementId);
             save = true;
         }
-        if (!AchievementRegistry.Instance.IsUnlocked(T146.P356) && HighestKillStreak >= 70) {
-            AchievementRegistry.Instance.Unlock(T146.P356);
+        if (!AchievementRegistry.Instance.IsUnlocked(GameStrings.RamboAchievementId) && HighestKillStreak >= 70) {
+            AchievementRegistry.Instance.Unlock(GameStrings.RamboAchievementId);
             save = true;
         }
-        if (!AchievementRegistry.Instance.IsUnlocked(T146.P368) && ScoreBarsCollected >= 100) {
-            AchievementRegistry.Instance.Unlock(T146.P368);
+        if (!AchievementRegistry.Instance.IsUnlocked(GameStrings.GoldFarmerAchievementId) && ScoreBarsCollected >= 100) {
+            AchievementRegistry.Instance.Unlock(GameStrings.GoldFarmerAchievementId);
             save = true;
         }
-        if (!AchievementRegistry.Instance.IsUnlocked(T146.P359) && GamesPlayed >= 50) {
-            AchievementRegistry.Instance.Unlock(T146.P359);
+        if (!AchievementRegistry.Instance.IsUnlocked(GameStrings.VeteranAchievementId) && GamesPlayed >= 50) {
+            AchievementRegistry.Instance.Unlock(GameStrings.VeteranAchievementId);
             save = true;
         }
         if (save) {

@@ -38,7 +38,7 @@ public class GunBox : EventsController {
 
     void HandleTriggerEnter(Collider2D col) {
         // Ignored while the player is in state Countdown.
-        if (col.tag == T146.P308 && GameManager.Instance.PlayerController.CurrentState != PlayerController.GameState.Countdown) {
+        if (col.tag == GameStrings.PlayerTag && GameManager.Instance.PlayerController.CurrentState != PlayerController.GameState.Countdown) {
             SoundManager.Instance.PlayReload();
             // Renderer is turned back on before deactivating so a pooled reuse does not start
             // hidden mid-blink.

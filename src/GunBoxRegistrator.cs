@@ -7,7 +7,7 @@ public class GunBoxRegistrator : Registrator
 {
     public override void Registrate()
     {
-        GameObject gunBoxPrefab = Resources.Load<GameObject>(T146.P257);
+        GameObject gunBoxPrefab = Resources.Load<GameObject>(GameStrings.GunBoxPrefabPath);
 
         var script = gunBoxPrefab.GetComponent<GunBox>();
         if (script == null)

@@ -3,9 +3,9 @@ using UnityEngine;
 
 public class HelpButton : ButtonDelegater {
 	/// <summary>
-	/// The cached text at T146 index 2 is used as the scene name that gets loaded.
+	/// The cached text at GameStrings index 2 is used as the scene name that gets loaded.
 	/// </summary>
 	public override void ButtonOnClick() {
-		Application.LoadLevel(T146.P243);
+		Application.LoadLevel(GameStrings.HelpLevel);
 	}
 }

@@ -13,11 +13,11 @@ public class HelpContinueButton : ButtonDelegater
 			// The flag is cleared before loading, so a later click takes the other branch.
 			Config.SetContinueToGame(false);
 			
-			Application.LoadLevel(T146.P244);
+			Application.LoadLevel(GameStrings.GameLevel);
 		}
 		else
 		{
-			Application.LoadLevel(T146.P241);
+			Application.LoadLevel(GameStrings.MenuLevel);
 		}
 		
 	}

@@ -17,6 +17,6 @@ public class MenuButtonAttr : ButtonDelegater
     public override void ButtonOnClick()
     {
         // Application.LoadLevel replaces the current scene, so menu objects are unloaded.
-        Application.LoadLevel(T146.P244);
+        Application.LoadLevel(GameStrings.GameLevel);
     }
 }

@@ -57,7 +57,7 @@ public class MenuManager {
     public void HideObjects() {
         // Only objects that are active right now are collected, so closing a menu never activates
         // something that was already hidden before it opened.
-        objectsToHide = GameObject.FindGameObjectsWithTag(T145.P240.M278(158, false))
+        objectsToHide = GameObject.FindGameObjectsWithTag(StringTable.Instance.GetEntry(158, false))
             .Where(n => n.activeSelf).ToList();
         foreach (var item in objectsToHide) {
             item.SetActive(false);
@@ -119,7 +119,7 @@ public class MenuManager {
         HideObjects();
 
         web = GameObject.Instantiate(PrefabResources.ScoresMenuPrefab);
-        web.name = T146.P375;
+        web.name = GameStrings.ScoreBoardName;
 
         ScoreBoard menu = web.AddComponent<ScoreBoard>();
         menu.Initialize();
@@ -493,7 +493,7 @@ public class MenuManager {
 
             Transform changeUsername = GameObject.Find(MenuStrings.ChangeNameButtonName).transform;
             changeUsername.GetComponent<Button>().onClick.AddListener(() => {
-                Application.LoadLevel(T146.P242);
+                Application.LoadLevel(GameStrings.ChangeNameLevel);
             });
         }
 
@@ -647,7 +647,7 @@ public class MenuManager {
 
             type = ScoreType.Site;
             menuContainer = GameObject.Find(MenuStrings.ScoreTypeMenuName).transform;
-            container = GameObject.Find(T145.P240.M278(156, false)).transform;
+            container = GameObject.Find(StringTable.Instance.GetEntry(156, false)).transform;
 
             // ScoreBoardBuildBaseObjects
             this.ScoreBoardBuildBaseObjects();
@@ -663,7 +663,7 @@ public class MenuManager {
             }));
 
             // ButtonConfig
-            back = GameObject.Find(T145.P240.M278(159, false)).transform;
+            back = GameObject.Find(StringTable.Instance.GetEntry(159, false)).transform;
             back.GetComponent<Button>().onClick.AddListener(() => {
                 MenuManager.Instance.CloseScores();
             });
@@ -796,7 +796,7 @@ public class MenuManager {
             GameObject rowPrefab = GameObject.Instantiate(PrefabResources.MessageRowPrefab);
             rowPrefab.transform.SetParent(container.transform);
             rowPrefab.GetComponent<Image>().color = color;
-            Transform rowContainer = rowPrefab.transform.Find(T145.P240.M278(160, false));
+            Transform rowContainer = rowPrefab.transform.Find(StringTable.Instance.GetEntry(160, false));
             rowContainer.transform.GetChild(0).GetComponent<Text>().text = message;
 
             return rowPrefab.transform;
@@ -806,7 +806,7 @@ public class MenuManager {
             GameObject rowPrefab = GameObject.Instantiate(PrefabResources.ScoreRowPrefab);
             rowPrefab.transform.SetParent(container.transform);
             rowPrefab.GetComponent<Image>().color = color;
-            Transform rowContainer = rowPrefab.transform.Find(T145.P240.M278(160, false));
+            Transform rowContainer = rowPrefab.transform.Find(StringTable.Instance.GetEntry(160, false));
 
             Text rowNr = rowContainer.transform.GetChild(0).GetComponent<Text>();
             Text rowScore = rowContainer.transform.GetChild(1).GetComponent<Text>();

@@ -63,7 +63,7 @@ public class MenuRoamer : EventsController
     private void HandleTriggerEnter(Collider2D col)
     {
         // Only colliders with the wall tag turn it.
-        if (col.tag == T146.P290)
+        if (col.tag == GameStrings.ZombieTag)
         {
             RandomizeDirection();
         }

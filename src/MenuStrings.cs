@@ -10,9 +10,9 @@ public class MenuStrings {
     /// These three come from a separate text table by index rather than from an encoded literal, so
     /// changing the indices changes which text is used.
     /// </summary>
-    public static string ScoresMenuName = T145.P240.M278(164, false);
-    public static string SettingsMenuName = T145.P240.M278(161, false);
-    public static string PlayerDefinitionMenuName = T145.P240.M278(163, false);
+    public static string ScoresMenuName = StringTable.Instance.GetEntry(164, false);
+    public static string SettingsMenuName = StringTable.Instance.GetEntry(161, false);
+    public static string PlayerDefinitionMenuName = StringTable.Instance.GetEntry(163, false);
     public static string PlayerDefinitionInputName = Decode("RXVmSW5wdXQ=");
     public static string PlayerDefinitionEnterButtonName = Decode("RXVmQ2xvc2VCdXR0b24=");
 

@@ -16,7 +16,7 @@ public class PlayButton : ButtonDelegater
 	{
 		if (Config.IsMouseSupported)
 		{
-			Application.LoadLevel(T146.P244);
+			Application.LoadLevel(GameStrings.GameLevel);
 			return;
 		}
 			
@@ -25,20 +25,20 @@ public class PlayButton : ButtonDelegater
 			
 			// Only the first play in this mode, and only from a button whose name lacks that
 			// marker, sets the flag, saves it and goes to the other level.
-			if (!Saver.HasKey(Config.FirstPlayKey) && !name.Contains(T146.P346))
+			if (!Saver.HasKey(Config.FirstPlayKey) && !name.Contains(GameStrings.PlayAgainButtonPrefabPath))
 			{
 				Config.SetContinueToGame(true);
 				Saver.SaveToFile(Config.FirstPlayKey, 1, Config.PrefsPassword);
 				Saver.Save();
 				
-				Application.LoadLevel(T146.P243);
+				Application.LoadLevel(GameStrings.HelpLevel);
 				return;
 			}
 			
 			// The inspector flag is copied to shared state before loading so the next level can
 			// read it.
 			GameManager.P180 = this.F54;
-			Application.LoadLevel(T146.P244);
+			Application.LoadLevel(GameStrings.GameLevel);
 		}
 		
 	}

@@ -177,21 +177,21 @@ public class PlayerController : EventsController
     protected override void OnStart()
     {
         Chasers = new List<ZombieMovement>();
-        pistols = base.transform.FindChild(T146.P332).gameObject;
+        pistols = base.transform.FindChild(GameStrings.PistolsName).gameObject;
         leftPistol = pistols.transform.GetChild(0).gameObject;
-        rightPistol = pistols.transform.FindChild(T146.P334).gameObject;
+        rightPistol = pistols.transform.FindChild(GameStrings.RightPistolName).gameObject;
         leftPistolFlash = this.AddMuzzleFlash(leftPistol.transform.GetChild(0));
         rightPistolFlash = this.AddMuzzleFlash(rightPistol.transform.GetChild(0));
-        cannon = base.transform.FindChild(T146.P335).gameObject;
-        cannonBarrel = cannon.transform.FindChild(T146.P333).gameObject;
+        cannon = base.transform.FindChild(GameStrings.CannonName).gameObject;
+        cannonBarrel = cannon.transform.FindChild(GameStrings.BarrelName).gameObject;
         cannonFlash = this.AddMuzzleFlash(cannonBarrel.transform.GetChild(0));
-        machineGun = base.transform.FindChild(T146.P336).gameObject;
-        machineGunBarrel = machineGun.transform.FindChild(T146.P333).gameObject;
+        machineGun = base.transform.FindChild(GameStrings.MachineGunName).gameObject;
+        machineGunBarrel = machineGun.transform.FindChild(GameStrings.BarrelName).gameObject;
         machineGunFlash = this.AddMuzzleFlash(machineGunBarrel.transform.GetChild(0));
-        shotgun = base.transform.FindChild(T146.P337).gameObject;
-        shotgunBarrel = shotgun.transform.FindChild(T146.P333).gameObject;
+        shotgun = base.transform.FindChild(GameStrings.ShotgunName).gameObject;
+        shotgunBarrel = shotgun.transform.FindChild(GameStrings.BarrelName).gameObject;
         shotgunFlash = this.AddMuzzleFlash(shotgunBarrel.transform.GetChild(0));
-        messageText = base.transform.FindChild(T146.P338).GetComponent<TextMesh>();
+        messageText = base.transform.FindChild(GameStrings.MessageTextName).GetComponent<TextMesh>();
         levelObject = GameManager.Instance.P186;
         touchInput = GameManager.Instance.TouchControl;
         bounds = GameManager.Instance.CameraView;
@@ -205,7 +205,7 @@ public class PlayerController : EventsController
         messageTextPosition = messageText.transform.position;
         isReady = true;
         CurrentState = PlayerController.GameState.Countdown;
-        messageText.text = T146.P324;
+        messageText.text = GameStrings.CountdownStartText;
         // The first countdown starts at -100, 100 ticks earlier than a respawn, which resets the
         // count to 0.
         countdownTicks = -100f;
@@ -284,7 +284,7 @@ public class PlayerController : EventsController
         // runs.
         if (Lives < 1)
         {
-            messageText.text = T146.P325;
+            messageText.text = GameStrings.GameOverText;
             this.IsDead = true;
             pistols.GetComponent<Renderer>().enabled = false;
             shotgun.GetComponent<Renderer>().enabled = false;
@@ -293,7 +293,7 @@ public class PlayerController : EventsController
         }
         else
         {
-            messageText.text = T146.P326;
+            messageText.text = GameStrings.LifeLostText;
         }
         countdownThreePlayed = false;
         countdownTwoPlayed = false;
@@ -469,7 +469,7 @@ public class PlayerController : EventsController
             // From tick 80 to 160 the message jitters by up to 0.05 around its stored position.
             if (countdownTicks > 80f)
             {
-                messageText.text = T146.P324;
+                messageText.text = GameStrings.CountdownStartText;
                 if (countdownTicks < 160f)
                 {
                     messageText.transform.position = new Vector3(messageTextPosition.x + UnityEngine.Random.Range(-0.05f, 0.05f), messageTextPosition.y + UnityEngine.Random.Range(-0.05f, 0.05f), messageTextPosition.z);

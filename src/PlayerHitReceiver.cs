@@ -9,7 +9,7 @@ public class PlayerHitReceiver : EventsController
 	protected override void OnStart ()
 	{
 		// This throws if no object carries that tag when the script starts.
-		player = GameObject.FindWithTag(T146.P308).GetComponent<PlayerController>();
+		player = GameObject.FindWithTag(GameStrings.PlayerTag).GetComponent<PlayerController>();
 	}
 	
 	protected override void InitEvents()
@@ -27,7 +27,7 @@ public class PlayerHitReceiver : EventsController
 	{
 		
 		// The ball is only deactivated and never destroyed, so its pool can reuse it.
-		if (col.tag == T146.P347)
+		if (col.tag == GameStrings.EnemyBulletTag)
 		{
 			var ball = col.GetComponent<BulletSettings>();
 			ball.gameObject.SetActive(false);

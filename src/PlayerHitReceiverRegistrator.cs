@@ -16,7 +16,7 @@ public class PlayerHitReceiverRegistrator : Registrator
 		GameObject parent = PrefabResources.PlayerPrefab;
 		// Find searches only direct children by name, and it returns null if the child is missing
 		// or renamed.
-		Transform child = parent.transform.Find(T146.P349);
+		Transform child = parent.transform.Find(GameStrings.MouthTrigger);
 		var functionality = child.GetComponent<PlayerHitReceiver>();
 		
 		if (functionality == null) {

@@ -33,7 +33,7 @@ public class PowerUp : EventsController {
 
     void HandleTriggerEnter(Collider2D col) {
         PlayerController player = GameManager.Instance.PlayerController;
-        if (col.tag == T146.P308 && player.CurrentState != PlayerController.GameState.Countdown) {
+        if (col.tag == GameStrings.PlayerTag && player.CurrentState != PlayerController.GameState.Countdown) {
             // Int range 1 to 3 inclusive, one branch each.
             int rand = Random.Range(1, 4);
             if (rand == 1) {

@@ -100,7 +100,7 @@ public class PrefabResources {
             // Each property has its own backing field, so clearing one cache never forces another
             // property to reload.
             if ((prefab = zombiePrefab) == null) {
-                prefab = zombiePrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P250);
+                prefab = zombiePrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.ZombiePrefabPath);
             }
             return prefab;
         }
@@ -109,7 +109,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = bigZombiePrefab) == null) {
-                prefab = bigZombiePrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P251);
+                prefab = bigZombiePrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.BigZombiePrefabPath);
             }
             return prefab;
         }
@@ -118,7 +118,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = menuRoamerPrefab) == null) {
-                prefab = menuRoamerPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P252);
+                prefab = menuRoamerPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.MenuRoamerPrefabPath);
             }
             return prefab;
         }
@@ -127,7 +127,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = menuRoamer2Prefab) == null) {
-                prefab = menuRoamer2Prefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P253);
+                prefab = menuRoamer2Prefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.MenuRoamer2PrefabPath);
             }
             return prefab;
         }
@@ -136,7 +136,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = rangedZombiePrefab) == null) {
-                prefab = rangedZombiePrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P254);
+                prefab = rangedZombiePrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.RangedZombiePrefabPath);
             }
             return prefab;
         }
@@ -145,7 +145,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = bossPrefab) == null) {
-                prefab = bossPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P255);
+                prefab = bossPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.BossPrefabPath);
             }
             return prefab;
         }
@@ -158,7 +158,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = backgroundTilePrefab) == null) {
-                prefab = backgroundTilePrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P256);
+                prefab = backgroundTilePrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.BackgroundTilePrefabPath);
             }
             return prefab;
         }
@@ -167,7 +167,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = gunBoxPrefab) == null) {
-                prefab = gunBoxPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P257);
+                prefab = gunBoxPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.GunBoxPrefabPath);
             }
             return prefab;
         }
@@ -176,7 +176,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = varsPrefab) == null) {
-                prefab = varsPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P258);
+                prefab = varsPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.VarsPrefabPath);
             }
             return prefab;
         }
@@ -185,7 +185,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = powerUpPrefab) == null) {
-                prefab = powerUpPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P259);
+                prefab = powerUpPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.PowerUpPrefabPath);
             }
             return prefab;
         }
@@ -194,7 +194,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = scoreBarPrefab) == null) {
-                prefab = scoreBarPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P260);
+                prefab = scoreBarPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.ScoreBarPrefabPath);
             }
             return prefab;
         }
@@ -203,7 +203,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = playerBulletPrefab) == null) {
-                prefab = playerBulletPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P261);
+                prefab = playerBulletPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.PlayerBulletPrefabPath);
             }
             return prefab;
         }
@@ -212,7 +212,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = explosionPrefab) == null) {
-                prefab = explosionPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P262);
+                prefab = explosionPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.ExplosionPrefabPath);
             }
             return prefab;
         }
@@ -221,7 +221,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = gamePadButtonPrefab) == null) {
-                prefab = gamePadButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P263);
+                prefab = gamePadButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.GamePadButtonPrefabPath);
             }
             return prefab;
         }
@@ -230,7 +230,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = rocketTrailPrefab) == null) {
-                prefab = rocketTrailPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P264);
+                prefab = rocketTrailPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.RocketTrailPrefabPath);
             }
             return prefab;
         }
@@ -239,7 +239,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = shootingHelperPrefab) == null) {
-                prefab = shootingHelperPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P265);
+                prefab = shootingHelperPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.ShootingHelperPrefabPath);
             }
             return prefab;
         }
@@ -248,7 +248,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = circlingHelperPrefab) == null) {
-                prefab = circlingHelperPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P266);
+                prefab = circlingHelperPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.CirclingHelperTag);
             }
             return prefab;
         }
@@ -257,7 +257,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab19) == null) {
-                prefab = prefab19 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P267);
+                prefab = prefab19 = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.P267);
             }
             return prefab;
         }
@@ -266,7 +266,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab20) == null) {
-                prefab = prefab20 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P268);
+                prefab = prefab20 = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.P268);
             }
             return prefab;
         }
@@ -275,7 +275,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = scoreLabelPrefab) == null) {
-                prefab = scoreLabelPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P269);
+                prefab = scoreLabelPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.BorderTag);
             }
             return prefab;
         }
@@ -284,7 +284,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = runnerPrefab) == null) {
-                prefab = runnerPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P270);
+                prefab = runnerPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.RunnerPrefabPath);
             }
             return prefab;
         }
@@ -293,7 +293,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = bossBulletPrefab) == null) {
-                prefab = bossBulletPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P271);
+                prefab = bossBulletPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.BossBulletPrefabPath);
             }
             return prefab;
         }
@@ -302,7 +302,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = rocketExplosionPrefab) == null) {
-                prefab = rocketExplosionPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P272);
+                prefab = rocketExplosionPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.RocketExplosionPrefabPath);
             }
             return prefab;
         }
@@ -311,7 +311,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = rocketPrefab) == null) {
-                prefab = rocketPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P273);
+                prefab = rocketPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.RocketPrefabPath);
             }
             return prefab;
         }
@@ -320,7 +320,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = livesZombiePrefab) == null) {
-                prefab = livesZombiePrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P274);
+                prefab = livesZombiePrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.LivesZombiePrefabPath);
             }
             return prefab;
         }
@@ -329,7 +329,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = enemyBulletPrefab) == null) {
-                prefab = enemyBulletPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P275);
+                prefab = enemyBulletPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.EnemyBulletPrefabPath);
             }
             return prefab;
         }
@@ -338,7 +338,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = helperTrailPrefab) == null) {
-                prefab = helperTrailPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P276);
+                prefab = helperTrailPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.HelperTrailPrefabPath);
             }
             return prefab;
         }
@@ -347,7 +347,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = openButtonPrefab) == null) {
-                prefab = openButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P277);
+                prefab = openButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.OpenButtonPrefabPath);
             }
             return prefab;
         }
@@ -356,7 +356,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = playButtonPrefab) == null) {
-                prefab = playButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P278);
+                prefab = playButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.PlayButtonPrefabPath);
             }
             return prefab;
         }
@@ -365,7 +365,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = openButton1Prefab) == null) {
-                prefab = openButton1Prefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P279);
+                prefab = openButton1Prefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.OpenButton1PrefabPath);
             }
             return prefab;
         }
@@ -374,7 +374,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = scoresButtonPrefab) == null) {
-                prefab = scoresButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P280);
+                prefab = scoresButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.ScoresButtonPrefabPath);
             }
             return prefab;
         }
@@ -383,7 +383,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = emitter1Prefab) == null) {
-                prefab = emitter1Prefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P281);
+                prefab = emitter1Prefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.Emitter1PrefabPath);
             }
             return prefab;
         }
@@ -392,7 +392,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = emitter2Prefab) == null) {
-                prefab = emitter2Prefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P282);
+                prefab = emitter2Prefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.Emitter2PrefabPath);
             }
             return prefab;
         }
@@ -401,7 +401,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = emitter3Prefab) == null) {
-                prefab = emitter3Prefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P283);
+                prefab = emitter3Prefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.Emitter3PrefabPath);
             }
             return prefab;
         }
@@ -410,7 +410,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = emitter4Prefab) == null) {
-                prefab = emitter4Prefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P284);
+                prefab = emitter4Prefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.Emitter4PrefabPath);
             }
             return prefab;
         }
@@ -419,7 +419,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = gameOverPanelLeftPrefab) == null) {
-                prefab = gameOverPanelLeftPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P288);
+                prefab = gameOverPanelLeftPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.GameOverPanelLeftPrefabPath);
             }
             return prefab;
         }
@@ -428,7 +428,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = gameOverPanelRightPrefab) == null) {
-                prefab = gameOverPanelRightPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P289);
+                prefab = gameOverPanelRightPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.GameOverPanelRightPrefabPath);
             }
             return prefab;
         }
@@ -437,7 +437,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = messageTextPrefab) == null) {
-                prefab = messageTextPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P307);
+                prefab = messageTextPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.MessageTextPrefabPath);
             }
             return prefab;
         }
@@ -446,7 +446,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = gameOverPanelPrefab) == null) {
-                prefab = gameOverPanelPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P319);
+                prefab = gameOverPanelPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.GameOverPanelTag);
             }
             return prefab;
         }
@@ -455,7 +455,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = CachedRingShotPrefab) == null) {
-                prefab = CachedRingShotPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P328);
+                prefab = CachedRingShotPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.RingShotPrefabPath);
             }
             return prefab;
         }
@@ -464,7 +464,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = CachedHelperShotPrefab) == null) {
-                prefab = CachedHelperShotPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P329);
+                prefab = CachedHelperShotPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.HelperShotPrefabPath);
             }
             return prefab;
         }
@@ -473,7 +473,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = CachedPlayerPrefab) == null) {
-                prefab = CachedPlayerPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P308);
+                prefab = CachedPlayerPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.PlayerTag);
             }
             return prefab;
         }
@@ -482,7 +482,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = CachedPrefab44) == null) {
-                prefab = CachedPrefab44 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P330);
+                prefab = CachedPrefab44 = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.P330);
             }
             return prefab;
         }
@@ -491,7 +491,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = CachedZombieLauncherPrefab) == null) {
-                prefab = CachedZombieLauncherPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P331);
+                prefab = CachedZombieLauncherPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.ZombieLauncherTag);
             }
             return prefab;
         }
@@ -504,7 +504,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = CachedExplosionPrefab) == null) {
-                prefab = CachedExplosionPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P341);
+                prefab = CachedExplosionPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.ExplosionEffectPrefabPath);
             }
             return prefab;
         }
@@ -513,7 +513,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = CachedGameManagerPrefab) == null) {
-                prefab = CachedGameManagerPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P342);
+                prefab = CachedGameManagerPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.GameManagerPrefabPath);
             }
             return prefab;
         }
@@ -522,7 +522,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = CachedDrawerWrapperPrefab) == null) {
-                prefab = CachedDrawerWrapperPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P344);
+                prefab = CachedDrawerWrapperPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.DrawerWrapperPrefabPath);
             }
             return prefab;
         }
@@ -531,7 +531,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = CachedSoundButtonPrefab) == null) {
-                prefab = CachedSoundButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P348);
+                prefab = CachedSoundButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.SoundButtonPrefabPath);
             }
             return prefab;
         }
@@ -540,7 +540,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = CachedMouthTriggerPrefab) == null) {
-                prefab = CachedMouthTriggerPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P349);
+                prefab = CachedMouthTriggerPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.MouthTrigger);
             }
             return prefab;
         }
@@ -549,7 +549,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = CachedMenuButtonPrefab) == null) {
-                prefab = CachedMenuButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P370);
+                prefab = CachedMenuButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.MenuButtonPrefabPath);
             }
             return prefab;
         }
@@ -562,7 +562,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = CachedPoolHostPrefab) == null) {
-                prefab = CachedPoolHostPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P371);
+                prefab = CachedPoolHostPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.PoolHostPrefabPath);
             }
             return prefab;
         }
@@ -571,7 +571,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = helpButtonPrefab) == null) {
-                prefab = helpButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P372);
+                prefab = helpButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.HelpButtonPrefabPath);
             }
             return prefab;
         }
@@ -580,7 +580,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = playAgainButtonPrefab) == null) {
-                prefab = playAgainButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P346);
+                prefab = playAgainButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.PlayAgainButtonPrefabPath);
             }
             return prefab;
         }
@@ -589,9 +589,9 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = gameOverScoresButtonPrefab) == null) {
-                // The path comes from a call rather than a T146 constant. The call runs only on
+                // The path comes from a call rather than a GameStrings constant. The call runs only on
                 // the first load or after the cache has been cleared.
-                prefab = gameOverScoresButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(179, false));
+                prefab = gameOverScoresButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(StringTable.Instance.GetEntry(179, false));
             }
             return prefab;
         }
@@ -600,7 +600,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = waybackMachineButtonPrefab) == null) {
-                prefab = waybackMachineButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P373);
+                prefab = waybackMachineButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.WaybackMachineButtonPrefabPath);
             }
             return prefab;
         }
@@ -609,7 +609,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = screenTriggerPrefab) == null) {
-                prefab = screenTriggerPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P246);
+                prefab = screenTriggerPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.ScreenTrigger);
             }
             return prefab;
         }
@@ -618,7 +618,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = achievementsButtonPrefab) == null) {
-                prefab = achievementsButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P374);
+                prefab = achievementsButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.AchievementsButtonPrefabPath);
             }
             return prefab;
         }
@@ -627,7 +627,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = moverTrailPrefab) == null) {
-                prefab = moverTrailPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(177, false));
+                prefab = moverTrailPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(StringTable.Instance.GetEntry(177, false));
             }
             return prefab;
         }
@@ -636,7 +636,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = scoresMenuPrefab) == null) {
-                prefab = scoresMenuPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T146.P375);
+                prefab = scoresMenuPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(GameStrings.ScoreBoardName);
             }
             return prefab;
         }
@@ -645,7 +645,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = scoreRowPrefab) == null) {
-                prefab = scoreRowPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(157, false));
+                prefab = scoreRowPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(StringTable.Instance.GetEntry(157, false));
             }
             return prefab;
         }
@@ -654,7 +654,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = messageRowPrefab) == null) {
-                prefab = messageRowPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(178, false));
+                prefab = messageRowPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(StringTable.Instance.GetEntry(178, false));
             }
             return prefab;
         }
@@ -663,7 +663,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = settingsButtonPrefab) == null) {
-                prefab = settingsButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(162, false));
+                prefab = settingsButtonPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(StringTable.Instance.GetEntry(162, false));
             }
             return prefab;
         }
@@ -672,7 +672,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = settingsMenuPrefab) == null) {
-                prefab = settingsMenuPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(161, false));
+                prefab = settingsMenuPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(StringTable.Instance.GetEntry(161, false));
             }
             return prefab;
         }
@@ -681,7 +681,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = playerDefinitionMenuPrefab) == null) {
-                prefab = playerDefinitionMenuPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(163, false));
+                prefab = playerDefinitionMenuPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(StringTable.Instance.GetEntry(163, false));
             }
             return prefab;
         }
@@ -690,7 +690,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = prefab66) == null) {
-                prefab = prefab66 = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(164, false));
+                prefab = prefab66 = UnityEngine.Resources.Load<UnityEngine.GameObject>(StringTable.Instance.GetEntry(164, false));
             }
             return prefab;
         }
@@ -699,7 +699,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = achievementsMenuPrefab) == null) {
-                prefab = achievementsMenuPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(180, false));
+                prefab = achievementsMenuPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(StringTable.Instance.GetEntry(180, false));
             }
             return prefab;
         }
@@ -708,7 +708,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = objectDestroy) == null) {
-                prefab = objectDestroy = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(47, false));
+                prefab = objectDestroy = UnityEngine.Resources.Load<UnityEngine.GameObject>(StringTable.Instance.GetEntry(47, false));
             }
             return prefab;
         }
@@ -717,7 +717,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = opponents) == null) {
-                prefab = opponents = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(48, false));
+                prefab = opponents = UnityEngine.Resources.Load<UnityEngine.GameObject>(StringTable.Instance.GetEntry(48, false));
             }
             return prefab;
         }
@@ -726,7 +726,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = menuEvent) == null) {
-                prefab = menuEvent = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(129, false));
+                prefab = menuEvent = UnityEngine.Resources.Load<UnityEngine.GameObject>(StringTable.Instance.GetEntry(129, false));
             }
             return prefab;
         }
@@ -735,7 +735,7 @@ public class PrefabResources {
         get {
             UnityEngine.GameObject prefab;
             if ((prefab = hpPrefab) == null) {
-                prefab = hpPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(T145.P240.M278(130, false));
+                prefab = hpPrefab = UnityEngine.Resources.Load<UnityEngine.GameObject>(StringTable.Instance.GetEntry(130, false));
             }
             return prefab;
         }

@@ -7,9 +7,9 @@ public class ProjectilePool : ObjectPool {
     public UnityEngine.GameObject SpawnProjectile(UnityEngine.Vector3 position, UnityEngine.Quaternion rotation, ProjectilePool.ProjectileOwner sender) {
         UnityEngine.GameObject projectile = Spawn(position, rotation);
         if (sender == ProjectilePool.ProjectileOwner.Player) {
-            projectile.tag = T146.P304;
+            projectile.tag = GameStrings.PlayerBulletTag;
         } else if (sender == ProjectilePool.ProjectileOwner.Enemy) {
-            projectile.tag = T146.P347;
+            projectile.tag = GameStrings.EnemyBulletTag;
         }
         return projectile;
     }

@@ -46,8 +46,8 @@ public class RunnerAttr : EventsController
         this.StartPosition = this.transform.GetChild(0).gameObject;
         this.MachineGunTip1 = this.StartPosition.transform.GetChild(0).gameObject;
         this.MachineGunTip2 = this.StartPosition.transform.GetChild(1).gameObject;
-        this.MachineGunPicture = GameObject.Find(T146.P340).gameObject;
-        this.MachineGun = GameObject.Find(T146.P336).gameObject;
+        this.MachineGunPicture = GameObject.Find(GameStrings.MachineGunPictureName).gameObject;
+        this.MachineGun = GameObject.Find(GameStrings.MachineGunName).gameObject;
         // The gun model stays hidden until the first shot, which swaps it in for the gun picture.
         this.MachineGun.SetActive(false);
 

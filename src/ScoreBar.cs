@@ -64,7 +64,7 @@ public class ScoreBar : EventsController
 			return;
 		}
 		
-		if (col.tag == T146.P308 && !isCollected)
+		if (col.tag == GameStrings.PlayerTag && !isCollected)
 		{
 			isCollected = true;
 			// The renderer is forced back on in case the pickup was caught in the off phase of a
@@ -74,7 +74,7 @@ public class ScoreBar : EventsController
 			
 			SoundManager.Instance.PlayScoreBar();
 		}
-		else if (col.tag == T146.P269)
+		else if (col.tag == GameStrings.BorderTag)
 		{
 			GameManager.Instance.PlayerController.Statistics.AddPoints(34);
 			

@@ -3,13 +3,13 @@ using UnityEngine;
 public class ScreenHelper {
 	/// <summary>
 	/// Lays tiles from handler over the screen, starting at the screen's world-space origin and
-	/// moving the object found by T146.P248 there.
+	/// moving the object found by GameStrings.BackgroundParentName there.
 	/// </summary>
 	public static void SetupPlatform(GameObject parent, ObjectPool handler) {
 		// Screen point (0, 0) is the bottom-left corner in Unity screen coordinates.
 		Vector3 backgroundUL = Camera.main.ScreenToWorldPoint(new Vector3(0, 0));
 		Vector3 backgroundDR = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width, Screen.height));
-		GameObject.Find(T146.P248).transform.position = backgroundUL;
+		GameObject.Find(GameStrings.BackgroundParentName).transform.position = backgroundUL;
 
 		GameObject gr;
 		// This first tile only supplies the size. The loop then places another at the same x and y

@@ -9,7 +9,7 @@ public class SpritesRepository
     /// The sprite set is loaded on first access and cached, so later calls reuse the same array.
     /// </summary>
     public static Sprite[] SpriteSheet {
-        get { return sprites ?? (sprites = Resources.LoadAll<Sprite>(T146.P303)); }
+        get { return sprites ?? (sprites = Resources.LoadAll<Sprite>(GameStrings.SpriteSheetPath)); }
     }
 
     /// <summary>
@@ -49,12 +49,12 @@ public class SpritesRepository
     }
 
     /// <summary>
-    /// The name is the T146.P369 prefix followed by the number. The result is null when no sprite
+    /// The name is the GameStrings.SpriteNamePrefix prefix followed by the number. The result is null when no sprite
     /// has that name.
     /// </summary>
     public static Sprite GetSprite(int nr)
     {
-        var name = T146.P369 + nr;
+        var name = GameStrings.SpriteNamePrefix + nr;
         return SpriteSheet.FirstOrDefault(n => n.name == name);
     }
 }

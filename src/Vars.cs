@@ -83,7 +83,7 @@ public class Vars : EventsController
         // DeadPosition.
         AdsManager.Instance.LoadInterstitial();
 
-        ScreenHelper.SetupPlatform(GameObject.Find(T146.P248), this.DeadPosition);
+        ScreenHelper.SetupPlatform(GameObject.Find(GameStrings.BackgroundParentName), this.DeadPosition);
     }
 
     private void OnUpdateExecuted()
@@ -93,8 +93,8 @@ public class Vars : EventsController
             if (!this.isReady)
             {
                 // Runs once on the web build, guarded by isReady.
-                Instantiate(Resources.Load(T145.P240.M278(181, false)));
-                Instantiate(Resources.Load(T145.P240.M278(182, false)));
+                Instantiate(Resources.Load(StringTable.Instance.GetEntry(181, false)));
+                Instantiate(Resources.Load(StringTable.Instance.GetEntry(182, false)));
                 this.isReady = true;
             }
         }

@@ -19,11 +19,11 @@ public class WaybackMachineAttr : ButtonDelegater
         if (Config.IsMouseSupported)
         {
             // The URL is inserted into a quoted JS string, so it must not contain a single quote.
-            Application.ExternalEval(String.Concat("var win = window.open('", T146.P350, "', '_blank');win.focus();"));
+            Application.ExternalEval(String.Concat("var win = window.open('", GameStrings.WaybackMachineUrl, "', '_blank');win.focus();"));
         }
         else
         {
-            Application.OpenURL(T146.P350);
+            Application.OpenURL(GameStrings.WaybackMachineUrl);
         }
     }
 }

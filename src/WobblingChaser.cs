@@ -67,7 +67,7 @@ public class WobblingChaser : MonoBehaviour
     private void FindClosestTarget()
     {
         var players = new System.Collections.Generic.List<GameObject>();
-        var player = GameObject.FindGameObjectWithTag(T146.P308);
+        var player = GameObject.FindGameObjectWithTag(GameStrings.PlayerTag);
         // With no player tagged object the list stays empty and the target is not set.
         if (player != null)
         {

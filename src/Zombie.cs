@@ -13,7 +13,7 @@ public class Zombie : Registrator
     public override void Registrate()
     {
         // Changing the loaded prefab asset affects all later Instantiate calls during this run.
-        var resourceObj = Resources.Load<GameObject>(T146.P254);
+        var resourceObj = Resources.Load<GameObject>(GameStrings.RangedZombiePrefabPath);
         var com = resourceObj.GetComponent<ZombieAttr>();
 
         if (com == null)

@@ -90,7 +90,7 @@ public class ZombieAttr : EventsController
     private void OnTriggerEntered(Collider2D col)
     {
         // Picks a new heading when it touches another zombie collider.
-        if (col.tag == T146.P290)
+        if (col.tag == GameStrings.ZombieTag)
         {
             this.CalculatingVectors();
         }

@@ -64,7 +64,7 @@ public class ZombieLauncherAttr : EventsController
             zombie.transform.localPosition = new Vector3(i * 0.45f, 0.0f);
         }
 
-        var border = GameObject.FindGameObjectWithTag(T146.P269);
+        var border = GameObject.FindGameObjectWithTag(GameStrings.BorderTag);
         var b = border.GetComponent<ScoreLabel>();
 
         // The launcher is moved after the children are placed, so the row follows it from the

@@ -105,7 +105,7 @@ public class ZombieMovement : EventsController
     private void HandleTriggerEnter(Collider2D col)
     {
         // Walls turn the enemy only when not dashing; a dash instead ends at the wall in Move.
-        if (col.tag == T146.P290 && !dashing)
+        if (col.tag == GameStrings.ZombieTag && !dashing)
         {
             RandomizeDirection();
         }

@@ -53,7 +53,7 @@ public class EnemyTests
 		g.PlayerController.Chasers.OrderBy(c => c.transform.position.magnitude).First().transform.position = new Vector3(0.9f, 0, 0);
 		for (int f = 0; f < 60 && g.PlayerController.Lives == 3; f++) Program.Command("run 1");
 		Assert.Equal(2, g.PlayerController.Lives);
-		Assert.Contains("text " + T146.P338 + ": " + T146.P326, Program.Show());
+		Assert.Contains("text " + GameStrings.MessageTextName + ": " + GameStrings.LifeLostText, Program.Show());
 	}
 
 	// Job 4: a big zombie that dies shakes on the spot for two seconds, then bursts into five enemy shards; a shard
@@ -73,7 +73,7 @@ public class EnemyTests
 		Program.Command("run 25");
 		Assert.False(big.activeSelf);
 		Assert.Equal(32, g.PlayerController.Statistics.Points);
-		Assert.Equal(5, g.Pools.EnemyBulletSpawner.PooledObjects.Count(x => x.activeSelf && x.tag == T146.P347));
+		Assert.Equal(5, g.Pools.EnemyBulletSpawner.PooledObjects.Count(x => x.activeSelf && x.tag == GameStrings.EnemyBulletTag));
 		for (int f = 0; f < 60 && g.PlayerController.Lives == 3; f++) Program.Command("run 1");
 		Assert.Equal(2, g.PlayerController.Lives);
 		Assert.True(Active(g.Pools.EnemyBulletSpawner) < 5);
@@ -151,7 +151,7 @@ public class EnemyTests
 		var stats = g.PlayerController.Statistics;
 		Assert.False(zombie.activeSelf);
 		Assert.Equal(new[] { 7, 1, 1, 2, 50 }, new[] { stats.Points, stats.KilledEnemies, stats.Hits, stats.ShotsFired, (int)stats.Accuracy });
-		Assert.Contains("text " + T146.P269 + ": 7", Program.Show());
+		Assert.Contains("text " + GameStrings.BorderTag + ": 7", Program.Show());
 
 		int needed = g.EnemiesManager.CurrentWave.EnemyCount - (int)(g.EnemiesManager.CurrentWave.EnemyCount * 0.15f);
 		var pack = Enumerable.Range(0, needed - 1).Select(i => g.Pools.ZombieSpawner.Spawn(new Vector3(-5.5f + i % 23 * 0.5f, -3.5f + i / 23, 0), Quaternion.identity)).ToList();
@@ -198,7 +198,7 @@ public class EnemyTests
 		var off = bar.transform.position - g.ScoreLabel.transform.position;
 		Assert.True(new Vector3(off.x, off.y).magnitude < 1.5f);
 		Assert.Equal(34, g.PlayerController.Statistics.Points);
-		Assert.Contains("text " + T146.P269 + ": 34", Program.Show());
+		Assert.Contains("text " + GameStrings.BorderTag + ": 34", Program.Show());
 
 		var pool = g.Pools.ScoreBarSpawner;
 		while (Time.time % 0.5f > 0.05f) Program.Command("run 1");

@@ -53,7 +53,7 @@ public class GameOverTests : IDisposable
 		Play.Game();
 		Program.Command("run 10");
 		Program.Show();
-		var row = GameObject.FindWithTag(T146.P331).transform;
+		var row = GameObject.FindWithTag(GameStrings.ZombieLauncherTag).transform;
 		var explosions = GameManager.Instance.Pools.ExplosionSpawner.PooledObjects;
 		Assert.Equal(3, Active(row));
 		int fired = explosions.Count(e => e.activeSelf);
@@ -64,11 +64,11 @@ public class GameOverTests : IDisposable
 		Assert.Equal(fired + 6, explosions.Count(e => e.activeSelf));
 		Program.Command("run 170");
 		var show = Program.Show();
-		Assert.Contains("text " + T146.P338 + ": 3", show);
+		Assert.Contains("text " + GameStrings.MessageTextName + ": 3", show);
 		Assert.True(Played(show, "Splash"));
-		var ach = AchievementRegistry.Instance.Achievements.First(a => a.Id == T146.P358);
+		var ach = AchievementRegistry.Instance.Achievements.First(a => a.Id == GameStrings.JustStartedAchievementId);
 		Assert.Contains("ui " + MenuStrings.PopUpTitleName + ": " + ach.Title, show);
-		Assert.Equal(1, Saver.GetIntFromFile(T146.P358, Config.PrefsPassword));
+		Assert.Equal(1, Saver.GetIntFromFile(GameStrings.JustStartedAchievementId, Config.PrefsPassword));
 
 		var stats = GameManager.Instance.PlayerController.Statistics;
 		GameManager.Instance.PlayerController.StartSpawnProtection();
@@ -82,8 +82,8 @@ public class GameOverTests : IDisposable
 		int best = Saver.GetIntFromFile(Config.HighScoreKey, Config.PrefsPassword);
 		Assert.True(best > 0);
 		Assert.True(GameManager.Instance.GameOverPanel.transform.position.y < 1.4f);
-		foreach (var text in new[] { T146.P314 + ": " + best, T146.P318 + ": " + T146.P322, T146.P315 + ": " + string.Format(T146.P312, stats.HighestWave),
-			T146.P316 + ": " + string.Format(T146.P320, stats.KilledEnemies), T146.P317 + ": " + string.Format(T146.P321, stats.Accuracy) + "%" })
+		foreach (var text in new[] { GameStrings.ScoreTextName + ": " + best, GameStrings.BestScoreTextName + ": " + GameStrings.NewBestScoreText, GameStrings.WaveTextName + ": " + string.Format(GameStrings.WaveFormat, stats.HighestWave),
+			GameStrings.KillsTextName + ": " + string.Format(GameStrings.KillsFormat, stats.KilledEnemies), GameStrings.AccuracyTextName + ": " + string.Format(GameStrings.AccuracyFormat, stats.Accuracy) + "%" })
 			Assert.Contains("text " + text, show);
 		Assert.True(Played(show, "GameOverSound"));
 		Assert.Contains("ad: manager: start", show);
@@ -94,9 +94,9 @@ public class GameOverTests : IDisposable
 		Assert.Equal(best, post.GetInt(Config.ScoreField));
 		Assert.Equal("Tester", post.GetString(Config.UsernameField));
 
-		Program.Command("click " + T146.P346 + "(Clone)");
+		Program.Command("click " + GameStrings.PlayAgainButtonPrefabPath + "(Clone)");
 		Program.Command("run 2");
-		Assert.StartsWith("level: " + T146.P244, Program.Show());
+		Assert.StartsWith("level: " + GameStrings.GameLevel, Program.Show());
 		Assert.Equal(3, GameManager.Instance.PlayerController.Lives);
 		Hit();
 		Hit();
@@ -121,7 +121,7 @@ public class GameOverTests : IDisposable
 		Assert.Contains("ad: banner: show", show);
 		Assert.DoesNotContain("interstitial: show", show);
 
-		Program.Command("click " + T146.P346 + "(Clone)");
+		Program.Command("click " + GameStrings.PlayAgainButtonPrefabPath + "(Clone)");
 		Program.Command("run 2");
 		GameStats.GamesPlayed = 9; // as if nine games had ended since the last interstitial
 		Hit();
@@ -131,7 +131,7 @@ public class GameOverTests : IDisposable
 		Assert.Contains("ad: interstitial: show", Program.Show());
 		Assert.Equal(10, Saver.GetIntFromFile(Config.LastInterstitialGameKey, Config.PrefsPassword));
 
-		Program.Command("click " + T146.P346 + "(Clone)");
+		Program.Command("click " + GameStrings.PlayAgainButtonPrefabPath + "(Clone)");
 		Program.Command("run 2");
 		Hit();
 		Hit();
@@ -149,8 +149,8 @@ public class GameOverTests : IDisposable
 		{
 			Play.Menu();
 			Assert.True(Played(Program.Show(), "RocketStation"));
-			if (muted) Program.Command("click " + T146.P348);
-			Program.Command("click " + T146.P278);
+			if (muted) Program.Command("click " + GameStrings.SoundButtonPrefabPath);
+			Program.Command("click " + GameStrings.PlayButtonPrefabPath);
 			Program.Command("run 2");
 			GameManager.Instance.PlayerController.StartSpawnProtection();
 			Engine.SetMouseButton(0, true);

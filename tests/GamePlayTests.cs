@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The game level (T146.P244) from the player's side: the start of play, moving and aiming, shooting.
+// The game level (GameStrings.GameLevel) from the player's side: the start of play, moving and aiming, shooting.
 public class GamePlayTests
 {
 	static GameManager Game { get { return GameManager.Instance; } }
@@ -32,8 +32,8 @@ public class GamePlayTests
 	public void StartOfPlayBuildsTheSceneBlinksAndAnnouncesTheNextWave()
 	{
 		Play.Menu();
-		Program.Command("click " + T146.P278);
-		GameObject.FindWithTag(T146.P331).transform.position = new Vector3(2, 1, 0); // placed off the origin
+		Program.Command("click " + GameStrings.PlayButtonPrefabPath);
+		GameObject.FindWithTag(GameStrings.ZombieLauncherTag).transform.position = new Vector3(2, 1, 0); // placed off the origin
 		Program.Command("run 3");
 		Assert.True(Game.Pools.AreAllInitialized());
 
@@ -54,7 +54,7 @@ public class GamePlayTests
 		// From the end of the countdown the weapon blinks until play begins; meanwhile every enemy is shot down
 		// (through its own hit path) as it comes, until the first wave is cleared and the second starts.
 		PastCountdown();
-		var weapon = Player.transform.FindChild(T146.P332).GetComponent<Renderer>();
+		var weapon = Player.transform.FindChild(GameStrings.PistolsName).GetComponent<Renderer>();
 		var blinks = new List<bool>();
 		for (int i = 0; i < 600 && Game.EnemiesManager.WaveCount == 1; i++)
 		{
@@ -73,7 +73,7 @@ public class GamePlayTests
 			Program.Command("run 10");
 			shows.Add(Program.Show());
 		}
-		Assert.Contains(shows, s => s.Contains("text " + PrefabResources.MessageTextPrefab.name + "(Clone): " + string.Format(T146.P312, 2)));
+		Assert.Contains(shows, s => s.Contains("text " + PrefabResources.MessageTextPrefab.name + "(Clone): " + string.Format(GameStrings.WaveFormat, 2)));
 	}
 
 	// Desktop: the mouse aims, W A S D move (two keys slower per axis); past the right edge the player comes back
@@ -99,7 +99,7 @@ public class GamePlayTests
 
 		while (Player.CurrentState != PlayerController.GameState.Playing || Player.transform.position.x < 6.15f) RunShootingNear();
 		// The view trigger is switched off and on, so that every enemy in view enters it now and the chase fills up.
-		var screen = GameObject.Find(T146.P246);
+		var screen = GameObject.Find(GameStrings.ScreenTrigger);
 		screen.SetActive(false);
 		RunShootingNear();
 		screen.SetActive(true);
@@ -168,9 +168,9 @@ public class GamePlayTests
 	{
 		Play.Game();
 		PastCountdown();
-		var pistols = Player.transform.FindChild(T146.P332);
-		var flashes = new[] { pistols.GetChild(0), pistols.FindChild(T146.P334) }
-			.Concat(new[] { T146.P335, T146.P336, T146.P337 }.Select(g => Player.transform.FindChild(g).FindChild(T146.P333)))
+		var pistols = Player.transform.FindChild(GameStrings.PistolsName);
+		var flashes = new[] { pistols.GetChild(0), pistols.FindChild(GameStrings.RightPistolName) }
+			.Concat(new[] { GameStrings.CannonName, GameStrings.MachineGunName, GameStrings.ShotgunName }.Select(g => Player.transform.FindChild(g).FindChild(GameStrings.BarrelName)))
 			.Select(t => t.GetChild(0).GetComponent<ExplosionAnimation>()).ToList();
 		var pool = Game.Pools.PlayerBulletSpawner;
 		var shots = new List<(int frame, PlayerController.Weapon weapon, int count, int ammo, int flash, int bullets)>();

@@ -9,7 +9,7 @@ using Xunit;
 
 public class MenuScreenTests
 {
-	static string K(int i) { return T145.P240.M278(i, false); }
+	static string K(int i) { return StringTable.Instance.GetEntry(i, false); }
 	static T C<T>(string name) { return GameObject.Find(name).GetComponent<T>(); }
 
 	// The achievements button opens the list over the hidden menu buttons; close brings them back.
@@ -17,13 +17,13 @@ public class MenuScreenTests
 	public void AchievementsListEveryAchievementWithLockedOnesFadedAndCloseShowsTheButtons()
 	{
 		Play.Menu();
-		AchievementRegistry.Instance.Unlock(T146.P358);
-		Program.Command("click " + T146.P374);
+		AchievementRegistry.Instance.Unlock(GameStrings.JustStartedAchievementId);
+		Program.Command("click " + GameStrings.AchievementsButtonPrefabPath);
 		Program.Command("run 2");
 
 		var all = AchievementRegistry.Instance.Achievements;
 		Assert.Equal(all.Count(a => a.IsUnlocked) + " / 7", C<Text>(MenuStrings.AchievementsCountName).text);
-		Assert.Null(GameObject.Find(T146.P374));
+		Assert.Null(GameObject.Find(GameStrings.AchievementsButtonPrefabPath));
 		var rows = Enumerable.Range(0, 7).Select(i => GameObject.Find(MenuStrings.AchievementsListName).transform.GetChild(i)).ToArray();
 		Assert.Equal(new[] { "117", "111", "112", "113", "114", "115", "116" }, rows.Select(r => r.GetChild(0).GetComponent<Image>().sprite.name));
 		Assert.Equal(all.Select(a => a.Title + "|" + a.Description), rows.Select(r => r.GetChild(1).GetComponent<Text>().text + "|" + r.GetChild(2).GetComponent<Text>().text));
@@ -34,7 +34,7 @@ public class MenuScreenTests
 
 		Program.Command("click " + MenuStrings.AchievementsCloseButtonName);
 		Assert.Null(GameObject.Find(MenuStrings.AchievementsMenuName));
-		Assert.NotNull(GameObject.Find(T146.P374));
+		Assert.NotNull(GameObject.Find(GameStrings.AchievementsButtonPrefabPath));
 	}
 
 	// The sound toggle mutes and unmutes the sound manager and stores it; the name is saved as typed; close saves.
@@ -59,7 +59,7 @@ public class MenuScreenTests
 		Assert.Contains("sound: RocketStation", Program.Show());
 
 		Program.Command("type " + MenuStrings.SettingsNameInputName + " Bob");
-		Assert.Equal("Bob", Saver.GetFromFile(T146.P376, Config.PrefsPassword));
+		Assert.Equal("Bob", Saver.GetFromFile(GameStrings.UsernameKey, Config.PrefsPassword));
 		Program.Command("type " + MenuStrings.SettingsNameInputName + " Tester");
 		Assert.Equal("Tester", Config.PlayerName);
 		Engine.PrefsPath = Path.GetTempFileName();
@@ -106,7 +106,7 @@ public class MenuScreenTests
 		GameStats.HighScore = 0;
 		string head = MenuStrings.RankHeaderText + " " + MenuStrings.ScoreHeaderText + " " + MenuStrings.UsernameHeaderText, me = "2* 500* " + Config.PlayerName + "*";
 
-		Program.Command("click " + T146.P280);
+		Program.Command("click " + GameStrings.ScoresButtonPrefabPath);
 		PlayerIO.Offline = true; // connected: the first query fails
 		try { Program.Command("run 1"); }
 		finally { PlayerIO.Offline = false; }
@@ -126,9 +126,9 @@ public class MenuScreenTests
 
 		new Client().BigDB.CreateObject(Config.ScoresTable, null, Score("Cid", 700, DateTime.Now), null);
 		Program.Command("click " + K(159));
-		Assert.NotNull(GameObject.Find(T146.P280));
+		Assert.NotNull(GameObject.Find(GameStrings.ScoresButtonPrefabPath));
 		Program.Command("run 31");
-		Program.Command("click " + T146.P280);
+		Program.Command("click " + GameStrings.ScoresButtonPrefabPath);
 		Program.Command("run 1");
 		Assert.Equal(new[] { head, "1 900 Ann", me }, Rows());
 
@@ -137,7 +137,7 @@ public class MenuScreenTests
 		PlayerIO.Offline = true;
 		try
 		{
-			Program.Command("click " + T146.P280);
+			Program.Command("click " + GameStrings.ScoresButtonPrefabPath);
 			Program.Command("run 1");
 			Assert.Equal(new[] { MenuStrings.ConnectErrorText }, Rows());
 		}
@@ -173,7 +173,7 @@ public class MenuScreenTests
 	{
 		Play.Menu();
 		var runner = Place(PrefabResources.RunnerPrefab, Vector3.zero);
-		var gun = runner.transform.Find(T146.P336).gameObject;
+		var gun = runner.transform.Find(GameStrings.MachineGunName).gameObject;
 		Assert.False(gun.activeSelf);
 
 		Program.Command("key W down");
@@ -190,7 +190,7 @@ public class MenuScreenTests
 		Assert.Equal(270f, runner.transform.rotation.eulerAngles.z, 1);
 		Assert.Equal(0.3f, runner.transform.GetChild(0).GetChild(1).position.y, 3);
 		Assert.True(gun.activeSelf);
-		Assert.False(runner.transform.Find(T146.P340).GetComponent<Renderer>().enabled);
+		Assert.False(runner.transform.Find(GameStrings.MachineGunPictureName).GetComponent<Renderer>().enabled);
 
 		Play.Menu(true);
 		runner = Place(PrefabResources.RunnerPrefab, Vector3.zero);
@@ -231,7 +231,7 @@ public class MenuScreenTests
 	public void TheFadingObjectFadesInHoldsFadesOutAndIsDestroyed()
 	{
 		Program.Boot(false);
-		Program.Command("level " + T146.P242);
+		Program.Command("level " + GameStrings.ChangeNameLevel);
 		Program.Command("run 1");
 		var fading = Place(PrefabResources.ObjectDestroy, Vector3.zero);
 		var material = fading.GetComponent<Renderer>().material;

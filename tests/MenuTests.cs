@@ -64,36 +64,36 @@ public class MenuTests
 	public void ButtonsLoadTheirLevels()
 	{
 		Play.Menu(true);
-		Run("click " + T146.P278, "run 1");
-		Assert.Equal(T146.P243, Application.loadedLevelName);
+		Run("click " + GameStrings.PlayButtonPrefabPath, "run 1");
+		Assert.Equal(GameStrings.HelpLevel, Application.loadedLevelName);
 		Assert.True(Config.ContinueToGame);
 		Run("run 40", "click " + nameof(HelpContinueButton), "run 1");
-		Assert.Equal(T146.P244, Application.loadedLevelName);
+		Assert.Equal(GameStrings.GameLevel, Application.loadedLevelName);
 		Assert.False(Config.ContinueToGame);
-		Run("level " + T146.P243, "run 1");
+		Run("level " + GameStrings.HelpLevel, "run 1");
 		var next = new GameObject(nameof(ContinueButton));
 		next.transform.position = new Vector3(2, -3, -1);
 		next.AddComponent<BoxCollider2D>();
 		next.AddComponent<ContinueButton>();
 		Run("run 40", "click " + nameof(ContinueButton), "run 1");
-		Assert.Equal(T146.P241, Application.loadedLevelName);
-		Run("run 40", "click " + T146.P278, "run 1");
-		Assert.Equal(T146.P244, Application.loadedLevelName);
+		Assert.Equal(GameStrings.MenuLevel, Application.loadedLevelName);
+		Run("run 40", "click " + GameStrings.PlayButtonPrefabPath, "run 1");
+		Assert.Equal(GameStrings.GameLevel, Application.loadedLevelName);
 
 		Play.Menu();
-		Run("click " + T146.P278, "run 1");
-		Assert.Equal(T146.P244, Application.loadedLevelName);
+		Run("click " + GameStrings.PlayButtonPrefabPath, "run 1");
+		Assert.Equal(GameStrings.GameLevel, Application.loadedLevelName);
 		Play.Menu();
-		Run("click " + T146.P372, "run 1");
-		Assert.Equal(T146.P243, Application.loadedLevelName);
+		Run("click " + GameStrings.HelpButtonPrefabPath, "run 1");
+		Assert.Equal(GameStrings.HelpLevel, Application.loadedLevelName);
 		Play.Menu();
 		var menuButton = Object.Instantiate(PrefabResources.MenuButtonPrefab, new Vector3(2, 0, -1), Quaternion.identity);
 		menuButton.name = PrefabResources.MenuButtonPrefab.name;
 		Run("run 40", "click " + menuButton.name, "run 1");
-		Assert.Equal(T146.P244, Application.loadedLevelName);
+		Assert.Equal(GameStrings.GameLevel, Application.loadedLevelName);
 		Play.Menu();
-		Run("click " + T145.P240.M278(162, false), "run 1", "click " + MenuStrings.ChangeNameButtonName, "run 1");
-		Assert.Equal(T146.P242, Application.loadedLevelName);
+		Run("click " + StringTable.Instance.GetEntry(162, false), "run 1", "click " + MenuStrings.ChangeNameButtonName, "run 1");
+		Assert.Equal(GameStrings.ChangeNameLevel, Application.loadedLevelName);
 	}
 
 	// From a fresh start, show lists the pop-up's field and button by the names type and click take. Enter with no
@@ -110,16 +110,16 @@ public class MenuTests
 		var at = field.anchoredPosition;
 		Run("type " + input, "click " + enter, "run 5");
 		Assert.NotEqual(at, field.anchoredPosition);
-		Assert.Equal("", Saver.GetFromFile(T146.P376, Config.PrefsPassword));
+		Assert.Equal("", Saver.GetFromFile(GameStrings.UsernameKey, Config.PrefsPassword));
 		Assert.NotNull(GameObject.Find(MenuStrings.PlayerDefinitionMenuName));
-		Assert.Null(GameObject.Find(T146.P278));
+		Assert.Null(GameObject.Find(GameStrings.PlayButtonPrefabPath));
 
 		Run("type " + input + " Tester", "click " + enter);
-		Assert.Equal("Tester", Saver.GetFromFile(T146.P376, Config.PrefsPassword));
+		Assert.Equal("Tester", Saver.GetFromFile(GameStrings.UsernameKey, Config.PrefsPassword));
 		Assert.Null(GameObject.Find(MenuStrings.PlayerDefinitionMenuName));
 		Run("run 40");
 		var menu = Program.Show();
-		Assert.Contains("world button " + T146.P278, menu);
+		Assert.Contains("world button " + GameStrings.PlayButtonPrefabPath, menu);
 		Assert.DoesNotContain("input ", menu);
 		Assert.Contains("sound: RocketStation", menu);
 	}
@@ -128,7 +128,7 @@ public class MenuTests
 	[Fact]
 	public void LinkButtonsOpenTheirAddresses()
 	{
-		string[] buttons = { T146.P279, T146.P277, T146.P373 }, urls = { T146.P343, T146.P345, T146.P350 };
+		string[] buttons = { GameStrings.OpenButton1PrefabPath, GameStrings.OpenButtonPrefabPath, GameStrings.WaybackMachineButtonPrefabPath }, urls = { GameStrings.FBUrl, GameStrings.FBUrl2, GameStrings.WaybackMachineUrl };
 		Play.Menu();
 		Program.Show();
 		Run(buttons.Select(b => "click " + b).ToArray());
@@ -144,7 +144,7 @@ public class MenuTests
 		Application.platform = RuntimePlatform.LinuxPlayer;
 		foreach (var b in Object.FindObjectsOfType<FBButtonAttr>()) b.ButtonOnClick();
 		Object.FindObjectsOfType<WaybackMachineAttr>()[0].ButtonOnClick();
-		Assert.Equal(new[] { "url: " + T146.P350 }, Engine.Records);
+		Assert.Equal(new[] { "url: " + GameStrings.WaybackMachineUrl }, Engine.Records);
 	}
 
 	// The sound button shows the stored state; a click flips its icons and mutes the music, a second click plays it again.
@@ -152,19 +152,19 @@ public class MenuTests
 	public void SoundButtonFlipsItsIconsAndMutes()
 	{
 		Play.Menu();
-		var button = GameObject.Find(T146.P348).transform;
+		var button = GameObject.Find(GameStrings.SoundButtonPrefabPath).transform;
 		GameObject on = button.GetChild(0).gameObject, off = button.GetChild(1).gameObject;
 		Assert.True(Shown(on) && !Shown(off));
-		Run("click " + T146.P348);
+		Run("click " + GameStrings.SoundButtonPrefabPath);
 		Assert.True(!Shown(on) && Shown(off));
 		Assert.False(SoundManager.Instance.Source.isPlaying);
 		Assert.Equal(1, Saver.GetIntFromFile(Config.SoundMutedKey, Config.PrefsPassword));
 
-		Run("level " + T146.P241, "run 40");
-		button = GameObject.Find(T146.P348).transform;
+		Run("level " + GameStrings.MenuLevel, "run 40");
+		button = GameObject.Find(GameStrings.SoundButtonPrefabPath).transform;
 		Assert.True(!Shown(button.GetChild(0).gameObject) && Shown(button.GetChild(1).gameObject));
 		Program.Show();
-		Run("click " + T146.P348);
+		Run("click " + GameStrings.SoundButtonPrefabPath);
 		Assert.Contains("sound: RocketStation", Program.Show());
 		Assert.True(Shown(button.GetChild(0).gameObject));
 	}
@@ -176,12 +176,12 @@ public class MenuTests
 		foreach (var mobile in new[] { false, true })
 		{
 			Program.Boot(mobile);
-			var open = new[] { T146.P279, T146.P277 }.Select(GameObject.Find).ToArray();
+			var open = new[] { GameStrings.OpenButton1PrefabPath, GameStrings.OpenButtonPrefabPath }.Select(GameObject.Find).ToArray();
 			var icon = new GameObject("icon");
 			icon.AddComponent<SpriteRenderer>();
 			icon.transform.SetParent(open[0].transform);
 			Run("run 1");
-			var drawer = GameObject.Find(T146.P344).transform;
+			var drawer = GameObject.Find(GameStrings.DrawerWrapperPrefabPath).transform;
 			Assert.All(open.Append(icon), g => Assert.Equal(!mobile, Shown(g)));
 			foreach (var i in new[] { 0, 1, 2, 3 }) Assert.Equal(i < 2 == mobile, Shown(drawer.GetChild(i).gameObject));
 		}

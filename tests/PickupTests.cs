@@ -95,10 +95,10 @@ public class PickupTests
 			if (sounds.Contains("sound: ExplosionSound"))
 			{
 				seen.Add("ring");
-				var ring = Clones(T146.P328).Where(s => Vector3.Distance(s.transform.position, at) < 0.2f).ToArray();
+				var ring = Clones(GameStrings.RingShotPrefabPath).Where(s => Vector3.Distance(s.transform.position, at) < 0.2f).ToArray();
 				Assert.Equal(8, ring.Length);
 				Program.Command("run 10");
-				Assert.All(ring, s => Assert.Equal(T146.P304, s.tag));
+				Assert.All(ring, s => Assert.Equal(GameStrings.PlayerBulletTag, s.tag));
 				var distances = ring.Select(s => Vector3.Distance(s.transform.position, at)).ToArray();
 				Assert.All(distances, d => Assert.InRange(d, 1f, distances[0] + 1e-4f));
 				Assert.Equal(8, ring.Select(s => (Math.Round(s.transform.position.x, 2), Math.Round(s.transform.position.y, 2))).Distinct().Count());
@@ -122,9 +122,9 @@ public class PickupTests
 				Assert.Contains("sound: PowerUpSound", sounds);
 				Assert.Equal(shooters + 1, Live<ShootingHelper>().Length);
 				seen.Add("shooter");
-				int shots = Clones(T146.P329).Length;
+				int shots = Clones(GameStrings.HelperShotPrefabPath).Length;
 				Program.Command("run 31");
-				Assert.True(Clones(T146.P329).Length > shots);
+				Assert.True(Clones(GameStrings.HelperShotPrefabPath).Length > shots);
 				Assert.InRange(Vector3.Distance(Live<ShootingHelper>().Last().transform.position, PlayerAt), 0.5f, 1.2f);
 			}
 		}
@@ -164,7 +164,7 @@ public class PickupTests
 			last = movers.ToDictionary(m => m, m => m.transform.position);
 		}
 		Assert.True(spawns > 12);
-		Assert.NotEmpty(Clones(T145.P240.M278(177, false)));
+		Assert.NotEmpty(Clones(StringTable.Instance.GetEntry(177, false)));
 	}
 
 	// Shaker shakes around its fixed spot; Burst plays the splash, puts out four effects around the spot and hides it.
@@ -186,7 +186,7 @@ public class PickupTests
 		shaker.Burst();
 		Assert.False(shaker.gameObject.activeSelf);
 		Assert.Contains("sound: Splash", Program.Show());
-		var effects = Clones(T146.P262).Select(e => e.transform.position).ToArray();
+		var effects = Clones(GameStrings.ExplosionPrefabPath).Select(e => e.transform.position).ToArray();
 		foreach (var corner in new[] { new Vector3(-2.4f, .2f, -8), new Vector3(-2.6f, .2f, -8), new Vector3(-2.4f, 0, -8), new Vector3(-2.6f, 0, -8) })
 			Assert.Contains(effects, e => Vector3.Distance(e, corner) < 1e-4f);
 	}
@@ -195,7 +195,7 @@ public class PickupTests
 	// player's mouth trigger at the lunge's midpoint costs the player a life, even one that started out of
 	// reach. A second Arm inside the cool-down does nothing.
 	[Fact]
-	public void LungeAfterM102HitsThePlayer()
+	public void LungeAfterArmHitsThePlayer()
 	{
 		GameUntilPlaying();
 		var lunge = Attach<LungeAttack>(new Vector3(-3, 0, 0), l => { l.CooldownSeconds = 1; l.WaitFrames = 3; l.LungeFrames = 20; l.MoveDuringLunge = true; l.GetComponent<EnemyHitReceiver>().MaxHealth = 100; l.GetComponent<BoxCollider2D>().isTrigger = true; },

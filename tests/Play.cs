@@ -15,7 +15,7 @@ public static class Play
 	public static void Game(bool mobile = false)
 	{
 		Menu(mobile);
-		Program.Command("click " + T146.P278);
+		Program.Command("click " + GameStrings.PlayButtonPrefabPath);
 		Program.Command("run 2");
 		if (mobile)
 		{

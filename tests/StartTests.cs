@@ -17,9 +17,9 @@ public class StartTests
 			shows.Add(Program.Show());
 		}
 
-		Assert.All(shows, s => Assert.StartsWith("level: " + T146.P244, s));
+		Assert.All(shows, s => Assert.StartsWith("level: " + GameStrings.GameLevel, s));
 		foreach (var n in new[] { "3", "2", "1" })
-			Assert.Contains(shows, s => s.Contains("text " + T146.P338 + ": " + n));
+			Assert.Contains(shows, s => s.Contains("text " + GameStrings.MessageTextName + ": " + n));
 		Assert.Contains(shows, s => s.Contains("sound: CountDown2Sound"));
 		Assert.Equal(1, GameManager.Instance.EnemiesManager.WaveCount);
 		Assert.NotEmpty(UnityEngine.Object.FindObjectsOfType<EnemyHitReceiver>());

@@ -7,20 +7,20 @@ namespace Assets.Scripts.Gameplay.Buttons
     {
         public override void ButtonOnClick()
         {
-            if (Application.loadedLevelName == T146.P245)
+            if (Application.loadedLevelName == GameStrings.EndLevel)
             {
-                Application.LoadLevel(T146.P243);
+                Application.LoadLevel(GameStrings.HelpLevel);
             }
-            else if (Application.loadedLevelName == T146.P243)
+            else if (Application.loadedLevelName == GameStrings.HelpLevel)
             {
                 if (Config.ContinueToGame)
                 {
                     Config.SetContinueToGame(false);
-                    Application.LoadLevel(T146.P244);
+                    Application.LoadLevel(GameStrings.GameLevel);
                 }
                 else
                 {
-                    Application.LoadLevel(T146.P241);
+                    Application.LoadLevel(GameStrings.MenuLevel);
                 }
             }
         }

@@ -67,12 +67,12 @@ namespace Assets.Scripts.Shared.Enemies
 
             this.transform.position = new Vector3(GameManager.Instance.CameraView.RightEdge + 2f, 0);
 
-            this.spawnLocation = this.transform.FindChild(T146.P339);
-            this.spawnLocationL = this.transform.FindChild(T146.P339 + 2);
-            this.spawnLocationR = this.transform.FindChild(T146.P339 + 3);
+            this.spawnLocation = this.transform.FindChild(GameStrings.BossSpawnLocationName);
+            this.spawnLocationL = this.transform.FindChild(GameStrings.BossSpawnLocationName + 2);
+            this.spawnLocationR = this.transform.FindChild(GameStrings.BossSpawnLocationName + 3);
             this.lastSpawnedLeft = true;
 
-            GameManager.Instance.Messages.ShowMessage(T146.P327, 120, true, true, MessageDisplay.Palette.Default.Red, MessageDisplay.Palette.Default.DarkRed);
+            GameManager.Instance.Messages.ShowMessage(GameStrings.BossArrivalText, 120, true, true, MessageDisplay.Palette.Default.Red, MessageDisplay.Palette.Default.DarkRed);
         }
 
         private void OnDamageTaken(int damageTaken)
