@@ -22,9 +22,9 @@ public class BackgroundMoverSpawner : EventsController
 			if (instance == null)
 			{
 				// The lookup is by object name, so renaming this object creates a second, empty
-				// absorber.
+				// spawner.
 				var spawnerName = "kjh_2";
-				var objInScene = GameObject.Find(spawnerName); // Create absorber if it dont exist
+				var objInScene = GameObject.Find(spawnerName); // Create the spawner if it doesn't exist
 				
 				if (objInScene == null)
 				{
@@ -151,7 +151,7 @@ public class BackgroundMoverSpawner : EventsController
 	
 	public void OnDisable()
 	{
-		// The static reference is cleared so a new scene finds or creates its own absorber.
+		// The static reference is cleared so a new scene finds or creates its own spawner.
 		trailPool = null;
 		instance = null;
 	}

@@ -30,7 +30,7 @@ public class BackgroundTile : EventsController
 	
 	private void CreateBouncePoint()
 	{
-		var absorber = BackgroundMoverSpawner.Instance;
+		var spawner = BackgroundMoverSpawner.Instance;
 		height = GetComponent<Renderer>().bounds.size.y;
 		width = GetComponent<Renderer>().bounds.size.x;
 		

@@ -4,7 +4,7 @@ using UnityEngine;
 /// Moves forward at MoveSpeed units per second and disables itself after LifetimeFrames frames.
 /// </summary>
 public class BulletSettings : EventsController {
-    MouseControl cameraHandler;
+    ViewBounds cameraHandler;
     public bool IsPiercing;
     public int DamageAmount;
     public float MoveSpeed;
@@ -25,7 +25,7 @@ public class BulletSettings : EventsController {
     }
 
     protected override void OnStart() {
-        cameraHandler = MouseControl.Instance;
+        cameraHandler = ViewBounds.Instance;
     }
 
     void HandleEnable() {

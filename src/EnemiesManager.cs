@@ -11,7 +11,7 @@ public class EnemiesManager
     /// <summary>
     /// Camera script to determine spawn location.
     /// </summary>
-    private MouseControl spawnCamera;
+    private ViewBounds spawnCamera;
 
     /// <summary>
     /// Handler for instantiating the range zombie.
@@ -76,7 +76,7 @@ public class EnemiesManager
     /// <param name="zombieBigHandler">Handler for instantiating the big zombie.</param>
     /// <param name="zombieRangeHandler">Handler for instantiating the range zombie.</param>
     /// <param name="boss1Handler">Handler for instantiating the boss 1 zombie.</param>
-    public EnemiesManager(MouseControl cameraScript, ObjectPool zombieHandler, ObjectPool zombieBigHandler, ObjectPool zombieRangeHandler, ObjectPool boss1Handler)
+    public EnemiesManager(ViewBounds cameraScript, ObjectPool zombieHandler, ObjectPool zombieBigHandler, ObjectPool zombieRangeHandler, ObjectPool boss1Handler)
     {
         spawnCamera = cameraScript;
         zombieSpawner = zombieHandler;
@@ -733,7 +733,7 @@ public class EnemiesManager
         /// Add random enemies according random logic.
         /// </summary>
         /// <param name="cameraScript">Camera script to determine spawn location.</param>
-        public void AddRandomEnemies(MouseControl cameraScript)
+        public void AddRandomEnemies(ViewBounds cameraScript)
         {
             // Add extra zombies to late waves.
             if (WaveNumber > 10)
@@ -805,7 +805,7 @@ public class EnemiesManager
         /// Initializes the wave.
         /// </summary>
         /// <param name="cameraScript">Camera script to determine spawn location.</param>
-        public void Prepare(MouseControl cameraScript)
+        public void Prepare(ViewBounds cameraScript)
         {
             HasFinished = false;
 

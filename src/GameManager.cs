@@ -40,7 +40,7 @@ public class GameManager : EventsController
     public EnemyUpgrader EnemyUpgrader { get; private set; }
     public EnemiesManager EnemiesManager { get; private set; }
     public PlayerController PlayerController { get; private set; }
-    public MouseControl CameraView { get; private set; }
+    public ViewBounds CameraView { get; private set; }
     public TouchControl TouchControl { get; private set; }
     public ScoreLabel ScoreLabel { get; private set; }
     public GameOverPanel GameOverPanel { get; private set; }
@@ -91,7 +91,7 @@ public class GameManager : EventsController
         ScoreLabel = GameObject.FindWithTag(GameStrings.BorderTag).GetComponent<ScoreLabel>();
         GameOverPanel = GameObject.FindWithTag(GameStrings.GameOverPanelTag).GetComponent<GameOverPanel>();
 
-        CameraView = new MouseControl(Camera.main);
+        CameraView = new ViewBounds(Camera.main);
         CameraView.FitInView(12f, 4f, new Vector2(0, 0));
 
         TouchControl = new TouchControl(PrefabResources.GamePadButtonPrefab, PrefabResources.GamePadButtonPrefab);

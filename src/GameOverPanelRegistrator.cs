@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class GameOverPanelRegistrator : Registrator {
     /// <summary>
-    /// Makes sure the audio controller object carries a GameOverPanel component without adding a second one.
+    /// Makes sure the game-over panel object carries a GameOverPanel component without adding a second one.
     /// </summary>
     public override void Registrate() {
         GameObject panelObject = PrefabResources.GameOverPanelPrefab;

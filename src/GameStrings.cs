@@ -241,10 +241,6 @@ public class GameStrings {
     public static string GameOverPanelTag => cachedGameOverPanelTag ?? (cachedGameOverPanelTag = StringTable.Instance.GetEntry(80, false));
     public static string KillsFormat => cachedKillsFormat ?? (cachedKillsFormat = StringTable.Instance.GetEntry(81, false));
     public static string AccuracyFormat => cachedAccuracyFormat ?? (cachedAccuracyFormat = StringTable.Instance.GetEntry(82, false));
-    /// <summary>
-    /// This property name starts with a lowercase letter, unlike its neighbours. Callers must use
-    /// the name exactly as written.
-    /// </summary>
     public static string NewBestScoreText => cachedNewBestScoreText ?? (cachedNewBestScoreText = StringTable.Instance.GetEntry(83, false));
     public static string BestScoreFormat => cachedBestScoreFormat ?? (cachedBestScoreFormat = StringTable.Instance.GetEntry(84, false));
     public static string CountdownStartText => cachedCountdownStartText ?? (cachedCountdownStartText = StringTable.Instance.GetEntry(85, false));
@@ -273,10 +269,6 @@ public class GameStrings {
     public static string EnemyBulletTag => cachedEnemyBulletTag ?? (cachedEnemyBulletTag = StringTable.Instance.GetEntry(108, false));
     public static string SoundButtonPrefabPath => cachedSoundButtonPrefabPath ?? (cachedSoundButtonPrefabPath = StringTable.Instance.GetEntry(109, false));
     public static string MouthTrigger => cachedMouthTrigger ?? (cachedMouthTrigger = StringTable.Instance.GetEntry(110, false));
-    /// <summary>
-    /// This name and the next one are lowercase. Both still follow the same cache-then-lookup rule
-    /// as the rest.
-    /// </summary>
     public static string WaybackMachineUrl => cachedWaybackMachineUrl ?? (cachedWaybackMachineUrl = StringTable.Instance.GetEntry(111, false));
     public static string PrefsPassword => cachedPrefsPassword ?? (cachedPrefsPassword = StringTable.Instance.GetEntry(112, false));
     /// <summary>
@@ -310,12 +302,11 @@ public class GameStrings {
     public static string WaybackMachineButtonPrefabPath => cachedWaybackMachineButtonPrefabPath ?? (cachedWaybackMachineButtonPrefabPath = StringTable.Instance.GetEntry(153, false));
     public static string AchievementsButtonPrefabPath => cachedAchievementsButtonPrefabPath ?? (cachedAchievementsButtonPrefabPath = StringTable.Instance.GetEntry(154, false));
     /// <summary>
-    /// Another lowercase name. Its index is 155, the last one in the continuous run.
+    /// Its index is 155, the last one in the continuous run.
     /// </summary>
     public static string ScoreBoardName => cachedScoreBoardName ?? (cachedScoreBoardName = StringTable.Instance.GetEntry(155, false));
     /// <summary>
-    /// The last three texts use indices 165 to 167, which leaves 156 to 164 unread. Faceboo2 is
-    /// spelled as written, and callers must match it exactly.
+    /// The last three texts use indices 165 to 167, which leaves 156 to 164 unread.
     /// </summary>
     public static string UsernameKey => cachedUsernameKey ?? (cachedUsernameKey = StringTable.Instance.GetEntry(165, false));
     public static string GameId => cachedGameId ?? (cachedGameId = StringTable.Instance.GetEntry(166, false));

@@ -13,9 +13,9 @@ using PlayerIOError = PlayerIOClient.PlayerIOError;
 /// </summary>
 public class MenuManager {
     private GameObject settings;
-    private GameObject web;
+    private GameObject scoresMenu;
     private GameObject playerDefinition;
-    private GameObject main;
+    private GameObject achievementsMenu;
     private List<GameObject> objectsToHide;
     private static MenuManager instance;
 
@@ -65,25 +65,25 @@ public class MenuManager {
     }
 
     /// <summary>
-    /// Show main menu
+    /// Show achievements menu
     /// </summary>
     public void ShowAchievements() {
-        // Any previous copy is destroyed first, so repeated calls leave a single main menu in the
-        // scene.
-        main = GameObject.Find(MenuStrings.AchievementsMenuName);
-        if (main != null) {
-            GameObject.Destroy(main);
+        // Any previous copy is destroyed first, so repeated calls leave a single achievements menu
+        // in the scene.
+        achievementsMenu = GameObject.Find(MenuStrings.AchievementsMenuName);
+        if (achievementsMenu != null) {
+            GameObject.Destroy(achievementsMenu);
         }
 
         // Hiding runs before the new menu is instantiated, so the menu itself is never caught by
         // the tag search and hidden.
         HideObjects();
         
-        main = GameObject.Instantiate(PrefabResources.AchievementsMenuPrefab);
+        achievementsMenu = GameObject.Instantiate(PrefabResources.AchievementsMenuPrefab);
         // Renamed so the next GameObject.Find in ShowAchievements can locate and replace this instance.
-        main.name = MenuStrings.AchievementsMenuName;
+        achievementsMenu.name = MenuStrings.AchievementsMenuName;
 
-        AchievementsMenu menu = main.AddComponent<AchievementsMenu>();
+        AchievementsMenu menu = achievementsMenu.AddComponent<AchievementsMenu>();
         menu.Initialize();
     }
 
@@ -111,17 +111,17 @@ public class MenuManager {
     public void ShowScores() {
         // The lookup name differs from the name assigned a few lines below, so this lookup only
         // finds the board if those two names hold the same text.
-        web = GameObject.Find(MenuStrings.ScoresMenuName);
-        if (web != null) {
-            GameObject.Destroy(web);
+        scoresMenu = GameObject.Find(MenuStrings.ScoresMenuName);
+        if (scoresMenu != null) {
+            GameObject.Destroy(scoresMenu);
         }
 
         HideObjects();
 
-        web = GameObject.Instantiate(PrefabResources.ScoresMenuPrefab);
-        web.name = GameStrings.ScoreBoardName;
+        scoresMenu = GameObject.Instantiate(PrefabResources.ScoresMenuPrefab);
+        scoresMenu.name = GameStrings.ScoreBoardName;
 
-        ScoreBoard menu = web.AddComponent<ScoreBoard>();
+        ScoreBoard menu = scoresMenu.AddComponent<ScoreBoard>();
         menu.Initialize();
         // LoadScoreboard returns without work; the actual loading starts from the update handler
         // once the client has connected.
@@ -184,15 +184,15 @@ public class MenuManager {
     /// </summary>
     public void CloseScores() {
         ShowObjects();
-        GameObject.DestroyImmediate(web);
+        GameObject.DestroyImmediate(scoresMenu);
     }
 
     /// <summary>
-    /// Close main menu
+    /// Close achievements menu
     /// </summary>
-    public void CloseMain() {
+    public void CloseAchievements() {
         ShowObjects();
-        GameObject.DestroyImmediate(main);
+        GameObject.DestroyImmediate(achievementsMenu);
     }
 
     /// <summary>
@@ -345,7 +345,7 @@ public class MenuManager {
         public void Initialize() {
             Transform close = GameObject.Find(MenuStrings.AchievementsCloseButtonName).transform;
             close.GetComponent<Button>().onClick.AddListener(() => {
-                MenuManager.Instance.CloseMain();
+                MenuManager.Instance.CloseAchievements();
             });
 
             unlockedCountText = GameObject.Find(MenuStrings.AchievementsCountName).GetComponent<Text>();
@@ -579,8 +579,8 @@ public class MenuManager {
         }
 
         private const int MaxScoreShow = 100;
-        private bool exit;
-        private bool main;
+        private bool isLoaded;
+        private bool isLoading;
         private bool init;
         private bool connectionFailed;
         
@@ -724,8 +724,8 @@ public class MenuManager {
         }
 
         private void ChangeMenuAndLoadQuery(ScoreType type) {
-            // Clearing exit makes the next update load the newly selected ranking.
-            exit = false;
+            // Clearing isLoaded makes the next update load the newly selected ranking.
+            isLoaded = false;
             this.type = type;
 
             switch (type) {
@@ -752,10 +752,9 @@ public class MenuManager {
                 return;
             }
 
-            // main works as a load-in-progress flag and exit as a loaded flag, so each ranking is
-            // requested only once per selection.
-            if (!exit && !main && client != null) {
-                main = true;
+            // Each ranking is requested only once per selection.
+            if (!isLoaded && !isLoading && client != null) {
+                isLoading = true;
 
                 if (connectionFailed) {
                     errorLoading.gameObject.SetActive(true);
@@ -863,17 +862,17 @@ public class MenuManager {
             this.AddRowToContainer(false, MenuStrings.RankHeaderText, MenuStrings.ScoreHeaderText, MenuStrings.UsernameHeaderText, MenuStrings.DateHeaderText, background);
             this.BuildResults(rows);
             containerLoadingRows.gameObject.SetActive(false);
-            main = false;
-            // A selection changed during the load leaves exit clear, so the next update loads it.
-            exit = loadingType == type;
+            isLoading = false;
+            // A selection changed during the load leaves isLoaded clear, so the next update loads it.
+            isLoaded = loadingType == type;
         }
 
         private void ErrorQueryPrepare(PlayerIOClient.PlayerIOError error) {
             Debug.Log(error.Message);
             this.ResetContainer();
             this.loading.gameObject.SetActive(true);
-            main = false;
-            exit = loadingType == type;
+            isLoading = false;
+            isLoaded = loadingType == type;
         }
 
         private void LoadResults() {

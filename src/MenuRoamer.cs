@@ -9,7 +9,7 @@ public class MenuRoamer : EventsController
 {
     public float BaseSpeed;
 
-    private MouseControl bounds;
+    private ViewBounds bounds;
 
     private Vector3 direction;
     private Quaternion rotation;

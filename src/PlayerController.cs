@@ -69,7 +69,7 @@ public class PlayerController : EventsController
 
     private UnityEngine.Vector3 messageTextPosition;
 
-    private MouseControl bounds;
+    private ViewBounds bounds;
 
     public GameObject BulletPrefab;
 

@@ -8,8 +8,8 @@ public class PowerUpDispenser {
     const int maxActive = 1;
     ObjectPool spawner;
     int activeCount;
-    MouseControl cameraHandler;
-    public PowerUpDispenser(MouseControl cameraScript, ObjectPool powerUpHandler) {
+    ViewBounds cameraHandler;
+    public PowerUpDispenser(ViewBounds cameraScript, ObjectPool powerUpHandler) {
         cameraHandler = cameraScript;
         spawner = powerUpHandler;
     }

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Gives the first five children of this object their menu animation settings.
+/// Gives the first five children of this object their animation settings.
 /// </summary>
 public class RocketExplosion : EventsController {
     protected override void InitEvents() {

@@ -15,7 +15,7 @@ public class RunnerAttr : EventsController
     private bool currentSide;
     private TouchControl _damageTaken;
     private float deltaTime;
-    private MouseControl mouseControll;
+    private ViewBounds viewBounds;
     private ProjectilePool bullet;
     private bool isExit;
     private bool isSwich;
@@ -54,9 +54,9 @@ public class RunnerAttr : EventsController
         // Pool of 100 bullets for the player.
         this.bullet = new ProjectilePool(PrefabResources.PlayerBulletPrefab, 100);
 
-        this.mouseControll = new MouseControl(Camera.main);
+        this.viewBounds = new ViewBounds(Camera.main);
         // These bounds feed the screen clamp applied to the player each frame.
-        this.mouseControll.FitInView(12.0f, 6.8f, new Vector2(0.0f, 1f));
+        this.viewBounds.FitInView(12.0f, 6.8f, new Vector2(0.0f, 1f));
 
         this._damageTaken = new TouchControl(
                 PrefabResources.GamePadButtonPrefab,
@@ -155,7 +155,7 @@ public class RunnerAttr : EventsController
         }
         
         // Every path ends with a clamp to the bounds set by FitInView.
-        this.transform.position = ScreenHelper.WrapPosition(position, this.mouseControll);
+        this.transform.position = ScreenHelper.WrapPosition(position, this.viewBounds);
     }
     
     private void Shoot(Quaternion quaternion)

@@ -9,9 +9,9 @@ public class ScoreLabelRegistrator : Registrator {
     /// </summary>
     public override void Registrate() {
         GameObject go = PrefabResources.ScoreLabelPrefab;
-        ScoreLabel hopin = go.GetComponent<ScoreLabel>();
-        if (hopin == null) {
-            hopin = go.AddComponent<ScoreLabel>();
+        ScoreLabel label = go.GetComponent<ScoreLabel>();
+        if (label == null) {
+            label = go.AddComponent<ScoreLabel>();
         }
     }
 }

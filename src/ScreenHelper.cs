@@ -33,7 +33,7 @@ public class ScreenHelper {
 	/// and RightEdge at 5, x of -5.3 becomes 5.2, and the tolerance keeps it from wrapping back on the
 	/// next check.
 	/// </summary>
-	public static Vector3 WrapAndReport(Vector3 newPos, MouseControl cameraScript, out bool movedOutsideCam) {
+	public static Vector3 WrapAndReport(Vector3 newPos, ViewBounds cameraScript, out bool movedOutsideCam) {
 		movedOutsideCam = false;
 
 		float newX = newPos.x;
@@ -64,7 +64,7 @@ public class ScreenHelper {
 		return newPos;
 	}
 
-	public static Vector3 WrapPosition(Vector3 newPos, MouseControl cameraScript) {
+	public static Vector3 WrapPosition(Vector3 newPos, ViewBounds cameraScript) {
 		bool show = false;
 		return WrapAndReport(newPos, cameraScript, out show);
 	}

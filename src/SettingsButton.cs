@@ -1,7 +1,7 @@
 using Assets.Scripts.Shared.Delegaters;
 
 /// <summary>
-/// Start button handler; a click hands over to MenuManager.Instance.ShowSettings.
+/// Settings button handler; a click hands over to MenuManager.Instance.ShowSettings.
 /// </summary>
 public class SettingsButton : ButtonDelegater
 {

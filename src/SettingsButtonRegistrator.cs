@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Adds SettingsButton to the start button; a repeated call reuses the existing one.
+/// Adds SettingsButton to the settings button; a repeated call reuses the existing one.
 /// </summary>
 public class SettingsButtonRegistrator : Registrator
 {

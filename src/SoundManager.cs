@@ -31,8 +31,7 @@ public class SoundManager
 
     public SoundManager()
     {
-        // A stored value of 1 means muted; the pref name reads as the opposite, but SoundControl
-        // writes 1 when it mutes.
+        // A stored value of 1 means muted; SoundControl writes 1 when it mutes.
         this.soundOff = Saver.GetIntFromFile(Config.SoundMutedKey, Config.PrefsPassword, 0) == 1;
         this.Splash = (AudioClip)Resources.Load("Splash", typeof(AudioClip));
         this.Splash2 = (AudioClip)Resources.Load("Splash2", typeof(AudioClip));

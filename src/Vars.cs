@@ -22,19 +22,19 @@ public class Vars : EventsController
     {
     }
 
-    public ObjectPool Bullet
+    public ObjectPool MenuRoamerPool
     {
         get;
         internal set;
     }
 
-    public ObjectPool Dead
+    public ObjectPool MenuRoamer2Pool
     {
         get;
         internal set;
     }
 
-    public ObjectPool DeadPosition
+    public ObjectPool TilePool
     {
         get;
         internal set;
@@ -46,7 +46,7 @@ public class Vars : EventsController
         private set;
     }
 
-    public MouseControl CameraBounds
+    public ViewBounds CameraBounds
     {
         get;
         private set;
@@ -71,19 +71,19 @@ public class Vars : EventsController
         // A non-empty player token at start means multiplayer mode.
         this.isMultiplayer = !string.IsNullOrEmpty(Config.PlayerName);
 
-        this.Bullet = new ObjectPool(PrefabResources.MenuRoamerPrefab, 30, true,
+        this.MenuRoamerPool = new ObjectPool(PrefabResources.MenuRoamerPrefab, 30, true,
             string.Empty);
 
-        this.Dead = new ObjectPool(PrefabResources.MenuRoamer2Prefab, 10,
+        this.MenuRoamer2Pool = new ObjectPool(PrefabResources.MenuRoamer2Prefab, 10,
             true, string.Empty);
-        this.DeadPosition = new ObjectPool(PrefabResources.BackgroundTilePrefab, 100, true,
+        this.TilePool = new ObjectPool(PrefabResources.BackgroundTilePrefab, 100, true,
             string.Empty);
 
         // The pools must exist before this call and before SetupPlatform, which receives
-        // DeadPosition.
+        // TilePool.
         AdsManager.Instance.LoadInterstitial();
 
-        ScreenHelper.SetupPlatform(GameObject.Find(GameStrings.BackgroundParentName), this.DeadPosition);
+        ScreenHelper.SetupPlatform(GameObject.Find(GameStrings.BackgroundParentName), this.TilePool);
     }
 
     private void OnUpdateExecuted()
@@ -136,7 +136,7 @@ public class Vars : EventsController
         // starts on a later frame.
         if (!this.isTriggeredStart)
         {
-            this.CameraBounds = new MouseControl(Camera.main);
+            this.CameraBounds = new ViewBounds(Camera.main);
             this.CameraBounds.FitInView(0, 9, new Vector2(0, 0));
 
             this.isTriggeredStart = true;
@@ -144,13 +144,13 @@ public class Vars : EventsController
         }
 
         // Waits until both pools report IsInitialized, then spawns exactly once.
-        if (!this.triggerRotation && this.Bullet.IsInitialized() && this.Dead.IsInitialized())
+        if (!this.triggerRotation && this.MenuRoamerPool.IsInitialized() && this.MenuRoamer2Pool.IsInitialized())
         {
-            // Ten bullets and two dead objects are placed at random inside the bounds, with
+            // Ten roamers of the first pool and two of the second are placed at random inside the bounds, with
             // rotation 0 to 358 degrees.
             for (int i = 0; i < 10; i++)
             {
-                this.Bullet.Spawn(
+                this.MenuRoamerPool.Spawn(
                     new Vector3
                     (
                         Random.Range(this.CameraBounds.LeftEdge, this.CameraBounds.RightEdge),
@@ -163,7 +163,7 @@ public class Vars : EventsController
 
             for (int i = 0; i < 2; i++)
             {
-                this.Dead.Spawn(
+                this.MenuRoamer2Pool.Spawn(
                     new Vector3
                     (
                         Random.Range(this.CameraBounds.LeftEdge, this.CameraBounds.RightEdge),

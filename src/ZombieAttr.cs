@@ -2,13 +2,13 @@ using UnityEngine;
 
 /// <summary>
 /// Zombie movement: it wanders with a wobble off-screen, and when active it aims and fires at
-/// MenuMove through the emitter.
+/// the player through the emitter.
 /// </summary>
 public class ZombieAttr : EventsController
 {
     private PlayerController player;
     private EnemyHitReceiver hitReceiver;
-    private MouseControl bounds;
+    private ViewBounds bounds;
     private Emitter emitter;
     private Vector3 fireVector3;
     private Quaternion fireQuaternion;
@@ -130,7 +130,7 @@ public class ZombieAttr : EventsController
         {
             if (this.emitter.CanAttack())
             {
-                // Aims straight at the MenuMove object and faces it before firing.
+                // Aims straight at the player and faces it before firing.
                 this.fireVector3 = this.player.transform.position - this.transform.position;
                 this.fireVector3.Normalize();
                 this.transform.rotation = Quaternion.LookRotation(Vector3.forward, this.fireVector3);

@@ -5,7 +5,7 @@ public class ZombieMovement : EventsController
 {
     private PlayerController player;
     private EnemyHitReceiver carrier;
-    private MouseControl bounds;
+    private ViewBounds bounds;
     private Vector3 direction;
     private Quaternion rotation;
     private int pauseTicks;

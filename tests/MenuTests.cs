@@ -26,9 +26,9 @@ public class MenuTests
 			Run("run 30");
 			var vars = Vars.Instance;
 			Assert.Equal(60, Application.targetFrameRate);
-			Assert.True(Active(vars.DeadPosition).Length >= 100);
+			Assert.True(Active(vars.TilePool).Length >= 100);
 			var skins = new[] { 9, 10, 11, 12, 62, 63, 64, 65, 66, 67, 68, 69 }.Select(SpritesRepository.GetSprite).ToArray();
-			foreach (var (pool, n) in new[] { (vars.Bullet, 10), (vars.Dead, 2) })
+			foreach (var (pool, n) in new[] { (vars.MenuRoamerPool, 10), (vars.MenuRoamer2Pool, 2) })
 			{
 				var roamers = Active(pool);
 				Assert.Equal(n, roamers.Length);

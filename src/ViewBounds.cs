@@ -1,11 +1,11 @@
 using UnityEngine;
 
-public class MouseControl
+public class ViewBounds
 {
 
     private GameObject[] cameras;
-    public static MouseControl Instance { get; private set; }
-    public MouseControl(UnityEngine.Camera camera)
+    public static ViewBounds Instance { get; private set; }
+    public ViewBounds(UnityEngine.Camera camera)
     {
         this.mainCamera = camera;
         Instance = this;
