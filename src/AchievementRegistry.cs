@@ -12,7 +12,7 @@ public class AchievementRegistry {
     public AchievementRegistry() {
         // Only the entries that get a target also carry progress values; for the rest, both
         // progress fields stay null.
-        var achievements = new List<Achievement> {
+        Achievements = new List<Achievement> {
             new Achievement(GameStrings.JustStartedAchievementId, "Just started", "Start one game.", SpritesRepository.JustStartedSprite),
             new Achievement(GameStrings.TerminatorAchievementId, "Terminator", "Slay 100000 zombies.", SpritesRepository.TerminatorSprite, GameStats.TotalKills, 100000),
             new Achievement(GameStrings.SurvivorAchievementId, "Survivor", "Survive 29 waves in a single game.", SpritesRepository.SurvivorSprite),
@@ -21,11 +21,9 @@ public class AchievementRegistry {
             new Achievement(GameStrings.GoldFarmerAchievementId, "Gold Farmer", "Collect 100 gold bars during a single game.", SpritesRepository.GoldFarmerSprite),
             new Achievement(GameStrings.VeteranAchievementId, "Veteran", "Play 50 games.", SpritesRepository.VeteranSprite, GameStats.GamesPlayed, 50)
         };
-        
-        Achievements = achievements;
     }
     
-    public static AchievementRegistry Instance { // instance
+    public static AchievementRegistry Instance {
         get {
             if (instance == null) {
                 // Not thread-safe, and the list is built once, so unlocked flags are read from
@@ -37,22 +35,22 @@ public class AchievementRegistry {
         }
     }
     
-    public int TotalCount { // count
+    public int TotalCount {
         get { return Achievements.Count(); }
     }
     
-    public int UnlockedCount { // unlockedCount
+    public int UnlockedCount {
         get { return Achievements.Count(n => n.IsUnlocked); }
     }
     
-    public bool IsUnlocked(string id) { // isUnlocked
+    public bool IsUnlocked(string id) {
         // Looks up by id and takes the first match, so a duplicated id leaves the later entry
         // unreachable. An unknown id counts as locked.
         var ach = Achievements.FirstOrDefault(n => n.Id == id);
         return ach != null && ach.IsUnlocked;
     }
     
-    public void Unlock(string id) { // unlock
+    public void Unlock(string id) {
         var ach = Achievements.FirstOrDefault(n => n.Id == id);
         
         // An unknown id is ignored silently. A second unlock stores and notifies again.

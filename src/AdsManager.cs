@@ -61,8 +61,7 @@ public class AdsManager
 		{
 			if (IsInterstitialLoaded)
 			{
-				lastInterstitialGame = ShowInterstitial(gamesPlayed, lastInterstitialGame);
-				return lastInterstitialGame;
+				return ShowInterstitial(gamesPlayed, lastInterstitialGame);
 			}
 		}
 		

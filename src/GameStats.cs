@@ -76,7 +76,7 @@ public class GameStats {
     public float Accuracy {
         // Hits over shots as a whole percent, truncated: 7 hits of 9 shots gives 77. Zero shots or
         // zero hits gives 0.
-        get { return ShotsFired <= 0 || Hits <= 0 ? 0 : (int)((float)Hits / (float)ShotsFired * 100f); }
+        get { return ShotsFired <= 0 || Hits <= 0 ? 0 : (int)((float)Hits / ShotsFired * 100f); }
     }
 
     public bool BossKilled {

@@ -67,7 +67,7 @@ public class MeleeAttack
             {
                 // The hit is tried once per attack, on the first swing tick. It counts as done
                 // even when the conditions fail.
-                if (hasHit == false && carrierScript.MouthTriggered && targetPlayer.CurrentState == 0)
+                if (hasHit == false && carrierScript.MouthTriggered && targetPlayer.CurrentState == PlayerController.GameState.Playing)
                 {
                     targetPlayer.TakeHit();
                 }

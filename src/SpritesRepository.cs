@@ -16,31 +16,31 @@ public class SpritesRepository
     /// These getters call Resources.Load on every access and keep no cache.
     /// </summary>
     public static Sprite TerminatorSprite {
-        get { return Resources.Load<Sprite>(111.ToString()); }
+        get { return Resources.Load<Sprite>("111"); }
     }
 
     public static Sprite SurvivorSprite {
-        get { return Resources.Load<Sprite>(112.ToString()); }
+        get { return Resources.Load<Sprite>("112"); }
     }
 
     public static Sprite GodfatherSprite {
-        get { return Resources.Load<Sprite>(113.ToString()); }
+        get { return Resources.Load<Sprite>("113"); }
     }
 
     public static Sprite RamboSprite {
-        get { return Resources.Load<Sprite>(114.ToString()); }
+        get { return Resources.Load<Sprite>("114"); }
     }
 
     public static Sprite GoldFarmerSprite {
-        get { return Resources.Load<Sprite>(115.ToString()); }
+        get { return Resources.Load<Sprite>("115"); }
     }
 
     public static Sprite VeteranSprite {
-        get { return Resources.Load<Sprite>(116.ToString()); }
+        get { return Resources.Load<Sprite>("116"); }
     }
 
     public static Sprite JustStartedSprite {
-        get { return Resources.Load<Sprite>(117.ToString()); }
+        get { return Resources.Load<Sprite>("117"); }
     }
 
     public static Sprite GetSpriteByName(string name)

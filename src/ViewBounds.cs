@@ -127,12 +127,12 @@ public class ViewBounds
 
     public float GetCameraColumn(int part, int parts)
     {
-        return this.LeftEdge + ((this.Width / (float)parts) * part);
+        return this.LeftEdge + ((this.Width / parts) * part);
     }
 
     public float GetCameraRow(int part, int parts)
     {
-        return this.TopEdge - ((this.Height / (float)parts) * part);
+        return this.TopEdge - ((this.Height / parts) * part);
     }
 
 

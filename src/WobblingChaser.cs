@@ -108,9 +108,9 @@ public class WobblingChaser : MonoBehaviour
         // While stopped, the forced direction is ignored and the enemy turns to the target.
         if (hasForcedDirection && !IsStopped)
         {
-            // Keeps moving along the current facing. 0.017453292 turns degrees into radians, and
+            // Keeps moving along the current facing. Mathf.Deg2Rad turns degrees into radians, and
             // (-sin z, cos z) is the object's up direction.
-            direction = new Vector3(Mathf.Sin(0.017453292f * transform.rotation.eulerAngles.z) * -1, Mathf.Cos(0.017453292f * transform.rotation.eulerAngles.z), 0);
+            direction = new Vector3(Mathf.Sin(Mathf.Deg2Rad * transform.rotation.eulerAngles.z) * -1, Mathf.Cos(Mathf.Deg2Rad * transform.rotation.eulerAngles.z), 0);
 
             if (forcedDirectionEndTime < Time.time)
             {

@@ -134,7 +134,7 @@ public class ZombieMovement : EventsController
         {
             attack.AdvanceAttack();
         }
-        else if (carrier.MouthTriggered && player.CurrentState == 0)
+        else if (carrier.MouthTriggered && player.CurrentState == PlayerController.GameState.Playing)
         {
             if (attack.CanAttack())
             {
@@ -144,7 +144,7 @@ public class ZombieMovement : EventsController
         else if (dashing)
         {
             // Chasers caps chasers at 5; extras keep dashing or roaming instead.
-            if (carrier.IsVisible && player.CurrentState == 0 && player.Chasers.Count < 5)
+            if (carrier.IsVisible && player.CurrentState == PlayerController.GameState.Playing && player.Chasers.Count < 5)
             {
                 StartChasing();
             }
@@ -152,7 +152,7 @@ public class ZombieMovement : EventsController
             {
                 Move();
             }
-        } else if (carrier.IsVisible && player.CurrentState == 0)
+        } else if (carrier.IsVisible && player.CurrentState == PlayerController.GameState.Playing)
         {
             if (chasing)
             {

@@ -86,7 +86,7 @@ namespace Assets.Scripts.Shared.Enemies
             }
             else
             {
-                var scale = ((float)this.hitReceiver.CurrentHealth / (float)this.hitReceiver.MaxHealth);
+                var scale = ((float)this.hitReceiver.CurrentHealth / this.hitReceiver.MaxHealth);
                 this.hpBar.transform.localScale = new Vector3(originalHpScale * scale, this.hpBar.transform.localScale.y, this.hpBar.transform.localScale.z);
                 CreateNewExplosion(new Vector3(transform.position.x, transform.position.y));
             }
@@ -126,12 +126,12 @@ namespace Assets.Scripts.Shared.Enemies
             {
                 if (lastSpawnedLeft)
                 {
-                    GameManager.Instance.Pools.EnemyBulletSpawner.Spawn(spawnLocationR.position, Quaternion.Euler(0, 0, 0));
+                    GameManager.Instance.Pools.EnemyBulletSpawner.Spawn(spawnLocationR.position, Quaternion.identity);
                     GameManager.Instance.Pools.EnemyBulletSpawner.Spawn(spawnLocationL.position, Quaternion.Euler(0, 0, 180));
                 }
                 else
                 {
-                    GameManager.Instance.Pools.EnemyBulletSpawner.Spawn(spawnLocationL.position, Quaternion.Euler(0, 0, 0));
+                    GameManager.Instance.Pools.EnemyBulletSpawner.Spawn(spawnLocationL.position, Quaternion.identity);
                     GameManager.Instance.Pools.EnemyBulletSpawner.Spawn(spawnLocationR.position, Quaternion.Euler(0, 0, 180));
                 }
                 shootingStart = Time.time + 1f;
