@@ -25,7 +25,7 @@ public class EnemyTests
 
 	static int Active(ObjectPool pool) { return pool.PooledObjects.Count(x => x.activeSelf); }
 
-	// Job 4: a zombie turns when it runs into another (the wall tag); one spawned on screen knows it while it still
+	// A zombie turns when it runs into another (the wall tag); one spawned on screen knows it while it still
 	// blinks; the first wave's zombies roam in and chase the player once they are on screen, never more than five at
 	// once; the nearest chaser, put within reach, bites a life off.
 	[Fact]
@@ -56,7 +56,7 @@ public class EnemyTests
 		Assert.Contains("text " + GameStrings.MessageTextName + ": " + GameStrings.LifeLostText, Program.Show());
 	}
 
-	// Job 4: a big zombie that dies shakes on the spot for two seconds, then bursts into five enemy shards; a shard
+	// A big zombie that dies shakes on the spot for two seconds, then bursts into five enemy shards; a shard
 	// that reaches the player costs a life. A ranged zombie that comes up to the player fires at it, and its shot
 	// costs a life too. Ranged zombies set off in any direction round the circle.
 	[Fact]
@@ -90,7 +90,7 @@ public class EnemyTests
 		Assert.Contains(headings, z => z > 270);
 	}
 
-	// Job 4: the tenth wave brings the boss (nine wave starts through the controller's own next-wave method): it comes
+	// The tenth wave brings the boss (nine wave starts through the controller's own next-wave method): it comes
 	// in from the right with its health bar, fires side shots and aimed volleys, its bar shrinks with its health,
 	// and after its death sequence it is gone, has paid 3000 points, sent ten score bars and let the next wave start.
 	[Fact]
@@ -131,7 +131,7 @@ public class EnemyTests
 		Assert.Equal(11, g.EnemiesManager.WaveCount);
 	}
 
-	// Job 5: a player bullet passes a freshly spawned (blinking) zombie, but kills it once that short time is over:
+	// A player bullet passes a freshly spawned (blinking) zombie, but kills it once that short time is over:
 	// points, a kill, a hit and the accuracy are counted. A quick run of kills shows the streak; the next kill after
 	// a pause praises a long streak; some kills drop an item; each kill leaves one enemy fewer in the wave, so the
 	// kill that leaves few enough finishes it.
@@ -172,7 +172,7 @@ public class EnemyTests
 		Assert.True(g.EnemiesManager.IsWaveFinished);
 	}
 
-	// Job 6: when few enough of the first wave are left the next wave starts, with random extra enemies on top of
+	// When few enough of the first wave are left the next wave starts, with random extra enemies on top of
 	// its table; a fast clear sends twelve bonus score bars, and one that the player picks up flies to the score
 	// label and pays 34 points. An untaken bar blinks and goes after 10 s, shown again for its next use; bars made
 	// late in the level beyond the pool's 80 last as long.
@@ -214,7 +214,7 @@ public class EnemyTests
 		Assert.Contains(pool.OverflowObjects, x => x.activeSelf);
 	}
 
-	// Job 6: at wave 10 the ranged zombies are upgraded one per frame; after the table's last wave (61) the
+	// At wave 10 the ranged zombies are upgraded one per frame; after the table's last wave (61) the
 	// repeatable waves 20 to 22 come round again and again (the seventh start after the table overflowed the stack).
 	[Fact]
 	public void LaterWavesUpgradeEnemiesAndRepeatAfterTheTableEnds()
