@@ -37,7 +37,7 @@ public class BigZombie : EventsController
 		SkinRenderer = GetComponent<SpriteRenderer>();
 		
 		health = GetComponent<EnemyHitReceiver>();
-		// This throws unless a EnemyHitReceiver is already on the object.
+		// This throws unless an EnemyHitReceiver is already on the object.
 		health.OnDamageTaken += OnDamageTakenFunction;
 		
 		movement = GetComponent<ZombieMovement>();

@@ -92,7 +92,7 @@ public class Config {
 	}
 
 	/// <summary>
-	/// Built from the same GetEntry entry as ScorePostedKey with "_ID" appended, which keeps the two strings
+	/// Built from the same string-table entry as ScorePostedKey with "_ID" appended, which keeps the two strings
 	/// distinct.
 	/// </summary>
 	public static string ScoreRecordKey {

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class EffectAnimationRegistrator : Registrator {
 	/// <summary>
-	/// Gives each effect object a EffectAnimation player. ScaleStep is the scale added per update, FramesPerSprite sets frame
+	/// Gives each effect object an EffectAnimation player. ScaleStep is the scale added per update, FramesPerSprite sets frame
 	/// length, and the sprite slots fill in order.
 	/// </summary>
 	public override void Registrate() {

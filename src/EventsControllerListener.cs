@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// Relays the engine's messages as events, so a EventsController hooks its handlers here instead of declaring
+/// Relays the engine's messages as events, so an EventsController hooks its handlers here instead of declaring
 /// the messages itself.
 /// </summary>
 public class EventsControllerListener : MonoBehaviour

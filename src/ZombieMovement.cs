@@ -23,7 +23,7 @@ public class ZombieMovement : EventsController
 
     private bool dashing;
     /// <summary>
-    /// Handlers are attached to a EventsControllerListener relay, added if absent, so this class gets Unity callbacks
+    /// Handlers are attached to an EventsControllerListener relay, added if absent, so this class gets Unity callbacks
     /// through its events.
     /// </summary>
     protected override void InitEvents()
